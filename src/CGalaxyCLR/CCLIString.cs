@@ -1,0 +1,11 @@
+using GxIAPINET;
+
+namespace CGalaxyCLR
+{
+    /// <summary>
+    /// Empty placeholder type with no members.
+    /// </summary>
+    class CCLIString
+    {
+    }
+}

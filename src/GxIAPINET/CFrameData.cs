@@ -1,0 +1,574 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.ExceptionServices;
+
+namespace GxIAPINET
+{
+    ///<summary>
+    ///CFrameData封装
+    ///</summary>
+    internal partial class CFrameData : IFrameData, IDisposable
+    {
+        /// <summary>
+        /// Bits 16 to 23 of a pixel-format value hold its bit depth, so masking with this and
+        /// comparing to GX_PIXEL_8BIT tells whether a format carries 8-bit pixels.
+        /// </summary>
+        private const Int32 GX_PIXEL_BIT_COUNT_MASK = 0x00FF0000;   ///<像素位数掩码
+        private const Int32 GX_PIXEL_8BIT = 0x00080000;             ///<8位像素
+
+        private GX_FRAME_STATUS_LIST m_emFrameStatus;             ///<图像是否完整      
+        private UInt64 m_ui64PayloadSize;                         ///<annouce buffer的大小
+        private UInt64 m_ui64Width;                               ///<图像宽                   
+        private UInt64 m_ui64Hight;                               ///<图像高                   
+        private UInt64 m_ui64FrameID;                             ///<帧信息ID                    
+        private UInt64 m_ui64TimeStamp;                           ///<时间戳                     
+        private GX_PIXEL_FORMAT_ENTRY m_emPixelFormatEntry;       ///<采集图像格式               
+        unsafe private void* m_ptrBuffer;                         ///<图像数据内存               
+        unsafe private void* m_ptrBufferbit8;                     ///<图像数据内存(8bit)         
+        unsafe private void* m_ptrConvertRGB24;                   ///<图像数据内存(RGB24)
+        unsafe private void* m_ptrTempBufferbit8;                 ///<临时数据内存(8bit)         
+        unsafe private void* m_ptrProcessbit8;                    ///<处理图像数据内存(8bit)     
+        unsafe private void* m_ptrProcessRGB24;                   ///<处理图像数据内存(24bit)     
+        private GX_VALID_BIT_LIST m_emValidBits8;                 ///<图像数据内存(8bit)         
+        private GX_VALID_BIT_LIST m_emValidBits24;                ///<图像数据内存(RGB24)        
+        private GX_BAYER_CONVERT_TYPE_LIST m_emConvertType24;     ///<彩色图像算法类型           
+        private bool m_bFlip24;                                   ///<是否水平反转               
+        private IImageProcessConfig m_objCfg;                     ///<图像处理参数               
+        unsafe private Int16* m_parrCC;                           ///<彩色锐化参数指针           
+        unsafe private byte* m_pProLut;                           ///<输出数组指针               
+        private Int64 m_nColorCorrectionParam;                    ///<彩色矫正参数               
+        private UInt16 m_nLutLength;                              ///<输出数组长度               
+        private Object m_objLock;                                 ///<线程锁变量
+
+        private bool m_bIsUpdateToRaw8;        ///<是否更新为Raw8
+        private bool m_bIsUpdateToRGB24;       ///<是否更新为RGB24
+        private bool m_bIsUpdateImgProcess;    ///<是否需要重新刷新图像处理算法
+
+        /// <summary>
+        /// 构造函数
+        /// </summary>
+        unsafe public CFrameData()
+        {
+            m_ptrBuffer = (void*)0;
+            m_ptrBufferbit8 = (void*)0;
+            m_ptrConvertRGB24 = (void*)0;
+            m_ptrTempBufferbit8 = (void*)0;
+            m_ptrProcessbit8 = (void*)0;
+            m_ptrProcessRGB24 = (void*)0;
+            // The -1 values are sentinels that match no real valid-bit or convert-type setting, so
+            // the first comparison against a real setting always differs.
+            m_emValidBits8 = (GX_VALID_BIT_LIST)(-1);
+            m_emValidBits24 = (GX_VALID_BIT_LIST)(-1);
+            m_emConvertType24 = (GX_BAYER_CONVERT_TYPE_LIST)(-1);
+            m_bFlip24 = false;
+            m_objCfg = null;
+            m_parrCC = (Int16*)(0);
+            m_pProLut = (byte*)(0);
+            m_nColorCorrectionParam = (Int64)0;
+            m_nLutLength = 0;
+            m_bIsUpdateToRaw8 = false;
+            m_bIsUpdateToRGB24 = false;
+            m_bIsUpdateImgProcess = false;
+
+            m_objLock = new Object();
+        }
+
+        /// <summary>
+        /// 释放函数
+        /// </summary>
+        unsafe private void __CloseFrameData()
+        {
+            // The lock keeps two threads from freeing the same native buffer, because each pointer
+            // is tested and cleared while the lock is held.
+            lock (m_objLock)
+            {
+                if ((void*)0 != m_ptrBufferbit8)
+                {
+                    __free(m_ptrBufferbit8);
+                    m_ptrBufferbit8 = (void*)0;
+                }
+                if ((void*)0 != m_ptrConvertRGB24)
+                {
+                    __free(m_ptrConvertRGB24);
+                    m_ptrConvertRGB24 = (void*)0;
+                }
+                if ((void*)0 != m_ptrTempBufferbit8)
+                {
+                    __free(m_ptrTempBufferbit8);
+                    m_ptrTempBufferbit8 = (void*)0;
+                }
+                if ((void*)0 != m_ptrProcessbit8)
+                {
+                    __free(m_ptrProcessbit8);
+                    m_ptrProcessbit8 = (void*)0;
+                }
+                if ((void*)0 != m_ptrProcessRGB24)
+                {
+                    __free(m_ptrProcessRGB24);
+                    m_ptrProcessRGB24 = (void*)0;
+                }
+                if ((void*)(0) != m_parrCC)
+                {
+                    __free(m_parrCC);
+                    m_parrCC = (Int16*)(0);
+                }
+                if ((void*)(0) != m_pProLut)
+                {
+                    __free(m_pProLut);
+                    m_pProLut = (byte*)(0);
+                }
+                // Forces a collection after the native buffers are freed and their pointers
+                // zeroed; every pointer is reset so a second close skips the frees instead of
+                // freeing twice.
+                System.GC.Collect();
+            }
+        }
+
+        /// <summary>
+        /// 释放内存空间
+        /// </summary>
+        private void __CloseFrameDataPartially()
+        {
+            System.GC.Collect();
+        }
+
+        /// <summary>
+        /// 获得帧信息的状态
+        /// </summary>
+        /// <returns> 帧块状态，具体参照GX_FRAME_STATUS_LIST定义</returns>
+        public virtual GX_FRAME_STATUS_LIST GetStatus()
+        {
+            return m_emFrameStatus;
+        } 
+
+        /// <summary>
+        /// 获得帧信息包含的图像数据数据大小
+        /// </summary>
+        /// <returns> 帧块包含的图像数据数据大小</returns>
+        public virtual UInt64 GetPayloadSize()
+        {
+            return m_ui64PayloadSize;
+        }
+
+        /// <summary>
+        /// 获得帧信息包含的图像宽度
+        /// </summary>
+        /// <returns> 帧块包含的图像宽度</returns>
+        public virtual UInt64 GetWidth()
+        {
+            return m_ui64Width;
+        }
+
+        /// <summary>
+        /// 获得帧信息包含的图像高度
+        /// </summary>
+        /// <returns> 帧块包含的图像高度</returns>
+        public virtual UInt64 GetHeight()
+        {
+            return m_ui64Hight;
+        }
+
+        /// <summary>
+        /// 获得帧信息包含的图像格式
+        /// </summary>
+        /// <returns> 枚举型，帧块包含的图像格式,具体参照GX_PIXEL_FORMAT_ENTRY定义</returns>
+        public virtual GX_PIXEL_FORMAT_ENTRY GetPixelFormat()
+        {
+            return (GX_PIXEL_FORMAT_ENTRY)m_emPixelFormatEntry;
+        }
+
+        /// <summary>
+        /// 获得帧信息的ID
+        /// </summary>
+        /// <returns> 帧信息ID</returns>
+        public virtual UInt64 GetFrameID()
+        {
+            return m_ui64FrameID;
+        }
+
+        /// <summary>
+        /// 获得帧信息的时间戳
+        /// </summary>
+        /// <returns> 帧信息时间戳</returns>
+        public virtual UInt64 GetTimeStamp()
+        {
+            return m_ui64TimeStamp;
+        }
+
+        /// <summary>
+        /// 获得帧信息包含的图像数据缓冲区地址
+        /// </summary>
+        /// <returns> 帧块图像数据缓冲区地址</returns>
+        unsafe public virtual IntPtr GetBuffer()
+        {
+            return (IntPtr)m_ptrBuffer;
+        }  
+
+        public void SetStatus(GX_FRAME_STATUS_LIST emFrameStatus)
+        {
+            m_emFrameStatus = emFrameStatus;
+        }
+
+        public void SetPayloadSize(UInt64 ui64PayloadSize)
+        {
+            m_ui64PayloadSize = ui64PayloadSize;
+        }
+
+        public void SetWidth(UInt64 ui64Width)
+        {
+            m_ui64Width = ui64Width;
+        }
+
+        public void SetHeight(UInt64 ui64Hight)
+        {
+            m_ui64Hight = ui64Hight;
+        }
+
+        public void SetPixelFormat(GX_PIXEL_FORMAT_ENTRY emPixelFormatEntry)
+        {
+            m_emPixelFormatEntry = emPixelFormatEntry;
+        }
+
+        public void SetFrameID(UInt64 ui64FrameID)
+        {
+            m_ui64FrameID = ui64FrameID;
+        }
+
+        public void SetTimeStamp(UInt64 ui64TimeStamp)
+        {
+            m_ui64TimeStamp = ui64TimeStamp;
+        }
+
+        DX_PIXEL_COLOR_FILTER __GetPixelColorFilter()
+        {
+            DX_PIXEL_COLOR_FILTER emDxOutt = DX_PIXEL_COLOR_FILTER.NONE;
+            switch (m_emPixelFormatEntry)
+            {
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_RG8: emDxOutt = DX_PIXEL_COLOR_FILTER.BAYERRG; break;
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_GB8: emDxOutt = DX_PIXEL_COLOR_FILTER.BAYERGB; break;
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_BG8: emDxOutt = DX_PIXEL_COLOR_FILTER.BAYERBG; break;
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_GR8: emDxOutt = DX_PIXEL_COLOR_FILTER.BAYERGR; break;
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_RG10: emDxOutt = DX_PIXEL_COLOR_FILTER.BAYERRG; break;
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_GB10: emDxOutt = DX_PIXEL_COLOR_FILTER.BAYERGB; break;
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_BG10: emDxOutt = DX_PIXEL_COLOR_FILTER.BAYERBG; break;
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_GR10: emDxOutt = DX_PIXEL_COLOR_FILTER.BAYERGR; break;
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_RG12: emDxOutt = DX_PIXEL_COLOR_FILTER.BAYERRG; break;
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_GB12: emDxOutt = DX_PIXEL_COLOR_FILTER.BAYERGB; break;
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_BG12: emDxOutt = DX_PIXEL_COLOR_FILTER.BAYERBG; break;
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_GR12: emDxOutt = DX_PIXEL_COLOR_FILTER.BAYERGR; break;
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_RG16: emDxOutt = DX_PIXEL_COLOR_FILTER.BAYERRG; break;
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_GB16: emDxOutt = DX_PIXEL_COLOR_FILTER.BAYERGB; break;
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_BG16: emDxOutt = DX_PIXEL_COLOR_FILTER.BAYERBG; break;
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_GR16: emDxOutt = DX_PIXEL_COLOR_FILTER.BAYERGR; break;
+                default: emDxOutt = DX_PIXEL_COLOR_FILTER.NONE; break;
+            }
+            return emDxOutt;
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        private bool __IsPixelFormat8()
+        {
+            bool bRet = false;
+            if (GX_PIXEL_8BIT == ((Int32)m_emPixelFormatEntry & GX_PIXEL_BIT_COUNT_MASK))
+            {
+                bRet = true;
+            }
+            return bRet;
+        }
+
+        /// <summary>
+        /// Returns true only when a cached config exists and every field that affects the chosen
+        /// pipeline matches. Color formats also compare convert type, saturation, flip, denoise and
+        /// color correction. On the first call there is no cache, so a config is created and false
+        /// is returned.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.U1)]
+        private bool __IsCfgParamSame(IImageProcessConfig objCfg)
+        {
+            bool bRet;
+            bRet = false;
+            // colorObj is used without a null check, so objCfg must be a CImageProcessConfig or
+            // this throws.
+            CImageProcessConfig colorObj = objCfg as CImageProcessConfig;
+            if (null != m_objCfg)
+            {
+                if (colorObj.IsColorFilter())
+                {
+                    if ((Int32)this.m_objCfg.GetContrastParam() == (Int32)objCfg.GetContrastParam() &&
+                         (GX_BAYER_CONVERT_TYPE_LIST)this.m_objCfg.GetConvertType() == (GX_BAYER_CONVERT_TYPE_LIST)objCfg.GetConvertType() &&
+                         m_objCfg.GetGammaParam() == objCfg.GetGammaParam() &&
+                         m_objCfg.GetLightnessParam() == objCfg.GetLightnessParam() &&
+                         m_objCfg.GetSaturationParam() == objCfg.GetSaturationParam() &&
+                         m_objCfg.GetSharpenParam() == objCfg.GetSharpenParam() &&
+                         (GX_VALID_BIT_LIST)m_objCfg.GetValidBit() == (GX_VALID_BIT_LIST)objCfg.GetValidBit() &&
+                         m_objCfg.IsConvertFlip() == objCfg.IsConvertFlip() &&
+                         m_objCfg.IsDefectivePixelCorrect() == objCfg.IsDefectivePixelCorrect() &&
+                         m_objCfg.IsDenoise() == objCfg.IsDenoise() &&
+                         m_objCfg.IsSharpen() == objCfg.IsSharpen() && 
+                         m_objCfg.IsColorCorrection() == objCfg.IsColorCorrection())
+                    {
+                        bRet = true;
+                    }
+                }
+                else
+                {
+                    if (this.m_objCfg.GetContrastParam() == objCfg.GetContrastParam() &&
+                        m_objCfg.GetGammaParam() == objCfg.GetGammaParam() &&
+                        m_objCfg.GetLightnessParam() == objCfg.GetLightnessParam() &&
+                        m_objCfg.GetSharpenParam() == objCfg.GetSharpenParam() &&
+                        (GX_VALID_BIT_LIST)m_objCfg.GetValidBit() == (GX_VALID_BIT_LIST)objCfg.GetValidBit() &&
+                        m_objCfg.IsDefectivePixelCorrect() == objCfg.IsDefectivePixelCorrect() &&
+                        m_objCfg.IsSharpen() == objCfg.IsSharpen())
+                    {
+                        bRet = true;
+                    }
+                }
+            }
+            else 
+            {
+                // Only the color-filter flag and color-correction parameter are copied into the
+                // new cache; the other fields keep the CImageProcessConfig defaults.
+                m_objCfg = new CImageProcessConfig(colorObj.IsColorFilter(), colorObj.GetColorCorrectionParam());
+            }
+            return bRet;
+        }
+
+        /// <summary>
+        /// Contrast, gamma and lightness are the only inputs compared for the lookup table, so a
+        /// change in any other setting leaves the cached table in place.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.U1)]
+        private bool __IsGetLutSame(IImageProcessConfig objCfg)
+        {
+            bool bRet = false;
+
+            IImageProcessConfig cfg = m_objCfg;
+            if (null!=cfg)
+            {
+                if (cfg.GetContrastParam() == objCfg.GetContrastParam() &&
+                    m_objCfg.GetGammaParam() == objCfg.GetGammaParam() &&
+                    m_objCfg.GetLightnessParam() == objCfg.GetLightnessParam())
+                {
+                    bRet = true;
+                }
+            }
+            return bRet;
+        }
+        
+        /// <summary>
+        /// Requires objCfg to be a CImageProcessConfig; cfg is dereferenced without a null check
+        /// whenever a cached config exists.
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.U1)]
+        private bool __IsCalcCCParamSame(IImageProcessConfig objCfg)
+        {
+            bool bRet = false;
+            CImageProcessConfig cfg = objCfg as CImageProcessConfig;
+            if (null != m_objCfg)
+            {
+                if (m_nColorCorrectionParam == cfg.GetColorCorrectionParam() &&
+                    m_objCfg.GetSaturationParam() == objCfg.GetSaturationParam())
+                {
+                    bRet = true;
+                }
+            }
+            return bRet;
+        }
+
+        /// <summary>
+        /// The table is rebuilt when a refresh is forced, or when the cached contrast, gamma or
+        /// lightness differ; otherwise m_pProLut is reused as is.
+        /// </summary>
+        private void __GetLut(IImageProcessConfig objCfg)
+        {
+            if (m_bIsUpdateImgProcess)   //需要重新刷新图像处理算法
+            {
+                __GetLutProcess(objCfg);
+            }
+            else
+            {
+                if (!__IsGetLutSame(objCfg))   //判断上一次矩阵参数是否与本次数据相同，若相同，则跳过计算过程
+                {
+                    __GetLutProcess(objCfg);
+                }
+            }
+        }
+        private void __CalcCCParam(IImageProcessConfig objCfg)
+        {
+            if (m_bIsUpdateImgProcess)   //需要重新刷新图像处理算法
+            {
+                __CalcCCParamProcess(objCfg);
+            }
+            else
+            {
+                if (!__IsCalcCCParamSame(objCfg))   //判断上一次矩阵参数是否与本次数据相同，若相同，则跳过计算过程
+                {
+                    __CalcCCParamProcess(objCfg);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Fills the mono processing struct. The lookup table must be current first, because the
+        /// struct receives m_pProLut and m_nLutLength by pointer and length, not by copy.
+        /// </summary>
+        unsafe private void __GetMonoImgProcess(IImageProcessConfig objCfg, MONO_IMG_PROCESS* stMonoImgProcess)
+        {
+            CImageProcessConfig color_cfg = objCfg as CImageProcessConfig;
+            if (m_bIsUpdateImgProcess)
+            {
+                __GetLutProcess(objCfg);
+            }
+            else
+            {
+                if (!__IsGetLutSame(objCfg))
+                {
+                    __GetLutProcess(objCfg);
+                }
+            }
+            stMonoImgProcess->m_IsAccelerate = color_cfg.IsAccelerate();
+            stMonoImgProcess->m_Defectivepixelcorrect = objCfg.IsDefectivePixelCorrect();
+            stMonoImgProcess->m_Sharpen = objCfg.IsSharpen();
+            stMonoImgProcess->m_SharpenParam = (float)objCfg.GetSharpenParam();
+            stMonoImgProcess->m_OutputArrayLength = m_nLutLength;
+            stMonoImgProcess->m_pOuputLut = m_pProLut;
+        }
+
+        /// <summary>
+        /// Fills the color processing struct after bringing the lookup table and the
+        /// color-correction matrix up to date, since m_parrCC and m_pProLut are passed in by
+        /// pointer.
+        /// </summary>
+        unsafe private void __GetColorImgProcess(IImageProcessConfig objCfg, COLOR_IMG_PROCESS* stColorImgProcess)
+        {
+            CImageProcessConfig cfg = objCfg as CImageProcessConfig;
+            DX_BAYER_CONVERT_TYPE emConvertType = (DX_BAYER_CONVERT_TYPE)objCfg.GetConvertType();
+            DX_PIXEL_COLOR_FILTER emPixceltype = DX_PIXEL_COLOR_FILTER.NONE;
+            // This is the same Bayer mapping as __GetPixelColorFilter. For example BAYER_RG8,
+            // RG10, RG12 and RG16 all map to BAYERRG, and any non-Bayer format gives NONE.
+            switch (m_emPixelFormatEntry)
+            {
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_RG8: emPixceltype = DX_PIXEL_COLOR_FILTER.BAYERRG; break;
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_GB8: emPixceltype = DX_PIXEL_COLOR_FILTER.BAYERGB; break;
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_BG8: emPixceltype = DX_PIXEL_COLOR_FILTER.BAYERBG; break;
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_GR8: emPixceltype = DX_PIXEL_COLOR_FILTER.BAYERGR; break;
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_RG10: emPixceltype = DX_PIXEL_COLOR_FILTER.BAYERRG; break;
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_GB10: emPixceltype = DX_PIXEL_COLOR_FILTER.BAYERGB; break;
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_BG10: emPixceltype = DX_PIXEL_COLOR_FILTER.BAYERBG; break;
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_GR10: emPixceltype = DX_PIXEL_COLOR_FILTER.BAYERGR; break;
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_RG12: emPixceltype = DX_PIXEL_COLOR_FILTER.BAYERRG; break;
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_GB12: emPixceltype = DX_PIXEL_COLOR_FILTER.BAYERGB; break;
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_BG12: emPixceltype = DX_PIXEL_COLOR_FILTER.BAYERBG; break;
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_GR12: emPixceltype = DX_PIXEL_COLOR_FILTER.BAYERGR; break;
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_RG16: emPixceltype = DX_PIXEL_COLOR_FILTER.BAYERRG; break;
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_GB16: emPixceltype = DX_PIXEL_COLOR_FILTER.BAYERGB; break;
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_BG16: emPixceltype = DX_PIXEL_COLOR_FILTER.BAYERBG; break;
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_GR16: emPixceltype = DX_PIXEL_COLOR_FILTER.BAYERGR; break;
+                default: emPixceltype = DX_PIXEL_COLOR_FILTER.NONE; break;
+            }
+
+            if (m_bIsUpdateImgProcess)   //需要重新刷新图像处理算法
+            {
+                __GetLutProcess(objCfg);
+            }
+            else
+            {
+                if (!__IsGetLutSame(objCfg))   //判断上一次矩阵参数是否与本次数据相同，若相同，则跳过计算过程
+                {
+                    __GetLutProcess(objCfg);
+                }
+            }
+
+            if (m_bIsUpdateImgProcess)   //需要重新刷新图像处理算法
+            {
+                __CalcCCParamProcess(objCfg);
+            }
+            else
+            {
+                if (!__IsCalcCCParamSame(objCfg))   //判断上一次矩阵参数是否与本次数据相同，若相同，则跳过计算过程
+                {
+                    __CalcCCParamProcess(objCfg);
+                }
+            }
+
+            stColorImgProcess->m_IsAccelerate = cfg.IsAccelerate();
+            stColorImgProcess->m_Defectivepixelcorrect = objCfg.IsDefectivePixelCorrect();
+            stColorImgProcess->m_Denoise = objCfg.IsDenoise();
+            stColorImgProcess->m_bFlipH = objCfg.IsConvertFlip();
+            stColorImgProcess->m_Sharpen = objCfg.IsSharpen();
+            stColorImgProcess->m_convertType = emConvertType;
+            stColorImgProcess->m_emPixleType = emPixceltype;
+            stColorImgProcess->m_SharpenParam = (float)objCfg.GetSharpenParam();
+            // m_nBit is always set to 18, whatever the pixel format.
+            stColorImgProcess->m_nBit = 18;
+            stColorImgProcess->m_OutputArrayLength = m_nLutLength;
+            stColorImgProcess->m_parrCC = m_parrCC;
+            stColorImgProcess->m_pOuputLut = m_pProLut;
+        }
+
+        /// <summary>
+        /// __IsCfgParamSame is called first, even when a refresh is forced, so that on the first
+        /// call the cache is created before processing. The forced-refresh flag is cleared only
+        /// after processing has run.
+        /// </summary>
+        private void __MonoProcess(IImageProcessConfig objCfg)
+        {
+            bool bIsParamSame = __IsCfgParamSame(objCfg);
+            if (m_bIsUpdateImgProcess)
+            {
+                __MonoImgProcess(objCfg);
+                m_bIsUpdateImgProcess = false;
+            }
+            else 
+            {
+                if (!bIsParamSame)
+                {
+                    __MonoImgProcess(objCfg);
+                }
+            }
+        }
+        /// <summary>
+        /// Has the same ordering as __MonoProcess: the cache is checked or created first, and the
+        /// forced-refresh flag is cleared only after the color pipeline has been rebuilt.
+        /// </summary>
+        private void __ColorProcess(IImageProcessConfig objCfg)
+        {
+            bool bIsParamSame = __IsCfgParamSame(objCfg);
+            if (m_bIsUpdateImgProcess)
+            {
+                __ColorImgProcess(objCfg);
+                m_bIsUpdateImgProcess = false;
+            }
+            else
+            {
+                if (!bIsParamSame)
+                {
+                    __ColorImgProcess(objCfg);
+                }
+            }
+        }
+
+        //释放容器资源
+        [HandleProcessCorruptedStateExceptions]
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool bDisposing)
+        {
+            // Native buffers are freed only on the disposing path; the other path only requests a
+            // collection and leaves the native memory alone.
+            if (bDisposing)
+            {
+                __CloseFrameData();
+            }
+            else
+            {
+                __CloseFrameDataPartially();
+            }
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            System.GC.SuppressFinalize(this);
+        }
+    }
+
+}

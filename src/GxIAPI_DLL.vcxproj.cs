@@ -1,0 +1,1661 @@
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+
+internal partial class Module1
+    {
+        /// <summary>
+        /// Forwards to goo with the allocator at offset 12 of a. The returned pointer is whatever
+        /// goo gives back.
+        /// </summary>
+        internal static unsafe IF_INFO* gob(
+            std.ail* a,
+            IF_INFO* _First,
+            IF_INFO* _Last,
+            IF_INFO* _Ptr)
+        {
+            std._Nonscalar_ptr_iterator_tag _Ptr_iter_cat;
+            _Ptr_iter_cat = default(std._Nonscalar_ptr_iterator_tag);
+            // The allocator field sits 12 bytes into a. This offset must match the native layout
+            // of std.ail.
+            return goo(_First, _Last, _Ptr, (std.aim*)((int)a + 12), (int)0, _Ptr_iter_cat);
+        }
+
+        /// <summary>
+        /// Calls gmh on every record in [_First, _Last), stepping by the record size. If the range
+        /// is empty, nothing is called. _Al is never used.
+        /// </summary>
+        internal static unsafe void goc(
+            IF_INFO* _First,
+            IF_INFO* _Last,
+            std.aim* _Al)
+        {
+            IF_INFO* _UFirst1 = (IF_INFO*)_First;
+            if (_UFirst1 != _Last)
+            {
+                do
+                {
+                        gmh(_UFirst1);
+                        // IF_INFO records are 0xa8 (168) bytes apart. Pointer arithmetic goes
+                        // through int, so this code assumes a 32-bit process.
+                        _UFirst1 = (IF_INFO*)((int)_UFirst1 + 0xa8);
+                }
+                while (_UFirst1 != _Last);
+            }
+        }
+
+        /// <summary>
+        /// Overload without a tag. It only picks the record-by-record copy below.
+        /// </summary>
+        internal static unsafe IF_INFO* god(
+            IF_INFO* _First,
+            IF_INFO* _Last,
+            IF_INFO* _Dest)
+        {
+            std._Nonscalar_ptr_iterator_tag c;
+            c = default(std._Nonscalar_ptr_iterator_tag);
+            return god(_First, _Last, _Dest, c);
+        }
+
+        /// <summary>
+        /// Constructs a copy of *_Val at _Ptr; a null _Ptr skips the copy. The flag is set only
+        /// after ecv returns. So the finally block frees the slot only when the copy throws.
+        /// </summary>
+        internal static unsafe void gof(
+            std.aim* a,
+            IF_INFO* _Ptr,
+            IF_INFO* _Val)
+        {
+            IF_INFO* _Ptrv5;
+            void* _Ptrv6;
+            _Ptrv6 = (void*)_Ptr;
+            _Ptrv5 = _Ptr;
+            bool _Cpp_init_aware_objects_cctor = false;
+            try
+            {
+                if (_Ptr != null)
+                    ecv(_Ptr, _Val);
+                _Cpp_init_aware_objects_cctor = true;
+            }
+            finally
+            {
+                if (!_Cpp_init_aware_objects_cctor)
+                    delete(_Ptrv5, _Ptrv6);
+            }
+        }
+
+        /// <summary>
+        /// Same guarded copy-construct as gof. Here the raw slot passed to delete is _Ptr itself.
+        /// </summary>
+        internal static unsafe void jzu(
+            std.aim* a,
+            IF_INFO* _Ptr,
+            IF_INFO* _Val)
+        {
+            IF_INFO* _Ptrv1 = (IF_INFO*)_Ptr;
+            bool _Cpp_init_aware_objects_cctor = false;
+            try
+            {
+                if (_Ptr != null)
+                    ecv(_Ptr, _Val);
+                _Cpp_init_aware_objects_cctor = true;
+            }
+            finally
+            {
+                if (!_Cpp_init_aware_objects_cctor)
+                    delete(_Ptrv1, _Ptr);
+            }
+        }
+
+        internal static unsafe IF_INFO* gog(
+            IF_INFO* _Arg)
+        {
+            return _Arg;
+        }
+
+        /// <summary>
+        /// Same guarded copy-construct as jzu.
+        /// </summary>
+        internal static unsafe void goh(
+            std.aim* a,
+            IF_INFO* _Ptr,
+            IF_INFO* _Val)
+        {
+            IF_INFO* _Ptrv1 = (IF_INFO*)_Ptr;
+            bool _Cpp_init_aware_objects_cctor = false;
+            try
+            {
+                if (_Ptr != null)
+                    ecv(_Ptr, _Val);
+                _Cpp_init_aware_objects_cctor = true;
+            }
+            finally
+            {
+                if (!_Cpp_init_aware_objects_cctor)
+                    delete(_Ptrv1, _Ptr);
+            }
+        }
+
+        internal static unsafe IF_INFO* goi(
+            IF_INFO* _Arg)
+        {
+            return _Arg;
+        }
+
+        /// <summary>
+        /// Always reports the two allocators as equal. Storage from one can therefore be released
+        /// through the other.
+        /// </summary>
+        [return:MarshalAs(UnmanagedType.U1)]
+        internal static unsafe bool goj(
+            std.aim* a,
+            std.aim* b)
+        {
+            return true;
+        }
+
+        /// <summary>
+        /// Forwards to goo with an extra 0 argument.
+        /// </summary>
+        internal static unsafe IF_INFO* gok(
+            IF_INFO* _First,
+            IF_INFO* _Last,
+            IF_INFO* _Dest,
+            std.aim* _Al)
+        {
+            std._Nonscalar_ptr_iterator_tag _UP_f;
+            _UP_f = default(std._Nonscalar_ptr_iterator_tag);
+            return goo(_First, _Last, _Dest, _Al, (int)0, _UP_f);
+        }
+
+        internal static unsafe std._Nonscalar_ptr_iterator_tag gol(
+            IF_INFO* a,
+            IF_INFO* b)
+        {
+            std._Nonscalar_ptr_iterator_tag _Tag = default(std._Nonscalar_ptr_iterator_tag);
+            return _Tag;
+        }
+
+        /// <summary>
+        /// Tagged overload with the same behaviour as the untagged goc. _First is advanced in
+        /// place.
+        /// </summary>
+        internal static unsafe void goc(
+            IF_INFO* _First,
+            IF_INFO* _Last,
+            std.aim* _Al,
+            std._Nonscalar_ptr_iterator_tag _UChar_cat)
+        {
+            if (_First != _Last)
+            {
+                do
+                {
+                        gmh(_First);
+                        _First = (IF_INFO*)((int)_First + 0xa8);
+                }
+                while (_First != _Last);
+            }
+        }
+
+        /// <summary>
+        /// Copies records from [_First, _Last) into _Dest one by one and returns the end of the
+        /// written range. _UFirst1 is kept 0x38 bytes past the start of the source record. Because
+        /// of that, source offsets read here are 0x38 smaller than the matching destination
+        /// offsets.
+        /// </summary>
+        internal static unsafe IF_INFO* god(
+            IF_INFO* _First,
+            IF_INFO* _Last,
+            IF_INFO* _Dest,
+            std._Nonscalar_ptr_iterator_tag _UChar_cat)
+        {
+            IF_INFO* _UDest1 = (IF_INFO*)_Dest;
+            if (_First != _Last)
+            {
+                // Example: for a source record at 0x1000, _UFirst1 is 0x1038, and the loop stops
+                // when _UFirst1 - 0x38 reaches _Last.
+                IF_INFO* _UFirst1 = (IF_INFO*)((int)_First + 0x38);
+                while ((int)_UFirst1 - 0x38 != (int)_Last)
+                {
+                        // Each record holds five 0x1c-byte members at offsets 0, 0x1c, 0x38, 0x54
+                        // and 0x70. Each is assigned with drk, position 0, count 0xffffffff,
+                        // meaning the whole member.
+                        drk((std.bp*)_UDest1, (std.bp*)((uint)((int)_UFirst1 - 0x38)), (uint)0, (uint)0xffffffff);
+                        drk((std.bp*)((int)_UDest1 + 0x1c), (std.bp*)((uint)((int)_UFirst1 - 0x1c)), (uint)0, (uint)0xffffffff);
+                        drk((std.bp*)((int)_UDest1 + 0x38), (std.bp*)_UFirst1, (uint)0, (uint)0xffffffff);
+                        uint _Ix;
+                        IF_INFO* _UDest3 = (IF_INFO*)((int)_UDest1 + 0x54);
+                        // _L2 is the distance from destination record to source record. Adding it
+                        // to a destination member address gives the matching source member.
+                        int _L2 = ((int)_UFirst1 - 0x38) - (int)_UDest1;
+                        // Copies the last two members, at 0x54 and 0x70.
+                        for (_Ix = (uint)0x2; _Ix > (uint)0x0; --_Ix)
+                        {
+                                drk((std.bp*)_UDest3, (std.bp*)((int)_UDest3 + _L2), (uint)0, (uint)0xffffffff);
+                                _UDest3 = (IF_INFO*)((int)_UDest3 + 0x1c);
+                        }
+                        *((uint*)((int)_UDest1 + 0x8c)) = *((uint*)((int)_UFirst1 + 0x54));
+                        *((uint*)((int)_UDest1 + 0x90)) = *((uint*)((int)_UFirst1 + 0x58));
+                        *((uint*)((int)_UDest1 + 0x94)) = *((uint*)((int)_UFirst1 + 0x5c));
+                        *((uint*)((int)_UDest1 + 0x98)) = *((uint*)((int)_UFirst1 + 0x60));
+                        *((byte*)((int)_UDest1 + 0x9c)) = *((byte*)((int)_UFirst1 + 0x64));
+                        *((byte*)((int)_UDest1 + 0x9d)) = *((byte*)((int)_UFirst1 + 0x65));
+                        *((byte*)((int)_UDest1 + 0x9e)) = *((byte*)((int)_UFirst1 + 0x66));
+                        *((byte*)((int)_UDest1 + 0x9f)) = *((byte*)((int)_UFirst1 + 0x67));
+                        *((byte*)((int)_UDest1 + 0xa0)) = *((byte*)((int)_UFirst1 + 0x68));
+                        *((byte*)((int)_UDest1 + 0xa1)) = *((byte*)((int)_UFirst1 + 0x69));
+                        *((byte*)((int)_UDest1 + 0xa2)) = *((byte*)((int)_UFirst1 + 0x6a));
+                        *((byte*)((int)_UDest1 + 0xa3)) = *((byte*)((int)_UFirst1 + 0x6b));
+                        *((byte*)((int)_UDest1 + 0xa4)) = *((byte*)((int)_UFirst1 + 0x6c));
+                        // Both cursors advance by one 0xa8-byte record.
+                        _UDest1 = (IF_INFO*)((int)_UDest1 + 0xa8);
+                        _UFirst1 = (IF_INFO*)((int)_UFirst1 + 0xa8);
+                }
+            }
+            return _UDest1;
+        }
+
+        /// <summary>
+        /// Guarded copy-construct with the same cleanup rule as gof, without an allocator argument.
+        /// </summary>
+        internal static unsafe void gom(
+            IF_INFO* _Ptr,
+            IF_INFO* _Val)
+        {
+            IF_INFO* _Ptrv2;
+            void* _Ptrv3;
+            _Ptrv3 = (void*)_Ptr;
+            _Ptrv2 = _Ptr;
+            bool _Cpp_init_aware_objects_cctor = false;
+            try
+            {
+                if (_Ptr != null)
+                    ecv(_Ptr, _Val);
+                _Cpp_init_aware_objects_cctor = true;
+            }
+            finally
+            {
+                if (!_Cpp_init_aware_objects_cctor)
+                    delete(_Ptrv2, _Ptrv3);
+            }
+        }
+
+        /// <summary>
+        /// Always returns null, whatever the argument.
+        /// </summary>
+        internal static unsafe IF_INFO* gon(
+            IF_INFO* a)
+        {
+            return (IF_INFO*)0;
+        }
+
+        /// <summary>
+        /// Calls gmh on the single record at _Pdest. The allocator is not used.
+        /// </summary>
+        internal static unsafe void gop(
+            std.aim* _Alval,
+            IF_INFO* _Pdest)
+        {
+            gmh(_Pdest);
+        }
+
+        internal static unsafe IF_INFO* goq(
+            IF_INFO* _Arg)
+        {
+            return _Arg;
+        }
+
+        internal static unsafe void gor(
+            std.aim* a,
+            IF_INFO* _Ptr)
+        {
+            gmh(_Ptr);
+        }
+
+        internal static unsafe void gos(
+            IF_INFO* _Ptr)
+        {
+            gmh(_Ptr);
+        }
+
+        /// <summary>
+        /// Calls gmh on the record. Bit 0 of b then decides whether its memory is also released.
+        /// The pointer is returned either way, so after a delete it must not be dereferenced.
+        /// </summary>
+        internal static unsafe void* got(
+            IF_INFO* a,
+            uint b)
+        {
+            gmh(a);
+            if (((uint)b & (uint)0x1) != (uint)0)
+            {
+                    delete(a);
+            }
+            return a;
+        }
+
+        /// <summary>
+        /// Passes the object to gvk as its CGxInformation base.
+        /// </summary>
+        internal static unsafe void gox(
+            CBufferInformationFromHandle* a)
+        {
+            gvk((CGxInformation*)a);
+        }
+
+        /// <summary>
+        /// Forwards the query to gzx. The three ints stored at offsets 0xc, 0x4 and 0x8 go first,
+        /// in that order, and the native status code is returned unchanged.
+        /// </summary>
+        internal static unsafe int goz(
+            CBufferInformationFromHandle* a,
+            int nInfoCmd,
+            int* pType,
+            void* pBuffer,
+            uint* pSize)
+        {
+            return gzx(*((int*)((int)a + 0xc)), *((int*)((int)a + 0x4)), *((int*)((int)a + 0x8)), nInfoCmd, pType, pBuffer, pSize);
+        }
+
+        /// <summary>
+        /// Forwards the ID query to gzj with the fields at 0xc and 0x4, plus the field at 0x8 as
+        /// unsigned. pSize follows the driver's in/out size convention.
+        /// </summary>
+        internal static unsafe int gpc(
+            CDataStreamID* a,
+            sbyte* pID,
+            uint* pSize)
+        {
+            return gzj(*((int*)((int)a + 0xc)), *((int*)((int)a + 0x4)), (uint)(*((int*)((int)a + 0x8))), pID, pSize);
+        }
+
+        /// <summary>
+        /// Passes the object to gvk as its CGxInformation base.
+        /// </summary>
+        internal static unsafe void gpg(
+            CDataStreamInformationFromHandle* a)
+        {
+            gvk((CGxInformation*)a);
+        }
+
+        /// <summary>
+        /// Forwards the query to gzs with the fields at 0x8 and 0x4. The native status code is
+        /// returned unchanged.
+        /// </summary>
+        internal static unsafe int gph(
+            CDataStreamInformationFromHandle* a,
+            int nInfoCmd,
+            int* pType,
+            void* pBuffer,
+            uint* pSize)
+        {
+            return gzs(*((int*)((int)a + 0x8)), *((int*)((int)a + 0x4)), nInfoCmd, pType, pBuffer, pSize);
+        }
+
+        /// <summary>
+        /// Resets a small-buffer string. The capacity word sits at 0x14, the length at 0x10 and the
+        /// text or heap pointer at 0.
+        /// </summary>
+        internal static unsafe void gpj(
+            DS_INFO* a)
+        {
+            DS_INFO* _V;
+            _V = (DS_INFO*)((int)a + 0x14);
+            // Capacity 16 or more means the text lives on the heap, so that buffer is freed first.
+            // Smaller capacities use the inline buffer and nothing is freed.
+            if ((uint)0x10 <= (uint)(*((int*)_V)))
+                delete((void*)(*((int*)a)));
+            *((int*)_V) = (int)0xf;
+            *((int*)((int)a + 0x10)) = (int)0;
+            *((sbyte*)a) = (sbyte)0;
+        }
+
+        /// <summary>
+        /// Appends one int. It first checks whether _Val points into this vector's own storage.
+        /// That matters because gpv may reallocate and leave _Val dangling.
+        /// </summary>
+        internal static unsafe void gpk(
+            std.qk* a,
+            int* _Val)
+        {
+            uint _Cap_vec;
+            _Cap_vec = (uint)(*((int*)((int)a + 0x4)));
+            int _Inside;
+            // Inside means first <= _Val < last: a half-open range, so a pointer to last counts as
+            // outside.
+            if (((uint)_Val >= _Cap_vec)
+                || ((uint)(*((int*)a)) > (uint)_Val))
+                _Inside = (int)0;
+            else
+                _Inside = (int)1;
+            if (_Inside != 0)
+            {
+                // The element index is saved before any growth, so the source can be found again
+                // in the new buffer.
+                int _Idx = ((int)_Val - *((int*)a)) >> 2;
+                // Last equals end of storage, so the vector is full and must grow by at least one
+                // before writing.
+                if ((int)_Cap_vec == *((int*)((int)a + 0x8)))
+                    gpv(a, (uint)0x1);
+                // Source is rebuilt from the current base after growth, not from the old _Val.
+                int* _Src = (int*)(_Idx * 4 + *((int*)a));
+                int* _Ptrv9 = (int*)(*((int*)((int)a + 0x4)));
+                void* _Ptrv10 = (void*)_Ptrv9;
+                bool _Cpp_init_aware_objects_cctor = false;
+                try
+                {
+                    if (_Ptrv9 != null)
+                        *_Ptrv9 = *_Src;
+                    _Cpp_init_aware_objects_cctor = true;
+                }
+                finally
+                {
+                    if (!_Cpp_init_aware_objects_cctor)
+                        delete((void*)_Ptrv9, _Ptrv10);
+                }
+                *((int*)((int)a + 0x4)) = *((int*)((int)a + (int)4)) + (int)0x4;
+            }
+            else
+            {
+                // Here _Val is outside the vector, so it stays valid across growth and can be read
+                // directly.
+                if ((int)_Cap_vec == *((int*)((int)a + 0x8)))
+                    gpv(a, (uint)0x1);
+                int* _Ptrv9 = (int*)(*((int*)((int)a + 0x4)));
+                void* _Ptrv10 = (void*)_Ptrv9;
+                bool _Cpp_init_aware_objects_cctor = false;
+                try
+                {
+                    if (_Ptrv9 != null)
+                        *_Ptrv9 = *_Val;
+                    _Cpp_init_aware_objects_cctor = true;
+                }
+                finally
+                {
+                    if (!_Cpp_init_aware_objects_cctor)
+                        delete((void*)_Ptrv9, _Ptrv10);
+                }
+                *((int*)((int)a + 0x4)) = *((int*)((int)a + (int)4)) + (int)0x4;
+            }
+        }
+
+        /// <summary>
+        /// Empty vector: first, last and end of storage all null.
+        /// </summary>
+        internal static unsafe std.aix* gpl(
+            std.aix* a)
+        {
+            *((int*)a) = (int)0;
+            *((int*)((int)a + 0x4)) = (int)0;
+            *((int*)((int)a + 0x8)) = (int)0;
+            return a;
+        }
+
+        /// <summary>
+        /// Same self-aliasing-safe append as gpk, for a vector of std.bp pointers that grows
+        /// through gpy.
+        /// </summary>
+        internal static unsafe void gpm(
+            std.aix* a,
+            std.bp** _Val)
+        {
+            uint _Cap_vec;
+            _Cap_vec = (uint)(*((int*)((int)a + 0x4)));
+            int _Inside;
+            if (((uint)_Val >= _Cap_vec)
+                || ((uint)(*((int*)a)) > (uint)_Val))
+                _Inside = (int)0;
+            else
+                _Inside = (int)1;
+            if (_Inside != 0)
+            {
+                int _Idx = ((int)_Val - *((int*)a)) >> 2;
+                if ((int)_Cap_vec == *((int*)((int)a + 0x8)))
+                    gpy(a, (uint)0x1);
+                std.bp** _Src = (std.bp**)(_Idx * 4 + *((int*)a));
+                std.bp** _Ptrv9 = (std.bp**)(*((int*)((int)a + 0x4)));
+                void* _Ptrv10 = (void*)_Ptrv9;
+                bool _Cpp_init_aware_objects_cctor = false;
+                try
+                {
+                    if (_Ptrv9 != null)
+                        *((int*)_Ptrv9) = *((int*)_Src);
+                    _Cpp_init_aware_objects_cctor = true;
+                }
+                finally
+                {
+                    if (!_Cpp_init_aware_objects_cctor)
+                        delete((void*)_Ptrv9, _Ptrv10);
+                }
+                *((int*)((int)a + 0x4)) = *((int*)((int)a + (int)4)) + (int)0x4;
+            }
+            else
+            {
+                if ((int)_Cap_vec == *((int*)((int)a + 0x8)))
+                    gpy(a, (uint)0x1);
+                std.bp** _Ptrv9 = (std.bp**)(*((int*)((int)a + 0x4)));
+                void* _Ptrv10 = (void*)_Ptrv9;
+                bool _Cpp_init_aware_objects_cctor = false;
+                try
+                {
+                    if (_Ptrv9 != null)
+                        *((int*)_Ptrv9) = *((int*)_Val);
+                    _Cpp_init_aware_objects_cctor = true;
+                }
+                finally
+                {
+                    if (!_Cpp_init_aware_objects_cctor)
+                        delete((void*)_Ptrv9, _Ptrv10);
+                }
+                *((int*)((int)a + 0x4)) = *((int*)((int)a + (int)4)) + (int)0x4;
+            }
+        }
+
+        /// <summary>
+        /// Releases the storage and leaves the vector empty. A null first pointer means nothing was
+        /// allocated, so the free is skipped. The three pointers are zeroed either way, so calling
+        /// it twice is harmless.
+        /// </summary>
+        internal static unsafe void gpn(
+            std.aix* a)
+        {
+            int _Ptrv43;
+            _Ptrv43 = *((int*)a);
+            if (_Ptrv43 != (int)0)
+            {
+                    // jps runs before the buffer is freed.
+                    jps((std._Container_base0*)a);
+                    delete((void*)(*((int*)a)));
+            }
+            *((int*)a) = (int)0;
+            *((int*)((int)a + 0x4)) = (int)0;
+            *((int*)((int)a + 0x8)) = (int)0;
+        }
+
+        /// <summary>
+        /// Empty vector: all three pointers null.
+        /// </summary>
+        internal static unsafe std.aiy* gpo(
+            std.aiy* a)
+        {
+            *((int*)a) = (int)0;
+            *((int*)((int)a + 0x4)) = (int)0;
+            *((int*)((int)a + 0x8)) = (int)0;
+            return a;
+        }
+
+        /// <summary>
+        /// Same self-aliasing-safe append as gpk, for bool* elements, growing through gqf.
+        /// </summary>
+        internal static unsafe void gpp(
+            std.aiy* a,
+            bool** _Val)
+        {
+            uint _Cap_vec;
+            _Cap_vec = (uint)(*((int*)((int)a + 0x4)));
+            int _Inside;
+            if (((uint)_Val >= _Cap_vec)
+                || ((uint)(*((int*)a)) > (uint)_Val))
+                _Inside = (int)0;
+            else
+                _Inside = (int)1;
+            if (_Inside != 0)
+            {
+                int _Idx = ((int)_Val - *((int*)a)) >> 2;
+                if ((int)_Cap_vec == *((int*)((int)a + 0x8)))
+                    gqf(a, (uint)0x1);
+                bool** _Src = (bool**)(_Idx * 4 + *((int*)a));
+                bool** _Ptrv9 = (bool**)(*((int*)((int)a + 0x4)));
+                void* _Ptrv10 = (void*)_Ptrv9;
+                bool _Cpp_init_aware_objects_cctor = false;
+                try
+                {
+                    if (_Ptrv9 != null)
+                        *((int*)_Ptrv9) = *((int*)_Src);
+                    _Cpp_init_aware_objects_cctor = true;
+                }
+                finally
+                {
+                    if (!_Cpp_init_aware_objects_cctor)
+                        delete((void*)_Ptrv9, _Ptrv10);
+                }
+                *((int*)((int)a + 0x4)) = *((int*)((int)a + (int)4)) + (int)0x4;
+            }
+            else
+            {
+                if ((int)_Cap_vec == *((int*)((int)a + 0x8)))
+                    gqf(a, (uint)0x1);
+                bool** _Ptrv9 = (bool**)(*((int*)((int)a + 0x4)));
+                void* _Ptrv10 = (void*)_Ptrv9;
+                bool _Cpp_init_aware_objects_cctor = false;
+                try
+                {
+                    if (_Ptrv9 != null)
+                        *((int*)_Ptrv9) = *((int*)_Val);
+                    _Cpp_init_aware_objects_cctor = true;
+                }
+                finally
+                {
+                    if (!_Cpp_init_aware_objects_cctor)
+                        delete((void*)_Ptrv9, _Ptrv10);
+                }
+                *((int*)((int)a + 0x4)) = *((int*)((int)a + (int)4)) + (int)0x4;
+            }
+        }
+
+        /// <summary>
+        /// Same release-and-empty rule as gpn.
+        /// </summary>
+        internal static unsafe void gpq(
+            std.aiy* a)
+        {
+            int _Ptrv44;
+            _Ptrv44 = *((int*)a);
+            if (_Ptrv44 != (int)0)
+            {
+                    jps((std._Container_base0*)a);
+                    delete((void*)(*((int*)a)));
+            }
+            *((int*)a) = (int)0;
+            *((int*)((int)a + 0x4)) = (int)0;
+            *((int*)((int)a + 0x8)) = (int)0;
+        }
+
+        /// <summary>
+        /// Empty vector: all three pointers null.
+        /// </summary>
+        internal static unsafe std.aiz* gpr(
+            std.aiz* a)
+        {
+            *((int*)a) = (int)0;
+            *((int*)((int)a + 0x4)) = (int)0;
+            *((int*)((int)a + 0x8)) = (int)0;
+            return a;
+        }
+
+        /// <summary>
+        /// Same self-aliasing-safe append as gpk, for uint* elements, growing through gqm.
+        /// </summary>
+        internal static unsafe void gps(
+            std.aiz* a,
+            uint** _Val)
+        {
+            uint _Cap_vec;
+            _Cap_vec = (uint)(*((int*)((int)a + 0x4)));
+            int _Inside;
+            if (((uint)_Val >= _Cap_vec)
+                || ((uint)(*((int*)a)) > (uint)_Val))
+                _Inside = (int)0;
+            else
+                _Inside = (int)1;
+            if (_Inside != 0)
+            {
+                int _Idx = ((int)_Val - *((int*)a)) >> 2;
+                if ((int)_Cap_vec == *((int*)((int)a + 0x8)))
+                    gqm(a, (uint)0x1);
+                uint** _Src = (uint**)(_Idx * 4 + *((int*)a));
+                uint** _Ptrv9 = (uint**)(*((int*)((int)a + 0x4)));
+                void* _Ptrv10 = (void*)_Ptrv9;
+                bool _Cpp_init_aware_objects_cctor = false;
+                try
+                {
+                    if (_Ptrv9 != null)
+                        *((int*)_Ptrv9) = *((int*)_Src);
+                    _Cpp_init_aware_objects_cctor = true;
+                }
+                finally
+                {
+                    if (!_Cpp_init_aware_objects_cctor)
+                        delete((void*)_Ptrv9, _Ptrv10);
+                }
+                *((int*)((int)a + 0x4)) = *((int*)((int)a + (int)4)) + (int)0x4;
+            }
+            else
+            {
+                if ((int)_Cap_vec == *((int*)((int)a + 0x8)))
+                    gqm(a, (uint)0x1);
+                uint** _Ptrv9 = (uint**)(*((int*)((int)a + 0x4)));
+                void* _Ptrv10 = (void*)_Ptrv9;
+                bool _Cpp_init_aware_objects_cctor = false;
+                try
+                {
+                    if (_Ptrv9 != null)
+                        *((int*)_Ptrv9) = *((int*)_Val);
+                    _Cpp_init_aware_objects_cctor = true;
+                }
+                finally
+                {
+                    if (!_Cpp_init_aware_objects_cctor)
+                        delete((void*)_Ptrv9, _Ptrv10);
+                }
+                *((int*)((int)a + 0x4)) = *((int*)((int)a + (int)4)) + (int)0x4;
+            }
+        }
+
+        /// <summary>
+        /// Same release-and-empty rule as gpn.
+        /// </summary>
+        internal static unsafe void gpt(
+            std.aiz* a)
+        {
+            int _Ptrv45;
+            _Ptrv45 = *((int*)a);
+            if (_Ptrv45 != (int)0)
+            {
+                    jps((std._Container_base0*)a);
+                    delete((void*)(*((int*)a)));
+            }
+            *((int*)a) = (int)0;
+            *((int*)((int)a + 0x4)) = (int)0;
+            *((int*)((int)a + 0x8)) = (int)0;
+        }
+
+        /// <summary>
+        /// True only when _Ptr lies in [first, last) of this vector.
+        /// </summary>
+        [return:MarshalAs(UnmanagedType.U1)]
+        internal static unsafe bool gpu(
+            std.qk* a,
+            int* _Ptr)
+        {
+            int _T3;
+            if (((uint)_Ptr >= (uint)(*((int*)((int)a + 0x4))))
+                || ((uint)(*((int*)a)) > (uint)_Ptr))
+                _T3 = (int)0;
+            else
+                _T3 = (int)1;
+            return _T3 != 0;
+        }
+
+        internal static unsafe void gpw(
+            std.qk* a,
+            int* b,
+            int* c)
+        {
+        }
+
+        [return:MarshalAs(UnmanagedType.U1)]
+        internal static unsafe bool gpx(
+            std.aix* a,
+            std.bp** _Ptr)
+        {
+            int _T4;
+            if (((uint)_Ptr >= (uint)(*((int*)((int)a + 0x4))))
+                || ((uint)(*((int*)a)) > (uint)_Ptr))
+                _T4 = (int)0;
+            else
+                _T4 = (int)1;
+            return _T4 != 0;
+        }
+
+        /// <summary>
+        /// Same release-and-empty rule as gpn.
+        /// </summary>
+        internal static unsafe void gpz(
+            std.aix* a)
+        {
+            int _Ptrv46;
+            _Ptrv46 = *((int*)a);
+            if (_Ptrv46 != (int)0)
+            {
+                    jps((std._Container_base0*)a);
+                    delete((void*)(*((int*)a)));
+            }
+            *((int*)a) = (int)0;
+            *((int*)((int)a + 0x4)) = (int)0;
+            *((int*)((int)a + 0x8)) = (int)0;
+        }
+
+        internal static unsafe void gqa(
+            std.aix* a,
+            std.bp** b,
+            std.bp** c)
+        {
+        }
+
+        /// <summary>
+        /// Zeroes the three pointers and ignores _Al.
+        /// </summary>
+        internal static unsafe std.ajg* gqb(
+            std.ajg* a,
+            std.aja* _Al)
+        {
+            *((int*)a) = (int)0;
+            *((int*)((int)a + 0x4)) = (int)0;
+            *((int*)((int)a + 0x8)) = (int)0;
+            return a;
+        }
+
+        internal static unsafe void gqc(
+            std.ajg* a)
+        {
+        }
+
+        internal static unsafe std.aja* gqd(
+            std.aja* a)
+        {
+            return a;
+        }
+
+        [System.Runtime.CompilerServices.SpecialName]
+        internal static unsafe std.aja* gqd(
+            std.aja* a,
+            std.aja* b)
+        {
+            return a;
+        }
+
+        /// <summary>
+        /// True only when _Ptr lies in [first, last).
+        /// </summary>
+        [return:MarshalAs(UnmanagedType.U1)]
+        internal static unsafe bool gqe(
+            std.aiy* a,
+            bool** _Ptr)
+        {
+            int _T5;
+            if (((uint)_Ptr >= (uint)(*((int*)((int)a + 0x4))))
+                || ((uint)(*((int*)a)) > (uint)_Ptr))
+                _T5 = (int)0;
+            else
+                _T5 = (int)1;
+            return _T5 != 0;
+        }
+
+        /// <summary>
+        /// Same release-and-empty rule as gpn.
+        /// </summary>
+        internal static unsafe void gqg(
+            std.aiy* a)
+        {
+            int _Ptrv47;
+            _Ptrv47 = *((int*)a);
+            if (_Ptrv47 != (int)0)
+            {
+                    jps((std._Container_base0*)a);
+                    delete((void*)(*((int*)a)));
+            }
+            *((int*)a) = (int)0;
+            *((int*)((int)a + 0x4)) = (int)0;
+            *((int*)((int)a + 0x8)) = (int)0;
+        }
+
+        internal static unsafe void gqh(
+            std.aiy* a,
+            bool** b,
+            bool** c)
+        {
+        }
+
+        /// <summary>
+        /// Zeroes the three pointers and ignores _Al.
+        /// </summary>
+        internal static unsafe std.ajh* gqi(
+            std.ajh* a,
+            std.ajc* _Al)
+        {
+            *((int*)a) = (int)0;
+            *((int*)((int)a + 0x4)) = (int)0;
+            *((int*)((int)a + 0x8)) = (int)0;
+            return a;
+        }
+
+        internal static unsafe void gqj(
+            std.ajh* a)
+        {
+        }
+
+        internal static unsafe std.ajc* gqk(
+            std.ajc* a)
+        {
+            return a;
+        }
+
+        [System.Runtime.CompilerServices.SpecialName]
+        internal static unsafe std.ajc* gqk(
+            std.ajc* a,
+            std.ajc* b)
+        {
+            return a;
+        }
+
+        /// <summary>
+        /// True only when _Ptr lies in [first, last).
+        /// </summary>
+        [return:MarshalAs(UnmanagedType.U1)]
+        internal static unsafe bool gql(
+            std.aiz* a,
+            uint** _Ptr)
+        {
+            int _T6;
+            if (((uint)_Ptr >= (uint)(*((int*)((int)a + 0x4))))
+                || ((uint)(*((int*)a)) > (uint)_Ptr))
+                _T6 = (int)0;
+            else
+                _T6 = (int)1;
+            return _T6 != 0;
+        }
+
+        /// <summary>
+        /// Same release-and-empty rule as gpn.
+        /// </summary>
+        internal static unsafe void gqn(
+            std.aiz* a)
+        {
+            int _Ptrv48;
+            _Ptrv48 = *((int*)a);
+            if (_Ptrv48 != (int)0)
+            {
+                    jps((std._Container_base0*)a);
+                    delete((void*)(*((int*)a)));
+            }
+            *((int*)a) = (int)0;
+            *((int*)((int)a + 0x4)) = (int)0;
+            *((int*)((int)a + 0x8)) = (int)0;
+        }
+
+        internal static unsafe void gqo(
+            std.aiz* a,
+            uint** b,
+            uint** c)
+        {
+        }
+
+        /// <summary>
+        /// Zeroes the three pointers and ignores _Al.
+        /// </summary>
+        internal static unsafe std.aji* gqp(
+            std.aji* a,
+            std.aje* _Al)
+        {
+            *((int*)a) = (int)0;
+            *((int*)((int)a + 0x4)) = (int)0;
+            *((int*)((int)a + 0x8)) = (int)0;
+            return a;
+        }
+
+        internal static unsafe void gqq(
+            std.aji* a)
+        {
+        }
+
+        internal static unsafe std.aje* gqr(
+            std.aje* a)
+        {
+            return a;
+        }
+
+        [System.Runtime.CompilerServices.SpecialName]
+        internal static unsafe std.aje* gqr(
+            std.aje* a,
+            std.aje* b)
+        {
+            return a;
+        }
+
+        /// <summary>
+        /// Capacity in elements: (end of storage - first) / 4. Example: a 40-byte buffer gives 10.
+        /// </summary>
+        internal static unsafe uint gqt(
+            std.qk* a)
+        {
+            return (uint)(((int)(*((int*)((int)a + 0x8))) - (int)(*((int*)a))) / (int)0x4);
+        }
+
+        /// <summary>
+        /// Size in elements: (last - first) / 4.
+        /// </summary>
+        internal static unsafe uint gqu(
+            std.qk* a)
+        {
+            return (uint)(((int)(*((int*)((int)a + 0x4))) - (int)(*((int*)a))) / (int)0x4);
+        }
+
+        /// <summary>
+        /// Largest element count. 0x3fffffff four-byte elements just fit a 32-bit address space.
+        /// </summary>
+        internal static unsafe uint gqv(
+            std.qk* a)
+        {
+            return (uint)0x3fffffff;
+        }
+
+        /// <summary>
+        /// New capacity when growing: the old capacity plus half of it, but never less than _Count.
+        /// Example: capacity 10 with _Count 11 gives 15. Capacity 0 gives 0, so _Count is used. If
+        /// adding half would pass 0x3fffffff, the grown value becomes 0 and _Count is returned.
+        /// </summary>
+        internal static unsafe uint gqw(
+            std.qk* a,
+            uint _Count)
+        {
+            uint _T7;
+            uint _Max_node;
+            uint _Size;
+            _Max_node = (uint)(((int)(*((int*)((int)a + 0x8))) - (int)(*((int*)a))) / (int)0x4);
+            _Size = (uint)((int)_Max_node / (int)0x2);
+            if ((uint)0x3fffffff - (uint)_Size < (uint)_Max_node)
+                _T7 = (uint)0;
+            else
+                _T7 = (uint)((int)_Size + (int)_Max_node);
+            uint _Ans_vec;
+            _Ans_vec = (uint)_T7;
+            uint _T8;
+            if ((uint)_Ans_vec < (uint)_Count)
+                _T8 = (uint)_Count;
+            else
+                _T8 = (uint)_Ans_vec;
+            return _T8;
+        }
+
+        /// <summary>
+        /// Capacity in elements, as in gqt.
+        /// </summary>
+        internal static unsafe uint gqz(
+            std.aix* a)
+        {
+            return (uint)(((int)(*((int*)((int)a + 0x8))) - (int)(*((int*)a))) / (int)0x4);
+        }
+
+        /// <summary>
+        /// Size in elements, as in gqu.
+        /// </summary>
+        internal static unsafe uint gra(
+            std.aix* a)
+        {
+            return (uint)(((int)(*((int*)((int)a + 0x4))) - (int)(*((int*)a))) / (int)0x4);
+        }
+
+        internal static unsafe uint grb(
+            std.aix* a)
+        {
+            return (uint)0x3fffffff;
+        }
+
+        internal static unsafe void grc(
+            std.aix* a,
+            std.bp** _First,
+            std.bp** _Last)
+        {
+        }
+
+        /// <summary>
+        /// Same 1.5× growth rule as gqw.
+        /// </summary>
+        internal static unsafe uint grd(
+            std.aix* a,
+            uint _Count)
+        {
+            uint _T9;
+            uint _Max_node;
+            uint _Size;
+            _Max_node = (uint)(((int)(*((int*)((int)a + 0x8))) - (int)(*((int*)a))) / (int)0x4);
+            _Size = (uint)((int)_Max_node / (int)0x2);
+            if ((uint)0x3fffffff - (uint)_Size < (uint)_Max_node)
+                _T9 = (uint)0;
+            else
+                _T9 = (uint)((int)_Size + (int)_Max_node);
+            uint _Ans_vec;
+            _Ans_vec = (uint)_T9;
+            uint _T10;
+            if ((uint)_Ans_vec < (uint)_Count)
+                _T10 = (uint)_Count;
+            else
+                _T10 = (uint)_Ans_vec;
+            return _T10;
+        }
+
+        /// <summary>
+        /// Frees the block. The count argument is ignored.
+        /// </summary>
+        internal static unsafe void grf(
+            std.aja* a,
+            std.bp** _Ptr,
+            uint __unnamed001)
+        {
+            delete(_Ptr);
+        }
+
+        /// <summary>
+        /// Capacity in elements.
+        /// </summary>
+        internal static unsafe uint grh(
+            std.aiy* a)
+        {
+            return (uint)(((int)(*((int*)((int)a + 0x8))) - (int)(*((int*)a))) / (int)0x4);
+        }
+
+        /// <summary>
+        /// Size in elements.
+        /// </summary>
+        internal static unsafe uint gri(
+            std.aiy* a)
+        {
+            return (uint)(((int)(*((int*)((int)a + 0x4))) - (int)(*((int*)a))) / (int)0x4);
+        }
+
+        internal static unsafe uint grj(
+            std.aiy* a)
+        {
+            return (uint)0x3fffffff;
+        }
+
+        internal static unsafe void grk(
+            std.aiy* a,
+            bool** _First,
+            bool** _Last)
+        {
+        }
+
+        /// <summary>
+        /// Same 1.5× growth rule as gqw.
+        /// </summary>
+        internal static unsafe uint grl(
+            std.aiy* a,
+            uint _Count)
+        {
+            uint _T11;
+            uint _Max_node;
+            uint _Size;
+            _Max_node = (uint)(((int)(*((int*)((int)a + 0x8))) - (int)(*((int*)a))) / (int)0x4);
+            _Size = (uint)((int)_Max_node / (int)0x2);
+            if ((uint)0x3fffffff - (uint)_Size < (uint)_Max_node)
+                _T11 = (uint)0;
+            else
+                _T11 = (uint)((int)_Size + (int)_Max_node);
+            uint _Ans_vec;
+            _Ans_vec = (uint)_T11;
+            uint _T12;
+            if ((uint)_Ans_vec < (uint)_Count)
+                _T12 = (uint)_Count;
+            else
+                _T12 = (uint)_Ans_vec;
+            return _T12;
+        }
+
+        /// <summary>
+        /// Frees the block. The count argument is ignored.
+        /// </summary>
+        internal static unsafe void grn(
+            std.ajc* a,
+            bool** _Ptr,
+            uint __unnamed001)
+        {
+            delete(_Ptr);
+        }
+
+        /// <summary>
+        /// Capacity in elements.
+        /// </summary>
+        internal static unsafe uint grp(
+            std.aiz* a)
+        {
+            return (uint)(((int)(*((int*)((int)a + 0x8))) - (int)(*((int*)a))) / (int)0x4);
+        }
+
+        /// <summary>
+        /// Size in elements.
+        /// </summary>
+        internal static unsafe uint grq(
+            std.aiz* a)
+        {
+            return (uint)(((int)(*((int*)((int)a + 0x4))) - (int)(*((int*)a))) / (int)0x4);
+        }
+
+        internal static unsafe uint grr(
+            std.aiz* a)
+        {
+            return (uint)0x3fffffff;
+        }
+
+        internal static unsafe void grs(
+            std.aiz* a,
+            uint** _First,
+            uint** _Last)
+        {
+        }
+
+        /// <summary>
+        /// Same 1.5× growth rule as gqw.
+        /// </summary>
+        internal static unsafe uint grt(
+            std.aiz* a,
+            uint _Count)
+        {
+            uint _T13;
+            uint _Max_node;
+            uint _Size;
+            _Max_node = (uint)(((int)(*((int*)((int)a + 0x8))) - (int)(*((int*)a))) / (int)0x4);
+            _Size = (uint)((int)_Max_node / (int)0x2);
+            if ((uint)0x3fffffff - (uint)_Size < (uint)_Max_node)
+                _T13 = (uint)0;
+            else
+                _T13 = (uint)((int)_Size + (int)_Max_node);
+            uint _Ans_vec;
+            _Ans_vec = (uint)_T13;
+            uint _T14;
+            if ((uint)_Ans_vec < (uint)_Count)
+                _T14 = (uint)_Count;
+            else
+                _T14 = (uint)_Ans_vec;
+            return _T14;
+        }
+
+        /// <summary>
+        /// Frees the block. The count argument is ignored.
+        /// </summary>
+        internal static unsafe void grv(
+            std.aje* a,
+            uint** _Ptr,
+            uint __unnamed001)
+        {
+            delete(_Ptr);
+        }
+
+        /// <summary>
+        /// Allocates room for _Count ints through gsx.
+        /// </summary>
+        internal static unsafe int* grw(
+            std.qr* a,
+            uint _Count)
+        {
+            return gsx(_Count, (int)0);
+        }
+
+        internal static unsafe uint grx(
+            std.qr* a)
+        {
+            return (uint)0x3fffffff;
+        }
+
+        internal static unsafe std.bp** gry(
+            std.aja* a,
+            uint _Count)
+        {
+            return gsy(_Count, (int)0);
+        }
+
+        internal static unsafe uint grz(
+            std.aja* a)
+        {
+            return (uint)0x3fffffff;
+        }
+
+        internal static unsafe bool** gsa(
+            std.ajc* a,
+            uint _Count)
+        {
+            return gsz(_Count, (int)0);
+        }
+
+        internal static unsafe uint gsb(
+            std.ajc* a)
+        {
+            return (uint)0x3fffffff;
+        }
+
+        internal static unsafe uint** gsc(
+            std.aje* a,
+            uint _Count)
+        {
+            return gta(_Count, (int)0);
+        }
+
+        internal static unsafe uint gsd(
+            std.aje* a)
+        {
+            return (uint)0x3fffffff;
+        }
+
+        internal static unsafe int* gse(
+            int* _Val)
+        {
+            return _Val;
+        }
+
+        internal static unsafe int* gsf(
+            int* _Arg)
+        {
+            return _Arg;
+        }
+
+        /// <summary>
+        /// Guarded copy of one 4-byte value. A null destination skips the write, and the slot is
+        /// freed only if the write throws.
+        /// </summary>
+        internal static unsafe void gsg(
+            std.qr* _Alval,
+            int* _Pdest,
+            int* _Src)
+        {
+            int* _Ptrv1;
+            _Ptrv1 = _Pdest;
+            bool _Cpp_init_aware_objects_cctor = false;
+            try
+            {
+                if (_Pdest != null)
+                    *((int*)_Pdest) = *((int*)_Src);
+                _Cpp_init_aware_objects_cctor = true;
+            }
+            finally
+            {
+                if (!_Cpp_init_aware_objects_cctor)
+                    delete(_Ptrv1, _Pdest);
+            }
+        }
+
+        internal static unsafe std.bp** gsh(
+            std.bp** _Val)
+        {
+            return _Val;
+        }
+
+        internal static unsafe std.bp** gsi(
+            std.bp** _Arg)
+        {
+            return _Arg;
+        }
+
+        internal static unsafe void gsj(
+            std.aja* _Alval,
+            std.bp** _Pdest,
+            std.bp** _Src)
+        {
+            std.bp** _Ptr1;
+            _Ptr1 = _Pdest;
+            bool _Cpp_init_aware_objects_cctor = false;
+            try
+            {
+                if (_Pdest != null)
+                    *((int*)_Pdest) = *((int*)_Src);
+                _Cpp_init_aware_objects_cctor = true;
+            }
+            finally
+            {
+                if (!_Cpp_init_aware_objects_cctor)
+                    delete(_Ptr1, _Pdest);
+            }
+        }
+
+        internal static unsafe bool** gsk(
+            bool** _Val)
+        {
+            return _Val;
+        }
+
+        internal static unsafe bool** gsl(
+            bool** _Arg)
+        {
+            return _Arg;
+        }
+
+        internal static unsafe void gsm(
+            std.ajc* _Alval,
+            bool** _Pdest,
+            bool** _Src)
+        {
+            bool** _Ptr1;
+            _Ptr1 = _Pdest;
+            bool _Cpp_init_aware_objects_cctor = false;
+            try
+            {
+                if (_Pdest != null)
+                    *((int*)_Pdest) = *((int*)_Src);
+                _Cpp_init_aware_objects_cctor = true;
+            }
+            finally
+            {
+                if (!_Cpp_init_aware_objects_cctor)
+                    delete(_Ptr1, _Pdest);
+            }
+        }
+
+        internal static unsafe uint** gsn(
+            uint** _Val)
+        {
+            return _Val;
+        }
+
+        internal static unsafe uint** gso(
+            uint** _Arg)
+        {
+            return _Arg;
+        }
+
+        internal static unsafe void gsp(
+            std.aje* _Alval,
+            uint** _Pdest,
+            uint** _Src)
+        {
+            uint** _Ptr1;
+            _Ptr1 = _Pdest;
+            bool _Cpp_init_aware_objects_cctor = false;
+            try
+            {
+                if (_Pdest != null)
+                    *((int*)_Pdest) = *((int*)_Src);
+                _Cpp_init_aware_objects_cctor = true;
+            }
+            finally
+            {
+                if (!_Cpp_init_aware_objects_cctor)
+                    delete(_Ptr1, _Pdest);
+            }
+        }
+
+        /// <summary>
+        /// Moves [_First, _Last) to _Ptr and returns one past the last element written. memmove
+        /// allows the ranges to overlap, which shifting within the same buffer needs. The byte
+        /// count is rounded down to whole 4-byte elements.
+        /// </summary>
+        internal static unsafe int* gsq(
+            std.qk* a,
+            int* _First,
+            int* _Last,
+            int* _Ptr)
+        {
+            uint _Count;
+            // Example: a 12-byte range gives 3 elements, so 12 bytes are moved.
+            _Count = (uint)((((int)_Last - (int)_First) / (int)0x4) * (int)0x4);
+            return (int*)((int)memmove(_Ptr, _First, _Count) + (int)_Count);
+        }
+
+        /// <summary>
+        /// Same overlapping-safe move as gsq, for pointer elements.
+        /// </summary>
+        internal static unsafe std.bp** gsr(
+            std.aix* a,
+            std.bp** _First,
+            std.bp** _Last,
+            std.bp** _Ptr)
+        {
+            uint _Count;
+            _Count = (uint)((((int)_Last - (int)_First) / (int)0x4) * (int)0x4);
+            return (std.bp**)((int)memmove(_Ptr, _First, _Count) + (int)_Count);
+        }
+
+        /// <summary>
+        /// Elements are plain pointers with nothing to destroy, so this does nothing.
+        /// </summary>
+        internal static unsafe void gss(
+            std.bp** _First,
+            std.bp** _Last,
+            std.aja* _Al)
+        {
+        }
+
+        /// <summary>
+        /// Same overlapping-safe move as gsq.
+        /// </summary>
+        internal static unsafe bool** gst(
+            std.aiy* a,
+            bool** _First,
+            bool** _Last,
+            bool** _Ptr)
+        {
+            uint _Count;
+            _Count = (uint)((((int)_Last - (int)_First) / (int)0x4) * (int)0x4);
+            return (bool**)((int)memmove(_Ptr, _First, _Count) + (int)_Count);
+        }
+
+        internal static unsafe void gsu(
+            bool** _First,
+            bool** _Last,
+            std.ajc* _Al)
+        {
+        }
+
+        /// <summary>
+        /// Same overlapping-safe move as gsq.
+        /// </summary>
+        internal static unsafe uint** gsv(
+            std.aiz* a,
+            uint** _First,
+            uint** _Last,
+            uint** _Ptr)
+        {
+            uint _Count;
+            _Count = (uint)((((int)_Last - (int)_First) / (int)0x4) * (int)0x4);
+            return (uint**)((int)memmove(_Ptr, _First, _Count) + (int)_Count);
+        }
+
+        internal static unsafe void gsw(
+            uint** _First,
+            uint** _Last,
+            std.aje* _Al)
+        {
+        }
+
+        /// <summary>
+        /// Guarded single-value construct with the same cleanup rule as gsg.
+        /// </summary>
+        internal static unsafe void gtb(
+            std.qr* a,
+            int* _Ptr,
+            int* _Val)
+        {
+            int* _Ptrv1;
+            _Ptrv1 = _Ptr;
+            bool _Cpp_init_aware_objects_cctor = false;
+            try
+            {
+                if (_Ptr != null)
+                    *_Ptr = *_Val;
+                _Cpp_init_aware_objects_cctor = true;
+            }
+            finally
+            {
+                if (!_Cpp_init_aware_objects_cctor)
+                    delete(_Ptrv1, _Ptr);
+            }
+        }
+
+        internal static unsafe void gtc(
+            std.aja* a,
+            std.bp** _Ptr,
+            std.bp** _Val)
+        {
+            std.bp** _Ptrv1;
+            _Ptrv1 = _Ptr;
+            bool _Cpp_init_aware_objects_cctor = false;
+            try
+            {
+                if (_Ptr != null)
+                    *((int*)_Ptr) = *((int*)_Val);
+                _Cpp_init_aware_objects_cctor = true;
+            }
+            finally
+            {
+                if (!_Cpp_init_aware_objects_cctor)
+                    delete(_Ptrv1, _Ptr);
+            }
+        }
+
+        internal static unsafe void gtd(
+            std.ajc* a,
+            bool** _Ptr,
+            bool** _Val)
+        {
+            bool** _Ptrv1;
+            _Ptrv1 = _Ptr;
+            bool _Cpp_init_aware_objects_cctor = false;
+            try
+            {
+                if (_Ptr != null)
+                    *((int*)_Ptr) = *((int*)_Val);
+                _Cpp_init_aware_objects_cctor = true;
+            }
+            finally
+            {
+                if (!_Cpp_init_aware_objects_cctor)
+                    delete(_Ptrv1, _Ptr);
+            }
+        }
+
+        internal static unsafe void gte(
+            std.aje* a,
+            uint** _Ptr,
+            uint** _Val)
+        {
+            uint** _Ptrv1;
+            _Ptrv1 = _Ptr;
+            bool _Cpp_init_aware_objects_cctor = false;
+            try
+            {
+                if (_Ptr != null)
+                    *((int*)_Ptr) = *((int*)_Val);
+                _Cpp_init_aware_objects_cctor = true;
+            }
+            finally
+            {
+                if (!_Cpp_init_aware_objects_cctor)
+                    delete(_Ptrv1, _Ptr);
+            }
+        }
+
+        /// <summary>
+        /// Copies the range with memmove and returns the end of the destination. _Al is not used.
+        /// </summary>
+        internal static unsafe int* gtf(
+            int* _First,
+            int* _Last,
+            int* _Dest,
+            std.qr* _Al)
+        {
+            uint _Count;
+            _Count = (uint)((((int)_Last - (int)_First) / (int)0x4) * (int)0x4);
+            return (int*)((int)memmove(_Dest, _First, _Count) + (int)_Count);
+        }
+
+        /// <summary>
+        /// Same memmove copy as gtf, for pointer elements.
+        /// </summary>
+        internal static unsafe std.bp** gtg(
+            std.bp** _First,
+            std.bp** _Last,
+            std.bp** _Dest,
+            std.aja* _Al)
+        {
+            uint _Count;
+            _Count = (uint)((((int)_Last - (int)_First) / (int)0x4) * (int)0x4);
+            return (std.bp**)((int)memmove(_Dest, _First, _Count) + (int)_Count);
+        }
+
+        /// <summary>
+        /// Always returns the scalar tag, which selects the do-nothing and memmove paths.
+        /// </summary>
+        internal static unsafe std._Scalar_ptr_iterator_tag gth(
+            std.bp** a,
+            std.bp** b)
+        {
+            std._Scalar_ptr_iterator_tag _Tag = default(std._Scalar_ptr_iterator_tag);
+            return _Tag;
+        }
+
+        internal static unsafe void gss(
+            std.bp** _First,
+            std.bp** _Last,
+            std.aja* _Al,
+            std._Scalar_ptr_iterator_tag _UChar_cat)
+        {
+        }
+    }

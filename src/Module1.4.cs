@@ -1,0 +1,1249 @@
+using System;
+using System.Runtime.InteropServices;
+
+internal partial class Module1
+{
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool fmf(
+        std.acl* a,
+        std.acl* _Right)
+    {
+        return *(int*)a == (int)(*(int*)_Right) ? true : false;
+    }
+
+    internal static unsafe uint fmh(
+        std.acm* a)
+    {
+        // Capacity counts 4-byte slots between the storage start at +0 and the capacity end at +8.
+        // The shift by 2 divides the byte span by 4.
+        return (uint)(*(int*)((IntPtr)a + 8) - (int)(*(int*)(IntPtr)a) >> 2);
+    }
+
+    internal static unsafe uint fmi(
+        std.acm* a)
+    {
+        return 0x3FFFFFFFu;
+    }
+
+    internal static unsafe uint fmj(
+        std.acm* a,
+        uint _Count)
+    {
+        uint num;
+        uint num2 = (uint)(*(int*)((IntPtr)a + 8) - (int)(*(int*)(IntPtr)a) >> 2);
+        uint num3 = (uint)(num2) >> (int)(1);
+        // Growth adds half the current capacity. If the sum would pass 0x3FFFFFFF, the candidate
+        // drops to 0, so the result falls back to _Count. For example, a capacity of 8 gives 12,
+        // and a request for 20 gives 20.
+        if (0x3FFFFFFFu - num3 < (uint)num2)
+        {
+            num = (uint)(0);
+        }
+        else
+        {
+            num = num3 + num2;
+        }
+
+        uint num4 = num;
+        if (num < _Count)
+        {
+            num4 = (uint)(_Count);
+        }
+
+        return num4;
+    }
+
+    internal static unsafe void fml(
+        std.aco* a,
+        IDeviceOfflineCallback** _Ptr,
+        uint __unnamed001)
+    {
+        delete((void*)_Ptr);
+    }
+
+    /// <summary>
+    /// This moves the iterator back by _Off pointer slots, 4 bytes each.
+    /// </summary>
+    internal static unsafe std.ack* fmm(
+        std.ack* a,
+        int _Off)
+    {
+        *(int*)(IntPtr)a = (int)(*(int*)(IntPtr)a) + _Off * -4;
+        return a;
+    }
+
+    internal static unsafe std.acl* fmd(
+        std.acl* a,
+        IDeviceOfflineCallback** _Parg,
+        std._Container_base0* _Pvector)
+    {
+        *(int*)(IntPtr)a = (int)_Parg;
+        return a;
+    }
+
+    internal static unsafe void fmn(
+        std.acl* a,
+        std.acl* b)
+    {
+    }
+
+    internal static unsafe IDeviceOfflineCallback** fmo(
+        std.aco* a,
+        uint _Count)
+    {
+        return fnd(_Count, (uint)(0));
+    }
+
+    internal static unsafe uint fmp(
+        std.aco* a)
+    {
+        return 0x3FFFFFFFu;
+    }
+
+    internal static unsafe std.ack* fmq(
+        std.ack* a,
+        int _Off)
+    {
+        *(int*)(IntPtr)a = (int)(*(int*)(IntPtr)a) + (_Off << 2);
+        return a;
+    }
+
+    internal static unsafe std.acl* fmr(
+        std.acl* a,
+        int _Off)
+    {
+        *(int*)(IntPtr)a = (int)(*(int*)(IntPtr)a) + (_Off << 2);
+        return a;
+    }
+
+    /// <summary>
+    /// This moves ownership out: the pointer goes to b and the source is nulled, so only one holder
+    /// frees it.
+    /// </summary>
+    internal static unsafe std.aci* fms(
+        std.acn* a,
+        std.aci* b)
+    {
+        *(int*)b = *(int*)a;
+        *(int*)a = (int)(IntPtr)(0);
+        return b;
+    }
+
+    internal static unsafe std.acj* fmt(
+        std.kg* a,
+        std.acj* b)
+    {
+        *(int*)b = *(int*)a;
+        *(int*)a = (int)(IntPtr)(0);
+        return b;
+    }
+
+    internal static unsafe IDeviceOfflineCallback** fmx(
+        IDeviceOfflineCallback** _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe void fmy(
+        std.aco* _Alval,
+        IDeviceOfflineCallback** _Pdest,
+        IDeviceOfflineCallback** _Src)
+    {
+        IDeviceOfflineCallback** ptr = _Pdest;
+        // The flag is set on both paths, so the finally block frees the slot only if the copy
+        // itself faulted. A null destination is skipped without any write.
+        bool flag = false;
+        try
+        {
+            if (_Pdest == null)
+            {
+                flag = true;
+            }
+            else
+            {
+                *(int*)_Pdest = *(int*)_Src;
+                flag = true;
+            }
+        }
+        finally
+        {
+            if (!flag)
+            {
+                delete(ptr, _Pdest);
+            }
+        }
+    }
+
+    internal static unsafe void fmz(
+        std.aco* _Alval,
+        IDeviceOfflineCallback** _Pdest,
+        IDeviceOfflineCallback** _Src)
+    {
+        void* target = (void*)_Pdest;
+        IDeviceOfflineCallback** ptr = _Pdest;
+        bool flag = false;
+        try
+        {
+            if (_Pdest == null)
+            {
+                flag = true;
+            }
+            else
+            {
+                *(int*)_Pdest = *(int*)_Src;
+                flag = true;
+            }
+        }
+        finally
+        {
+            if (!flag)
+            {
+                delete(ptr, target);
+            }
+        }
+    }
+
+    internal static unsafe IDeviceOfflineCallback** fna(
+        IDeviceOfflineCallback** _First,
+        IDeviceOfflineCallback** _Last,
+        IDeviceOfflineCallback** _Dest)
+    {
+        // The byte count is rounded down to whole 4-byte pointers. The return value points just
+        // past the last copied slot in _Dest.
+        int num = ((int)(_Last) - (int)(_First) >> 2) * 4;
+        memmove((void*)_Dest, (void*)_First, (uint)num);
+        return (IDeviceOfflineCallback**)((IntPtr)(void*)_Dest + num);
+    }
+
+    internal static unsafe void fnb(
+        IDeviceOfflineCallback** _First,
+        IDeviceOfflineCallback** _Last,
+        std.aco* _Al)
+    {
+    }
+
+    internal static unsafe IDeviceOfflineCallback** fnc(
+        std.acm* a,
+        IDeviceOfflineCallback** _First,
+        IDeviceOfflineCallback** _Last,
+        IDeviceOfflineCallback** _Ptr)
+    {
+        // memmove returns _Ptr, so the result is _Ptr plus the bytes copied. Ranges that overlap
+        // are handled.
+        int num = ((int)(_Last) - (int)(_First) >> 2) * 4;
+        return (IDeviceOfflineCallback**)((IntPtr)(memmove((void*)_Ptr, (void*)_First, (uint)num)) + (int)num);
+    }
+
+    internal static unsafe void fne(
+        std.aco* a,
+        IDeviceOfflineCallback** _Ptr,
+        IDeviceOfflineCallback** _Val)
+    {
+        void* target = (void*)_Ptr;
+        IDeviceOfflineCallback** ptr = _Ptr;
+        bool flag = false;
+        try
+        {
+            if (_Ptr == null)
+            {
+                flag = true;
+            }
+            else
+            {
+                *(int*)_Ptr = *(int*)_Val;
+                flag = true;
+            }
+        }
+        finally
+        {
+            if (!flag)
+            {
+                delete(ptr, target);
+            }
+        }
+    }
+
+    internal static unsafe std.aci* fnf(
+        std.aci* a,
+        TLClass.CVxEvent* _Right)
+    {
+        *(int*)a = (int)_Right;
+        return a;
+    }
+
+    internal static unsafe std.acj* fng(
+        std.acj* a,
+        TLClass.CVxThread* _Right)
+    {
+        *(int*)a = (int)_Right;
+        return a;
+    }
+
+    internal static unsafe IDeviceOfflineCallback** fni(
+        IDeviceOfflineCallback** _First,
+        IDeviceOfflineCallback** _Last,
+        void** _Val)
+    {
+        if ((uint)_First != (uint)_Last)
+        {
+            uint num = (uint)(*(int*)_Val);
+            // This is a linear search for the pointer value in _Val. It returns _Last when there
+            // is no match, or at once when the range is empty.
+            while (*(int*)_First != (int)num)
+            {
+                _First = (IDeviceOfflineCallback**)((IntPtr)(void*)_First + 4);
+                if ((uint)_First == (uint)_Last)
+                {
+                    break;
+                }
+            }
+        }
+
+        return _First;
+    }
+
+    internal static unsafe std.ack* fnj(
+        std.ack* _Iter,
+        IDeviceOfflineCallback** _Right)
+    {
+        *(int*)_Iter = (int)_Right;
+        return _Iter;
+    }
+
+    internal static unsafe IDeviceOfflineCallback** fnk(
+        IDeviceOfflineCallback** _First,
+        IDeviceOfflineCallback** _Last,
+        void** _Val)
+    {
+        // This is remove-by-value compaction, and the first slot is not tested. ptr starts at
+        // _First and is returned as the new logical end. Slots after it are left in place for the
+        // caller to erase.
+        IDeviceOfflineCallback** ptr = _First;
+        _First = (IDeviceOfflineCallback**)((IntPtr)(void*)_First + 4);
+        if ((uint)_First != (uint)_Last)
+        {
+            do
+            {
+                uint num = (uint)(*(int*)_First);
+                if (num != (uint)(*(int*)_Val))
+                {
+                    *(int*)ptr = (int)num;
+                    ptr = (IDeviceOfflineCallback**)((IntPtr)(void*)ptr + 4);
+                }
+
+                _First = (IDeviceOfflineCallback**)((IntPtr)(void*)_First + 4);
+            }
+            while ((uint)_First != (uint)_Last);
+        }
+
+        return ptr;
+    }
+
+    internal static unsafe IDeviceOfflineCallback** fnm(
+        IDeviceOfflineCallback** _First,
+        IDeviceOfflineCallback** _Last,
+        IDeviceOfflineCallback** _Val)
+    {
+        // This follows the same compaction as fnk. The first element is always kept, and later
+        // elements equal to *_Val are dropped.
+        IDeviceOfflineCallback** ptr = _First;
+        _First = (IDeviceOfflineCallback**)((IntPtr)(void*)_First + 4);
+        if ((uint)_First != (uint)_Last)
+        {
+            do
+            {
+                uint num = (uint)(*(int*)_First);
+                if (num != (uint)(*(int*)_Val))
+                {
+                    *(int*)ptr = (int)num;
+                    ptr = (IDeviceOfflineCallback**)((IntPtr)(void*)ptr + 4);
+                }
+
+                _First = (IDeviceOfflineCallback**)((IntPtr)(void*)_First + 4);
+            }
+            while ((uint)_First != (uint)_Last);
+        }
+
+        return ptr;
+    }
+
+    internal static unsafe IDeviceOfflineCallback** fnn(
+        IDeviceOfflineCallback** _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe void fno(
+        std.aco* a,
+        IDeviceOfflineCallback** _Ptr,
+        IDeviceOfflineCallback** _Val)
+    {
+        IDeviceOfflineCallback** ptr = _Ptr;
+        bool flag = false;
+        try
+        {
+            if (_Ptr == null)
+            {
+                flag = true;
+            }
+            else
+            {
+                *(int*)_Ptr = *(int*)_Val;
+                flag = true;
+            }
+        }
+        finally
+        {
+            if (!flag)
+            {
+                delete(ptr, _Ptr);
+            }
+        }
+    }
+
+    internal static unsafe IDeviceOfflineCallback** fnp(
+        IDeviceOfflineCallback** _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std._Scalar_ptr_iterator_tag fnq(
+        IDeviceOfflineCallback** a,
+        IDeviceOfflineCallback** b)
+    {
+        return new std._Scalar_ptr_iterator_tag();
+    }
+
+    internal static unsafe IDeviceOfflineCallback** fna(
+        IDeviceOfflineCallback** _First,
+        IDeviceOfflineCallback** _Last,
+        IDeviceOfflineCallback** _Dest,
+        std._Scalar_ptr_iterator_tag __unnamed003)
+    {
+        int num = ((int)(_Last) - (int)(_First) >> 2) * 4;
+        memmove((void*)_Dest, (void*)_First, (uint)num);
+        return (IDeviceOfflineCallback**)((IntPtr)(void*)_Dest + num);
+    }
+
+    internal static unsafe void fnb(
+        IDeviceOfflineCallback** _First,
+        IDeviceOfflineCallback** _Last,
+        std.aco* _Al,
+        std._Scalar_ptr_iterator_tag __unnamed003)
+    {
+    }
+
+    internal static unsafe IDeviceOfflineCallback** fnr(
+        IDeviceOfflineCallback** _First,
+        IDeviceOfflineCallback** _Last,
+        IDeviceOfflineCallback** _Dest,
+        std.aco* _Al)
+    {
+        int num = ((int)(_Last) - (int)(_First) >> 2) * 4;
+        return (IDeviceOfflineCallback**)((IntPtr)(void*)((IntPtr)(memmove((void*)_Dest, (void*)_First, (uint)num))) + (int)num);
+    }
+
+    internal static unsafe void fns(
+        IDeviceOfflineCallback** _Ptr,
+        IDeviceOfflineCallback** _Val)
+    {
+        void* target = (void*)_Ptr;
+        IDeviceOfflineCallback** ptr = _Ptr;
+        bool flag = false;
+        try
+        {
+            if (_Ptr == null)
+            {
+                flag = true;
+            }
+            else
+            {
+                *(int*)_Ptr = *(int*)_Val;
+                flag = true;
+            }
+        }
+        finally
+        {
+            if (!flag)
+            {
+                delete(ptr, target);
+            }
+        }
+    }
+
+    internal static unsafe std.ack* fnt(
+        std.ack* a,
+        IDeviceOfflineCallback** _Right)
+    {
+        *(int*)a = (int)_Right;
+        return a;
+    }
+
+    internal static unsafe IDeviceOfflineCallback** fnu(
+        std.ack* a)
+    {
+        return (IDeviceOfflineCallback**)(*(int*)a);
+    }
+
+    internal static unsafe IDeviceOfflineCallback** fnv(
+        IDeviceOfflineCallback** _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe IDeviceOfflineCallback** fnw(
+        IDeviceOfflineCallback** _First,
+        IDeviceOfflineCallback** _Last,
+        IDeviceOfflineCallback** _Val)
+    {
+        if ((uint)_First != (uint)_Last)
+        {
+            uint num = (uint)(*(int*)_Val);
+            while (*(int*)_First != (int)num)
+            {
+                _First = (IDeviceOfflineCallback**)((IntPtr)(void*)_First + 4);
+                if ((uint)_First == (uint)_Last)
+                {
+                    break;
+                }
+            }
+        }
+
+        return _First;
+    }
+
+    internal static unsafe IDeviceOfflineCallback** fnx(
+        IDeviceOfflineCallback** a)
+    {
+        return null;
+    }
+
+    internal static unsafe IDeviceOfflineCallback** fny(
+        IDeviceOfflineCallback** _First,
+        IDeviceOfflineCallback** _Last,
+        IDeviceOfflineCallback** _Dest,
+        std.aco* __unnamed003,
+        IDeviceOfflineCallback** __unnamed004,
+        std._Scalar_ptr_iterator_tag __unnamed005)
+    {
+        int num = ((int)(_Last) - (int)(_First) >> 2) * 4;
+        return (IDeviceOfflineCallback**)((IntPtr)(void*)((IntPtr)(memmove((void*)_Dest, (void*)_First, (uint)num))) + (int)num);
+    }
+
+    /// <summary>
+    /// This stores the library pointer at +0 and zeroes the two words after it. foe relies on the
+    /// word at +8 starting at 0.
+    /// </summary>
+    internal static unsafe CNativeDeviceOfflineEvent* fob(
+        CNativeDeviceOfflineEvent* a,
+        CGenTLLib* objGenTLLib)
+    {
+        *(int*)a = (int)objGenTLLib;
+        *(int*)((IntPtr)a + 4) = 0;
+        *(int*)((IntPtr)a + 8) = 0;
+        return a;
+    }
+
+    internal static unsafe void foc(
+        CNativeDeviceOfflineEvent* a)
+    {
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool foe(
+        CNativeDeviceOfflineEvent* a)
+    {
+        // The word at +8 is non-zero only after fob has cleared it and something else has set it,
+        // so this reports whether it is set.
+        return !(0 == *(int*)((IntPtr)a + 8)) ? true : false;
+    }
+
+    internal static unsafe std.ada* fok(
+        std.ada* a,
+        CNativeDeviceOfflineEvent.CNativeGCRegisterEventAgency* _Ptr)
+    {
+        *(int*)a = (int)_Ptr;
+        return a;
+    }
+
+    internal static unsafe CNativeDeviceOfflineEvent.CNativeGCRegisterEventAgency* fon(
+        std.ada* a)
+    {
+        return (CNativeDeviceOfflineEvent.CNativeGCRegisterEventAgency*)(*(int*)a);
+    }
+
+    internal static unsafe CNativeDeviceOfflineEvent.CNativeGCRegisterEventAgency* fop(
+        std.ada* a)
+    {
+        return (CNativeDeviceOfflineEvent.CNativeGCRegisterEventAgency*)(*(int*)a);
+    }
+
+    internal static unsafe std.acy* fos(
+        std.ada* a,
+        std.acy* b)
+    {
+        *(int*)b = *(int*)a;
+        *(int*)a = (int)(IntPtr)(0);
+        return b;
+    }
+
+    internal static unsafe std.acy* fot(
+        std.acy* a,
+        CNativeDeviceOfflineEvent.CNativeGCRegisterEventAgency* _Right)
+    {
+        *(int*)a = (int)_Right;
+        return a;
+    }
+
+    internal static unsafe void foz(
+        CNativeNewBufferEvent* a,
+        void* hDataStream,
+        TLClass.IBufferInitInfo* objBufferInitInfo,
+        GenApi_3_0.CChunkAdapterGeneric* objChunkAdapter)
+    {
+        // The byte at +12 marks the event as set up, so a second call will not overwrite the
+        // buffer info or the chunk adapter until fpb resets it.
+        if (*(sbyte*)((IntPtr)a + 12) == 0)
+        {
+            fou((TLClass.CBufferInitInfo*)((IntPtr)a + 16), objBufferInitInfo);
+            *(int*)((IntPtr)a + 56) = (int)objChunkAdapter;
+            fpo((std.adl*)((IntPtr)a + 60));
+            *(sbyte*)((IntPtr)a + 12) = 1;
+        }
+    }
+
+    internal static unsafe void fpb(
+        CNativeNewBufferEvent* a)
+    {
+        // This undoes foz only when the event was set up. It clears the adapter pointer and the
+        // copied buffer-info fields, then drops the set-up flag last.
+        if (*(sbyte*)((IntPtr)a + 12) != 0)
+        {
+            *(int*)((IntPtr)a + 56) = (int)(IntPtr)(0);
+            *(int*)((IntPtr)a + 16 + 4) = (int)(IntPtr)(0);
+            *(int*)((IntPtr)a + 16 + 8) = (int)(IntPtr)(0);
+            *(int*)((IntPtr)a + 16 + 12) = (int)(IntPtr)(0);
+            *(int*)((IntPtr)a + 16 + 16) = (int)(IntPtr)(0);
+            *(int*)((IntPtr)a + 16 + 20) = (int)(IntPtr)(0);
+            *(long*)((IntPtr)a + 16 + 24) = (long)(0);
+            *(sbyte*)((IntPtr)a + 16 + 32) = (sbyte)(0);
+            *(sbyte*)((IntPtr)a + 12) = 0;
+        }
+    }
+
+    internal static unsafe void* fph(
+        CNativeNewBufferEvent.CGCRegisterEventAgency* a)
+    {
+        return (void*)(*(int*)((IntPtr)a + 12));
+    }
+
+    internal static unsafe std.adl* fpj(
+        std.adl* a)
+    {
+        *(int*)a = (int)(IntPtr)(0);
+        *(int*)((IntPtr)a + 4) = (int)(IntPtr)(0);
+        *(int*)((IntPtr)a + 8) = (int)(IntPtr)(0);
+        return a;
+    }
+
+    internal static unsafe void fpk(
+        std.adl* a)
+    {
+        // The storage is freed only when it was allocated. The three words are always zeroed
+        // afterward, so a second call is harmless.
+        if (*(int*)a != (int)(IntPtr)(0))
+        {
+            jps((std._Container_base0*)a);
+            delete((void*)(*(int*)a));
+        }
+
+        *(int*)a = (int)(IntPtr)(0);
+        *(int*)((IntPtr)a + 4) = (int)(IntPtr)(0);
+        *(int*)((IntPtr)a + 8) = (int)(IntPtr)(0);
+    }
+
+    internal static unsafe std.adl* fpl(
+        std.adl* a,
+        std.adl* _Right)
+    {
+        int num;
+        int num2;
+        int num3;
+        GenTL.Client.S_SINGLE_CHUNK_DATA* ptr;
+        int num4;
+        // Assigning a vector to itself is a no-op. Without this check the storage could be freed
+        // before it is read.
+        if (a != _Right)
+        {
+            jps((std._Container_base0*)a);
+            int num5 = *((int*)_Right + 1);
+            num2 = *(int*)_Right;
+            // Chunk records are 16 bytes each, so each byte span is shifted by 4 to count records.
+            num3 = num5 - num2 >> 4;
+            // An empty source only clears the target by way of fpo. The existing storage is kept.
+            if (num3 == 0)
+            {
+                fpo(a);
+            }
+            else
+            {
+                num = *(int*)a;
+                num4 = (*((int*)a + 1) - num >> 4);
+                // Case one: the source fits in the current size. It is copied over the front, and
+                // the end is set to the start plus the source count times 16.
+                if ((uint)num3 <= (uint)num4)
+                {
+                    fqp((GenTL.Client.S_SINGLE_CHUNK_DATA*)num2, (GenTL.Client.S_SINGLE_CHUNK_DATA*)num5, (GenTL.Client.S_SINGLE_CHUNK_DATA*)num);
+                    *((int*)a + 1) = (*((int*)_Right + 1) - *(int*)_Right >> 4) * 16 + *(int*)a;
+                }
+                else if ((uint)num3 <= (uint)(*((int*)a + 2) - num >> 4))
+                {
+                    ptr = (GenTL.Client.S_SINGLE_CHUNK_DATA*)(num4 * 16 + num2);
+                    fqp((GenTL.Client.S_SINGLE_CHUNK_DATA*)num2, ptr, (GenTL.Client.S_SINGLE_CHUNK_DATA*)num);
+                    *((int*)a + 1) = (int)fqq(a, ptr, (GenTL.Client.S_SINGLE_CHUNK_DATA*)(*((int*)_Right + 1)), (GenTL.Client.S_SINGLE_CHUNK_DATA*)(*((int*)a + 1)));
+                }
+                else
+                {
+                    // Case three: the buffer is too small. The old block is freed before fpx
+                    // reallocates for num6 records. If fpx reports failure, no records are copied.
+                    if (num != (int)(IntPtr)(0))
+                    {
+                        delete((void*)num);
+                    }
+
+                    uint num6 = (uint)(*((int*)_Right + 1) - *(int*)_Right >> 4);
+                    if (fpx(a, num6))
+                    {
+                        *((int*)a + 1) = (int)fqq(a, (GenTL.Client.S_SINGLE_CHUNK_DATA*)(*(int*)_Right), (GenTL.Client.S_SINGLE_CHUNK_DATA*)(*((int*)_Right + 1)), (GenTL.Client.S_SINGLE_CHUNK_DATA*)(*(int*)a));
+                    }
+                }
+            }
+        }
+
+        return a;
+    }
+
+    internal static unsafe uint fpm(
+        std.adl* a)
+    {
+        return (uint)(*(int*)((IntPtr)a + 4) - *(int*)a >> 4);
+    }
+
+    internal static unsafe GenTL.Client.S_SINGLE_CHUNK_DATA* fpn(
+        std.adl* a,
+        uint _Pos)
+    {
+        // This indexes a record at 16 bytes a slot. _Pos is not checked against the size.
+        return (GenTL.Client.S_SINGLE_CHUNK_DATA*)((int)(_Pos * 16u) + *(int*)a);
+    }
+
+    internal static unsafe std.adm* fpp(
+        std.adm* a,
+        CNativeNewBufferEvent.CGCRegisterEventAgency* _Ptr)
+    {
+        *(int*)a = (int)_Ptr;
+        return a;
+    }
+
+    internal static unsafe CNativeNewBufferEvent.CGCRegisterEventAgency* fpr(
+        std.adm* a)
+    {
+        return (CNativeNewBufferEvent.CGCRegisterEventAgency*)(*(int*)a);
+    }
+
+    internal static unsafe uint fpt(
+        std.adl* a)
+    {
+        // Capacity in 16-byte records, taken from the start at +0 to the capacity end at +8.
+        return (uint)(*(int*)((IntPtr)a + 8) - *(int*)a >> 4);
+    }
+
+    internal static unsafe std.adp* fpu(
+        std.adl* a,
+        std.adp* b)
+    {
+        *(int*)b = *(int*)a;
+        return b;
+    }
+
+    internal static unsafe std.adp* fpv(
+        std.adl* a,
+        std.adp* b)
+    {
+        *(int*)b = *(int*)((IntPtr)a + 4);
+        return b;
+    }
+
+    internal static unsafe void fpy(
+        std.adl* a,
+        GenTL.Client.S_SINGLE_CHUNK_DATA* _First,
+        GenTL.Client.S_SINGLE_CHUNK_DATA* _Last)
+    {
+    }
+
+    internal static unsafe void fpz(
+        std.adl* a)
+    {
+        if (*(int*)a != (int)(IntPtr)(0))
+        {
+            jps((std._Container_base0*)a);
+            delete((void*)(*(int*)a));
+        }
+
+        *(int*)a = (int)(IntPtr)(0);
+        *(int*)((IntPtr)a + 4) = (int)(IntPtr)(0);
+        *(int*)((IntPtr)a + 8) = (int)(IntPtr)(0);
+    }
+
+    internal static unsafe std.adq* fqa(
+        std.adq* a,
+        std.adn* _Al)
+    {
+        *(int*)a = (int)(IntPtr)(0);
+        *(int*)((IntPtr)a + 4) = (int)(IntPtr)(0);
+        *(int*)((IntPtr)a + 8) = (int)(IntPtr)(0);
+        return a;
+    }
+
+    internal static unsafe void fqb(
+        std.adq* a)
+    {
+    }
+
+    internal static unsafe std.adn* fqc(
+        std.adn* a)
+    {
+        return a;
+    }
+
+    internal static unsafe std.adn* fqc(
+        std.adn* a,
+        std.adn* b)
+    {
+        return a;
+    }
+
+    internal static unsafe void fqd(
+        std.adn* a,
+        GenTL.Client.S_SINGLE_CHUNK_DATA* _Ptr,
+        uint __unnamed001)
+    {
+        delete((void*)_Ptr);
+    }
+
+    internal static unsafe CNativeNewBufferEvent.CGCRegisterEventAgency* fqe(
+        std.adm* a)
+    {
+        return (CNativeNewBufferEvent.CGCRegisterEventAgency*)(*(int*)a);
+    }
+
+    internal static unsafe uint fqg(
+        std.adl* a)
+    {
+        return 0x0FFFFFFFu;
+    }
+
+    internal static unsafe GenTL.Client.S_SINGLE_CHUNK_DATA* fqi(
+        std.adn* a,
+        uint _Count)
+    {
+        return fqt(_Count, (uint)(0));
+    }
+
+    internal static unsafe std.adp* fqj(
+        std.adp* a,
+        GenTL.Client.S_SINGLE_CHUNK_DATA* _Parg,
+        std._Container_base0* _Pvector)
+    {
+        *(int*)a = (int)(IntPtr)_Parg;
+        return a;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool fqk(
+        std.adk* a,
+        std.adk* _Right)
+    {
+        return !(*(int*)a == (int)(*(int*)_Right)) ? true : false;
+    }
+
+    internal static unsafe uint fql(
+        std.adn* a)
+    {
+        return 0x0FFFFFFFu;
+    }
+
+    internal static unsafe std.adk* fqm(
+        std.adk* a,
+        GenTL.Client.S_SINGLE_CHUNK_DATA* _Parg,
+        std._Container_base0* _Pvector)
+    {
+        *(int*)a = (int)(IntPtr)_Parg;
+        return a;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool fqn(
+        std.adk* a,
+        std.adk* _Right)
+    {
+        return *(int*)a == (int)(*(int*)_Right) ? true : false;
+    }
+
+    internal static unsafe void fqo(
+        std.adk* a,
+        std.adk* b)
+    {
+    }
+
+    internal static unsafe GenTL.Client.S_SINGLE_CHUNK_DATA* fqq(
+        std.adl* a,
+        GenTL.Client.S_SINGLE_CHUNK_DATA* _First,
+        GenTL.Client.S_SINGLE_CHUNK_DATA* _Last,
+        GenTL.Client.S_SINGLE_CHUNK_DATA* _Ptr)
+    {
+        std._Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
+        return fqw(_First, _Last, _Ptr, (std.adn*)((IntPtr)a + 12), nonscalar_ptr_iterator_tag);
+    }
+
+    internal static unsafe void fqs(
+        GenTL.Client.S_SINGLE_CHUNK_DATA* _First,
+        GenTL.Client.S_SINGLE_CHUNK_DATA* _Last,
+        std.adn* _Al)
+    {
+    }
+
+    internal static unsafe std._Nonscalar_ptr_iterator_tag fqu(
+        GenTL.Client.S_SINGLE_CHUNK_DATA* a,
+        GenTL.Client.S_SINGLE_CHUNK_DATA* b)
+    {
+        std._Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
+        return nonscalar_ptr_iterator_tag;
+    }
+
+    internal static unsafe GenTL.Client.S_SINGLE_CHUNK_DATA* fqv(
+        GenTL.Client.S_SINGLE_CHUNK_DATA* _First,
+        GenTL.Client.S_SINGLE_CHUNK_DATA* _Last,
+        GenTL.Client.S_SINGLE_CHUNK_DATA* _Dest,
+        std.adn* _Al)
+    {
+        std._Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
+        return fqw(_First, _Last, _Dest, _Al, nonscalar_ptr_iterator_tag);
+    }
+
+    internal static unsafe void fqs(
+        GenTL.Client.S_SINGLE_CHUNK_DATA* _First,
+        GenTL.Client.S_SINGLE_CHUNK_DATA* _Last,
+        std.adn* _Al,
+        std._Nonscalar_ptr_iterator_tag __unnamed003)
+    {
+    }
+
+    internal static unsafe GenTL.Client.S_SINGLE_CHUNK_DATA* fqx(
+        GenTL.Client.S_SINGLE_CHUNK_DATA* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe void fqy(
+        std.adn* _Alval,
+        GenTL.Client.S_SINGLE_CHUNK_DATA* _Pdest)
+    {
+    }
+
+    internal static unsafe void fqz(
+        std.adn* a,
+        GenTL.Client.S_SINGLE_CHUNK_DATA* _Ptr)
+    {
+    }
+
+    internal static unsafe void frb(
+        GenTL.Client.S_SINGLE_CHUNK_DATA* _Ptr)
+    {
+    }
+
+    internal static unsafe GenTL.Client.S_SINGLE_CHUNK_DATA* frc(
+        GenTL.Client.S_SINGLE_CHUNK_DATA* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe uint fre(
+        CNewBufferEvent* a)
+    {
+        return fgp(*(int*)((IntPtr)a + 28));
+    }
+
+    internal static unsafe CNativeNewBufferEvent* frf(
+        CNewBufferEvent* a)
+    {
+        // The native event is stored inline at +32 of CNewBufferEvent, so no separate allocation
+        // has to be freed.
+        return (CNativeNewBufferEvent*)((IntPtr)a + 32);
+    }
+
+    internal static unsafe void frj(
+        CNewBufferEvent* a,
+        [MarshalAs(UnmanagedType.U1)] bool bIsCloseDataStream)
+    {
+        // The byte at +16 guards teardown, so repeated calls do nothing. The byte at +18 is set
+        // before any release work starts.
+        if (*(sbyte*)((IntPtr)a + 16) != 0)
+        {
+            *(sbyte*)((IntPtr)a + 18) = 1;
+            fgz(*(int*)((IntPtr)a + 24));
+            CNewBufferEvent* ptr = (CNewBufferEvent*)((IntPtr)a + 32);
+            fpd((CNativeNewBufferEvent*)ptr);
+            // The handle at +28 is passed to fgr only when the caller asks for the data stream to
+            // be closed. The handle at +24 is always passed to fgz.
+            if (bIsCloseDataStream)
+            {
+                fgr(*(int*)((IntPtr)a + 28));
+            }
+
+            // fpb runs after fpd and the optional stream close, so the native event state is
+            // cleared last.
+            fpb((CNativeNewBufferEvent*)ptr);
+            *(sbyte*)((IntPtr)a + 16) = 0;
+        }
+    }
+
+    internal static unsafe CBuffer* frk(
+        CNewBufferEvent* a,
+        BUFFER_INFO* stBufferInfo,
+        uint nTimeOut,
+        [MarshalAs(UnmanagedType.U1)] bool bIsThrowError)
+    {
+        return fpf((CNativeNewBufferEvent*)((IntPtr)a + 32), stBufferInfo, nTimeOut, bIsThrowError);
+    }
+
+    internal static unsafe void frn(
+        CNewBufferEvent* a,
+        void* hDataStream)
+    {
+        fpa((CNativeNewBufferEvent*)((IntPtr)a + 32), hDataStream);
+    }
+
+    internal static unsafe void fro(
+        CNewBufferEvent* a)
+    {
+        fpc((CNativeNewBufferEvent*)((IntPtr)a + 32));
+    }
+
+    internal static unsafe TLClass.CVxEvent* frs(
+        std.acn* a)
+    {
+        return (TLClass.CVxEvent*)(*(int*)a);
+    }
+
+    internal static unsafe TLClass.CVxEvent* frt(
+        std.acn* a)
+    {
+        return (TLClass.CVxEvent*)(*(int*)a);
+    }
+
+    internal static unsafe uint fru(
+        CRemoteDeviceEvent* a)
+    {
+        return fgp(*(int*)((IntPtr)a + 12));
+    }
+
+    internal static unsafe std.aej* fsg(
+        std.aej* a,
+        CRemoteDeviceEvent.CAttachNodeMapAgency* _Ptr)
+    {
+        *(int*)a = (int)_Ptr;
+        return a;
+    }
+
+    internal static unsafe void fsh(
+        std.aej* a)
+    {
+        CRemoteDeviceEvent.CAttachNodeMapAgency* ptr = (CRemoteDeviceEvent.CAttachNodeMapAgency*)(*(int*)a);
+        if (ptr != null)
+        {
+            // fsd runs before the block is freed. A null pointer is skipped.
+            fsd(ptr);
+            delete((void*)ptr);
+        }
+    }
+
+    internal static unsafe CRemoteDeviceEvent.CAttachNodeMapAgency* fsi(
+        std.aej* a)
+    {
+        return (CRemoteDeviceEvent.CAttachNodeMapAgency*)(*(int*)a);
+    }
+
+    internal static unsafe std.aek* fsj(
+        std.aek* a,
+        CRemoteDeviceEvent.CGCRegisterEventAgency* _Ptr)
+    {
+        *(int*)a = (int)_Ptr;
+        return a;
+    }
+
+    internal static unsafe CRemoteDeviceEvent.CGCRegisterEventAgency* fsm(
+        std.aek* a)
+    {
+        return (CRemoteDeviceEvent.CGCRegisterEventAgency*)(*(int*)a);
+    }
+
+    internal static unsafe void* fsn(
+        CRemoteDeviceEvent.CAttachNodeMapAgency* a,
+        uint b)
+    {
+        fsd(a);
+        // Bit 0 of b chooses whether to free a after fsd. Either way the now-invalid a is
+        // returned.
+        if ((b & 1) != 0)
+        {
+            delete((void*)a);
+        }
+
+        return (void*)a;
+    }
+
+    internal static unsafe CRemoteDeviceEvent.CAttachNodeMapAgency* fsp(
+        std.aej* a)
+    {
+        return (CRemoteDeviceEvent.CAttachNodeMapAgency*)(*(int*)a);
+    }
+
+    internal static unsafe CRemoteDeviceEvent.CGCRegisterEventAgency* fsq(
+        std.aek* a)
+    {
+        return (CRemoteDeviceEvent.CGCRegisterEventAgency*)(*(int*)a);
+    }
+
+    internal static unsafe std.aef* fss(
+        std.aek* a,
+        std.aef* b)
+    {
+        *(int*)b = *(int*)a;
+        *(int*)a = (int)(IntPtr)(0);
+        return b;
+    }
+
+    internal static unsafe std.aef* fst(
+        std.aef* a,
+        CRemoteDeviceEvent.CGCRegisterEventAgency* _Right)
+    {
+        *(int*)a = (int)_Right;
+        return a;
+    }
+
+    internal static unsafe CCommonDeviceFeature* fsw(
+        CCommonDeviceFeature* a,
+        IFeatureControl* objFeatureControl)
+    {
+        *(int*)a = (int)objFeatureControl;
+        return a;
+    }
+
+    internal static unsafe COMMON_DEVICE_INFO* fsz(
+        COMMON_DEVICE_INFO* a,
+        COMMON_DEVICE_INFO* b)
+    {
+        // Each drk call assigns the whole string at that offset, from position 0 with count
+        // uint.MaxValue, so no part of the source is cut off. The three single strings sit at
+        // offsets 4, 32 and 60, which are 28 bytes apart.
+        drk((std.bp*)((IntPtr)a + 4), (std.bp*)((IntPtr)b + 4), (uint)(0), uint.MaxValue);
+        drk((std.bp*)((IntPtr)a + 32), (std.bp*)((IntPtr)b + 32), (uint)(0), uint.MaxValue);
+        drk((std.bp*)((IntPtr)a + 60), (std.bp*)((IntPtr)b + 60), (uint)(0), uint.MaxValue);
+        COMMON_DEVICE_INFO* ptr = (COMMON_DEVICE_INFO*)((IntPtr)a + 88);
+        // The loop walks a but reads through b at the same relative offset, so a and b must be the
+        // same record type with the same layout. The offset may be negative when b lies below a.
+        int offset = (int)((byte*)b - (byte*)a);
+        // Three more 28-byte string slots run from offset 88. After them come six single bytes at
+        // 172..177, since 88 + 3 * 28 = 172.
+        uint num = 3u;
+        do
+        {
+            drk((std.bp*)ptr, (std.bp*)((byte*)ptr + offset),
+                (uint)(0), uint.MaxValue);
+            ptr = (COMMON_DEVICE_INFO*)((IntPtr)(void*)ptr + 28);
+            num--;
+        }
+        while (num > 0);
+        *(sbyte*)((IntPtr)a + 172) = *(sbyte*)((IntPtr)b + 172);
+        *(sbyte*)((IntPtr)a + 173) = *(sbyte*)((IntPtr)b + 173);
+        *(sbyte*)((IntPtr)a + 174) = *(sbyte*)((IntPtr)b + 174);
+        *(sbyte*)((IntPtr)a + 175) = *(sbyte*)((IntPtr)b + 175);
+        *(sbyte*)((IntPtr)a + 176) = *(sbyte*)((IntPtr)b + 176);
+        *(sbyte*)((IntPtr)a + 177) = *(sbyte*)((IntPtr)b + 177);
+        return a;
+    }
+
+    internal static unsafe COMMON_INFO* fta(
+        COMMON_INFO* a,
+        COMMON_INFO* b)
+    {
+        return a;
+    }
+
+    internal static unsafe COMMON_INTERFACE_INFO* ftc(
+        COMMON_INTERFACE_INFO* a,
+        COMMON_INTERFACE_INFO* b)
+    {
+        drk((std.bp*)((IntPtr)a + 4), (std.bp*)((IntPtr)b + 4), (uint)(0), uint.MaxValue);
+        COMMON_INTERFACE_INFO* ptr = (COMMON_INTERFACE_INFO*)((IntPtr)a + 32);
+        // The same paired-offset walk as in the device-info copy. Only one string sits at offset 4
+        // here. The three slots from offset 32 end at 32 + 3 * 28 = 116, where four single bytes
+        // follow.
+        int offset = (int)((byte*)b - (byte*)a);
+        uint num = 3u;
+        do
+        {
+            drk((std.bp*)ptr, (std.bp*)((byte*)ptr + offset),
+                (uint)(0), uint.MaxValue);
+            ptr = (COMMON_INTERFACE_INFO*)((IntPtr)(void*)ptr + 28);
+            num--;
+        }
+        while (num > 0);
+        *(sbyte*)((IntPtr)a + 116) = *(sbyte*)((IntPtr)b + 116);
+        *(sbyte*)((IntPtr)a + 117) = *(sbyte*)((IntPtr)b + 117);
+        *(sbyte*)((IntPtr)a + 118) = *(sbyte*)((IntPtr)b + 118);
+        *(sbyte*)((IntPtr)a + 119) = *(sbyte*)((IntPtr)b + 119);
+        return a;
+    }
+
+    internal static unsafe std.afa* fte(
+        std.afa* a)
+    {
+        *(int*)a = (int)(IntPtr)(0);
+        *(int*)((IntPtr)a + 4) = (int)(IntPtr)(0);
+        *(int*)((IntPtr)a + 8) = (int)(IntPtr)(0);
+        return a;
+    }
+
+    internal static unsafe std.afa* fte(
+        std.afa* a,
+        std.afa* _Right)
+    {
+        *(int*)a = (int)(IntPtr)(0);
+        *(int*)((IntPtr)a + 4) = (int)(IntPtr)(0);
+        *(int*)((IntPtr)a + 8) = (int)(IntPtr)(0);
+        // The target is first set to empty. When the two differ, any old storage is released by
+        // ftk and the three words of _Right are taken over. _Right is then left empty, so the
+        // storage has one owner only.
+        if ((IntPtr)a != (IntPtr)_Right)
+        {
+            ftk(a);
+            jsa((std._Container_base0*)a, (std._Container_base0*)_Right);
+            *(int*)a = *(int*)_Right;
+            *((int*)a + 1) = *((int*)_Right + 1);
+            *((int*)a + 2) = *((int*)_Right + 2);
+            *(int*)_Right = (int)(IntPtr)(0);
+            *((int*)_Right + 1) = (int)(IntPtr)(0);
+            *((int*)_Right + 2) = (int)(IntPtr)(0);
+        }
+
+        return a;
+    }
+
+    internal static unsafe void ftf(
+        std.afa* a)
+    {
+        ftk(a);
+    }
+}

@@ -1,0 +1,937 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+internal partial class Module1
+{
+    internal static unsafe std.agy* IfInfoVectorMoveConstruct(std.agy* vector, std.agy* other)
+    {
+        GEV_IF_INFO** fields = (GEV_IF_INFO**)vector;
+        GEV_IF_INFO** otherFields = (GEV_IF_INFO**)other;
+        fields[0] = null;
+        fields[1] = null;
+        fields[2] = null;
+        if (vector != other)
+        {
+            ggf(vector);
+            jsa((std._Container_base0*)vector, (std._Container_base0*)other);
+            fields[0] = otherFields[0];
+            fields[1] = otherFields[1];
+            fields[2] = otherFields[2];
+            otherFields[0] = null;
+            otherFields[1] = null;
+            otherFields[2] = null;
+        }
+        return vector;
+    }
+
+    internal static unsafe void IfInfoVectorDestroy(std.agy* vector)
+    {
+        ggf(vector);
+    }
+
+    internal static unsafe void IfInfoVectorPushBack(std.agy* vector, GEV_IF_INFO* value)
+    {
+        GEV_IF_INFO** fields = (GEV_IF_INFO**)vector;
+        GEV_IF_INFO* oldLast = fields[1];
+        GEV_IF_INFO* source = value;
+        if (value < oldLast && fields[0] <= value)
+        {
+            // The value lives inside the vector: remember its index across a reallocation.
+            long index = ((byte*)value - (byte*)fields[0]) / 48;
+            if (oldLast == fields[2])
+            {
+                gge(vector, 1u);
+            }
+            source = (GEV_IF_INFO*)((byte*)fields[0] + index * 48);
+        }
+        else if (oldLast == fields[2])
+        {
+            gge(vector, 1u);
+        }
+
+        GEV_IF_INFO* destination = fields[1];
+        bool constructed = false;
+        try
+        {
+            if (destination != null)
+            {
+                ecy(destination, source);
+            }
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed)
+            {
+                delete(destination, destination);
+            }
+        }
+        fields[1] = (GEV_IF_INFO*)((byte*)fields[1] + 48);
+    }
+
+    internal static unsafe std.qo* DevInfoVectorConstruct(std.qo* vector)
+    {
+        GEV_DEV_INFO** fields = (GEV_DEV_INFO**)vector;
+        fields[0] = null;
+        fields[1] = null;
+        fields[2] = null;
+        return vector;
+    }
+
+    internal static unsafe std.qo* DevInfoVectorMoveConstruct(std.qo* vector, std.qo* other)
+    {
+        GEV_DEV_INFO** fields = (GEV_DEV_INFO**)vector;
+        GEV_DEV_INFO** otherFields = (GEV_DEV_INFO**)other;
+        fields[0] = null;
+        fields[1] = null;
+        fields[2] = null;
+        if (vector != other)
+        {
+            ega(vector);
+            jsa((std._Container_base0*)vector, (std._Container_base0*)other);
+            fields[0] = otherFields[0];
+            fields[1] = otherFields[1];
+            fields[2] = otherFields[2];
+            otherFields[0] = null;
+            otherFields[1] = null;
+            otherFields[2] = null;
+        }
+        return vector;
+    }
+
+    internal static unsafe void DevInfoVectorDestroy(std.qo* vector)
+    {
+        ega(vector);
+    }
+
+    internal static unsafe void DevInfoVectorPushBack(std.qo* vector, GEV_DEV_INFO* value)
+    {
+        GEV_DEV_INFO** fields = (GEV_DEV_INFO**)vector;
+        GEV_DEV_INFO* oldLast = fields[1];
+        GEV_DEV_INFO* source = value;
+        if (value < oldLast && fields[0] <= value)
+        {
+            // The value lives inside the vector: remember its index across a reallocation.
+            long index = ((byte*)value - (byte*)fields[0]) / 48;
+            if (oldLast == fields[2])
+            {
+                ggq(vector, 1u);
+            }
+            source = (GEV_DEV_INFO*)((byte*)fields[0] + index * 48);
+        }
+        else if (oldLast == fields[2])
+        {
+            ggq(vector, 1u);
+        }
+
+        GEV_DEV_INFO* destination = fields[1];
+        bool constructed = false;
+        try
+        {
+            if (destination != null)
+            {
+                ekx(destination, source);
+            }
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed)
+            {
+                delete(destination, destination);
+            }
+        }
+        fields[1] = (GEV_DEV_INFO*)((byte*)fields[1] + 48);
+    }
+
+    internal static unsafe void IfInfoVectorMoveAssign(std.agy* vector, std.agy* other)
+    {
+        if (vector != other)
+        {
+            GEV_IF_INFO** fields = (GEV_IF_INFO**)vector;
+            GEV_IF_INFO** otherFields = (GEV_IF_INFO**)other;
+            ggf(vector);
+            jsa((std._Container_base0*)vector, (std._Container_base0*)other);
+            fields[0] = otherFields[0];
+            fields[1] = otherFields[1];
+            fields[2] = otherFields[2];
+            otherFields[0] = null;
+            otherFields[1] = null;
+            otherFields[2] = null;
+        }
+    }
+
+    internal static unsafe uint IfInfoVectorCapacity(std.agy* vector)
+    {
+        GEV_IF_INFO** fields = (GEV_IF_INFO**)vector;
+        return (uint)(((byte*)fields[2] - (byte*)fields[0]) / 48);
+    }
+
+    internal static unsafe uint IfInfoVectorSize(std.agy* vector)
+    {
+        GEV_IF_INFO** fields = (GEV_IF_INFO**)vector;
+        return (uint)(((byte*)fields[1] - (byte*)fields[0]) / 48);
+    }
+
+    internal static unsafe uint IfInfoVectorMaxSize(std.agy* vector)
+    {
+        return 89478485u;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool IfInfoVectorContains(std.agy* vector, GEV_IF_INFO* pointer)
+    {
+        GEV_IF_INFO** fields = (GEV_IF_INFO**)vector;
+        return pointer < fields[1] && fields[0] <= pointer;
+    }
+
+    internal static unsafe void IfInfoVectorOrphanRange(std.agy* vector, GEV_IF_INFO* first, GEV_IF_INFO* last)
+    {
+    }
+
+    internal static unsafe std.ahb* IfInfoVectorValConstruct(std.ahb* storage, std.agz* allocator)
+    {
+        GEV_IF_INFO** fields = (GEV_IF_INFO**)storage;
+        fields[0] = null;
+        fields[1] = null;
+        fields[2] = null;
+        return storage;
+    }
+
+    internal static unsafe void IfInfoVectorValDestroy(std.ahb* storage)
+    {
+    }
+
+    internal static unsafe std.agz* IfInfoAllocatorConstruct(std.agz* allocator)
+    {
+        return allocator;
+    }
+
+    [SpecialName]
+    internal static unsafe std.agz* IfInfoAllocatorConstruct(std.agz* allocator, std.agz* other)
+    {
+        return allocator;
+    }
+
+    internal static unsafe void IfInfoAllocatorDeallocate(std.agz* allocator, GEV_IF_INFO* pointer, uint count)
+    {
+        delete(pointer);
+    }
+
+    internal static unsafe GEV_IF_INFO* IfInfoAllocatorAllocate(std.agz* allocator, uint count)
+    {
+        return gid(count, null);
+    }
+
+    internal static unsafe void DevInfoVectorMoveAssign(std.qo* vector, std.qo* other)
+    {
+        if (vector != other)
+        {
+            GEV_DEV_INFO** fields = (GEV_DEV_INFO**)vector;
+            GEV_DEV_INFO** otherFields = (GEV_DEV_INFO**)other;
+            ega(vector);
+            jsa((std._Container_base0*)vector, (std._Container_base0*)other);
+            fields[0] = otherFields[0];
+            fields[1] = otherFields[1];
+            fields[2] = otherFields[2];
+            otherFields[0] = null;
+            otherFields[1] = null;
+            otherFields[2] = null;
+        }
+    }
+
+    internal static unsafe uint DevInfoVectorCapacity(std.qo* vector)
+    {
+        GEV_DEV_INFO** fields = (GEV_DEV_INFO**)vector;
+        return (uint)(((byte*)fields[2] - (byte*)fields[0]) / 48);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool DevInfoVectorContains(std.qo* vector, GEV_DEV_INFO* pointer)
+    {
+        GEV_DEV_INFO** fields = (GEV_DEV_INFO**)vector;
+        return pointer < fields[1] && fields[0] <= pointer;
+    }
+
+    internal static unsafe void DevInfoVectorOrphanRange(std.qo* vector, GEV_DEV_INFO* first, GEV_DEV_INFO* last)
+    {
+    }
+
+    internal static unsafe std.qz* DevInfoAllocatorConstruct(std.qz* allocator)
+    {
+        return allocator;
+    }
+
+    internal static unsafe void IfInfoVectorPushBackMoved(std.agy* vector, GEV_IF_INFO* value)
+    {
+        GEV_IF_INFO** fields = (GEV_IF_INFO**)vector;
+        GEV_IF_INFO* oldLast = fields[1];
+        GEV_IF_INFO* source = value;
+        if (value < oldLast && fields[0] <= value)
+        {
+            long index = ((byte*)value - (byte*)fields[0]) / 48;
+            if (oldLast == fields[2])
+            {
+                gge(vector, 1u);
+            }
+            source = (GEV_IF_INFO*)((byte*)fields[0] + index * 48);
+        }
+        else if (oldLast == fields[2])
+        {
+            gge(vector, 1u);
+        }
+
+        GEV_IF_INFO* destination = fields[1];
+        bool constructed = false;
+        try
+        {
+            if (destination != null)
+            {
+                ecy(destination, source);
+            }
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed)
+            {
+                delete(destination, destination);
+            }
+        }
+        fields[1] = (GEV_IF_INFO*)((byte*)fields[1] + 48);
+    }
+
+    internal static unsafe std.ahc* IfInfoVectorBegin(std.agy* vector, std.ahc* iterator)
+    {
+        *(GEV_IF_INFO**)iterator = ((GEV_IF_INFO**)vector)[0];
+        return iterator;
+    }
+
+    internal static unsafe std.ahc* IfInfoVectorEnd(std.agy* vector, std.ahc* iterator)
+    {
+        *(GEV_IF_INFO**)iterator = ((GEV_IF_INFO**)vector)[1];
+        return iterator;
+    }
+
+    internal static unsafe std.agz* IfInfoVectorGetAllocator(std.agy* vector, std.agz* allocator)
+    {
+        return allocator;
+    }
+
+    internal static unsafe uint IfInfoVectorGrowTo(std.agy* vector, uint count)
+    {
+        GEV_IF_INFO** fields = (GEV_IF_INFO**)vector;
+        uint capacity = (uint)(((byte*)fields[2] - (byte*)fields[0]) / 48);
+        uint half = capacity >> 1;
+        uint grown = 89478485u - half < capacity ? 0u : half + capacity;
+        return grown < count ? count : grown;
+    }
+
+    internal static unsafe uint IfInfoAllocatorMaxSize(std.agz* allocator)
+    {
+        return 89478485u;
+    }
+
+    internal static unsafe void DevInfoVectorPushBackMoved(std.qo* vector, GEV_DEV_INFO* value)
+    {
+        GEV_DEV_INFO** fields = (GEV_DEV_INFO**)vector;
+        GEV_DEV_INFO* oldLast = fields[1];
+        GEV_DEV_INFO* source = value;
+        if (value < oldLast && fields[0] <= value)
+        {
+            long index = ((byte*)value - (byte*)fields[0]) / 48;
+            if (oldLast == fields[2])
+            {
+                ggq(vector, 1u);
+            }
+            source = (GEV_DEV_INFO*)((byte*)fields[0] + index * 48);
+        }
+        else if (oldLast == fields[2])
+        {
+            ggq(vector, 1u);
+        }
+
+        GEV_DEV_INFO* destination = fields[1];
+        bool constructed = false;
+        try
+        {
+            if (destination != null)
+            {
+                ekx(destination, source);
+            }
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed)
+            {
+                delete(destination, destination);
+            }
+        }
+        fields[1] = (GEV_DEV_INFO*)((byte*)fields[1] + 48);
+    }
+
+    internal static unsafe std.ahd* DevInfoVectorBegin(std.qo* vector, std.ahd* iterator)
+    {
+        *(GEV_DEV_INFO**)iterator = ((GEV_DEV_INFO**)vector)[0];
+        return iterator;
+    }
+
+    internal static unsafe std.ahd* DevInfoVectorEnd(std.qo* vector, std.ahd* iterator)
+    {
+        *(GEV_DEV_INFO**)iterator = ((GEV_DEV_INFO**)vector)[1];
+        return iterator;
+    }
+
+    internal static unsafe std.qz* DevInfoVectorGetAllocator(std.qo* vector, std.qz* allocator)
+    {
+        return allocator;
+    }
+
+    internal static unsafe uint DevInfoVectorGrowTo(std.qo* vector, uint count)
+    {
+        GEV_DEV_INFO** fields = (GEV_DEV_INFO**)vector;
+        uint capacity = (uint)(((byte*)fields[2] - (byte*)fields[0]) / 48);
+        uint half = capacity >> 1;
+        uint grown = 89478485u - half < capacity ? 0u : half + capacity;
+        return grown < count ? count : grown;
+    }
+
+    internal static unsafe GEV_IF_INFO* IfInfoIteratorDereference(std.ahc* iterator)
+    {
+        return *(GEV_IF_INFO**)iterator;
+    }
+
+    internal static unsafe std.ahc* IfInfoIteratorIncrement(std.ahc* iterator)
+    {
+        *(GEV_IF_INFO**)iterator = (GEV_IF_INFO*)((byte*)*(GEV_IF_INFO**)iterator + 48);
+        return iterator;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool IfInfoConstIteratorNotEquals(std.agx* iterator, std.agx* other)
+    {
+        return *(GEV_IF_INFO**)iterator != *(GEV_IF_INFO**)other;
+    }
+
+    internal static unsafe GEV_DEV_INFO* DevInfoIteratorDereference(std.ahd* iterator)
+    {
+        return *(GEV_DEV_INFO**)iterator;
+    }
+
+    internal static unsafe std.ahd* DevInfoIteratorIncrement(std.ahd* iterator)
+    {
+        *(GEV_DEV_INFO**)iterator = (GEV_DEV_INFO*)((byte*)*(GEV_DEV_INFO**)iterator + 48);
+        return iterator;
+    }
+
+    internal static unsafe std.ahc* IfInfoIteratorConstruct(std.ahc* iterator, GEV_IF_INFO* pointer, std._Container_base0* container)
+    {
+        *(GEV_IF_INFO**)iterator = pointer;
+        return iterator;
+    }
+
+    internal static unsafe GEV_IF_INFO* IfInfoConstIteratorDereference(std.agx* iterator)
+    {
+        return *(GEV_IF_INFO**)iterator;
+    }
+
+    internal static unsafe std.agx* IfInfoConstIteratorIncrement(std.agx* iterator)
+    {
+        *(GEV_IF_INFO**)iterator = (GEV_IF_INFO*)((byte*)*(GEV_IF_INFO**)iterator + 48);
+        return iterator;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool IfInfoConstIteratorEquals(std.agx* iterator, std.agx* other)
+    {
+        return *(GEV_IF_INFO**)iterator == *(GEV_IF_INFO**)other;
+    }
+
+    internal static unsafe std.ahd* DevInfoIteratorConstruct(std.ahd* iterator, GEV_DEV_INFO* pointer, std._Container_base0* container)
+    {
+        *(GEV_DEV_INFO**)iterator = pointer;
+        return iterator;
+    }
+
+    internal static unsafe std.agx* IfInfoConstIteratorConstruct(std.agx* iterator, GEV_IF_INFO* pointer, std._Container_base0* container)
+    {
+        *(GEV_IF_INFO**)iterator = pointer;
+        return iterator;
+    }
+
+    internal static unsafe void IfInfoConstIteratorCompat(std.agx* iterator, std.agx* other)
+    {
+    }
+
+    internal static unsafe std.agy* MoveIfInfoVector(std.agy* vector)
+    {
+        return vector;
+    }
+
+    internal static unsafe GEV_IF_INFO* IfInfoVectorUninitializedMove(std.agy* vector, GEV_IF_INFO* first, GEV_IF_INFO* last, GEV_IF_INFO* destination)
+    {
+        std._Nonscalar_ptr_iterator_tag category = default(std._Nonscalar_ptr_iterator_tag);
+        return giz(first, last, destination, (std.agz*)((byte*)vector + 12), null, category);
+    }
+
+    internal static unsafe GEV_IF_INFO* ForwardIfInfo(GEV_IF_INFO* value)
+    {
+        return value;
+    }
+
+    internal static unsafe void IfInfoConstructCopy(std.agz* allocator, GEV_IF_INFO* destination, GEV_IF_INFO* source)
+    {
+        bool constructed = false;
+        try
+        {
+            if (destination != null)
+            {
+                ecy(destination, source);
+            }
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed)
+            {
+                delete(destination, destination);
+            }
+        }
+    }
+
+    internal static unsafe void IfInfoConstructMove(std.agz* allocator, GEV_IF_INFO* destination, GEV_IF_INFO* source)
+    {
+        bool constructed = false;
+        try
+        {
+            if (destination != null)
+            {
+                ecy(destination, source);
+            }
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed)
+            {
+                delete(destination, destination);
+            }
+        }
+    }
+
+    internal static unsafe std.qo* MoveDevInfoVector(std.qo* vector)
+    {
+        return vector;
+    }
+
+    internal static unsafe GEV_DEV_INFO* DevInfoVectorUninitializedMove(std.qo* vector, GEV_DEV_INFO* first, GEV_DEV_INFO* last, GEV_DEV_INFO* destination)
+    {
+        std._Nonscalar_ptr_iterator_tag category = default(std._Nonscalar_ptr_iterator_tag);
+        return gjb(first, last, destination, (std.qz*)((byte*)vector + 12), null, category);
+    }
+
+    internal static unsafe GEV_DEV_INFO* ForwardDevInfo(GEV_DEV_INFO* value)
+    {
+        return value;
+    }
+
+    internal static unsafe void DevInfoConstructCopy(std.qz* allocator, GEV_DEV_INFO* destination, GEV_DEV_INFO* source)
+    {
+        bool constructed = false;
+        try
+        {
+            if (destination != null)
+            {
+                ekx(destination, source);
+            }
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed)
+            {
+                delete(destination, destination);
+            }
+        }
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool IfInfoAllocatorsDiffer(std.agz* left, std.agz* right)
+    {
+        return false;
+    }
+
+    internal static unsafe GEV_IF_INFO* IfInfoUnwrap(GEV_IF_INFO* pointer)
+    {
+        return pointer;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool DevInfoAllocatorsDiffer(std.qz* left, std.qz* right)
+    {
+        return false;
+    }
+
+    internal static unsafe GEV_DEV_INFO* DevInfoUnwrap(GEV_DEV_INFO* pointer)
+    {
+        return pointer;
+    }
+
+    internal static unsafe GEV_IF_INFO* MoveIfInfo(GEV_IF_INFO* value)
+    {
+        return value;
+    }
+
+    internal static unsafe void IfInfoConstructForwarded(std.agz* allocator, GEV_IF_INFO* destination, GEV_IF_INFO* source)
+    {
+        bool constructed = false;
+        try
+        {
+            if (destination != null)
+            {
+                ecy(destination, source);
+            }
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed)
+            {
+                delete(destination, destination);
+            }
+        }
+    }
+
+    internal static unsafe GEV_DEV_INFO* MoveDevInfo(GEV_DEV_INFO* value)
+    {
+        return value;
+    }
+
+    internal static unsafe void DevInfoConstructForwarded(std.qz* allocator, GEV_DEV_INFO* destination, GEV_DEV_INFO* source)
+    {
+        bool constructed = false;
+        try
+        {
+            if (destination != null)
+            {
+                ekx(destination, source);
+            }
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed)
+            {
+                delete(destination, destination);
+            }
+        }
+    }
+
+    internal static unsafe GEV_IF_INFO* IfInfoCopy(GEV_IF_INFO* first, GEV_IF_INFO* last, GEV_IF_INFO* destination)
+    {
+        std._Nonscalar_ptr_iterator_tag category = default(std._Nonscalar_ptr_iterator_tag);
+        return IfInfoCopy(first, last, destination, category);
+    }
+
+    internal static unsafe GEV_DEV_INFO* DevInfoCopy(GEV_DEV_INFO* first, GEV_DEV_INFO* last, GEV_DEV_INFO* destination)
+    {
+        std._Nonscalar_ptr_iterator_tag category = default(std._Nonscalar_ptr_iterator_tag);
+        return DevInfoCopy(first, last, destination, category);
+    }
+
+    internal static unsafe void IfInfoAllocatorConstructElement(std.agz* allocator, GEV_IF_INFO* pointer, GEV_IF_INFO* value)
+    {
+        bool constructed = false;
+        try
+        {
+            if (pointer != null)
+            {
+                ecy(pointer, value);
+            }
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed)
+            {
+                delete(pointer, pointer);
+            }
+        }
+    }
+
+    internal static unsafe void IfInfoAllocatorConstructElementMove(std.agz* allocator, GEV_IF_INFO* pointer, GEV_IF_INFO* value)
+    {
+        bool constructed = false;
+        try
+        {
+            if (pointer != null)
+            {
+                ecy(pointer, value);
+            }
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed)
+            {
+                delete(pointer, pointer);
+            }
+        }
+    }
+
+    internal static unsafe void DevInfoAllocatorConstructElementMove(std.qz* allocator, GEV_DEV_INFO* pointer, GEV_DEV_INFO* value)
+    {
+        bool constructed = false;
+        try
+        {
+            if (pointer != null)
+            {
+                ekx(pointer, value);
+            }
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed)
+            {
+                delete(pointer, pointer);
+            }
+        }
+    }
+
+    internal static unsafe GEV_IF_INFO* IfInfoUninitializedMove(GEV_IF_INFO* first, GEV_IF_INFO* last, GEV_IF_INFO* destination, std.agz* allocator)
+    {
+        std._Nonscalar_ptr_iterator_tag category = default(std._Nonscalar_ptr_iterator_tag);
+        return giz(first, last, destination, allocator, null, category);
+    }
+
+    internal static unsafe GEV_IF_INFO* IfInfoUnchecked(GEV_IF_INFO* pointer)
+    {
+        return pointer;
+    }
+
+    internal static unsafe void IfInfoAllocatorConstructElementForwarded(std.agz* allocator, GEV_IF_INFO* pointer, GEV_IF_INFO* value)
+    {
+        bool constructed = false;
+        try
+        {
+            if (pointer != null)
+            {
+                ecy(pointer, value);
+            }
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed)
+            {
+                delete(pointer, pointer);
+            }
+        }
+    }
+
+    internal static unsafe GEV_IF_INFO* IfInfoRechecked(GEV_IF_INFO* pointer)
+    {
+        return pointer;
+    }
+
+    internal static unsafe GEV_DEV_INFO* DevInfoUninitializedMove(GEV_DEV_INFO* first, GEV_DEV_INFO* last, GEV_DEV_INFO* destination, std.qz* allocator)
+    {
+        std._Nonscalar_ptr_iterator_tag category = default(std._Nonscalar_ptr_iterator_tag);
+        return gjb(first, last, destination, allocator, null, category);
+    }
+
+    internal static unsafe GEV_DEV_INFO* DevInfoUnchecked(GEV_DEV_INFO* pointer)
+    {
+        return pointer;
+    }
+
+    internal static unsafe void DevInfoAllocatorConstructElementForwarded(std.qz* allocator, GEV_DEV_INFO* pointer, GEV_DEV_INFO* value)
+    {
+        bool constructed = false;
+        try
+        {
+            if (pointer != null)
+            {
+                ekx(pointer, value);
+            }
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed)
+            {
+                delete(pointer, pointer);
+            }
+        }
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool IfInfoAllocatorsEqual(std.agz* left, std.agz* right)
+    {
+        return true;
+    }
+
+    internal static unsafe std._Nonscalar_ptr_iterator_tag IfInfoIteratorCategory(GEV_IF_INFO* first, GEV_IF_INFO* last)
+    {
+        return default(std._Nonscalar_ptr_iterator_tag);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool DevInfoAllocatorsEqual(std.qz* left, std.qz* right)
+    {
+        return true;
+    }
+
+    internal static unsafe GEV_IF_INFO* IfInfoCopy(GEV_IF_INFO* first, GEV_IF_INFO* last, GEV_IF_INFO* destination, std._Nonscalar_ptr_iterator_tag category)
+    {
+        for (byte* source = (byte*)first; source != (byte*)last; source += 48)
+        {
+            byte* target = (byte*)destination;
+            *(long*)(target + 8) = *(long*)(source + 8);
+            *(long*)(target + 16) = *(long*)(source + 16);
+            *(long*)(target + 24) = *(long*)(source + 24);
+            *(long*)(target + 32) = *(long*)(source + 32);
+            target[40] = source[40];
+            target[41] = source[41];
+            target[42] = source[42];
+            target[43] = source[43];
+            destination = (GEV_IF_INFO*)(target + 48);
+        }
+        return destination;
+    }
+
+    internal static unsafe GEV_DEV_INFO* DevInfoCopy(GEV_DEV_INFO* first, GEV_DEV_INFO* last, GEV_DEV_INFO* destination, std._Nonscalar_ptr_iterator_tag category)
+    {
+        for (byte* source = (byte*)first; source != (byte*)last; source += 48)
+        {
+            byte* target = (byte*)destination;
+            *(long*)(target + 8) = *(long*)(source + 8);
+            *(long*)(target + 16) = *(long*)(source + 16);
+            *(long*)(target + 24) = *(long*)(source + 24);
+            *(long*)(target + 32) = *(long*)(source + 32);
+            target[40] = source[40];
+            target[41] = source[41];
+            target[42] = source[42];
+            target[43] = source[43];
+            destination = (GEV_DEV_INFO*)(target + 48);
+        }
+        return destination;
+    }
+
+    internal static unsafe void IfInfoConstruct(GEV_IF_INFO* pointer, GEV_IF_INFO* value)
+    {
+        bool constructed = false;
+        try
+        {
+            if (pointer != null)
+            {
+                ecy(pointer, value);
+            }
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed)
+            {
+                delete(pointer, pointer);
+            }
+        }
+    }
+
+    internal static unsafe GEV_IF_INFO* IfInfoValueType(GEV_IF_INFO* pointer)
+    {
+        return null;
+    }
+
+    internal static unsafe GEV_DEV_INFO* DevInfoValueType(GEV_DEV_INFO* pointer)
+    {
+        return null;
+    }
+
+    internal static unsafe GEV_IF_INFO* IfInfoPointer(GEV_IF_INFO* pointer)
+    {
+        return pointer;
+    }
+
+    internal static unsafe GEV_DEV_INFO* DevInfoPointer(GEV_DEV_INFO* pointer)
+    {
+        return pointer;
+    }
+
+    internal static unsafe CGevInterfaceFeature* GevInterfaceFeatureConstruct(CGevInterfaceFeature* feature, IFeatureControl* objFeatureControl)
+    {
+        *(IFeatureControl**)feature = objFeatureControl;
+        return feature;
+    }
+
+    internal static unsafe CGevTLFeature* GevTLFeatureConstruct(CGevTLFeature* feature, IFeatureControl* objFeatureControl)
+    {
+        *(IFeatureControl**)feature = objFeatureControl;
+        return feature;
+    }
+
+    internal static unsafe CAllDeviceInformationFromIFHandle* AllDeviceInformationFromIFHandleConstruct(CAllDeviceInformationFromIFHandle* information, void* hInterface, CGenTLLib* objGenTLLib)
+    {
+        void** fields = (void**)information;
+        fields[1] = objGenTLLib;
+        fields[0] = hInterface;
+        return information;
+    }
+
+    internal static unsafe DEV_INFO* DevInfoAssign(DEV_INFO* target, DEV_INFO* source)
+    {
+        byte* to = (byte*)target;
+        byte* from = (byte*)source;
+        // Five text fields of 28 bytes each.
+        for (int offset = 0; offset <= 112; offset += 28)
+        {
+            drk((std.bp*)(to + offset), (std.bp*)(from + offset), 0u, uint.MaxValue);
+        }
+        for (int offset = 140; offset <= 160; offset += 4)
+        {
+            *(int*)(to + offset) = *(int*)(from + offset);
+        }
+        for (int offset = 164; offset <= 172; offset++)
+        {
+            to[offset] = from[offset];
+        }
+        return target;
+    }
+
+    internal static unsafe std.ahw* DeviceInfoVectorConstruct(std.ahw* vector)
+    {
+        void** fields = (void**)vector;
+        fields[0] = null;
+        fields[1] = null;
+        fields[2] = null;
+        return vector;
+    }
+
+    internal static unsafe std.ahw* DeviceInfoVectorConstruct(std.ahw* vector, std.ahw* other)
+    {
+        void** fields = (void**)vector;
+        void** otherFields = (void**)other;
+        fields[0] = null;
+        fields[1] = null;
+        fields[2] = null;
+        if (vector != other)
+        {
+            gjz(vector);
+            jsa((std._Container_base0*)vector, (std._Container_base0*)other);
+            fields[0] = otherFields[0];
+            fields[1] = otherFields[1];
+            fields[2] = otherFields[2];
+            otherFields[0] = null;
+            otherFields[1] = null;
+            otherFields[2] = null;
+        }
+        return vector;
+    }
+
+    internal static unsafe void DeviceInfoVectorDestroy(std.ahw* vector)
+    {
+        gjz(vector);
+    }
+}

@@ -1,0 +1,1338 @@
+#region using
+
+using System;
+using System.Runtime.InteropServices;
+using System.Security;
+using System.Runtime.CompilerServices;
+using System.Reflection.Emit;
+using std;
+
+
+#endregion
+internal unsafe partial class Module1
+{
+    internal static CBuffer** hom(CBuffer** _Val)
+    {
+        return _Val;
+    }
+
+    /// <summary>
+    /// Copy-constructs one pointer-sized element in place. A null destination is skipped. The
+    /// finally block frees the slot only if the copy did not complete.
+    /// </summary>
+    internal static void hon(anm* _Alval, CBuffer** _Pdest, CBuffer** _Src)
+    {
+        CBuffer** _Pnext = _Pdest;
+
+        bool constructed = false;
+        try
+        {
+            if (_Pdest != null)
+                *(int*)_Pdest = *(int*)_Src;
+            constructed = true;
+        }
+        finally
+        {
+            if (constructed == false)
+                Module1.delete((void*)_Pnext, (void*)_Pdest);
+        }
+    }
+
+    internal static void hoo(anm* _Alval, CBuffer** _Pdest, CBuffer** _Src)
+    {
+        void* place = (void*)_Pdest;
+        CBuffer** _Pnext;
+
+        _Pnext = _Pdest;
+        bool constructed = false;
+        try
+        {
+            if (_Pdest != null)
+                *(int*)_Pdest = *(int*)_Src;
+            constructed = true;
+        }
+        finally
+        {
+            if (constructed == false)
+                Module1.delete((void*)_Pnext, place);
+        }
+    }
+
+    /// <summary>
+    /// Copies the pointers in [_First, _Last) to _Dest and returns the end of the copied range.
+    /// memmove allows the two ranges to overlap. Example: 3 elements give 12 bytes, and the result
+    /// is _Dest + 12.
+    /// </summary>
+    internal static CBuffer** hop(CBuffer** _First, CBuffer** _Last, CBuffer** _Dest)
+    {
+        uint byteCount;
+        byteCount = (uint)(int)(((long)_Last - (long)_First >> 2) * 4);
+
+        Module1.memmove((void*)_Dest, (void*)_First, byteCount);
+        return (CBuffer**)((int)byteCount + (long)_Dest);
+    }
+
+    internal static CNewBufferEvent** hoq(CNewBufferEvent** _Val)
+    {
+        return _Val;
+    }
+
+    internal static void hor(kl* _Alval, CNewBufferEvent** _Pdest, CNewBufferEvent** _Src)
+    {
+        CNewBufferEvent** _Pnext = _Pdest;
+
+        bool constructed = false;
+        try
+        {
+            if (_Pdest != null)
+                *(int*)_Pdest = *(int*)_Src;
+            constructed = true;
+        }
+        finally
+        {
+            if (constructed == false)
+                Module1.delete((void*)_Pnext, (void*)_Pdest);
+        }
+    }
+
+    internal static void hos(kl* _Alval, CNewBufferEvent** _Pdest, CNewBufferEvent** _Src)
+    {
+        void* place = (void*)_Pdest;
+        CNewBufferEvent** _Pnext;
+
+        _Pnext = _Pdest;
+        bool constructed = false;
+        try
+        {
+            if (_Pdest != null)
+                *(int*)_Pdest = *(int*)_Src;
+            constructed = true;
+        }
+        finally
+        {
+            if (constructed == false)
+                Module1.delete((void*)_Pnext, place);
+        }
+    }
+
+    internal static CNewBufferEvent** hot(CNewBufferEvent** _First, CNewBufferEvent** _Last, CNewBufferEvent** _Dest)
+    {
+        uint byteCount;
+        byteCount = (uint)(int)(((long)_Last - (long)_First >> 2) * 4);
+
+        Module1.memmove((void*)_Dest, (void*)_First, byteCount);
+        return (CNewBufferEvent**)((int)byteCount + (long)_Dest);
+    }
+
+    internal static void hou(CBuffer** _First, CBuffer** _Last, anm* _Al)
+    {
+    }
+
+    /// <summary>
+    /// Same block copy as hop, but the end is computed from the pointer memmove returns, which is
+    /// _Dest.
+    /// </summary>
+    internal static CBuffer** hov(amz* allocator, CBuffer** _First, CBuffer** _Last, CBuffer** _Ptr)
+    {
+        uint byteCount;
+        byteCount = (uint)(int)(((long)_Last - (long)_First >> 2) * 4);
+
+        void* moved = memmove((void*)_Ptr, (void*)_First, byteCount);
+        return (CBuffer**)((long)moved + (int)byteCount);
+    }
+
+    internal static CNewBufferEvent** how(kh* allocator, CNewBufferEvent** _First, CNewBufferEvent** _Last, CNewBufferEvent** _Ptr)
+    {
+        uint byteCount;
+        byteCount = (uint)(int)(((long)_Last - (long)_First >> 2) * 4);
+
+        void* moved = memmove((void*)_Ptr, (void*)_First, byteCount);
+        return (CNewBufferEvent**)((long)moved + (int)byteCount);
+    }
+
+    internal static void hoz(anm* self, CBuffer** _Ptr, CBuffer** _Val)
+    {
+        void* place = (void*)_Ptr;
+        CBuffer** _Pnext;
+
+        _Pnext = _Ptr;
+        bool constructed = false;
+        try
+        {
+            if (_Ptr != null)
+                *(int*)_Ptr = *(int*)_Val;
+            constructed = true;
+        }
+        finally
+        {
+            if (constructed == false)
+                Module1.delete((void*)_Pnext, place);
+        }
+    }
+
+    internal static void hpa(kl* self, CNewBufferEvent** _Ptr, CNewBufferEvent** _Val)
+    {
+        void* place = (void*)_Ptr;
+        CNewBufferEvent** _Pnext;
+
+        _Pnext = _Ptr;
+        bool constructed = false;
+        try
+        {
+            if (_Ptr != null)
+                *(int*)_Ptr = *(int*)_Val;
+            constructed = true;
+        }
+        finally
+        {
+            if (constructed == false)
+                Module1.delete((void*)_Pnext, place);
+        }
+    }
+
+    internal static amu* hpb(amu* self, GenApi_3_0.CChunkAdapterGeneric* _Right)
+    {
+        *(int*)self = (int)_Right;
+        return self;
+    }
+
+    internal static amw* hpc(amw* self, CNewBufferEvent* _Right)
+    {
+        *(int*)((CNewBufferEvent**)self) = (int)_Right;
+        return self;
+    }
+
+    internal static CBuffer** hpd(CBuffer** _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static void hpe(anm* self, CBuffer** _Ptr, CBuffer** _Val)
+    {
+        CBuffer** _Pnext = _Ptr;
+
+        bool constructed = false;
+        try
+        {
+            if (_Ptr != null)
+                *(int*)_Ptr = *(int*)_Val;
+            constructed = true;
+        }
+        finally
+        {
+            if (constructed == false)
+                Module1.delete((void*)_Pnext, (void*)_Ptr);
+        }
+    }
+
+    internal static CBuffer** hpf(CBuffer** _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static _Scalar_ptr_iterator_tag hpg(CBuffer** first, CBuffer** last)
+    {
+        _Scalar_ptr_iterator_tag tag = new _Scalar_ptr_iterator_tag();
+        return tag;
+    }
+
+    internal static CBuffer** hop(CBuffer** _First, CBuffer** _Last, CBuffer** _Dest, _Scalar_ptr_iterator_tag iteratorTag)
+    {
+        uint byteCount;
+        byteCount = (uint)(int)(((long)_Last - (long)_First >> 2) * 4);
+
+        Module1.memmove((void*)_Dest, (void*)_First, byteCount);
+        return (CBuffer**)((int)byteCount + (long)_Dest);
+    }
+
+    internal static CNewBufferEvent** hph(CNewBufferEvent** _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static void hpi(kl* self, CNewBufferEvent** _Ptr, CNewBufferEvent** _Val)
+    {
+        CNewBufferEvent** _Pnext = _Ptr;
+
+        bool constructed = false;
+        try
+        {
+            if (_Ptr != null)
+                *(int*)_Ptr = *(int*)_Val;
+            constructed = true;
+        }
+        finally
+        {
+            if (constructed == false)
+                Module1.delete((void*)_Pnext, (void*)_Ptr);
+        }
+    }
+
+    internal static CNewBufferEvent** hpj(CNewBufferEvent** _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static CNewBufferEvent** hot(CNewBufferEvent** _First, CNewBufferEvent** _Last, CNewBufferEvent** _Dest, _Scalar_ptr_iterator_tag iteratorTag)
+    {
+        uint byteCount;
+        byteCount = (uint)(int)(((long)_Last - (long)_First >> 2) * 4);
+
+        Module1.memmove((void*)_Dest, (void*)_First, byteCount);
+        return (CNewBufferEvent**)((int)byteCount + (long)_Dest);
+    }
+
+    internal static void hou(CBuffer** _First, CBuffer** _Last, anm* _Al, _Scalar_ptr_iterator_tag iteratorTag)
+    {
+    }
+
+    internal static CBuffer** hpk(CBuffer** _First, CBuffer** _Last, CBuffer** _Dest, anm* _Al)
+    {
+        uint byteCount;
+        byteCount = (uint)(int)(((long)_Last - (long)_First >> 2) * 4);
+
+        void* moved = memmove((void*)_Dest, (void*)_First, byteCount);
+        return (CBuffer**)((long)moved + (int)byteCount);
+    }
+
+    internal static CNewBufferEvent** hpl(CNewBufferEvent** _First, CNewBufferEvent** _Last, CNewBufferEvent** _Dest, kl* _Al)
+    {
+        uint byteCount;
+        byteCount = (uint)(int)(((long)_Last - (long)_First >> 2) * 4);
+
+        void* moved = memmove((void*)_Dest, (void*)_First, byteCount);
+        return (CNewBufferEvent**)((long)moved + (int)byteCount);
+    }
+
+    internal static void hpm(CBuffer** _Ptr, CBuffer** _Val)
+    {
+        void* place = (void*)_Ptr;
+        CBuffer** _Pnext;
+
+        _Pnext = _Ptr;
+        bool constructed = false;
+        try
+        {
+            if (_Ptr != null)
+                *(int*)_Ptr = *(int*)_Val;
+            constructed = true;
+        }
+        finally
+        {
+            if (constructed == false)
+                Module1.delete((void*)_Pnext, place);
+        }
+    }
+
+    internal static void hpn(CNewBufferEvent** _Ptr, CNewBufferEvent** _Val)
+    {
+        void* place = (void*)_Ptr;
+        CNewBufferEvent** _Pnext;
+
+        _Pnext = _Ptr;
+        bool constructed = false;
+        try
+        {
+            if (_Ptr != null)
+                *(int*)_Ptr = *(int*)_Val;
+            constructed = true;
+        }
+        finally
+        {
+            if (constructed == false)
+                Module1.delete((void*)_Pnext, place);
+        }
+    }
+
+    internal static CBuffer** hpo(CBuffer** pointer)
+    {
+        return null;
+    }
+
+    internal static CBuffer** hpp(CBuffer** _First, CBuffer** _Last, CBuffer** _Dest, anm* allocator, CBuffer** valueType, _Scalar_ptr_iterator_tag iteratorTag)
+    {
+        uint byteCount;
+        byteCount = (uint)(int)(((long)_Last - (long)_First >> 2) * 4);
+
+        void* moved = memmove((void*)_Dest, (void*)_First, byteCount);
+        return (CBuffer**)((long)moved + (int)byteCount);
+    }
+
+    internal static CNewBufferEvent** hpq(CNewBufferEvent** pointer)
+    {
+        return null;
+    }
+
+    internal static CNewBufferEvent** hpr(CNewBufferEvent** _First, CNewBufferEvent** _Last, CNewBufferEvent** _Dest, kl* allocator, CNewBufferEvent** valueType, _Scalar_ptr_iterator_tag iteratorTag)
+    {
+        uint byteCount;
+        byteCount = (uint)(int)(((long)_Last - (long)_First >> 2) * 4);
+
+        void* moved = memmove((void*)_Dest, (void*)_First, byteCount);
+        return (CNewBufferEvent**)((long)moved + (int)byteCount);
+    }
+
+    internal static void hpw(boost.detail.sp_any_pointer first, boost.detail.sp_any_pointer second, boost.detail.sp_any_pointer third)
+    {
+        return;
+    }
+
+    internal static void hpz(IDevice* self)
+    {
+        hwi((CGcObject*)self);
+        return;
+    }
+
+    internal static IFeatureControl* hqd(CDevice* self)
+    {
+        return *(IFeatureControl**)((long)self + 580);
+    }
+
+    internal static GenApi_3_0.CNodeMapRef* hqe(CDevice* self)
+    {
+        return jjb((CXMLAnalyzer*)((long)self + 8));
+    }
+
+    internal static GenApi_3_0.CNodeMapRef* hqf(CDevice* self)
+    {
+        return jjb((CXMLAnalyzer*)((long)self + 540));
+    }
+
+    internal static int hqh(CDevice* self)
+    {
+        return *(int*)((long)self + 472);
+    }
+
+    internal static void* hqi(CDevice* self)
+    {
+        return *(void**)((long)self + 104);
+    }
+
+    internal static void* hqj(CDevice* self)
+    {
+        return *(void**)((long)self + 108);
+    }
+
+    internal static CGenTLLib* hqk(CDevice* self)
+    {
+        return *(CGenTLLib**)((long)self + 4);
+    }
+
+    /// <summary>
+    /// The value at offset 476 is treated as a base address, and the event lies 40 bytes past it.
+    /// </summary>
+    internal static CNativeDeviceOfflineEvent* hqn(CDevice* self)
+    {
+        return (CNativeDeviceOfflineEvent*)(*(int*)((long)self + 476) + 40);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool hqu(CDevice* self)
+    {
+        return *(byte*)((long)self + 468) != 0;
+    }
+
+    /// <summary>
+    /// Copies the device info into the object and zeroes the two fields at offsets 256 and 260. The
+    /// common info at offset 144 is copied only when it is non-null, otherwise the old copy is
+    /// kept.
+    /// </summary>
+    internal static void hqv(CDevice* self, DEV_INFO* stDevInfo)
+    {
+        gjs((DEV_INFO*)((long)self + 112), stDevInfo);
+        *(int*)((long)self + 256) = 0;
+        *(int*)((long)self + 260) = 0;
+        COMMON_DEVICE_INFO* commonInfo = *(COMMON_DEVICE_INFO**)((long)stDevInfo + 144);
+        if (!(null == commonInfo))
+        {
+            fsz((COMMON_DEVICE_INFO*)((long)self + 288), commonInfo);
+        }
+        return;
+    }
+
+    internal static void hqz(CDevice* self, void* hCallback)
+    {
+        fkk(*(CDeviceOfflineEvent**)((long)self + 476), hCallback);
+        return;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool hra(CDevice* self)
+    {
+        return fkq(*(CDeviceOfflineEvent**)((long)self + 476));
+    }
+
+    internal static UInt32 hrb(CDevice* self)
+    {
+        return fsb((CRemoteDeviceEvent*)((long)self + 480));
+    }
+
+    internal static void hrc(CDevice* self)
+    {
+        frx((CRemoteDeviceEvent*)((long)self + 480));
+        return;
+    }
+
+    internal static void hre(CDevice* self)
+    {
+        hwp((CGcObject*)self);
+        return;
+    }
+
+    internal static void* hrj(CDevice.CIFOpenDeviceAgency* self)
+    {
+        return *(void**)((long)self + 8);
+    }
+
+    /// <summary>
+    /// Scope guard. It stores the event and sets the flag byte at offset 0 to 1, then registers the
+    /// event with fkm. The matching cleanup calls fkn only while that flag is nonzero.
+    /// </summary>
+    internal static CDevice.CRegisterDeviceOfflineEventAgency* hrk(CDevice.CRegisterDeviceOfflineEventAgency* self, CDeviceOfflineEvent* @pobjDeviceOfflineEvent, void* hRemoteDevicePort)
+    {
+        *(sbyte*)self = 1;
+        *(int*)((long)self + 4) = (int)@pobjDeviceOfflineEvent;
+        fkm(@pobjDeviceOfflineEvent, hRemoteDevicePort);
+        return self;
+    }
+
+    /// <summary>
+    /// Undoes the registration only if the guard is still armed, meaning the flag byte is nonzero.
+    /// </summary>
+    internal static void hrl(CDevice.CRegisterDeviceOfflineEventAgency* self)
+    {
+        if (*(byte*)self != 0)
+        {
+            fkn(*(CDeviceOfflineEvent**)((long)self + 4));
+        }
+        return;
+    }
+
+    /// <summary>
+    /// Scope guard for the remote event thread. The flag is set and the event is stored before fry
+    /// runs, so frz can stop the thread in cleanup.
+    /// </summary>
+    internal static CDevice.CStartGetRemoteDeviceEventThreadAgency* hrm(CDevice.CStartGetRemoteDeviceEventThreadAgency* self, CRemoteDeviceEvent* @objRemoteDeviceEvent, void* hDevice, GenApi_3_0.CNodeMapRef* @objNodeMapRef)
+    {
+        *(sbyte*)self = 1;
+        *(int*)((long)self + 4) = (int)@objRemoteDeviceEvent;
+        fry(@objRemoteDeviceEvent, hDevice, @objNodeMapRef);
+        return self;
+    }
+
+    internal static void hrn(CDevice.CStartGetRemoteDeviceEventThreadAgency* self)
+    {
+        if (*(byte*)self != 0)
+        {
+            frz(*(CRemoteDeviceEvent**)((long)self + 4));
+        }
+        return;
+    }
+
+    /// <summary>
+    /// Scope guard around hrd. Its cleanup calls hwp on the stored device while the flag is set.
+    /// </summary>
+    internal static CDevice.CUpdateDSListAgency* hro(CDevice.CUpdateDSListAgency* self, CDevice* @objDevice, void* hDevice)
+    {
+        *(sbyte*)self = 1;
+        *(int*)((long)self + 4) = (int)@objDevice;
+        hrd((CDevice*)@objDevice, hDevice);
+        return self;
+    }
+
+    internal static void hrp(CDevice.CUpdateDSListAgency* self)
+    {
+        if (*(byte*)self != 0)
+        {
+            hwp((CGcObject*)(*(CDevice**)((long)self + 4)));
+        }
+        return;
+    }
+
+    /// <summary>
+    /// Only records the status, the device handle and the GenTL library at offsets 0, 4 and 8.
+    /// Nothing is closed here.
+    /// </summary>
+    internal static CDevice.CCloseDeviceHandleAfterOpenFailure* hrq(CDevice.CCloseDeviceHandleAfterOpenFailure* self, CGenTLLib* @objGenTLLib, [MarshalAs(UnmanagedType.I4)] int emStatus, void* hDevice)
+    {
+        *(int*)self = (int)emStatus;
+        *(int*)((long)self + 4) = (int)hDevice;
+        *(int*)((long)self + 8) = (int)@objGenTLLib;
+        return self;
+    }
+
+    internal static IFeatureControl* hrv(nj* self)
+    {
+        return *(IFeatureControl**)self;
+    }
+
+    internal static nk* hrw(nk* self, CDeviceOfflineEvent* _Ptr)
+    {
+        *(int*)((CDeviceOfflineEvent***)self) = (int)_Ptr;
+        return self;
+    }
+
+    /// <summary>
+    /// Destroys the owned offline event, if there is one: fki runs first, then the memory is freed.
+    /// A null slot is a no-op.
+    /// </summary>
+    internal static void hrx(nk* self)
+    {
+        CDeviceOfflineEvent* offlineEvent = *(CDeviceOfflineEvent**)self;
+        if (offlineEvent != null)
+        {
+            fki(offlineEvent);
+            Module1.delete((void*)offlineEvent);
+        }
+
+        return;
+    }
+
+    internal static CDeviceOfflineEvent* hry(nk* self)
+    {
+        return *(CDeviceOfflineEvent**)self;
+    }
+
+    internal static CDeviceOfflineEvent* hrz(nk* self)
+    {
+        return *(CDeviceOfflineEvent**)self;
+    }
+
+    /// <summary>
+    /// Gives up ownership. The pointer is returned and the slot is nulled, and the event is not
+    /// destroyed. The caller now owns it.
+    /// </summary>
+    internal static CDeviceOfflineEvent* hsa(nk* self)
+    {
+        CDeviceOfflineEvent* released = *(CDeviceOfflineEvent**)self;
+        *(int*)((CDeviceOfflineEvent***)self) = 0;
+        return released;
+    }
+
+    /// <summary>
+    /// Replaces the owned offline event. The old event is shut down with fki and freed before the
+    /// new pointer is stored. When _Ptr is the one already held, nothing is destroyed, so a
+    /// still-used object is never freed.
+    /// </summary>
+    internal static void hsb(nk* self, CDeviceOfflineEvent* _Ptr)
+    {
+        CDeviceOfflineEvent* oldEvent;
+
+        uint oldValue;
+        oldValue = (uint)(*(int*)self);
+        if (!((long)_Ptr == (int)oldValue))
+        {
+            oldEvent = (CDeviceOfflineEvent*)oldValue;
+            if (oldEvent != null)
+            {
+                fki(oldEvent);
+                Module1.delete((void*)oldEvent);
+            }
+        }
+
+        *(int*)((CDeviceOfflineEvent***)self) = (int)_Ptr;
+        return;
+    }
+
+    /// <summary>
+    /// Destroys the owned agency. Its undo runs only if its flag is still set, and the memory is
+    /// always freed when the pointer is non-null.
+    /// </summary>
+    internal static void hsc(nl* self)
+    {
+        CDevice.CStartGetRemoteDeviceEventThreadAgency* agency = *(CDevice.CStartGetRemoteDeviceEventThreadAgency**)self;
+        if (agency != null)
+        {
+            if (*(byte*)agency != 0)
+            {
+                frz(*(CRemoteDeviceEvent**)((long)agency + 4));
+            }
+            Module1.delete((void*)agency);
+        }
+
+        return;
+    }
+
+    internal static aob* hsd(aob* self, CDevice.CIFOpenDeviceAgency* _Ptr)
+    {
+        *(int*)((CDevice.CIFOpenDeviceAgency***)self) = (int)_Ptr;
+        return self;
+    }
+
+    internal static CDevice.CIFOpenDeviceAgency* hsf(aob* self)
+    {
+        return *(CDevice.CIFOpenDeviceAgency**)self;
+    }
+
+    internal static CInterface* hsg(boost.aoa* self)
+    {
+        return *(CInterface**)self;
+    }
+
+    internal static aoc* hsh(aoc* self, CDevice.CUpdateDSListAgency* _Ptr)
+    {
+        *(int*)((CDevice.CUpdateDSListAgency***)self) = (int)_Ptr;
+        return self;
+    }
+
+    internal static void hsi(aoc* self)
+    {
+        CDevice.CUpdateDSListAgency* agency = *(CDevice.CUpdateDSListAgency**)self;
+        if (agency != null)
+        {
+            if (*(byte*)agency != 0)
+            {
+                hwp((CGcObject*)(*(CDevice**)((long)agency + 4)));
+            }
+            Module1.delete((void*)agency);
+        }
+
+        return;
+    }
+
+    internal static CDevice.CUpdateDSListAgency* hsj(aoc* self)
+    {
+        return *(CDevice.CUpdateDSListAgency**)self;
+    }
+
+    /// <summary>
+    /// Move constructor. The new object starts with all three pointers null, then takes the
+    /// pointers of _Right. _Right is then nulled so its buffer is not freed twice. Moving an object
+    /// into itself leaves it empty.
+    /// </summary>
+    internal static nt* hsk(nt* self, nt* _Right)
+    {
+        *(int*)((boost.mr***)self) = 0;
+        *(int*)((boost.mr***)self + 1) = 0;
+        *(int*)((boost.mr***)self + 2) = 0;
+        if ((long)self != (long)_Right)
+        {
+            // The current contents are released before the pointers of _Right are taken over, so
+            // they are not leaked.
+            ege((nt*)self);
+            jsa((_Container_base0*)self, (_Container_base0*)_Right);
+            *(int*)((boost.mr***)self) = *(int*)_Right;
+            *(int*)((boost.mr***)self + 1) = *(int*)((boost.mr***)_Right + 1);
+            *(int*)((boost.mr***)self + 2) = *(int*)((boost.mr***)_Right + 2);
+            *(int*)((boost.mr***)_Right) = 0;
+            *(int*)((boost.mr***)_Right + 1) = 0;
+            *(int*)((boost.mr***)_Right + 2) = 0;
+        }
+        return self;
+    }
+
+    internal static aod* hsl(aod* self, CDevice.CRegisterDeviceOfflineEventAgency* _Ptr)
+    {
+        *(int*)((CDevice.CRegisterDeviceOfflineEventAgency***)self) = (int)_Ptr;
+        return self;
+    }
+
+    internal static void hsn(aod* self)
+    {
+        CDevice.CRegisterDeviceOfflineEventAgency* agency = *(CDevice.CRegisterDeviceOfflineEventAgency**)self;
+        if (agency != null)
+        {
+            if (*(byte*)agency != 0)
+            {
+                fkn(*(CDeviceOfflineEvent**)((long)agency + 4));
+            }
+            Module1.delete((void*)agency);
+        }
+
+        return;
+    }
+
+    internal static CDevice.CRegisterDeviceOfflineEventAgency* hso(aod* self)
+    {
+        return *(CDevice.CRegisterDeviceOfflineEventAgency**)self;
+    }
+
+    internal static CDevice.CRegisterDeviceOfflineEventAgency* hsp(aod* self)
+    {
+        return *(CDevice.CRegisterDeviceOfflineEventAgency**)self;
+    }
+
+    /// <summary>
+    /// Runs the guard's undo, then frees the guard's own memory only when bit 0 of flags is set.
+    /// With bit 0 clear, the memory belongs to the caller.
+    /// </summary>
+    internal static void* hsq(CDevice.CStartGetRemoteDeviceEventThreadAgency* self, [MarshalAs(UnmanagedType.U4)] uint flags)
+    {
+        if (*(byte*)self != 0)
+        {
+            frz(*(CRemoteDeviceEvent**)((long)self + 4));
+        }
+        if ((flags & 0x1) != 0)
+        {
+            Module1.delete((void*)self);
+        }
+        return self;
+    }
+
+    internal static void* hss(CDevice.CUpdateDSListAgency* self, [MarshalAs(UnmanagedType.U4)] uint flags)
+    {
+        if (*(byte*)self != 0)
+        {
+            hwp((CGcObject*)(*(CDevice**)((long)self + 4)));
+        }
+        if ((flags & 0x1) != 0)
+        {
+            Module1.delete((void*)self);
+        }
+        return self;
+    }
+
+    internal static void* hst(CDevice.CRegisterDeviceOfflineEventAgency* self, [MarshalAs(UnmanagedType.U4)] uint flags)
+    {
+        if (*(byte*)self != 0)
+        {
+            fkn(*(CDeviceOfflineEvent**)((long)self + 4));
+        }
+        if ((flags & 0x1) != 0)
+        {
+            Module1.delete((void*)self);
+        }
+        return self;
+    }
+
+    /// <summary>
+    /// Replaces the owned agency. The old agency's pending undo runs and its memory is freed,
+    /// unless _Ptr is the same agency.
+    /// </summary>
+    internal static void hsu(nl* self, CDevice.CStartGetRemoteDeviceEventThreadAgency* _Ptr)
+    {
+        CDevice.CStartGetRemoteDeviceEventThreadAgency* oldAgency;
+
+        uint oldValue;
+        oldValue = (uint)(*(int*)self);
+        if (!((long)_Ptr == (int)oldValue))
+        {
+            oldAgency = (CDevice.CStartGetRemoteDeviceEventThreadAgency*)oldValue;
+            if (oldAgency != null)
+            {
+                if (*(byte*)oldAgency != 0)
+                {
+                    frz(*(CRemoteDeviceEvent**)((long)oldAgency + 4));
+                }
+                Module1.delete((void*)oldAgency);
+            }
+        }
+
+        *(int*)((CDevice.CStartGetRemoteDeviceEventThreadAgency***)self) = (int)_Ptr;
+        return;
+    }
+
+    internal static CDevice.CIFOpenDeviceAgency* hsv(aob* self)
+    {
+        return *(CDevice.CIFOpenDeviceAgency**)self;
+    }
+
+    internal static CDevice.CUpdateDSListAgency* hsw(aoc* self)
+    {
+        return *(CDevice.CUpdateDSListAgency**)self;
+    }
+
+    /// <summary>
+    /// Move assignment. It releases the existing contents, takes the three pointers of _Right, and
+    /// leaves _Right empty. Self-assignment does nothing.
+    /// </summary>
+    internal static void hsx(nt* self, nt* _Right)
+    {
+        if ((long)self != (long)_Right)
+        {
+            ege((nt*)self);
+            jsa((_Container_base0*)self, (_Container_base0*)_Right);
+            *(int*)((boost.mr***)self) = *(int*)_Right;
+            *(int*)((boost.mr***)self + 1) = *(int*)((boost.mr***)_Right + 1);
+            *(int*)((boost.mr***)self + 2) = *(int*)((boost.mr***)_Right + 2);
+            *(int*)((boost.mr***)_Right) = 0;
+            *(int*)((boost.mr***)_Right + 1) = 0;
+            *(int*)((boost.mr***)_Right + 2) = 0;
+        }
+        return;
+    }
+
+    /// <summary>
+    /// Starts with an empty list, with all three pointers null. _Al is not read.
+    /// </summary>
+    internal static rh* hsy(rh* self, rm* _Al)
+    {
+        *(int*)((boost.mr***)self) = 0;
+        *(int*)((boost.mr***)self + 1) = 0;
+        *(int*)((boost.mr***)self + 2) = 0;
+        return self;
+    }
+
+    [SpecialName()]
+    internal static rm* hsz(rm* self, rm* other)
+    {
+        return self;
+    }
+
+    /// <summary>
+    /// Replaces the owned registration agency. The old agency is unregistered with fkn if its flag
+    /// is set, then freed, unless _Ptr is the same agency.
+    /// </summary>
+    internal static void hta(aod* self, CDevice.CRegisterDeviceOfflineEventAgency* _Ptr)
+    {
+        CDevice.CRegisterDeviceOfflineEventAgency* oldAgency;
+
+        uint oldValue;
+        oldValue = (uint)(*(int*)self);
+        if (!((long)_Ptr == (int)oldValue))
+        {
+            oldAgency = (CDevice.CRegisterDeviceOfflineEventAgency*)oldValue;
+            if (oldAgency != null)
+            {
+                if (*(byte*)oldAgency != 0)
+                {
+                    fkn(*(CDeviceOfflineEvent**)((long)oldAgency + 4));
+                }
+                Module1.delete((void*)oldAgency);
+            }
+        }
+
+        *(int*)((CDevice.CRegisterDeviceOfflineEventAgency***)self) = (int)_Ptr;
+        return;
+    }
+
+    internal static amd* htc(nt* self, amd* result)
+    {
+        *(boost.mr**)result = *(boost.mr**)((boost.mr***)self + 1);
+        return result;
+    }
+
+    internal static rm* htd(nt* self, rm* result)
+    {
+        return result;
+    }
+
+    /// <summary>
+    /// Advances the iterator by one 8-byte element.
+    /// </summary>
+    internal static amd* htf(amd* self)
+    {
+        *(int*)self = *(int*)self + 8;
+        return self;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool htg(ame* self, ame* _Right)
+    {
+        return !(*(boost.mr**)self == *(boost.mr**)_Right);
+    }
+
+    /// <summary>
+    /// Tests whether _Ptr lies in the half-open used range [first, end).
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool hti(nt* self, boost.mr* _Ptr)
+    {
+        boost.mr* last;
+        last = *(boost.mr**)((boost.mr***)self + 1);
+        boost.mr* first;
+        first = *(boost.mr**)self;
+        bool inside;
+        if (!(_Ptr >= last) && !(first > _Ptr))
+        {
+            inside = true;
+        }
+        else
+        {
+            inside = false;
+        }
+
+        return inside;
+    }
+
+    internal static void htk(nt* self, boost.mr* first, boost.mr* last)
+    {
+        return;
+    }
+
+    internal static ame* htl(ame* self)
+    {
+        *(int*)self = *(int*)self + 8;
+        return self;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool htm(ame* self, ame* _Right)
+    {
+        return *(boost.mr**)self == *(boost.mr**)_Right;
+    }
+
+    /// <summary>
+    /// Returns the capacity in elements, computed as the storage end minus first, shifted right by
+    /// 3 because each element is 8 bytes.
+    /// </summary>
+    internal static UInt32 hto(nt* self)
+    {
+        return (uint)(int)(((long)(*(boost.mr**)((boost.mr***)self + 2)) - (long)*(boost.mr**)self) >> 3);
+    }
+
+    /// <summary>
+    /// The element limit is 0x1FFFFFFF, so a count times the 8-byte element size still fits in 32
+    /// bits.
+    /// </summary>
+    internal static UInt32 htq(nt* self)
+    {
+        return 0x1FFFFFFFu;
+    }
+
+    /// <summary>
+    /// Returns the new capacity in elements. It grows by half the current capacity, but never to
+    /// less than _Count. Example: capacity 10 gives half 5 and grown 15; with _Count 20 the result
+    /// is 20.
+    /// </summary>
+    internal static UInt32 htr(nt* self, [MarshalAs(UnmanagedType.U4)] uint _Count)
+    {
+        uint grown;
+
+        uint capacity;
+        capacity = (uint)((*(int*)((boost.mr***)self + 2) - *(int*)self) >> 3);
+
+        uint half;
+        half = capacity >> 1;
+
+        // This guards against going past the maximum of 0x1FFFFFFF elements. When adding half
+        // would overflow that limit, grown becomes 0 so that _Count alone decides the result.
+        if (0x1FFFFFFFu - half < capacity)
+        {
+            grown = 0;
+        }
+        else
+        {
+            grown = half + capacity;
+        }
+
+        uint newCapacity;
+        newCapacity = grown;
+        if (grown < _Count)
+        {
+            newCapacity = _Count;
+        }
+
+        return newCapacity;
+    }
+
+    internal static void htt(ame* self, ame* other)
+    {
+        return;
+    }
+
+    internal static boost.mr* htu(rm* self, [MarshalAs(UnmanagedType.U4)] uint _Count)
+    {
+        return huh(_Count, null);
+    }
+
+    internal static UInt32 htv(rm* self)
+    {
+        return 0x1FFFFFFFu;
+    }
+
+    /// <summary>
+    /// Moves ownership out into result and nulls the slot, so that the destructor of self does
+    /// nothing afterwards.
+    /// </summary>
+    internal static any* hty(aod* self, any* result)
+    {
+        *(CDevice.CRegisterDeviceOfflineEventAgency**)result = *(CDevice.CRegisterDeviceOfflineEventAgency**)self;
+        *(int*)((CDevice.CRegisterDeviceOfflineEventAgency***)self) = 0;
+        return result;
+    }
+
+    internal static nt* hua(nt* _Arg)
+    {
+        return _Arg;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool hub(rm* _Left, rm* _Right)
+    {
+        return false;
+    }
+
+    internal static boost.mr* huc(boost.mr* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static boost.mr* hud(boost.mr* _Val)
+    {
+        return _Val;
+    }
+
+    /// <summary>
+    /// Copy-constructs each 8-byte element with fac, in order, and returns the end of the
+    /// destination. An empty range copies nothing and returns _Dest.
+    /// </summary>
+    internal static boost.mr* huf(boost.mr* _First, boost.mr* _Last, boost.mr* _Dest)
+    {
+        boost.mr* source;
+        boost.mr* _Next;
+        _Next = _Dest;
+        source = _First;
+        if ((long)_First != (long)_Last)
+        {
+            do
+            {
+                fac((boost.mr*)_Next, (boost.mr*)source);
+                _Next = (boost.mr*)((long)_Next + 8);
+                source = (boost.mr*)((long)source + 8);
+            }
+            while ((long)source != (long)_Last);
+        }
+
+        return _Next;
+    }
+
+    /// <summary>
+    /// Copies [_First, _Last) to _Ptr through the allocator in slot 3 of the list.
+    /// </summary>
+    internal static boost.mr* hug(nt* self, boost.mr* _First, boost.mr* _Last, boost.mr* _Ptr)
+    {
+        _Nonscalar_ptr_iterator_tag tag = new _Nonscalar_ptr_iterator_tag();
+        return hvb(_First, _Last, _Ptr, (rm*)((boost.mr***)self + 3), null, tag);
+    }
+
+    /// <summary>
+    /// Returns the element count, computed as the used end minus first, divided by the 8-byte
+    /// element size.
+    /// </summary>
+    internal static UInt32 hui(aoe* self)
+    {
+        return (uint)(int)(((long)(*(boost.mr**)((boost.mr***)self + 1)) - (long)*(boost.mr**)self) >> 3);
+    }
+
+    internal static nt* hsk(nt* self)
+    {
+        *(int*)((boost.mr***)self) = 0;
+        *(int*)((boost.mr***)self + 1) = 0;
+        *(int*)((boost.mr***)self + 2) = 0;
+        return self;
+    }
+
+    /// <summary>
+    /// Appends one 8-byte element to the list. Slot 0 is the first element, slot 1 is the end of
+    /// the used range, slot 2 is the end of the storage, and slot 3 is the allocator. The value is
+    /// checked against the used range first because it may point into this same list.
+    /// </summary>
+    internal static void jzw(nt* self, boost.mr* _Val)
+    {
+        uint last = (uint)(*(int*)((boost.mr***)self + 1));
+        bool inside;
+        // The check is half-open, first <= _Val < end. A value equal to the end pointer is treated
+        // as outside the list.
+        if (!((uint)_Val >= last) && !((uint)(*(int*)self) > (uint)_Val))
+        {
+            inside = true;
+        }
+        else
+        {
+            inside = false;
+        }
+
+        if (inside)
+        {
+            uint index;
+            // The position is saved as an index, not as a pointer, because htj may move the
+            // storage. Example: first = 0x1000 and _Val = 0x1018 gives index (0x18 >> 3) = 3.
+            index = (uint)(int)(((long)_Val - *(int*)self) >> 3);
+            // The storage grows only when it is full, meaning end equals storage end.
+            if ((int)last == *(int*)((boost.mr***)self + 2))
+                htj((nt*)self, 1u);
+
+            // The source is re-derived from the index against the possibly new first pointer, so
+            // the stored copy never reads through a pointer into freed storage.
+            hus((rm*)((boost.mr***)self + 3), *(boost.mr**)((boost.mr***)self + 1), (boost.mr*)((int)(index * 8u) + *(int*)self));
+
+            *(int*)((boost.mr***)self + 1) = *(int*)((boost.mr***)self + 1) + 8;
+        }
+        else
+        {
+            // A value from outside the list is not moved by a reallocation, so the original
+            // pointer is used as it is.
+            if ((int)last == *(int*)((boost.mr***)self + 2))
+                htj((nt*)self, 1u);
+            hut((rm*)((boost.mr***)self + 3), *(boost.mr**)((boost.mr***)self + 1), _Val);
+
+            *(int*)((boost.mr***)self + 1) = *(int*)((boost.mr***)self + 1) + 8;
+        }
+        return;
+    }
+
+    internal static any* hul(any* self, CDevice.CRegisterDeviceOfflineEventAgency* _Right)
+    {
+        *(CDevice.CRegisterDeviceOfflineEventAgency**)self = _Right;
+        return self;
+    }
+
+    internal static rm* hsz(rm* self)
+    {
+        return self;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool hup(rm* self, rm* other)
+    {
+        return true;
+    }
+
+    /// <summary>
+    /// Element-by-element copy through fac. An empty range returns _Dest unchanged.
+    /// </summary>
+    internal static boost.mr* huf(boost.mr* _First, boost.mr* _Last, boost.mr* _Dest, _Nonscalar_ptr_iterator_tag iteratorTag)
+    {
+        if ((long)_First != (long)_Last)
+        {
+            do
+            {
+                fac((boost.mr*)_Dest, (boost.mr*)_First);
+                _Dest = (boost.mr*)((long)_Dest + 8);
+                _First = (boost.mr*)((long)_First + 8);
+            }
+            while ((long)_First != (long)_Last);
+        }
+        return _Dest;
+    }
+
+    internal static boost.mr* huq(boost.mr* _First, boost.mr* _Last, boost.mr* _Dest, rm* _Al)
+    {
+        _Nonscalar_ptr_iterator_tag tag = new _Nonscalar_ptr_iterator_tag();
+        return hvb(_First, _Last, _Dest, _Al, null, tag);
+    }
+
+    internal static boost.mr* hur(boost.mr* _Val)
+    {
+        return _Val;
+    }
+
+    internal static boost.aoa* huu(boost.aoa* self)
+    {
+        *(int*)self = 0;
+        *(int*)((long)self + 4) = 0;
+        return self;
+    }
+
+    internal static boost.detail.sp_any_pointer* hux(boost.detail.sp_any_pointer* self, boost.mq* owner)
+    {
+        return self;
+    }
+
+    internal static boost.detail.sp_any_pointer* huy(boost.detail.sp_any_pointer* self, CDataStream* stream)
+    {
+        return self;
+    }
+
+    internal static boost.mr* huz(boost.mr* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static boost.mr* hva(boost.mr* self)
+    {
+        return null;
+    }
+
+    internal static boost.mr* hvc(boost.mr* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static boost.mr* hve(boost.mr* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static void* hvi(boost.detail.aof* self, type_info* type)
+    {
+        return null;
+    }
+
+    internal static void* hvj(boost.detail.aof* self)
+    {
+        return null;
+    }
+
+    /// <summary>
+    /// Starts with an empty list, with first, end and storage end all null.
+    /// </summary>
+    internal static qm* eds(qm* self)
+    {
+        *(int*)((boost.mr***)self) = 0;
+        *(int*)((boost.mr***)self + 1) = 0;
+        *(int*)((boost.mr***)self + 2) = 0;
+        return self;
+    }
+
+    /// <summary>
+    /// Appends one 8-byte element to the list. If the value points inside the list, its index is
+    /// saved before growing so it can be re-read after the storage moves.
+    /// </summary>
+    internal static void jyz(qm* self, boost.mn* _Val)
+    {
+        uint last = (uint)(*(int*)((boost.mr***)self + 1));
+        bool inside;
+        if (!((uint)_Val >= last) && !((uint)(*(int*)self) > (uint)_Val))
+        {
+            inside = true;
+        }
+        else
+        {
+            inside = false;
+        }
+
+        if (inside)
+        {
+            uint index;
+            // This index is stable across the growth done by eqg, while _Val may not be.
+            index = (uint)(int)(((long)_Val - *(int*)self) >> 3);
+            if ((int)last == *(int*)((boost.mr***)self + 2))
+                eqg(self, 1u);
+
+            hvr((qv*)((boost.mr***)self + 3), *(boost.mn**)((boost.mr***)self + 1), (boost.mn*)((int)(index * 8u) + *(int*)self));
+
+            *(int*)((boost.mr***)self + 1) = *(int*)((boost.mr***)self + 1) + 8;
+        }
+        else
+        {
+            if ((int)last == *(int*)((boost.mr***)self + 2))
+                eqg(self, 1u);
+            eik((qv*)((boost.mr***)self + 3), *(boost.mn**)((boost.mr***)self + 1), _Val);
+
+            *(int*)((boost.mr***)self + 1) = *(int*)((boost.mr***)self + 1) + 8;
+        }
+        return;
+    }
+
+    internal static qv* eft(qv* self)
+    {
+        return self;
+    }
+
+    internal static boost.mn* hvq(boost.mn* _Val)
+    {
+        return _Val;
+    }
+
+    /// <summary>
+    /// Linear search by the first 4 bytes of each 8-byte element. It returns the first match, or
+    /// _Last when there is none or the range is empty.
+    /// </summary>
+    internal static boost.mn* hvt(boost.mn* _First, boost.mn* _Last, boost.mn* _Val)
+    {
+        if ((long)_First != (long)_Last)
+        {
+            int value = *(int*)_Val;
+            while (*(int*)_First != value)
+            {
+                _First = (boost.mn*)((long)_First + 8);
+
+                if ((long)_First == (long)_Last)
+                    break;
+            }
+        }
+        return _First;
+    }
+}

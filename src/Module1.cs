@@ -1,0 +1,1344 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+internal partial class Module1
+{
+    /// <summary>
+    /// Copies one 4-byte pointer into _Ptr; a null _Ptr skips the copy. The finally block releases
+    /// the slot only if the copy did not complete.
+    /// </summary>
+    internal static unsafe void ConstructOfflineEvent(std.kn* allocator, CDeviceOfflineEvent** _Ptr, CDeviceOfflineEvent** _Val)
+    {
+        CDeviceOfflineEvent** target;
+        void* place = (void*)_Ptr;
+        target = _Ptr;
+        bool constructed = false;
+        try
+        {
+            if (_Ptr != null)
+            {
+                *(int*)_Ptr = *(int*)_Val;
+            }
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed)
+            {
+                delete((void*)target, place);
+            }
+        }
+    }
+
+    internal static unsafe std.js* ConstructLockHolder(std.js* self, TLClass.CLock* _Right)
+    {
+        *(int*)self = (int)_Right;
+        return self;
+    }
+
+    /// <summary>
+    /// The name is copied only when it is a different object, so assigning a name to itself is
+    /// skipped. The reference count rises and both fields are stored only when the node map and the
+    /// count pointer are both non-null; otherwise the old values at +4 and +80 stay.
+    /// </summary>
+    internal static unsafe void AttachNodeMap(GenApi_3_0.kr* self, GenApi_3_0.INodeMap* pNodeMap, GenICam_3_0.gcstring* DeviceName, int* pRefCount)
+    {
+        GenICam_3_0.gcstring* name = (GenICam_3_0.gcstring*)((byte*)self + 8);
+        if (name != DeviceName)
+        {
+            jpz(name, DeviceName);
+        }
+        if (pNodeMap != null && pRefCount != null)
+        {
+            *pRefCount = *pRefCount + 1;
+            *(int*)((byte*)self + 4) = (int)pNodeMap;
+            *(int*)((byte*)self + 80) = (int)pRefCount;
+        }
+    }
+
+    internal static unsafe CDeviceOfflineEvent** ForwardOfflineEvent(CDeviceOfflineEvent** _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe void ConstructOfflineEventFromValue(std.kn* allocator, CDeviceOfflineEvent** _Ptr, CDeviceOfflineEvent** _Val)
+    {
+        CDeviceOfflineEvent** target = _Ptr;
+        bool constructed = false;
+        try
+        {
+            if (_Ptr != null)
+            {
+                *(int*)_Ptr = *(int*)_Val;
+            }
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed)
+            {
+                delete((void*)target, (void*)_Ptr);
+            }
+        }
+    }
+
+    internal static unsafe CDeviceOfflineEvent** MoveOfflineEvent(CDeviceOfflineEvent** _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std._Scalar_ptr_iterator_tag GetIteratorCategory(CDeviceOfflineEvent** first, CDeviceOfflineEvent** last)
+    {
+        std._Scalar_ptr_iterator_tag category = default(std._Scalar_ptr_iterator_tag);
+        return category;
+    }
+
+    /// <summary>
+    /// The byte span is rounded down to whole 4-byte pointers, e.g. 3 elements give 12 bytes.
+    /// memmove tolerates overlapping ranges, and the return value points one past the last copied
+    /// element.
+    /// </summary>
+    internal static unsafe CDeviceOfflineEvent** CopyOfflineEvents(CDeviceOfflineEvent** _First, CDeviceOfflineEvent** _Last, CDeviceOfflineEvent** _Dest, std._Scalar_ptr_iterator_tag tag)
+    {
+        uint byteCount;
+        byteCount = (uint)(int)((((byte*)_Last - (byte*)_First) >> 2) * 4);
+        memmove((void*)_Dest, (void*)_First, byteCount);
+        return (CDeviceOfflineEvent**)((byte*)_Dest + (int)byteCount);
+    }
+
+    /// <summary>
+    /// The elements are plain pointers, so there is nothing to destroy.
+    /// </summary>
+    internal static unsafe void DestroyRange(CDeviceOfflineEvent** _First, CDeviceOfflineEvent** _Last, std.kn* _Al, std._Scalar_ptr_iterator_tag tag)
+    {
+    }
+
+    internal static unsafe std._Scalar_ptr_iterator_tag GetIteratorCategory(CNewBufferEvent** first, CNewBufferEvent** last)
+    {
+        std._Scalar_ptr_iterator_tag category = default(std._Scalar_ptr_iterator_tag);
+        return category;
+    }
+
+    internal static unsafe void DestroyRange(CNewBufferEvent** _First, CNewBufferEvent** _Last, std.kl* _Al, std._Scalar_ptr_iterator_tag tag)
+    {
+    }
+
+    internal static unsafe CDeviceOfflineEvent** MoveOfflineEvents(CDeviceOfflineEvent** _First, CDeviceOfflineEvent** _Last, CDeviceOfflineEvent** _Dest, std.kn* _Al)
+    {
+        uint byteCount = (uint)(int)((((byte*)_Last - (byte*)_First) >> 2) * 4);
+        return (CDeviceOfflineEvent**)((byte*)memmove((void*)_Dest, (void*)_First, byteCount) + (int)byteCount);
+    }
+
+    internal static unsafe void ConstructOfflineEventInPlace(CDeviceOfflineEvent** _Ptr, CDeviceOfflineEvent** _Val)
+    {
+        CDeviceOfflineEvent** target;
+        void* place = (void*)_Ptr;
+        target = _Ptr;
+        bool constructed = false;
+        try
+        {
+            if (_Ptr != null)
+            {
+                *(int*)_Ptr = *(int*)_Val;
+            }
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed)
+            {
+                delete((void*)target, place);
+            }
+        }
+    }
+
+    internal static unsafe CDeviceOfflineEvent** GetNullOfflineEvent(CDeviceOfflineEvent** value)
+    {
+        return null;
+    }
+
+    internal static unsafe CDeviceOfflineEvent** UncheckedCopyOfflineEvents(CDeviceOfflineEvent** _First, CDeviceOfflineEvent** _Last, CDeviceOfflineEvent** _Dest, std.kn* _Al, CDeviceOfflineEvent** valueType, std._Scalar_ptr_iterator_tag tag)
+    {
+        uint byteCount = (uint)(int)((((byte*)_Last - (byte*)_First) >> 2) * 4);
+        return (CDeviceOfflineEvent**)((byte*)memmove((void*)_Dest, (void*)_First, byteCount) + (int)byteCount);
+    }
+
+    /// <summary>
+    /// MultiByteToWideChar takes the length as an int, so counts above INT_MAX are rejected before
+    /// the cast could turn them negative.
+    /// </summary>
+    internal static unsafe uint GetWideCharCount(sbyte* _str, uint _count)
+    {
+        if (_count > 2147483647u)
+        {
+            throw new ArgumentOutOfRangeException("Size of string exceeds INT_MAX.");
+        }
+        // A null destination with size 0 makes MultiByteToWideChar return the required length
+        // without writing anything.
+        uint charCount = (uint)MultiByteToWideChar(3u, 0u, _str, (int)_count, null, 0);
+        // An empty input also yields 0, which is not a failure here; the result is then 1, room
+        // for the terminator only.
+        if (charCount == 0u && _count != 0u)
+        {
+            throw new ArgumentException("Conversion from MultiByte to WideChar failed.  Please check the content of the string and/or locale settings.");
+        }
+        // The extra 1 reserves space for the terminator that ConvertToWideChar writes, e.g. 5
+        // converted characters need a size of 6.
+        return charCount + 1u;
+    }
+
+    internal static unsafe void ConvertToWideChar(char* _dest, uint _size, sbyte* _src, uint _count)
+    {
+        if (_size > 2147483647u || _count > 2147483647u)
+        {
+            throw new ArgumentOutOfRangeException("Size of string exceeds INT_MAX.");
+        }
+        uint charCount = (uint)MultiByteToWideChar(3u, 0u, _src, (int)_count, _dest, (int)_size);
+        // The converted length must stay below _size so that _dest[charCount] is in range; 5
+        // characters into a size of 5 throws. A result of 0 is accepted only when _size is 1, i.e.
+        // empty input with room for just the terminator.
+        if (charCount >= _size || (charCount == 0u && _size != 1u))
+        {
+            throw new ArgumentException("Conversion from MultiByte to WideChar failed.  Please check the content of the string and/or locale settings.");
+        }
+        _dest[charCount] = '\0';
+    }
+
+    internal static unsafe int GetUnexpectedErrorCode(CUnexpectedError* error)
+    {
+        return *(int*)((byte*)error + 128);
+    }
+
+    internal static unsafe void DestroyError(CInvalidAccessError* error)
+    {
+        dvw((CGxException*)error);
+    }
+
+    internal static unsafe void DestroyError(CInvalidParameterError* error)
+    {
+        dvw((CGxException*)error);
+    }
+
+    internal static unsafe void DestroyError(CNotInitApiError* error)
+    {
+        dvw((CGxException*)error);
+    }
+
+    internal static unsafe void DestroyError(COutOfRangeError* error)
+    {
+        dvw((CGxException*)error);
+    }
+
+    /// <summary>
+    /// _size counts UTF-16 units, so it is doubled into bytes, e.g. 10 units become 20. Above
+    /// INT_MAX the shift would wrap, so the request saturates to uint.MaxValue instead.
+    /// </summary>
+    internal static unsafe msclr.interop.details.lu* AllocateWideBuffer(msclr.interop.details.lu* self, uint _size)
+    {
+        uint newSize;
+        if (_size <= 2147483647u)
+        {
+            newSize = _size << 1;
+        }
+        else
+        {
+            newSize = uint.MaxValue;
+        }
+        *(int*)self = (int)jpi(newSize);
+        return self;
+    }
+
+    internal static unsafe void FreeWideBuffer(msclr.interop.details.lu* self)
+    {
+        jph((void*)*(int*)self);
+    }
+
+    internal static unsafe char* GetWideBuffer(msclr.interop.details.lu* self)
+    {
+        return (char*)*(int*)self;
+    }
+
+    internal static unsafe msclr.interop.details.lv* AllocateNarrowBuffer(msclr.interop.details.lv* self, uint _size)
+    {
+        *(int*)self = (int)jpi(_size);
+        return self;
+    }
+
+    internal static unsafe void FreeNarrowBuffer(msclr.interop.details.lv* self)
+    {
+        jph((void*)*(int*)self);
+    }
+
+    internal static unsafe sbyte* GetNarrowBuffer(msclr.interop.details.lv* self)
+    {
+        return (sbyte*)*(int*)self;
+    }
+
+    /// <summary>
+    /// The slot is zeroed so that a later FreeNarrowBuffer on this object passes 0 to jph rather
+    /// than the returned buffer; the caller now owns the pointer.
+    /// </summary>
+    internal static unsafe sbyte* ReleaseNarrowBuffer(msclr.interop.details.lv* self)
+    {
+        int buffer = *(int*)self;
+        *(int*)self = 0;
+        return (sbyte*)buffer;
+    }
+
+    /// <summary>
+    /// Null input gives null, not an empty string. The count excludes the terminator, so "" gives a
+    /// count of 0.
+    /// </summary>
+    internal static unsafe string ToManagedString(sbyte* _from_object)
+    {
+        sbyte* end;
+        string str;
+        if (_from_object == null)
+        {
+            str = null;
+        }
+        else
+        {
+            end = _from_object;
+            if (*_from_object != 0)
+            {
+                do
+                {
+                    end++;
+                }
+                while (*end != 0);
+            }
+            int count = (int)(end - _from_object);
+            str = dzu(_from_object, (uint)count);
+        }
+        return str;
+    }
+
+    internal static unsafe CUnCopyable* ConstructUnCopyable(CUnCopyable* self)
+    {
+        return self;
+    }
+
+    internal static unsafe void DestroyUnCopyable(CUnCopyable* self)
+    {
+    }
+
+    /// <summary>
+    /// The first byte is 1 after construction; IsFunctionAgencyActive reads that byte.
+    /// </summary>
+    internal static unsafe CFunctionAgency* ConstructFunctionAgency(CFunctionAgency* self)
+    {
+        *(sbyte*)self = 1;
+        return self;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool IsFunctionAgencyActive(CFunctionAgency* self)
+    {
+        return *(byte*)self != 0;
+    }
+
+    internal static unsafe void DestroyError(CDeviceOfflineError* error)
+    {
+        dvw((CGxException*)error);
+    }
+
+    internal static unsafe void DestroyError(CNotImplementedError* error)
+    {
+        dvw((CGxException*)error);
+    }
+
+    internal static unsafe void DestroyError(CTimeoutError* error)
+    {
+        dvw((CGxException*)error);
+    }
+
+    internal static unsafe void DestroyFunctionAgency(CFunctionAgency* self)
+    {
+    }
+
+    internal static unsafe IDataStream* GetDataStream(boost.mr* pointer)
+    {
+        return (IDataStream*)*(int*)pointer;
+    }
+
+    internal static unsafe void DestroyError(CInvalidCallError* error)
+    {
+        dvw((CGxException*)error);
+    }
+
+    internal static unsafe BASE_INFO* ConstructBaseInfo(BASE_INFO* self)
+    {
+        return self;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool IsImplemented(GenApi_3_0._EAccessMode AccessMode)
+    {
+        int implemented;
+        // Only NI counts as not implemented; NA still counts as implemented.
+        if (AccessMode == GenApi_3_0._EAccessMode.NI)
+        {
+            implemented = 0;
+        }
+        else
+        {
+            implemented = 1;
+        }
+        return (byte)implemented != 0;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool IsAvailable(GenApi_3_0._EAccessMode AccessMode)
+    {
+        int available;
+        if (AccessMode == GenApi_3_0._EAccessMode.NA)
+        {
+            available = 0;
+        }
+        else
+        {
+            if (AccessMode == GenApi_3_0._EAccessMode.NI)
+            {
+                available = 0;
+            }
+            else
+            {
+                available = 1;
+            }
+        }
+        return (byte)available != 0;
+    }
+
+    internal static unsafe uint GetStringLength(std.bp* self)
+    {
+        return (uint)(*(int*)((byte*)self + 16));
+    }
+
+    internal static unsafe void DestroyBoolStruct(std._Bool_struct* self)
+    {
+    }
+
+    /// <summary>
+    /// Compares the pointed-to values, not the pointers.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool AreEqual(int* _Left, int* _Right)
+    {
+        return *_Left == *_Right;
+    }
+
+    /// <summary>
+    /// -1 is the end-of-stream value checked throughout the put-back and underflow routines.
+    /// </summary>
+    internal static int GetEndOfFile()
+    {
+        return -1;
+    }
+
+    internal static unsafe void DestroyFacet(std.locale.facet* facet)
+    {
+        jop(facet);
+    }
+
+    internal static unsafe boost.detail.shared_count* ConstructSharedCount(boost.detail.shared_count* self)
+    {
+        *(int*)self = 0;
+        return self;
+    }
+
+    /// <summary>
+    /// Only the counter pointers are exchanged; no reference count changes.
+    /// </summary>
+    internal static unsafe void SwapSharedCount(boost.detail.shared_count* self, boost.detail.shared_count* r)
+    {
+        boost.detail.sp_counted_base* counter;
+
+        counter = (boost.detail.sp_counted_base*)*(int*)r;
+        *(int*)r = *(int*)self;
+        *(int*)self = (int)counter;
+    }
+
+    internal static unsafe void DestroyError(CInvalidHandleError* error)
+    {
+        dvw((CGxException*)error);
+    }
+
+    /// <summary>
+    /// Bit 0 of flags decides whether the memory itself is freed after edd. The returned pointer
+    /// may then refer to freed memory and must not be dereferenced.
+    /// </summary>
+    internal static unsafe void* DeleteDevicePointer(boost.mn* self, uint flags)
+    {
+        edd(self);
+        if ((flags & 1u) != 0u)
+        {
+            delete((void*)self);
+        }
+        return (void*)self;
+    }
+
+    internal static unsafe void DestroyFileStreamBuffer(std.qh* self)
+    {
+        std.qh* buffer;
+        buffer = (std.qh*)((byte*)self + 80);
+        eed(buffer);
+        jqm((std.cn*)buffer);
+    }
+
+    internal static unsafe std.bp* AssignString(std.bp* self, std.bp* _Right)
+    {
+        return drk(self, _Right);
+    }
+
+    /// <summary>
+    /// The empty inline state (capacity 7, size 0, leading zero character) must be set before drp,
+    /// so that the assignment starts from a valid string rather than from uninitialised fields.
+    /// </summary>
+    internal static unsafe std.ca* ConstructWideString(std.ca* self, char* _Ptr, uint _Count)
+    {
+        *(int*)((byte*)self + 20) = 7;
+        *(int*)((byte*)self + 16) = 0;
+        *(short*)self = 0;
+        drp(self, _Ptr, _Count);
+        return self;
+    }
+
+    /// <summary>
+    /// Same empty inline state as ConstructWideString, so that MoveAssignWideString sees a capacity
+    /// below 8 and frees nothing.
+    /// </summary>
+    internal static unsafe std.ca* MoveConstructWideString(std.ca* self, std.ca* _Right)
+    {
+        *(int*)((byte*)self + 20) = 7;
+        *(int*)((byte*)self + 16) = 0;
+        *(short*)self = 0;
+        MoveAssignWideString(self, _Right);
+        return self;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool IsWideStringEmpty(std.ca* self)
+    {
+        return *(int*)((byte*)self + 16) == 0;
+    }
+
+    /// <summary>
+    /// Putting back needs at least one character already read (jqw above jqv). A value that differs
+    /// from the previous character is refused while flag 2 is set, which GetStringBufferMode sets
+    /// when the open mode lacks bit 2.
+    /// </summary>
+    internal static unsafe int StringBufferPutBack(std.ke* self, int _Meta)
+    {
+        if (jqw((std.cf*)self) != null && jqw((std.cf*)self) > jqv((std.cf*)self))
+        {
+            if (_Meta != -1)
+            {
+                sbyte* previous = jqw((std.cf*)self) - 1;
+                if ((sbyte)_Meta != *previous && (*(int*)((byte*)self + 64) & 2) != 0)
+                {
+                    return -1;
+                }
+            }
+            jra((std.cf*)self, -1);
+            if (_Meta != -1)
+            {
+                *jqw((std.cf*)self) = (sbyte)_Meta;
+            }
+            // A put-back of -1 succeeds with 0 so that success is never reported as -1.
+            return (_Meta != -1) ? _Meta : 0;
+        }
+        return -1;
+    }
+
+    /// <summary>
+    /// Flag 4, set when the open mode lacks bit 1, blocks reading past jqz. The mark at +60 is
+    /// raised to jqy when lower, so characters written beyond the old end become readable.
+    /// </summary>
+    internal static unsafe int StringBufferUnderflow(std.ke* self)
+    {
+        int result;
+        if (jqw((std.cf*)self) == null)
+        {
+            result = -1;
+        }
+        else
+        {
+            if (jqw((std.cf*)self) < jqz((std.cf*)self))
+            {
+                // The byte cast makes 0xFF return 255 rather than colliding with -1.
+                result = (byte)(*jqw((std.cf*)self));
+            }
+            else
+            {
+                if ((*(int*)((byte*)self + 64) & 4) == 0 && jqy((std.cf*)self) != null && (jqy((std.cf*)self) > jqw((std.cf*)self) || (sbyte*)*(int*)((byte*)self + 60) > jqw((std.cf*)self)))
+                {
+                    if ((sbyte*)*(int*)((byte*)self + 60) < jqy((std.cf*)self))
+                    {
+                        *(int*)((byte*)self + 60) = (int)jqy((std.cf*)self);
+                    }
+                    jrb((std.cf*)self, jqv((std.cf*)self), jqw((std.cf*)self), (sbyte*)*(int*)((byte*)self + 60));
+                    result = (byte)(*jqw((std.cf*)self));
+                }
+                else
+                {
+                    result = -1;
+                }
+            }
+        }
+        return result;
+    }
+
+    internal static unsafe IDevice* GetDevice(boost.mn* pointer)
+    {
+        return (IDevice*)*(int*)pointer;
+    }
+
+    internal static unsafe CDevice* GetDeviceImplementation(boost.qe* pointer)
+    {
+        return (CDevice*)*(int*)pointer;
+    }
+
+    internal static unsafe CGevInterface* GetGevInterface(boost.qg* pointer)
+    {
+        return (CGevInterface*)*(int*)pointer;
+    }
+
+    internal static unsafe void DestroyDataStreamVector(std.nt* self)
+    {
+        TidyDataStreamVector(self);
+    }
+
+    internal static unsafe uint GetDataStreamCount(std.nt* self)
+    {
+        // Elements are 8 bytes each, so a 24-byte span gives 3.
+        return (uint)((*(int*)((byte*)self + 4) - *(int*)self) >> 3);
+    }
+
+    /// <summary>
+    /// With no file attached, locking and unlocking do nothing.
+    /// </summary>
+    internal static unsafe void LockFileBuffer(std.qp* self)
+    {
+        _iobuf* file;
+        file = (_iobuf*)*(int*)((byte*)self + 84);
+        if (file != null)
+        {
+            _lock_file(file);
+        }
+    }
+
+    internal static unsafe void UnlockFileBuffer(std.qp* self)
+    {
+        _iobuf* file;
+        file = (_iobuf*)*(int*)((byte*)self + 84);
+        if (file != null)
+        {
+            _unlock_file(file);
+        }
+    }
+
+    /// <summary>
+    /// First tries to step back over the previous character when it matches or _Meta is -1.
+    /// Otherwise ungetc is tried only when +68 holds no converter, and after that the single
+    /// put-back slot at +72 is used.
+    /// </summary>
+    internal static unsafe int FileBufferPutBack(std.qp* self, int _Meta)
+    {
+        if (jqw((std.cf*)self) != null && jqv((std.cf*)self) < jqw((std.cf*)self))
+        {
+            if (_Meta == -1 || (byte)(*(jqw((std.cf*)self) - 1)) == _Meta)
+            {
+                jrd((std.cf*)self);
+                return (_Meta != -1) ? _Meta : 0;
+            }
+        }
+        _iobuf* file = (_iobuf*)*(int*)((byte*)self + 84);
+        if (file != null && _Meta != -1)
+        {
+            if (*(int*)((byte*)self + 68) == 0)
+            {
+                if (ungetc((byte)_Meta, file) != -1)
+                {
+                    return _Meta;
+                }
+            }
+            sbyte* putBackChar = (sbyte*)((byte*)self + 72);
+            // The slot holds one character; if the get area already starts there, a second
+            // put-back fails with -1.
+            if (jqw((std.cf*)self) != putBackChar)
+            {
+                *putBackChar = (sbyte)_Meta;
+                UseFileBufferPutBackChar(self);
+                return _Meta;
+            }
+            return -1;
+        }
+        return -1;
+    }
+
+    /// <summary>
+    /// A null buffer with zero count selects mode 4 for setvbuf, anything else mode 0.
+    /// Re-initialising after success keeps the cached pointers in step with the new buffering. On
+    /// failure, or with no file, the result is null and the state is left as it was.
+    /// </summary>
+    internal static unsafe std.cf* FileBufferSetBuffer(std.qp* self, sbyte* _Buffer, long _Count)
+    {
+        int mode;
+        _iobuf* file;
+        file = (_iobuf*)*(int*)((byte*)self + 84);
+        if (file != null)
+        {
+            if (_Buffer == null && _Count == 0L)
+            {
+                mode = 4;
+            }
+            else
+            {
+                mode = 0;
+            }
+            if (setvbuf(file, _Buffer, mode, (uint)_Count) == 0)
+            {
+                InitFileBuffer(self, (_iobuf*)*(int*)((byte*)self + 84), std.qp._Initfl._Openfl);
+                return (std.cf*)self;
+            }
+        }
+        return null;
+    }
+
+    /// <summary>
+    /// When jqg returns true, +68 is set to 0, which FileBufferPutBack reads as no converter.
+    /// </summary>
+    internal static unsafe void FileBufferImbue(std.qp* self, std.locale* _Loc)
+    {
+        std.ce* converter = eim(_Loc);
+        if (jqg((std.codecvt_base*)converter))
+        {
+            *(int*)((byte*)self + 68) = 0;
+        }
+        else
+        {
+            *(int*)((byte*)self + 68) = (int)converter;
+            jrp((std.cf*)self);
+        }
+    }
+
+    internal static unsafe void DestroyStringVector(std.qq* self)
+    {
+        TidyStringVector(self);
+    }
+
+    /// <summary>
+    /// Elements are 28 bytes each, so a 56-byte span gives 2.
+    /// </summary>
+    internal static unsafe uint GetStringCount(std.qq* self)
+    {
+        return (uint)((*(int*)((byte*)self + 4) - *(int*)self) / 28);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool IsStringVectorEmpty(std.qq* self)
+    {
+        return *(int*)self == *(int*)((byte*)self + 4);
+    }
+
+    internal static unsafe std.bp* GetStringAt(std.qq* self, uint _Pos)
+    {
+        // No bounds check: _Pos must be below GetStringCount; _Pos 2 gives the base plus 56.
+        return (std.bp*)((int)(_Pos * 28u) + *(int*)self);
+    }
+
+    /// <summary>
+    /// Capacity 15 with size 0 and a leading zero byte is the empty inline state; drk then fills
+    /// it.
+    /// </summary>
+    internal static unsafe std.bp* ConstructString(std.bp* self, uint _Count, sbyte _Ch)
+    {
+        *(int*)((byte*)self + 20) = 15;
+        *(int*)((byte*)self + 16) = 0;
+        *(sbyte*)self = 0;
+        drk(self, _Count, _Ch);
+        return self;
+    }
+
+    internal static unsafe std.dc* GetStringBegin(std.bp* self, std.dc* iterator)
+    {
+        sbyte* begin;
+        // A capacity of 16 or more means the first word holds a heap pointer; below that, the
+        // characters are stored inline in the object.
+        if (16u <= (uint)(*(int*)((byte*)self + 20)))
+        {
+            begin = (sbyte*)*(int*)self;
+        }
+        else
+        {
+            begin = (sbyte*)self;
+        }
+        *(int*)iterator = (int)begin;
+        return iterator;
+    }
+
+    internal static unsafe std.ca* MoveAssignWideString(std.ca* self, std.ca* _Right)
+    {
+        // Self-move is skipped, since freeing this buffer would also free the source.
+        if (self != _Right)
+        {
+            // A capacity of 8 or more means the buffer is on the heap and must be freed before it
+            // is overwritten.
+            if (8u <= (uint)(*(int*)((byte*)self + 20)))
+            {
+                delete((void*)*(int*)self);
+            }
+            *(int*)((byte*)self + 20) = 7;
+            *(int*)((byte*)self + 16) = 0;
+            *(short*)self = 0;
+            if ((uint)(*(int*)((byte*)_Right + 20)) < 8u)
+            {
+                // Inline contents are copied including the terminator: size 3 copies 3 * 2 + 2 = 8
+                // bytes.
+                memmove((void*)self, (void*)_Right, (uint)(*(int*)((byte*)_Right + 16) * 2 + 2));
+            }
+            else
+            {
+                *(int*)self = *(int*)_Right;
+                *(int*)_Right = 0;
+            }
+            *(int*)((byte*)self + 16) = *(int*)((byte*)_Right + 16);
+            *(int*)((byte*)self + 20) = *(int*)((byte*)_Right + 20);
+            *(int*)((byte*)_Right + 16) = 0;
+            *(int*)((byte*)_Right + 20) = 0;
+        }
+        return self;
+    }
+
+    /// <summary>
+    /// Storage is freed only while flag 1 is set, and that flag is cleared at the end, so a second
+    /// call frees nothing.
+    /// </summary>
+    internal static unsafe void StringBufferTidy(std.ke* self)
+    {
+        if ((*(int*)((byte*)self + 64) & 1) != 0)
+        {
+            if (jqy((std.cf*)self) != null)
+            {
+                jrc((std.cf*)self);
+            }
+            else
+            {
+                jqz((std.cf*)self);
+            }
+            jqv((std.cf*)self);
+            delete((void*)jqv((std.cf*)self));
+        }
+        jrb((std.cf*)self, null, null, null);
+        jrg((std.cf*)self, null, null);
+        *(int*)((byte*)self + 60) = 0;
+        *(int*)((byte*)self + 64) = *(int*)((byte*)self + 64) & -2;
+    }
+
+    [SpecialName]
+    internal static unsafe std.qr* AssignAllocator(std.qr* self, std.qr* other)
+    {
+        return self;
+    }
+
+    [SpecialName]
+    internal static unsafe std.qt* AssignAllocator(std.qt* self, std.qt* other)
+    {
+        return self;
+    }
+
+    internal static unsafe std.qc* GetDeviceVectorBegin(std.qm* self, std.qc* iterator)
+    {
+        *(int*)iterator = *(int*)self;
+        return iterator;
+    }
+
+    internal static unsafe std.qc* GetDeviceVectorEnd(std.qm* self, std.qc* iterator)
+    {
+        *(int*)iterator = *(int*)((byte*)self + 4);
+        return iterator;
+    }
+
+    internal static unsafe uint GetDeviceCount(std.qm* self)
+    {
+        return (uint)((*(int*)((byte*)self + 4) - *(int*)self) >> 3);
+    }
+
+    internal static unsafe void DestroyRange(std.qm* self, boost.mn* _First, boost.mn* _Last)
+    {
+        boost.mn* current;
+        current = _First;
+        if (_First != _Last)
+        {
+            do
+            {
+                edd(current);
+                current = (boost.mn*)((byte*)current + 8);
+            }
+            while (current != _Last);
+        }
+    }
+
+    /// <summary>
+    /// Each 8-byte element goes through edd before the storage is freed. All three words are zeroed
+    /// afterwards, so calling this again does nothing.
+    /// </summary>
+    internal static unsafe void TidyDeviceVector(std.qm* self)
+    {
+        if (*(int*)self != 0)
+        {
+            jps((std._Container_base0*)self);
+            boost.mn* current;
+            boost.mn* last = (boost.mn*)*(int*)((byte*)self + 4);
+            current = (boost.mn*)*(int*)self;
+            if (current != last)
+            {
+                do
+                {
+                    edd(current);
+                    current = (boost.mn*)((byte*)current + 8);
+                }
+                while (current != last);
+            }
+            delete((void*)*(int*)self);
+        }
+        *(int*)self = 0;
+        *(int*)((byte*)self + 4) = 0;
+        *(int*)((byte*)self + 8) = 0;
+    }
+
+    internal static unsafe std.re* ConstructVectorValue(std.re* self, std.qv* _Al)
+    {
+        *(int*)self = 0;
+        *(int*)((byte*)self + 4) = 0;
+        *(int*)((byte*)self + 8) = 0;
+        return self;
+    }
+
+    internal static unsafe void DestroyVectorValue(std.re* self)
+    {
+    }
+
+    [SpecialName]
+    internal static unsafe std.qv* AssignAllocator(std.qv* self, std.qv* other)
+    {
+        return self;
+    }
+
+    internal static unsafe void Deallocate(std.qv* allocator, boost.mn* _Ptr, uint count)
+    {
+        delete((void*)_Ptr);
+    }
+
+    [SpecialName]
+    internal static unsafe std.qx* AssignAllocator(std.qx* self, std.qx* other)
+    {
+        return self;
+    }
+
+    internal static unsafe std.qd* GetGevDeviceVectorBegin(std.qo* self, std.qd* iterator)
+    {
+        *(int*)iterator = *(int*)self;
+        return iterator;
+    }
+
+    internal static unsafe std.qd* GetGevDeviceVectorEnd(std.qo* self, std.qd* iterator)
+    {
+        *(int*)iterator = *(int*)((byte*)self + 4);
+        return iterator;
+    }
+
+    internal static unsafe uint GetGevDeviceCount(std.qo* self)
+    {
+        // Elements are 48 bytes each.
+        return (uint)((*(int*)((byte*)self + 4) - *(int*)self) / 48);
+    }
+
+    internal static unsafe std.rg* ConstructVectorValue(std.rg* self, std.qz* _Al)
+    {
+        *(int*)self = 0;
+        *(int*)((byte*)self + 4) = 0;
+        *(int*)((byte*)self + 8) = 0;
+        return self;
+    }
+
+    internal static unsafe void DestroyVectorValue(std.rg* self)
+    {
+    }
+
+    [SpecialName]
+    internal static unsafe std.qz* AssignAllocator(std.qz* self, std.qz* other)
+    {
+        return self;
+    }
+
+    /// <summary>
+    /// Like TidyDeviceVector, but each element goes through edg.
+    /// </summary>
+    internal static unsafe void TidyDataStreamVector(std.nt* self)
+    {
+        if (*(int*)self != 0)
+        {
+            jps((std._Container_base0*)self);
+            boost.mr* current;
+            boost.mr* last = (boost.mr*)*(int*)((byte*)self + 4);
+            current = (boost.mr*)*(int*)self;
+            if (current != last)
+            {
+                do
+                {
+                    edg(current);
+                    current = (boost.mr*)((byte*)current + 8);
+                }
+                while (current != last);
+            }
+            delete((void*)*(int*)self);
+        }
+        *(int*)self = 0;
+        *(int*)((byte*)self + 4) = 0;
+        *(int*)((byte*)self + 8) = 0;
+    }
+
+    internal static unsafe void DestroyVectorValue(std.rh* self)
+    {
+    }
+
+    /// <summary>
+    /// fclose is attempted even when egl fails, and either failure makes the result null. The
+    /// fields are reset in every case so the object can be opened again.
+    /// </summary>
+    internal static unsafe std.qp* CloseFileBuffer(std.qp* self)
+    {
+        std.qp* result = self;
+        if (*(int*)((byte*)self + 84) == 0)
+        {
+            result = null;
+        }
+        else
+        {
+            if (!egl(self))
+            {
+                result = null;
+            }
+            if (fclose((_iobuf*)*(int*)((byte*)self + 84)) != 0)
+            {
+                result = null;
+            }
+        }
+        *(sbyte*)((byte*)self + 80) = 0;
+        *(sbyte*)((byte*)self + 73) = 0;
+        jrp((std.cf*)self);
+        *(int*)((byte*)self + 84) = 0;
+        *(int*)((byte*)self + 76) = brv;
+        *(int*)((byte*)self + 68) = 0;
+        return result;
+    }
+
+    /// <summary>
+    /// The +80 flag is 1 only for _Openfl. A non-null _File has both pointer triples bound to the
+    /// same fields at offsets 0, 4 and 8 of the _iobuf.
+    /// </summary>
+    internal static unsafe void InitFileBuffer(std.qp* self, _iobuf* _File, std.qp._Initfl _Which)
+    {
+        *(sbyte*)((byte*)self + 80) = (sbyte)(_Which == std.qp._Initfl._Openfl ? 1 : 0);
+        *(sbyte*)((byte*)self + 73) = 0;
+        jrp((std.cf*)self);
+        if (_File != null)
+        {
+            sbyte** bufferBase = (sbyte**)((byte*)_File + 8);
+            int* count = (int*)((byte*)_File + 4);
+            jrp((std.cf*)self, bufferBase, (sbyte**)_File, count, bufferBase, (sbyte**)_File, count);
+        }
+        *(int*)((byte*)self + 84) = (int)_File;
+        *(int*)((byte*)self + 76) = brv;
+        *(int*)((byte*)self + 68) = 0;
+    }
+
+    internal static unsafe void FileBufferSetCodecvt(std.qp* self, std.ce* _Newpcvt)
+    {
+        if (jqg((std.codecvt_base*)_Newpcvt))
+        {
+            *(int*)((byte*)self + 68) = 0;
+        }
+        else
+        {
+            *(int*)((byte*)self + 68) = (int)_Newpcvt;
+            jrp((std.cf*)self);
+        }
+    }
+
+    /// <summary>
+    /// Acts only while the get area starts at the put-back slot. It passes the saved +60 value and
+    /// then the saved +64 value twice.
+    /// </summary>
+    internal static unsafe void RestoreFileBufferGet(std.qp* self)
+    {
+        if (jqv((std.cf*)self) == (sbyte*)((byte*)self + 72))
+        {
+            sbyte* end = (sbyte*)*(int*)((byte*)self + 64);
+            jrb((std.cf*)self, (sbyte*)*(int*)((byte*)self + 60), end, end);
+        }
+    }
+
+    /// <summary>
+    /// The current get area is saved at +60 and +64 only when it is not already the slot, so that
+    /// RestoreFileBufferGet can return to the real buffer. The new area spans from +72 to +73, one
+    /// character.
+    /// </summary>
+    internal static unsafe void UseFileBufferPutBackChar(std.qp* self)
+    {
+        sbyte* putBackChar = (sbyte*)((byte*)self + 72);
+        if (jqv((std.cf*)self) != putBackChar)
+        {
+            *(int*)((byte*)self + 60) = (int)jqv((std.cf*)self);
+            *(int*)((byte*)self + 64) = (int)jqz((std.cf*)self);
+        }
+        jrb((std.cf*)self, putBackChar, putBackChar, (sbyte*)((byte*)self + 73));
+    }
+
+    /// <summary>
+    /// Strings with capacity 16 or more release their heap buffer, and every element is reset to
+    /// the empty inline state before the array is freed.
+    /// </summary>
+    internal static unsafe void TidyStringVector(std.qq* self)
+    {
+        if (*(int*)self != 0)
+        {
+            jps((std._Container_base0*)self);
+            std.bp* current;
+            std.bp* last = (std.bp*)*(int*)((byte*)self + 4);
+            current = (std.bp*)*(int*)self;
+            if (current != last)
+            {
+                do
+                {
+                    if (16u <= (uint)(*(int*)((byte*)current + 20)))
+                    {
+                        delete((void*)*(int*)current);
+                    }
+                    *(int*)((byte*)current + 20) = 15;
+                    *(int*)((byte*)current + 16) = 0;
+                    *(sbyte*)current = 0;
+                    current = (std.bp*)((byte*)current + 28);
+                }
+                while (current != last);
+            }
+            delete((void*)*(int*)self);
+        }
+        *(int*)self = 0;
+        *(int*)((byte*)self + 4) = 0;
+        *(int*)((byte*)self + 8) = 0;
+    }
+
+    internal static unsafe void DestroyVectorValue(std.ri* self)
+    {
+    }
+
+    internal static unsafe sbyte* GetIteratorPointer(std.dc* iterator)
+    {
+        return (sbyte*)*(int*)iterator;
+    }
+
+    internal static unsafe std.bp* ConstructString(std.bp* self, sbyte* _Ptr, uint _Count)
+    {
+        *(int*)((byte*)self + 20) = 15;
+        *(int*)((byte*)self + 16) = 0;
+        *(sbyte*)self = 0;
+        drk(self, _Ptr, _Count);
+        return self;
+    }
+
+    internal static unsafe std.da* MakeWideStringIterator(std.ca* self, std.da* iterator)
+    {
+        return iterator;
+    }
+
+    /// <summary>
+    /// True only for a pointer in [begin, begin + size); the terminator position counts as outside.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool IsInsideWideString(std.ca* self, char* _Ptr)
+    {
+        if (_Ptr != null)
+        {
+            char* begin;
+            char* first;
+            uint reserved = (uint)(*(int*)((byte*)self + 20));
+            if (8u <= reserved)
+            {
+                first = (char*)*(int*)self;
+            }
+            else
+            {
+                first = (char*)self;
+            }
+            if (_Ptr >= first)
+            {
+                if (8u <= reserved)
+                {
+                    begin = (char*)*(int*)self;
+                }
+                else
+                {
+                    begin = (char*)self;
+                }
+                if ((byte*)begin + *(int*)((byte*)self + 16) * 2 > (byte*)_Ptr)
+                {
+                    return true;
+                }
+            }
+        }
+        return false;
+    }
+
+    /// <summary>
+    /// Translates the open mode into internal flags: a missing bit 1 gives 4, a missing bit 2 gives
+    /// 2, bit 8 stays 8 and bit 4 becomes 16. For example, _Mode 1 gives 2 and _Mode 3 gives 0.
+    /// </summary>
+    internal static unsafe int GetStringBufferMode(std.ke* self, int _Mode)
+    {
+        int state = 0;
+        if ((_Mode & 1) == 0)
+        {
+            state = 4;
+        }
+        if ((_Mode & 2) == 0)
+        {
+            state |= 2;
+        }
+        if ((_Mode & 8) != 0)
+        {
+            state |= 8;
+        }
+        if ((_Mode & 4) != 0)
+        {
+            state |= 16;
+        }
+        return state;
+    }
+
+    internal static unsafe uint MaxSize(std.qm* self)
+    {
+        // 536870911 is uint.MaxValue / 8 rounded down, the most 8-byte elements a 32-bit byte
+        // count can hold.
+        return 536870911u;
+    }
+
+    internal static unsafe boost.mn* AllocateDevices(std.qv* allocator, uint _Count)
+    {
+        return eip(_Count, null);
+    }
+
+    internal static unsafe uint MaxSize(std.qo* self)
+    {
+        // 89478485 is uint.MaxValue / 48 rounded down, for 48-byte elements.
+        return 89478485u;
+    }
+
+    internal static unsafe void Deallocate(std.qz* allocator, GEV_DEV_INFO* _Ptr, uint count)
+    {
+        delete((void*)_Ptr);
+    }
+
+    internal static unsafe GEV_DEV_INFO* AllocateGevDevices(std.qz* allocator, uint _Count)
+    {
+        return eir(_Count, null);
+    }
+
+    internal static unsafe void Deallocate(std.rj* allocator, std.bp* _Ptr, uint count)
+    {
+        delete((void*)_Ptr);
+    }
+
+    internal static unsafe void DestroyRange(std.nt* self, boost.mr* _First, boost.mr* _Last)
+    {
+        boost.mr* current;
+        current = _First;
+        if (_First != _Last)
+        {
+            do
+            {
+                edg(current);
+                current = (boost.mr*)((byte*)current + 8);
+            }
+            while (current != _Last);
+        }
+    }
+
+    internal static unsafe void Deallocate(std.rm* allocator, boost.mr* _Ptr, uint count)
+    {
+        delete((void*)_Ptr);
+    }
+
+    /// <summary>
+    /// Each element is reset the same way as in TidyStringVector, but the array itself is not
+    /// freed.
+    /// </summary>
+    internal static unsafe void DestroyRange(std.qq* self, std.bp* _First, std.bp* _Last)
+    {
+        std.bp* current;
+        current = _First;
+        if (_First != _Last)
+        {
+            do
+            {
+                if (16u <= (uint)(*(int*)((byte*)current + 20)))
+                {
+                    delete((void*)*(int*)current);
+                }
+                *(int*)((byte*)current + 20) = 15;
+                *(int*)((byte*)current + 16) = 0;
+                *(sbyte*)current = 0;
+                current = (std.bp*)((byte*)current + 28);
+            }
+            while (current != _Last);
+        }
+    }
+
+    internal static unsafe std.dc* ConstructIterator(std.dc* self, sbyte* _Parg, std._Container_base0* _Pstring)
+    {
+        *(int*)self = (int)_Parg;
+        return self;
+    }
+
+    internal static unsafe sbyte* GetIteratorPointer(std.an* iterator)
+    {
+        return (sbyte*)*(int*)iterator;
+    }
+
+    internal static unsafe std.qc* ConstructIterator(std.qc* self, boost.mn* _Parg, std._Container_base0* _Pvector)
+    {
+        *(int*)self = (int)_Parg;
+        return self;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool IteratorsDiffer(std.qc* self, std.qc* _Right)
+    {
+        return *(int*)self != *(int*)_Right;
+    }
+
+    internal static unsafe std.qd* ConstructIterator(std.qd* self, GEV_DEV_INFO* _Parg, std._Container_base0* _Pvector)
+    {
+        *(int*)self = (int)_Parg;
+        return self;
+    }
+
+    internal static unsafe uint MaxSize(std.qv* self)
+    {
+        return 536870911u;
+    }
+
+    internal static unsafe uint MaxSize(std.qz* self)
+    {
+        return 89478485u;
+    }
+
+    internal static unsafe std.an* ConstructIterator(std.an* self, sbyte* _Parg, std._Container_base0* _Pstring)
+    {
+        *(int*)self = (int)_Parg;
+        return self;
+    }
+}
