@@ -194,3 +194,85 @@ namespace GxIAPINET
         abstract public void UnregisterFeatureCallback(GX_FEATURE_CALLBACK_HANDLE hCallback);
     }
 }
+
+namespace GxIAPINET
+{
+    /// <summary>
+    /// Abstract IIntFeature class
+    /// </summary>
+    public abstract class IIntFeature
+    {
+        /// <summary>
+        /// Get value
+        /// </summary>
+        public abstract Int64 GetValue();
+
+        /// <summary>
+        /// Set value, within min, max and increment
+        /// </summary>
+        public abstract void SetValue(Int64 nValue);
+
+        /// <summary>
+        /// Get minimum
+        /// </summary>
+        public abstract Int64 GetMin();
+
+        /// <summary>
+        /// Get maximum
+        /// </summary>
+        public abstract Int64 GetMax();
+
+        /// <summary>
+        /// Get increment
+        /// </summary>
+        public abstract Int64 GetInc();
+    }
+
+    /// <summary>
+    /// Abstract IFloatFeature class
+    /// </summary>
+    public abstract class IFloatFeature
+    {
+        /// <summary>
+        /// Get value
+        /// </summary>
+        public abstract double GetValue();
+
+        /// <summary>
+        /// Set value, within min and max
+        /// </summary>
+        public abstract void SetValue(double dValue);
+
+        /// <summary>
+        /// Get minimum
+        /// </summary>
+        public abstract double GetMin();
+
+        /// <summary>
+        /// Get maximum
+        /// </summary>
+        public abstract double GetMax();
+    }
+
+    /// <summary>
+    /// Abstract IEnumFeature class
+    /// </summary>
+    public abstract class IEnumFeature
+    {
+        /// <summary>
+        /// Get the names of the entries
+        /// </summary>
+        /// <param name="listEnumEntryList">List the entry names are added to</param>
+        public abstract void GetEnumEntryList(List<string> listEnumEntryList);
+
+        /// <summary>
+        /// Get the current entry name
+        /// </summary>
+        public abstract string GetValue();
+
+        /// <summary>
+        /// Set the entry by name
+        /// </summary>
+        public abstract void SetValue(string strValue);
+    }
+}
