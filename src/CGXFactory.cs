@@ -4,6 +4,15 @@ using System.Collections.Generic;
 using GxIAPINET;
 
 /// <summary>
+/// GigE discovery range: the network card's subnet only, or the whole network
+/// </summary>
+internal enum GIGE_UPDATE_MODE
+{
+    GIGE_UPDATE_MODE_SUBNET = 0,
+    GIGE_UPDATE_MODE_ALL = 1,
+}
+
+/// <summary>
 /// Factory implementation of IGXFactory, a single instance per process
 /// </summary>
 internal partial class CGXFactory : IGXFactory, IDisposable
@@ -53,6 +62,125 @@ internal partial class CGXFactory : IGXFactory, IDisposable
     public bool IsInit()
     {
         return m_bIsInit;
+    }
+
+    /// <summary>
+    /// Initialise the native runtime; every other call fails until this is done
+    /// </summary>
+    public override void Init()
+    {
+        NativeMethods.Check(NativeMethods.SystemInit(NativeMethods.GetSystemInstance()));
+        m_bIsInit = true;
+    }
+
+    /// <summary>
+    /// Close the devices still open, drop the device lists and release the native runtime
+    /// </summary>
+    public override void Uninit()
+    {
+        foreach (IGXDevice objDevice in m_listGXDevice.ToArray())
+        {
+            objDevice.Close();
+        }
+        __GCHashtableClear(m_HashtableDeviceInfoList);
+        __GCClearHashtableInWholeNet();
+        NativeMethods.Check(NativeMethods.SystemUninit(NativeMethods.GetSystemInstance()));
+        m_bIsInit = false;
+    }
+
+    public override IGXDeviceInfo[] UpdateDeviceList(uint nTimeout)
+    {
+        List<IGXDeviceInfo> listDeviceInfo = new List<IGXDeviceInfo>();
+        __UpdateDeviceList(nTimeout, listDeviceInfo);
+        return listDeviceInfo.ToArray();
+    }
+
+    public override void UpdateDeviceList(uint nTimeout, List<IGXDeviceInfo> listDeviceInfo)
+    {
+        __UpdateDeviceList(nTimeout, listDeviceInfo);
+    }
+
+    /// <summary>
+    /// Enumerate the devices of the whole network, GigE cameras outside the card's subnet included
+    /// </summary>
+    public override void UpdateAllDeviceList(uint nTimeout, List<IGXDeviceInfo> listDeviceInfo)
+    {
+        __GCClearHashtableInWholeNet();
+        __SetGIGEUpdateMode(GIGE_UPDATE_MODE.GIGE_UPDATE_MODE_ALL);
+        try
+        {
+            listDeviceInfo.AddRange(__CreateKnownDeviceList(NativeMethods.GetSystemInstance(), nTimeout));
+        }
+        finally
+        {
+            __SetGIGEUpdateMode(GIGE_UPDATE_MODE.GIGE_UPDATE_MODE_SUBNET);
+        }
+    }
+
+    /// <summary>
+    /// Enumerate the devices in the current update mode and keep each one's native pointer in the
+    /// mode's hashtable
+    /// </summary>
+    private unsafe List<IGXDeviceInfo> __CreateKnownDeviceList(IntPtr pSystem, uint nTimeOut)
+    {
+        bool bWholeNet = (GIGE_UPDATE_MODE.GIGE_UPDATE_MODE_ALL == m_emUpdateMode);
+        Hashtable objHashtable = bWholeNet ? m_HashtableDeviceInfoListInWholeNet : m_HashtableDeviceInfoList;
+        List<IGXDeviceInfo> listDeviceInfo = new List<IGXDeviceInfo>();
+        uint nDeviceNum = 0;
+        NativeMethods.Check(NativeMethods.UpdateDeviceList(pSystem, nTimeOut, bWholeNet, out nDeviceNum));
+        for (uint i = 0; i < nDeviceNum; i++)
+        {
+            boost.DeviceSharedPtr* pobjDevicePointer = null;
+            NativeMethods.Check(NativeMethods.GetFoundDevice(pSystem, i, out pobjDevicePointer));
+            CGXDevicePoint objDevicePoint = new CGXDevicePoint(pobjDevicePointer);
+            CGXDeviceInfo objDeviceInfo = __CreateDeviceInfo(pobjDevicePointer);
+            // A GigE camera seen through two network cards is listed once.
+            if (GX_DEVICE_CLASS_LIST.GX_DEVICE_CLASS_GEV == objDeviceInfo.GetDeviceClass()
+                && __IsGevDeviceMAC(listDeviceInfo, objDeviceInfo))
+            {
+                objDevicePoint.Dispose();
+                continue;
+            }
+            objHashtable.Add(objDeviceInfo, objDevicePoint);
+            listDeviceInfo.Add(objDeviceInfo);
+        }
+        return listDeviceInfo;
+    }
+
+    private unsafe CGXDeviceInfo __CreateDeviceInfo(boost.DeviceSharedPtr* pobjDevicePointer)
+    {
+        CGXDeviceInfo objDeviceInfo = new CGXDeviceInfo();
+        objDeviceInfo.SetVendorName(__GetDeviceInfoString(pobjDevicePointer, NativeMethods.DEVICE_INFO.VENDOR));
+        objDeviceInfo.SetModelName(__GetDeviceInfoString(pobjDevicePointer, NativeMethods.DEVICE_INFO.MODEL));
+        objDeviceInfo.SetSN(__GetDeviceInfoString(pobjDevicePointer, NativeMethods.DEVICE_INFO.SN));
+        objDeviceInfo.SetDisplayName(__GetDeviceInfoString(pobjDevicePointer, NativeMethods.DEVICE_INFO.DISPLAY_NAME));
+        objDeviceInfo.SetDeviceID(__GetDeviceInfoString(pobjDevicePointer, NativeMethods.DEVICE_INFO.DEVICE_ID));
+        objDeviceInfo.SetUserID(__GetDeviceInfoString(pobjDevicePointer, NativeMethods.DEVICE_INFO.USER_ID));
+        objDeviceInfo.SetDeviceClass(__GetDeviceInfoString(pobjDevicePointer, NativeMethods.DEVICE_INFO.TL_TYPE));
+        objDeviceInfo.SetDeviceAccessStatus(NativeMethods.GetDeviceAccessStatus(pobjDevicePointer));
+        objDeviceInfo.SetMAC(__GetDeviceInfoString(pobjDevicePointer, NativeMethods.DEVICE_INFO.MAC));
+        objDeviceInfo.SetIP(__GetDeviceInfoString(pobjDevicePointer, NativeMethods.DEVICE_INFO.IP));
+        objDeviceInfo.SetSubnetMask(__GetDeviceInfoString(pobjDevicePointer, NativeMethods.DEVICE_INFO.SUBNET_MASK));
+        objDeviceInfo.SetGateway(__GetDeviceInfoString(pobjDevicePointer, NativeMethods.DEVICE_INFO.GATEWAY));
+        objDeviceInfo.SetNICMAC(__GetDeviceInfoString(pobjDevicePointer, NativeMethods.DEVICE_INFO.NIC_MAC));
+        objDeviceInfo.SetNICIP(__GetDeviceInfoString(pobjDevicePointer, NativeMethods.DEVICE_INFO.NIC_IP));
+        objDeviceInfo.SetNICSubnetMask(__GetDeviceInfoString(pobjDevicePointer, NativeMethods.DEVICE_INFO.NIC_SUBNET_MASK));
+        objDeviceInfo.SetNICGateway(__GetDeviceInfoString(pobjDevicePointer, NativeMethods.DEVICE_INFO.NIC_GATEWAY));
+        objDeviceInfo.SetNICDescription(__GetDeviceInfoString(pobjDevicePointer, NativeMethods.DEVICE_INFO.NIC_DESCRIPTION));
+        return objDeviceInfo;
+    }
+
+    private unsafe string __GetDeviceInfoString(boost.DeviceSharedPtr* pobjDevicePointer, NativeMethods.DEVICE_INFO emKey)
+    {
+        sbyte* pString = NativeMethods.GetDeviceInfoString(pobjDevicePointer, emKey);
+        try
+        {
+            return System.Runtime.InteropServices.Marshal.PtrToStringAnsi((IntPtr)pString);
+        }
+        finally
+        {
+            NativeMethods.FreeString(pString);
+        }
     }
 
     /// <summary>

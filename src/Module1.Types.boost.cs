@@ -1,0 +1,6 @@
+namespace boost
+{
+    internal struct DeviceSharedPtr
+    {
+    }
+}
