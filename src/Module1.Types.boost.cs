@@ -1,0 +1,128 @@
+// Declarations of the native boost types (namespace boost and boost.detail) that the Module1 pieces
+// use only through pointers, in their plainest compiling form: stand-ins for the native 32-bit
+// layouts, not implementations. A size is given only where typed pointer arithmetic or sizeof needs
+// it, taken from the comments in the code (a shared pointer is 8 bytes: object pointer + count
+// pointer).
+using System.Runtime.InteropServices;
+
+namespace boost
+{
+    internal struct aoa
+    {
+    }
+
+    internal struct asc
+    {
+    }
+
+    internal struct asd
+    {
+    }
+
+    internal struct aui
+    {
+    }
+
+    /// <summary>
+    /// Two-word handle: ITL pointer at offset 0, count pointer at offset 4.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal struct ls
+    {
+    }
+
+    /// <summary>
+    /// Two-word shared pointer to an IDevice: object pointer at offset 0, count pointer at offset 4.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal struct mn
+    {
+    }
+
+    internal struct mq
+    {
+    }
+
+    internal struct mr
+    {
+    }
+
+    /// <summary>
+    /// Two-word shared pointer: object pointer at offset 0, count pointer at offset 4.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal struct ni
+    {
+    }
+
+    internal struct qe
+    {
+    }
+
+    internal struct qg
+    {
+    }
+
+    /// <summary>
+    /// Two-word handle: object pointer at offset 0, count pointer at offset 4.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal struct tj
+    {
+    }
+
+    internal struct zg
+    {
+    }
+
+    internal struct DeviceSharedPtr
+    {
+    }
+
+    internal struct StreamSharedPtr
+    {
+    }
+}
+
+namespace boost.detail
+{
+    internal struct aof
+    {
+    }
+
+    internal struct arn
+    {
+    }
+
+    internal struct atc
+    {
+    }
+
+    internal struct atq
+    {
+    }
+
+    internal struct atr
+    {
+    }
+
+    internal struct aur
+    {
+    }
+
+    internal struct aus
+    {
+    }
+
+    internal struct shared_count
+    {
+    }
+
+    internal struct sp_any_pointer
+    {
+    }
+
+    internal struct sp_counted_base
+    {
+    }
+}
