@@ -12,6 +12,24 @@ internal unsafe partial class CBoolFeature : IBoolFeature, IDisposable
     private GenApi_3_0.IBoolean* m_pBoolFeature;
     private CGXFeatureControl m_objCGXFeatureControl;
 
+    public CBoolFeature(GenApi_3_0.IBoolean* pBoolFeature, CGXFeatureControl objCGXFeatureControl)
+    {
+        m_pBoolFeature = pBoolFeature;
+        m_objCGXFeatureControl = objCGXFeatureControl;
+    }
+
+    public override bool GetValue()
+    {
+        bool bValue = false;
+        NativeMethods.Check(NativeMethods.GetBoolValue(m_pBoolFeature, out bValue));
+        return bValue;
+    }
+
+    public override void SetValue(bool bValue)
+    {
+        NativeMethods.Check(NativeMethods.SetBoolValue(m_pBoolFeature, bValue));
+    }
+
     /// <summary>
     /// Nothing is released here; the node belongs to the feature control's node map.
     /// </summary>

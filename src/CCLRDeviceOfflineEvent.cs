@@ -23,9 +23,46 @@ internal unsafe class CCLRDeviceOfflineEvent : IDisposable
     /// </summary>
     private object m_objDeviceOfflinePointer;
 
+    /// <summary>
+    /// Watch the given open device
+    /// </summary>
+    public CCLRDeviceOfflineEvent(boost.DeviceSharedPtr* pobjDevicePointer)
+    {
+        m_hRemoteDevice = pobjDevicePointer;
+        m_pobjCNativeDeviceOfflineEvent = NativeMethods.CreateDeviceOfflineEvent();
+        m_objCallbackLock = new object();
+        m_listDeviceOfflineHandle = new List<GX_DEVICE_OFFLINE_CALLBACK_HANDLE>();
+        m_objDeviceOfflinePointer = new object();
+    }
+
     ~CCLRDeviceOfflineEvent()
     {
         Dispose(false);
+    }
+
+    /// <summary>
+    /// Register a callback; the offline thread starts with the first one
+    /// </summary>
+    public GX_DEVICE_OFFLINE_CALLBACK_HANDLE RegisterDeviceOfflineCallback(object objUserParam, DeviceOfflineDelegate delDeviceNotify)
+    {
+        CCLRDeviceOfflineHandle objHandle = new CCLRDeviceOfflineHandle(objUserParam, delDeviceNotify);
+        lock (m_objCallbackLock)
+        {
+            m_listDeviceOfflineHandle.Add(objHandle);
+        }
+        Start();
+        return objHandle;
+    }
+
+    public void UnregisterDeviceOfflineCallback(GX_DEVICE_OFFLINE_CALLBACK_HANDLE hCallback)
+    {
+        lock (m_objCallbackLock)
+        {
+            if (m_listDeviceOfflineHandle.Remove(hCallback))
+            {
+                (hCallback as CCLRDeviceOfflineHandle).Dispose();
+            }
+        }
     }
 
     /// <summary>

@@ -12,6 +12,12 @@ internal class CCLRDeviceOfflineHandle : GX_DEVICE_OFFLINE_CALLBACK_HANDLE, IDis
     private object m_obj;
     private DeviceOfflineDelegate m_delDeviceNotify;
 
+    public CCLRDeviceOfflineHandle(object objUserParam, DeviceOfflineDelegate delDeviceNotify)
+    {
+        m_obj = objUserParam;
+        m_delDeviceNotify = delDeviceNotify;
+    }
+
     public object GetObject()
     {
         return m_obj;

@@ -117,6 +117,123 @@ internal partial class CGXFactory : IGXFactory, IDisposable
         }
     }
 
+    public override IGXDevice OpenDeviceBySN(string strSN, GX_ACCESS_MODE emAccessMode)
+    {
+        return __OpenDevice(objDeviceInfo => objDeviceInfo.GetSN() == strSN, emAccessMode, "serial number " + strSN);
+    }
+
+    public override IGXDevice OpenDeviceByIP(string strIP, GX_ACCESS_MODE emAccessMode)
+    {
+        return __OpenDevice(objDeviceInfo => objDeviceInfo.GetIP() == strIP, emAccessMode, "IP " + strIP);
+    }
+
+    public override IGXDevice OpenDeviceByMAC(string strMAC, GX_ACCESS_MODE emAccessMode)
+    {
+        return __OpenDevice(objDeviceInfo => objDeviceInfo.GetMAC() == strMAC, emAccessMode, "MAC " + strMAC);
+    }
+
+    public override IGXDevice OpenDeviceByUserID(string strUserID, GX_ACCESS_MODE emAccessMode)
+    {
+        return __OpenDevice(objDeviceInfo => objDeviceInfo.GetUserID() == strUserID, emAccessMode, "user id " + strUserID);
+    }
+
+    /// <summary>
+    /// Open the first enumerated device that matches, from the subnet list, else from the whole
+    /// network list
+    /// </summary>
+    private unsafe IGXDevice __OpenDevice(Predicate<IGXDeviceInfo> objMatch, GX_ACCESS_MODE emAccessMode, string strKey)
+    {
+        CGXDevicePoint objDevicePoint = __FindDevicePoint(m_HashtableDeviceInfoList, objMatch)
+            ?? __FindDevicePoint(m_HashtableDeviceInfoListInWholeNet, objMatch);
+        if (null == objDevicePoint)
+        {
+            throw new CGalaxyException(NativeMethods.GX_STATUS_NOT_FOUND_DEVICE, "No enumerated device has the " + strKey);
+        }
+        boost.DeviceSharedPtr* pobjDevicePointer = null;
+        NativeMethods.Check(NativeMethods.OpenDevice(objDevicePoint.GetDevicePointer(), emAccessMode, out pobjDevicePointer));
+        CGXDevice objDevice = new CGXDevice(pobjDevicePointer);
+        __AddDevice(objDevice);
+        return objDevice;
+    }
+
+    private static CGXDevicePoint __FindDevicePoint(Hashtable objHashtable, Predicate<IGXDeviceInfo> objMatch)
+    {
+        foreach (DictionaryEntry objEntry in objHashtable)
+        {
+            if (objMatch((IGXDeviceInfo)objEntry.Key))
+            {
+                return (CGXDevicePoint)objEntry.Value;
+            }
+        }
+        return null;
+    }
+
+    /// <summary>
+    /// Configure a GigE device's address; a static address is checked first
+    /// </summary>
+    public override void GigEIpConfiguration(string strDeviceMacAddress, GX_IP_CONFIGURE_MODE emIpConfigMode, string strIpAddress,
+        string strSubnetMask, string strDefaultGateway, string strUserID)
+    {
+        if (GX_IP_CONFIGURE_MODE.GX_IP_CONFIGURE_STATIC_IP == emIpConfigMode)
+        {
+            __CheckIpConfiguration(strIpAddress, strSubnetMask, strDefaultGateway);
+        }
+        NativeMethods.Check(NativeMethods.GigEIpConfiguration(NativeMethods.GetSystemInstance(), strDeviceMacAddress, emIpConfigMode,
+            strIpAddress, strSubnetMask, strDefaultGateway, strUserID));
+    }
+
+    /// <summary>
+    /// Give a GigE device an address until it restarts
+    /// </summary>
+    public override void GigEForceIp(string strDeviceMacAddress, string strIpAddress, string strSubnetMask, string strDefaultGateway)
+    {
+        __CheckIpConfiguration(strIpAddress, strSubnetMask, strDefaultGateway);
+        NativeMethods.Check(NativeMethods.GigEForceIp(NativeMethods.GetSystemInstance(), strDeviceMacAddress, strIpAddress,
+            strSubnetMask, strDefaultGateway));
+    }
+
+    public override void GigEResetDevice(string strDeviceMacAddress, GX_RESET_DEVICE_MODE ui32FeatureInfo)
+    {
+        NativeMethods.Check(NativeMethods.GigEResetDevice(NativeMethods.GetSystemInstance(), strDeviceMacAddress, ui32FeatureInfo));
+    }
+
+    /// <summary>
+    /// The address must be a host address of its subnet, the mask a valid one for the address's
+    /// class, and a gateway other than 0.0.0.0 a host address in the same subnet
+    /// </summary>
+    private static unsafe void __CheckIpConfiguration(string strIpAddress, string strSubnetMask, string strDefaultGateway)
+    {
+        uint nIP = __ParseIP(strIpAddress, "IP address");
+        uint nMask = __ParseIP(strSubnetMask, "subnet mask");
+        if (!Module1.jmf(null, nIP, nMask))
+        {
+            throw new CGalaxyException(NativeMethods.GX_STATUS_INVALID_PARAMETER, "Invalid subnet mask " + strSubnetMask + " for " + strIpAddress);
+        }
+        if (!Module1.jmn(null, nIP, nMask))
+        {
+            throw new CGalaxyException(NativeMethods.GX_STATUS_INVALID_PARAMETER, "Invalid IP address " + strIpAddress);
+        }
+        uint nGateway = __ParseIP(strDefaultGateway, "gateway");
+        if (0 != nGateway && !(Module1.jmm(null, nIP, nGateway, nMask) && Module1.jmn(null, nGateway, nMask)))
+        {
+            throw new CGalaxyException(NativeMethods.GX_STATUS_INVALID_PARAMETER, "Invalid gateway " + strDefaultGateway + " for " + strIpAddress);
+        }
+    }
+
+    /// <summary>
+    /// A dotted IPv4 address, first octet highest
+    /// </summary>
+    private static uint __ParseIP(string strAddress, string strWhat)
+    {
+        System.Net.IPAddress objAddress;
+        if (null == strAddress || 3 != strAddress.Split('.').Length - 1 || !System.Net.IPAddress.TryParse(strAddress, out objAddress))
+        {
+            throw new CGalaxyException(NativeMethods.GX_STATUS_INVALID_PARAMETER, "Invalid " + strWhat + " " + strAddress);
+        }
+        byte[] arrBytes = objAddress.GetAddressBytes();
+        return (uint)(arrBytes[0] << 24 | arrBytes[1] << 16 | arrBytes[2] << 8 | arrBytes[3]);
+    }
+
     /// <summary>
     /// Enumerate the devices in the current update mode and keep each one's native pointer in the
     /// mode's hashtable
@@ -133,7 +250,7 @@ internal partial class CGXFactory : IGXFactory, IDisposable
             boost.DeviceSharedPtr* pobjDevicePointer = null;
             NativeMethods.Check(NativeMethods.GetFoundDevice(pSystem, i, out pobjDevicePointer));
             CGXDevicePoint objDevicePoint = new CGXDevicePoint(pobjDevicePointer);
-            CGXDeviceInfo objDeviceInfo = __CreateDeviceInfo(pobjDevicePointer);
+            CGXDeviceInfo objDeviceInfo = CreateDeviceInfo(pobjDevicePointer);
             // A GigE camera seen through two network cards is listed once.
             if (GX_DEVICE_CLASS_LIST.GX_DEVICE_CLASS_GEV == objDeviceInfo.GetDeviceClass()
                 && __IsGevDeviceMAC(listDeviceInfo, objDeviceInfo))
@@ -147,7 +264,7 @@ internal partial class CGXFactory : IGXFactory, IDisposable
         return listDeviceInfo;
     }
 
-    private unsafe CGXDeviceInfo __CreateDeviceInfo(boost.DeviceSharedPtr* pobjDevicePointer)
+    internal static unsafe CGXDeviceInfo CreateDeviceInfo(boost.DeviceSharedPtr* pobjDevicePointer)
     {
         CGXDeviceInfo objDeviceInfo = new CGXDeviceInfo();
         objDeviceInfo.SetVendorName(__GetDeviceInfoString(pobjDevicePointer, NativeMethods.DEVICE_INFO.VENDOR));
@@ -170,12 +287,12 @@ internal partial class CGXFactory : IGXFactory, IDisposable
         return objDeviceInfo;
     }
 
-    private unsafe string __GetDeviceInfoString(boost.DeviceSharedPtr* pobjDevicePointer, NativeMethods.DEVICE_INFO emKey)
+    private static unsafe string __GetDeviceInfoString(boost.DeviceSharedPtr* pobjDevicePointer, NativeMethods.DEVICE_INFO emKey)
     {
         sbyte* pString = NativeMethods.GetDeviceInfoString(pobjDevicePointer, emKey);
         try
         {
-            return System.Runtime.InteropServices.Marshal.PtrToStringAnsi((IntPtr)pString);
+            return Module1.ToManagedString(pString);
         }
         finally
         {

@@ -6,20 +6,8 @@ using Xunit;
 
 namespace GxIAPINET.Tests
 {
-    public class DiscoveryTests : IDisposable
+    public class DiscoveryTests : FactoryTest
     {
-        private readonly IGXFactory m_objFactory = IGXFactory.GetInstance();
-
-        public DiscoveryTests()
-        {
-            m_objFactory.Init();
-        }
-
-        public void Dispose()
-        {
-            m_objFactory.Uninit();
-        }
-
         [Fact]
         public void UpdateDeviceListReportsEachCameraInTheSubnet()
         {

@@ -14,6 +14,17 @@ namespace CGalaxyCLR
         private unsafe GenApi_3_0.ICommand* m_pCommandFeature = null;
         private CGXFeatureControl m_objCGXFeatureControl = null;
 
+        public unsafe CCommandFeature(GenApi_3_0.ICommand* pCommandFeature, CGXFeatureControl objCGXFeatureControl)
+        {
+            m_pCommandFeature = pCommandFeature;
+            m_objCGXFeatureControl = objCGXFeatureControl;
+        }
+
+        public override unsafe void Execute()
+        {
+            NativeMethods.Check(NativeMethods.ExecuteCommand(m_pCommandFeature));
+        }
+
         private void CCommandFeature_Destroy()
         {
 

@@ -14,6 +14,34 @@ namespace CGalaxyCLR
         unsafe private GenApi_3_0.IEnumeration* m_pEnumFeature = null;
         private CGXFeatureControl m_objCGXFeatureControl = null;
 
+        public unsafe CEnumFeature(GenApi_3_0.IEnumeration* pEnumFeature, CGXFeatureControl objCGXFeatureControl)
+        {
+            m_pEnumFeature = pEnumFeature;
+            m_objCGXFeatureControl = objCGXFeatureControl;
+        }
+
+        public override unsafe void GetEnumEntryList(System.Collections.Generic.List<string> listEnumEntryList)
+        {
+            uint nCount = 0;
+            NativeMethods.Check(NativeMethods.GetEnumEntryCount(m_pEnumFeature, out nCount));
+            for (uint i = 0; i < nCount; i++)
+            {
+                listEnumEntryList.Add(Module1.ToManagedString(NativeMethods.GetEnumEntryName(m_pEnumFeature, i)));
+            }
+        }
+
+        public override unsafe string GetValue()
+        {
+            sbyte* pEntryName = null;
+            NativeMethods.Check(NativeMethods.GetEnumValue(m_pEnumFeature, out pEntryName));
+            return Module1.ToManagedString(pEntryName);
+        }
+
+        public override unsafe void SetValue(string strValue)
+        {
+            NativeMethods.Check(NativeMethods.SetEnumValue(m_pEnumFeature, strValue));
+        }
+
         private void CEnumFeature_Destroy()
         {
 

@@ -3,6 +3,26 @@ using System;
 using GxIAPINET;
 using System.Runtime.InteropServices;
 using System.Runtime.ExceptionServices;
+using static NativeMethods;
+
+namespace IMAGE_UTILITY_NATIVE
+{
+    /// <summary>
+    /// The framework's Marshal under the name CImageData frees its buffers with
+    /// </summary>
+    static class Marshal
+    {
+        public static IntPtr AllocHGlobal(int cb)
+        {
+            return System.Runtime.InteropServices.Marshal.AllocHGlobal(cb);
+        }
+
+        public static void FreeHGlobal(IntPtr hglobal)
+        {
+            System.Runtime.InteropServices.Marshal.FreeHGlobal(hglobal);
+        }
+    }
+}
 
 namespace CGalaxyCLR
 {
@@ -12,6 +32,11 @@ namespace CGalaxyCLR
     /// </summary>
     unsafe class CImageData : IImageData, IDisposable
     {
+        /// <summary>
+        /// Length of the colour-correction array in bytes (3x3 Int16)
+        /// </summary>
+        private const Int32 CC_PARAM_LENGTH = 18;
+
         private GX_FRAME_STATUS_LIST m_emFrameStatus;
         private UInt64 m_ui64PayloadSize;
         private UInt64 m_ui64Width;
@@ -258,6 +283,15 @@ namespace CGalaxyCLR
         {
             m_ui64TimeStamp = ui64TimeStamp;
         }
+
+        /// <summary>
+        /// Takes a copy of the frame's pixels into a buffer of its own, freed on Destroy
+        /// </summary>
+        public void SetBuffer(IntPtr ptrBuffer, UInt64 ui64PayloadSize)
+        {
+            m_ptrBuffer = (void*)IMAGE_UTILITY_NATIVE.Marshal.AllocHGlobal((int)ui64PayloadSize);
+            Buffer.MemoryCopy((void*)ptrBuffer, m_ptrBuffer, (long)ui64PayloadSize, (long)ui64PayloadSize);
+        }
         /// <summary>
         /// Maps the Bayer pixel format of any bit depth to its colour filter order; mono and other
         /// formats give NONE.
@@ -441,8 +475,7 @@ namespace CGalaxyCLR
             pstMonoImgProcess->fSharpen = (float)objCfg.GetSharpenParam();
             pstMonoImgProcess->uiLutLength = m_nLutLength;
 
-            // Casting the pointer to int keeps only 32 bits of the address.
-            pstMonoImgProcess->pBufferOfLut = (int)m_pProLut;
+            pstMonoImgProcess->pBufferOfLut = m_pProLut;
 
             return pstMonoImgProcess;
         }
@@ -468,15 +501,213 @@ namespace CGalaxyCLR
             pstColorImgProcess->emPixelColorFilter = (tagDX_PIXEL_COLOR_FILTER)emPixelColorfilter;
 
             pstColorImgProcess->fSharpen = (float)objCfg.GetSharpenParam();
-            // Fixed length handed to native code for the colour-correction array.
-            pstColorImgProcess->nCCLutLength = 18;
+            // Length of the colour-correction array in bytes: 3x3 Int16.
+            pstColorImgProcess->nCCLutLength = CC_PARAM_LENGTH;
             pstColorImgProcess->nLutLength = m_nLutLength;
 
-            // Addresses are cast to int, keeping only 32 bits of each pointer.
-            pstColorImgProcess->pStartAddrCC = (int)m_parrCC;
-            pstColorImgProcess->pStartAddrLut = (int)m_pProLut;
+            // Full pointer-size addresses of the arrays this object keeps.
+            pstColorImgProcess->pStartAddrCC = m_parrCC;
+            pstColorImgProcess->pStartAddrLut = m_pProLut;
 
             return pstColorImgProcess;
+        }
+
+        /// <summary>
+        /// 8-bit formats give the image's own buffer; other formats keep the 8 bits emValidBits
+        /// selects (its value is the lowest kept bit). Converted again only when emValidBits changes.
+        /// </summary>
+        public virtual IntPtr ConvertToRaw8(GX_VALID_BIT_LIST emValidBits)
+        {
+            lock (m_objLock)
+            {
+                __CheckBuffer();
+                if (__IsPixelFormat8())
+                {
+                    return new IntPtr(m_ptrBuffer);
+                }
+                if (null == m_ptrBufferbit8 || m_emValidBits8 != emValidBits)
+                {
+                    if (null == m_ptrBufferbit8)
+                    {
+                        m_ptrBufferbit8 = __AllocBuffer(m_ui64Width * m_ui64Hight);
+                    }
+                    NativeMethods.DxCheck(NativeMethods.DxRaw16toRaw8(m_ptrBuffer, m_ptrBufferbit8, (UInt32)m_ui64Width, (UInt32)m_ui64Hight, emValidBits), "ConvertToRaw8");
+                    m_emValidBits8 = emValidBits;
+                }
+                return new IntPtr(m_ptrBufferbit8);
+            }
+        }
+
+        /// <summary>
+        /// RGB24 in B,G,R order: Bayer formats are interpolated with emConvertType, mono formats give
+        /// grey RGB; bFlip mirrors each row. Converted again only when a setting changes.
+        /// </summary>
+        public virtual IntPtr ConvertToRGB24(GX_VALID_BIT_LIST emValidBits, GX_BAYER_CONVERT_TYPE_LIST emConvertType, [MarshalAs(UnmanagedType.U1)] bool bFlip)
+        {
+            lock (m_objLock)
+            {
+                __CheckBuffer();
+                if (null == m_ptrConvertRGB24 || m_emValidBits24 != emValidBits || m_emConvertType24 != emConvertType || m_bFlip24 != bFlip)
+                {
+                    if (null == m_ptrConvertRGB24)
+                    {
+                        m_ptrConvertRGB24 = __AllocBuffer(m_ui64Width * m_ui64Hight * 3);
+                    }
+                    void* pRaw8 = __GetRaw8(emValidBits);
+                    NativeMethods.DxCheck(NativeMethods.DxRaw8toRGB24(pRaw8, m_ptrConvertRGB24, (UInt32)m_ui64Width, (UInt32)m_ui64Hight,
+                        (tagDX_BAYER_CONVERT_TYPE)emConvertType, __GetPixelColorFilter(), bFlip), "ConvertToRGB24");
+                    m_emValidBits24 = emValidBits;
+                    m_emConvertType24 = emConvertType;
+                    m_bFlip24 = bFlip;
+                }
+                return new IntPtr(m_ptrConvertRGB24);
+            }
+        }
+
+        /// <summary>
+        /// Bayer formats go through the colour pipeline (RGB24, B,G,R), mono formats through the mono
+        /// pipeline (8-bit). Processed again only when a setting changes; the lookup table and the
+        /// colour-correction array are rebuilt only when their own inputs change.
+        /// </summary>
+        public virtual IntPtr ImageProcess(IImageProcessConfig objCfg)
+        {
+            if (!(objCfg is CImageProcessConfig))
+            {
+                throw new CGalaxyException(NativeMethods.GX_STATUS_INVALID_PARAMETER, "ImageProcess needs a config from IGXDevice.CreateImageProcessConfig");
+            }
+            lock (m_objLock)
+            {
+                __CheckBuffer();
+                bool bColor = tagDX_PIXEL_COLOR_FILTER.NONE != __GetPixelColorFilter();
+                bool bFirst = (null == (bColor ? m_ptrProcessRGB24 : m_ptrProcessbit8));
+                // Called before anything else, so that the first call creates the cache.
+                bool bCfgParamSame = __IsCfgParamSame(objCfg);
+                if (bFirst || !bCfgParamSame)
+                {
+                    if (null == m_pProLut || !__IsGetLutSame(objCfg))
+                    {
+                        __GetLutProcess(objCfg);
+                    }
+                    void* pRaw8 = __GetRaw8(objCfg.GetValidBit());
+                    if (bColor)
+                    {
+                        if (null == m_parrCC || !__IsCalcCCParamSame(objCfg))
+                        {
+                            __CalcCCParamProcess(objCfg);
+                        }
+                        if (null == m_ptrProcessRGB24)
+                        {
+                            m_ptrProcessRGB24 = __AllocBuffer(m_ui64Width * m_ui64Hight * 3);
+                        }
+                        COLOR_IMG_PROCESS stColorImgProcess = new COLOR_IMG_PROCESS();
+                        NativeMethods.DxCheck(NativeMethods.DxRaw8ImgProcess(pRaw8, m_ptrProcessRGB24, (UInt32)m_ui64Width, (UInt32)m_ui64Hight,
+                            __GetColorImgProcess(&stColorImgProcess, objCfg)), "ImageProcess");
+                    }
+                    else
+                    {
+                        if (null == m_ptrProcessbit8)
+                        {
+                            m_ptrProcessbit8 = __AllocBuffer(m_ui64Width * m_ui64Hight);
+                        }
+                        MONO_IMG_PROCESS stMonoImgProcess = new MONO_IMG_PROCESS();
+                        NativeMethods.DxCheck(NativeMethods.DxMono8ImgProcess(pRaw8, m_ptrProcessbit8, (UInt32)m_ui64Width, (UInt32)m_ui64Hight,
+                            __GetMonoImgProcess(&stMonoImgProcess, objCfg)), "ImageProcess");
+                    }
+                    __SaveCfgParam(objCfg);
+                }
+                return new IntPtr(bColor ? m_ptrProcessRGB24 : m_ptrProcessbit8);
+            }
+        }
+
+        /// <summary>
+        /// The image's pixels are gone after Destroy.
+        /// </summary>
+        private void __CheckBuffer()
+        {
+            if (null == m_ptrBuffer)
+            {
+                throw new CGalaxyException(NativeMethods.GX_STATUS_INVALID_CALL, "The image holds no data (destroyed)");
+            }
+        }
+
+        /// <summary>
+        /// 8-bit formats are used as they are; other formats are converted into the temporary buffer.
+        /// </summary>
+        private void* __GetRaw8(GX_VALID_BIT_LIST emValidBits)
+        {
+            if (__IsPixelFormat8())
+            {
+                return m_ptrBuffer;
+            }
+            if (null == m_ptrTempBufferbit8)
+            {
+                m_ptrTempBufferbit8 = __AllocBuffer(m_ui64Width * m_ui64Hight);
+            }
+            NativeMethods.DxCheck(NativeMethods.DxRaw16toRaw8(m_ptrBuffer, m_ptrTempBufferbit8, (UInt32)m_ui64Width, (UInt32)m_ui64Hight, emValidBits), "Raw16 to Raw8");
+            return m_ptrTempBufferbit8;
+        }
+
+        /// <summary>
+        /// Rebuilds the lookup table (m_pProLut, m_nLutLength) from contrast, gamma and lightness.
+        /// </summary>
+        private void __GetLutProcess(IImageProcessConfig objCfg)
+        {
+            UInt16 nLutLength = 0;
+            NativeMethods.DxCheck(NativeMethods.DxGetLut(objCfg.GetContrastParam(), objCfg.GetGammaParam(), objCfg.GetLightnessParam(), null, &nLutLength), "GetLut");
+            if (null != m_pProLut && m_nLutLength != nLutLength)
+            {
+                IMAGE_UTILITY_NATIVE.Marshal.FreeHGlobal(new IntPtr(m_pProLut));
+                m_pProLut = null;
+            }
+            if (null == m_pProLut)
+            {
+                m_pProLut = (byte*)__AllocBuffer(nLutLength);
+            }
+            m_nLutLength = nLutLength;
+            NativeMethods.DxCheck(NativeMethods.DxGetLut(objCfg.GetContrastParam(), objCfg.GetGammaParam(), objCfg.GetLightnessParam(), m_pProLut, &nLutLength), "GetLut");
+        }
+
+        /// <summary>
+        /// Rebuilds the colour-correction array (m_parrCC, 3x3 Int16) from the correction parameter
+        /// (0 while correction is off) and the saturation.
+        /// </summary>
+        private void __CalcCCParamProcess(IImageProcessConfig objCfg)
+        {
+            CImageProcessConfig CfgLocal = objCfg as CImageProcessConfig;
+            if (null == m_parrCC)
+            {
+                m_parrCC = (short*)__AllocBuffer(CC_PARAM_LENGTH);
+            }
+            NativeMethods.DxCheck(NativeMethods.DxCalcCCParam(CfgLocal.GetColorCorrectionParam(), objCfg.GetSaturationParam(), m_parrCC, CC_PARAM_LENGTH), "CalcCCParam");
+            m_nColorCorrectionParam = CfgLocal.GetColorCorrectionParam();
+        }
+
+        /// <summary>
+        /// Records the settings just used in the cache m_objCfg (created by __IsCfgParamSame).
+        /// </summary>
+        private void __SaveCfgParam(IImageProcessConfig objCfg)
+        {
+            m_objCfg.SetValidBit(objCfg.GetValidBit());
+            m_objCfg.SetDefectivePixelCorrect(objCfg.IsDefectivePixelCorrect());
+            m_objCfg.SetSharpen(objCfg.IsSharpen());
+            m_objCfg.SetAccelerate(objCfg.IsAccelerate());
+            m_objCfg.SetSharpenParam(objCfg.GetSharpenParam());
+            m_objCfg.SetContrastParam(objCfg.GetContrastParam());
+            m_objCfg.SetGammaParam(objCfg.GetGammaParam());
+            m_objCfg.SetLightnessParam(objCfg.GetLightnessParam());
+            m_objCfg.SetConvertType(objCfg.GetConvertType());
+            m_objCfg.SetSaturationParam(objCfg.GetSaturationParam());
+            m_objCfg.SetConvertFlip(objCfg.IsConvertFlip());
+            m_objCfg.SetDenoise(objCfg.IsDenoise());
+            m_objCfg.SetColorCorrection(objCfg.IsColorCorrection());
+        }
+
+        /// <summary>
+        /// Every buffer of this class comes from here and is freed with FreeHGlobal in CImageData_Destroy.
+        /// </summary>
+        private static void* __AllocBuffer(UInt64 ui64Size)
+        {
+            return (void*)IMAGE_UTILITY_NATIVE.Marshal.AllocHGlobal((int)ui64Size);
         }
 
         [HandleProcessCorruptedStateExceptions]

@@ -27,7 +27,8 @@ namespace CGalaxyCLR
         private GX_BAYER_CONVERT_TYPE_LIST m_emConvertType;
         private int m_nContrastFactor;
         /// <summary>
-        /// Gamma defaults to 1.0; every other factor defaults to zero or false.
+        /// Gamma defaults to 1.0 and saturation to 64 (both leave the image as it is); every other
+        /// factor defaults to zero or false.
         /// </summary>
         private double m_dGammaFactor = 1.0;
         private int m_nLightnessFactor;
@@ -36,6 +37,20 @@ namespace CGalaxyCLR
         private Int64 m_nColorCorrectionParam;
 
         private COLOR_TRANSFORM_FACTOR m_stColorTransformFactor;
+
+        /// <summary>
+        /// bColorFilter: the device gives Bayer images; nColorCorrectionParam: the device's
+        /// ColorCorrectionParam (0 when it has none), used while colour correction is on.
+        /// </summary>
+        public CImageProcessConfig(bool bColorFilter, Int64 nColorCorrectionParam)
+        {
+            m_bColorFilter = bColorFilter;
+            m_nColorCorrectionParam = nColorCorrectionParam;
+            m_bIsColorCorrection = (0 != nColorCorrectionParam);
+            m_emValidBits = GX_VALID_BIT_LIST.GX_BIT_0_7;
+            m_emConvertType = GX_BAYER_CONVERT_TYPE_LIST.GX_RAW2RGB_NEIGHBOUR;
+            m_nSaturationFactor = 64;
+        }
 
         ~CImageProcessConfig()
         {
@@ -93,6 +108,102 @@ namespace CGalaxyCLR
         public override int GetLightnessParam()
         {
             return m_nLightnessFactor;
+        }
+
+        public override GX_BAYER_CONVERT_TYPE_LIST GetConvertType()
+        {
+            return m_emConvertType;
+        }
+
+        public override int GetSaturationParam()
+        {
+            return m_nSaturationFactor;
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public override bool IsConvertFlip()
+        {
+            return m_bFlip;
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public override bool IsDenoise()
+        {
+            return m_bDenoise;
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
+        public override bool IsColorCorrection()
+        {
+            return m_bIsColorCorrection;
+        }
+
+        public override void SetValidBit(GX_VALID_BIT_LIST emValidBits)
+        {
+            m_emValidBits = emValidBits;
+        }
+
+        public override void SetDefectivePixelCorrect(bool bDefectivePixelCorrect)
+        {
+            m_bDefectivePixelCorrect = bDefectivePixelCorrect;
+        }
+
+        public override void SetSharpen(bool bSharpen)
+        {
+            m_bSharpness = bSharpen;
+        }
+
+        public override void SetAccelerate(bool bAccelerate)
+        {
+            m_bIsAccelerate = bAccelerate;
+        }
+
+        public override void SetSharpenParam(double dSharpenParam)
+        {
+            m_dSharpFactor = dSharpenParam;
+        }
+
+        public override void SetContrastParam(int nContrastParam)
+        {
+            m_nContrastFactor = nContrastParam;
+        }
+
+        /// <summary>
+        /// Not checked here; ImageProcess fails when the factor is not greater than 0.
+        /// </summary>
+        public override void SetGammaParam(double dGammaParam)
+        {
+            m_dGammaFactor = dGammaParam;
+        }
+
+        public override void SetLightnessParam(int nLightnessParam)
+        {
+            m_nLightnessFactor = nLightnessParam;
+        }
+
+        public override void SetConvertType(GX_BAYER_CONVERT_TYPE_LIST emConvertType)
+        {
+            m_emConvertType = emConvertType;
+        }
+
+        public override void SetSaturationParam(int nSaturationParam)
+        {
+            m_nSaturationFactor = nSaturationParam;
+        }
+
+        public override void SetConvertFlip(bool bConvertFlip)
+        {
+            m_bFlip = bConvertFlip;
+        }
+
+        public override void SetDenoise(bool bDenoise)
+        {
+            m_bDenoise = bDenoise;
+        }
+
+        public override void SetColorCorrection(bool bColorCorrection)
+        {
+            m_bIsColorCorrection = bColorCorrection;
         }
 
         public override void Destory()

@@ -11,6 +11,38 @@ namespace CGalaxyCLR
         unsafe private GenApi_3_0.IString* m_pStringFeature = null;
         private CGXFeatureControl m_objCGXFeatureControl = null;
 
+        public unsafe CStringFeature(GenApi_3_0.IString* pStringFeature, CGXFeatureControl objCGXFeatureControl)
+        {
+            m_pStringFeature = pStringFeature;
+            m_objCGXFeatureControl = objCGXFeatureControl;
+        }
+
+        public override unsafe string GetValue()
+        {
+            sbyte* pValue = null;
+            NativeMethods.Check(NativeMethods.GetStringValue(m_pStringFeature, out pValue));
+            try
+            {
+                return Module1.ToManagedString(pValue);
+            }
+            finally
+            {
+                NativeMethods.FreeString(pValue);
+            }
+        }
+
+        public override unsafe void SetValue(string strValue)
+        {
+            NativeMethods.Check(NativeMethods.SetStringValue(m_pStringFeature, strValue));
+        }
+
+        public override unsafe long GetStringMaxLength()
+        {
+            long nLength = 0;
+            NativeMethods.Check(NativeMethods.GetStringMaxLength(m_pStringFeature, out nLength));
+            return nLength;
+        }
+
         /// <summary>
         /// Finalizer path passes false, so only CStringFeature_Dispose runs, never the Destroy
         /// step.

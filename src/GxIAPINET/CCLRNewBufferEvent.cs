@@ -26,6 +26,68 @@ namespace GxIAPINET
         private UInt32 m_nBufferSize;                    ///<annouce buffer的大小
         private bool m_bIsResetBufferInfo;               ///<重置buffer信息
 
+        /// <summary>
+        /// 构造函数：为数据流创建本地新帧事件
+        /// </summary>
+        /// <param name="pobjDS">数据流指针</param>
+        unsafe public CCLRNewBufferEvent(boost.StreamSharedPtr* pobjDS)
+        {
+            m_pobjCNativeNewBufferEvent = NativeMethods.CreateNewBufferEvent(pobjDS);
+        }
+
+        /// <summary>
+        /// 采集线程：等待本地新帧事件，填充帧块，调用回调函数与ImageGrab事件，然后归还buffer
+        /// </summary>
+        unsafe private void __Run()
+        {
+            CNativeNewBufferEvent* pobjCNativeNewBufferEvent = m_pobjCNativeNewBufferEvent;
+            while (m_bNewBufferEventThreadStarted)
+            {
+                NativeMethods.GX_FRAME_INFO stFrameInfo;
+                if (0 != NativeMethods.WaitNewBufferEvent(pobjCNativeNewBufferEvent, 1000, out stFrameInfo))
+                {
+                    continue;
+                }
+                try
+                {
+                    UpdateBufferSize((UInt32)stFrameInfo.nPayloadSize);
+                    m_objCFrameData.SetStatus((GX_FRAME_STATUS_LIST)stFrameInfo.nStatus);
+                    m_objCFrameData.SetPayloadSize(stFrameInfo.nPayloadSize);
+                    m_objCFrameData.SetWidth(stFrameInfo.nWidth);
+                    m_objCFrameData.SetHeight(stFrameInfo.nHeight);
+                    m_objCFrameData.SetPixelFormat((GX_PIXEL_FORMAT_ENTRY)stFrameInfo.nPixelFormat);
+                    m_objCFrameData.SetFrameID(stFrameInfo.nFrameID);
+                    m_objCFrameData.SetTimeStamp(stFrameInfo.nTimestamp);
+                    m_objCFrameData.SetBuffer((void*)stFrameInfo.pBuffer);
+                    m_objGrabEventArgs.SetFrameData(m_objCFrameData);
+
+                    CaptureDelegate delCaptureFun = m_delCaptureFun;
+                    if (null != delCaptureFun)
+                    {
+                        delCaptureFun(m_obj, m_objCFrameData);
+                    }
+                    EventHandler<IGrabEventArgs> objImageGrab = m_ImageGrab;
+                    if (null != objImageGrab)
+                    {
+                        objImageGrab(this, m_objGrabEventArgs);
+                    }
+                }
+                finally
+                {
+                    m_objCFrameData.SetBuffer((void*)0);
+                    NativeMethods.ReleaseFrame(stFrameInfo.pFrame);
+                }
+            }
+        }
+
+        /// <summary>
+        /// 停止本地新帧事件，使采集线程的等待返回
+        /// </summary>
+        unsafe private void __StopNativeNewBufferEvent(CNativeNewBufferEvent* pobjCNativeNewBufferEvent)
+        {
+            NativeMethods.StopNewBufferEvent(pobjCNativeNewBufferEvent);
+        }
+
         //释放资源，释放容器
         private void __Dispose()
         {
@@ -60,6 +122,7 @@ namespace GxIAPINET
             if (!m_bNewBufferEventThreadStarted)
             {
                 m_bNewBufferEventThreadStarted = true;
+                NativeMethods.StartNewBufferEvent(m_pobjCNativeNewBufferEvent);
                 m_objNewBufferEventThread = new System.Threading.Thread(__Run);
                 m_objNewBufferEventThread.Start();
             }
@@ -158,10 +221,9 @@ namespace GxIAPINET
         public void UpdateBufferSize(UInt32 nBufferSize)
         {
             // The frame container and event args are recreated only when the size differs.
-            // m_nBufferSize is not assigned here, so a repeated call with the same new size
-            // recreates them again.
             if (m_nBufferSize != nBufferSize)
             {
+                m_nBufferSize = nBufferSize;
                 if (null != m_objCFrameData)
                 {
                     m_objCFrameData.Dispose();       
@@ -214,8 +276,13 @@ namespace GxIAPINET
 
         //释放容器资源
         [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool bDisposing)
+        unsafe protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool bDisposing)
         {
+            if (null != m_pobjCNativeNewBufferEvent)
+            {
+                NativeMethods.Delete(m_pobjCNativeNewBufferEvent);
+                m_pobjCNativeNewBufferEvent = null;
+            }
             // Both paths do the same work: managed members are disposed whether or not disposing
             // is true.
             if (bDisposing)

@@ -1,6 +1,11 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Runtime.ExceptionServices;
+using CGalaxyCLR;
+using static NativeMethods;
+// DX_PIXEL_COLOR_FILTER and tagDX_PIXEL_COLOR_FILTER are one type under two names (and so are the convert-type ones)
+using DX_PIXEL_COLOR_FILTER = NativeMethods.tagDX_PIXEL_COLOR_FILTER;
+using DX_BAYER_CONVERT_TYPE = NativeMethods.tagDX_BAYER_CONVERT_TYPE;
 
 namespace GxIAPINET
 {
@@ -15,6 +20,7 @@ namespace GxIAPINET
         /// </summary>
         private const Int32 GX_PIXEL_BIT_COUNT_MASK = 0x00FF0000;   ///<像素位数掩码
         private const Int32 GX_PIXEL_8BIT = 0x00080000;             ///<8位像素
+        private const Int32 CC_PARAM_LENGTH = 18;                   ///<彩色校正数组字节数(3x3个Int16)
 
         private GX_FRAME_STATUS_LIST m_emFrameStatus;             ///<图像是否完整      
         private UInt64 m_ui64PayloadSize;                         ///<annouce buffer的大小
@@ -38,11 +44,12 @@ namespace GxIAPINET
         unsafe private byte* m_pProLut;                           ///<输出数组指针               
         private Int64 m_nColorCorrectionParam;                    ///<彩色矫正参数               
         private UInt16 m_nLutLength;                              ///<输出数组长度               
+        private UInt64 m_ui64BufferImageSize;                     ///<工作内存对应的图像像素数
         private Object m_objLock;                                 ///<线程锁变量
 
         private bool m_bIsUpdateToRaw8;        ///<是否更新为Raw8
         private bool m_bIsUpdateToRGB24;       ///<是否更新为RGB24
-        private bool m_bIsUpdateImgProcess;    ///<是否需要重新刷新图像处理算法
+        private bool m_bIsUpdateImgProcess;    ///<是否需要重新刷新图像处理算法（新帧或新内存时置位，处理后清除）
 
         /// <summary>
         /// 构造函数
@@ -66,6 +73,7 @@ namespace GxIAPINET
             m_pProLut = (byte*)(0);
             m_nColorCorrectionParam = (Int64)0;
             m_nLutLength = 0;
+            m_ui64BufferImageSize = 0;
             m_bIsUpdateToRaw8 = false;
             m_bIsUpdateToRGB24 = false;
             m_bIsUpdateImgProcess = false;
@@ -237,6 +245,18 @@ namespace GxIAPINET
         public void SetTimeStamp(UInt64 ui64TimeStamp)
         {
             m_ui64TimeStamp = ui64TimeStamp;
+        }
+
+        /// <summary>
+        /// 设置帧块的图像数据缓冲区（属于本地帧，回调期间有效）；新数据需要重新转换和处理
+        /// </summary>
+        /// <param name="ptrBuffer">图像数据缓冲区地址</param>
+        unsafe public void SetBuffer(void* ptrBuffer)
+        {
+            m_ptrBuffer = ptrBuffer;
+            m_bIsUpdateToRaw8 = true;
+            m_bIsUpdateToRGB24 = true;
+            m_bIsUpdateImgProcess = true;
         }
 
         DX_PIXEL_COLOR_FILTER __GetPixelColorFilter()
@@ -499,8 +519,8 @@ namespace GxIAPINET
             stColorImgProcess->m_convertType = emConvertType;
             stColorImgProcess->m_emPixleType = emPixceltype;
             stColorImgProcess->m_SharpenParam = (float)objCfg.GetSharpenParam();
-            // m_nBit is always set to 18, whatever the pixel format.
-            stColorImgProcess->m_nBit = 18;
+            // m_nBit is the colour-correction array's length in bytes: 3x3 Int16, whatever the pixel format.
+            stColorImgProcess->m_nBit = CC_PARAM_LENGTH;
             stColorImgProcess->m_OutputArrayLength = m_nLutLength;
             stColorImgProcess->m_parrCC = m_parrCC;
             stColorImgProcess->m_pOuputLut = m_pProLut;
@@ -546,6 +566,244 @@ namespace GxIAPINET
                     __ColorImgProcess(objCfg);
                 }
             }
+        }
+
+        /// <summary>
+        /// 转换为8位图像：8位格式直接返回帧数据；其余格式保留emValidBits选出的8位
+        /// (枚举值为保留的最低位)。有效位不变且无新帧时直接返回上次的结果。
+        /// </summary>
+        /// <param name="emValidBits">有效位</param>
+        /// <returns>8位图像数据地址（回调期间有效）</returns>
+        unsafe public virtual IntPtr ConvertToRaw8(GX_VALID_BIT_LIST emValidBits)
+        {
+            lock (m_objLock)
+            {
+                __CheckBuffer();
+                if (__IsPixelFormat8())
+                {
+                    return (IntPtr)m_ptrBuffer;
+                }
+                if ((void*)0 == m_ptrBufferbit8)
+                {
+                    m_ptrBufferbit8 = __malloc(m_ui64Width * m_ui64Hight);
+                    m_bIsUpdateToRaw8 = true;
+                }
+                if (m_bIsUpdateToRaw8 || m_emValidBits8 != emValidBits)
+                {
+                    NativeMethods.DxCheck(NativeMethods.DxRaw16toRaw8(m_ptrBuffer, m_ptrBufferbit8, (UInt32)m_ui64Width, (UInt32)m_ui64Hight, emValidBits), "ConvertToRaw8");
+                    m_emValidBits8 = emValidBits;
+                    m_bIsUpdateToRaw8 = false;
+                }
+                return (IntPtr)m_ptrBufferbit8;
+            }
+        }
+
+        /// <summary>
+        /// 转换为RGB24图像(B,G,R)：Bayer格式按emConvertType插值，黑白格式得到灰度RGB；bFlip水平翻转。
+        /// 参数不变且无新帧时直接返回上次的结果。
+        /// </summary>
+        /// <param name="emValidBits">有效位（非8位格式）</param>
+        /// <param name="emConvertType">Bayer插值算法</param>
+        /// <param name="bFlip">是否水平翻转</param>
+        /// <returns>RGB24图像数据地址</returns>
+        unsafe public virtual IntPtr ConvertToRGB24(GX_VALID_BIT_LIST emValidBits, GX_BAYER_CONVERT_TYPE_LIST emConvertType, [MarshalAs(UnmanagedType.U1)] bool bFlip)
+        {
+            lock (m_objLock)
+            {
+                __CheckBuffer();
+                if ((void*)0 == m_ptrConvertRGB24)
+                {
+                    m_ptrConvertRGB24 = __malloc(m_ui64Width * m_ui64Hight * 3);
+                    m_bIsUpdateToRGB24 = true;
+                }
+                if (m_bIsUpdateToRGB24 || m_emValidBits24 != emValidBits || m_emConvertType24 != emConvertType || m_bFlip24 != bFlip)
+                {
+                    void* pRaw8 = __GetRaw8(emValidBits);
+                    NativeMethods.DxCheck(NativeMethods.DxRaw8toRGB24(pRaw8, m_ptrConvertRGB24, (UInt32)m_ui64Width, (UInt32)m_ui64Hight,
+                        (DX_BAYER_CONVERT_TYPE)emConvertType, __GetPixelColorFilter(), bFlip), "ConvertToRGB24");
+                    m_emValidBits24 = emValidBits;
+                    m_emConvertType24 = emConvertType;
+                    m_bFlip24 = bFlip;
+                    m_bIsUpdateToRGB24 = false;
+                }
+                return (IntPtr)m_ptrConvertRGB24;
+            }
+        }
+
+        /// <summary>
+        /// 图像处理：Bayer格式走彩色流程，输出RGB24(B,G,R)；黑白格式走黑白流程，输出8位图像。
+        /// 参数不变且无新帧时直接返回上次的结果。
+        /// </summary>
+        /// <param name="objCfg">由IGXDevice.CreateImageProcessConfig创建的图像处理参数</param>
+        /// <returns>处理后的图像数据地址</returns>
+        unsafe public virtual IntPtr ImageProcess(IImageProcessConfig objCfg)
+        {
+            if (!(objCfg is CImageProcessConfig))
+            {
+                throw new CGalaxyException(NativeMethods.GX_STATUS_INVALID_PARAMETER, "ImageProcess needs a config from IGXDevice.CreateImageProcessConfig");
+            }
+            lock (m_objLock)
+            {
+                __CheckBuffer();
+                if (DX_PIXEL_COLOR_FILTER.NONE != __GetPixelColorFilter())
+                {
+                    if ((void*)0 == m_ptrProcessRGB24)
+                    {
+                        m_ptrProcessRGB24 = __malloc(m_ui64Width * m_ui64Hight * 3);
+                        m_bIsUpdateImgProcess = true;
+                    }
+                    __ColorProcess(objCfg);
+                    return (IntPtr)m_ptrProcessRGB24;
+                }
+                if ((void*)0 == m_ptrProcessbit8)
+                {
+                    m_ptrProcessbit8 = __malloc(m_ui64Width * m_ui64Hight);
+                    m_bIsUpdateImgProcess = true;
+                }
+                __MonoProcess(objCfg);
+                return (IntPtr)m_ptrProcessbit8;
+            }
+        }
+
+        /// <summary>
+        /// 检查帧数据是否有效；帧大小变化时释放工作内存，下次转换按新大小重新申请
+        /// </summary>
+        unsafe private void __CheckBuffer()
+        {
+            if ((void*)0 == m_ptrBuffer)
+            {
+                throw new CGalaxyException(NativeMethods.GX_STATUS_INVALID_CALL, "The frame holds no image data (it is valid only during the callback)");
+            }
+            UInt64 ui64ImageSize = m_ui64Width * m_ui64Hight;
+            if (ui64ImageSize != m_ui64BufferImageSize)
+            {
+                __FreeWorkBuffer(ref m_ptrBufferbit8);
+                __FreeWorkBuffer(ref m_ptrConvertRGB24);
+                __FreeWorkBuffer(ref m_ptrTempBufferbit8);
+                __FreeWorkBuffer(ref m_ptrProcessbit8);
+                __FreeWorkBuffer(ref m_ptrProcessRGB24);
+                m_ui64BufferImageSize = ui64ImageSize;
+            }
+        }
+
+        unsafe private void __FreeWorkBuffer(ref void* ptrBuffer)
+        {
+            if ((void*)0 != ptrBuffer)
+            {
+                __free(ptrBuffer);
+                ptrBuffer = (void*)0;
+            }
+        }
+
+        /// <summary>
+        /// 取8位原始图像：8位格式即帧数据，其余格式按有效位转换到临时内存
+        /// </summary>
+        unsafe private void* __GetRaw8(GX_VALID_BIT_LIST emValidBits)
+        {
+            if (__IsPixelFormat8())
+            {
+                return m_ptrBuffer;
+            }
+            if ((void*)0 == m_ptrTempBufferbit8)
+            {
+                m_ptrTempBufferbit8 = __malloc(m_ui64Width * m_ui64Hight);
+            }
+            NativeMethods.DxCheck(NativeMethods.DxRaw16toRaw8(m_ptrBuffer, m_ptrTempBufferbit8, (UInt32)m_ui64Width, (UInt32)m_ui64Hight, emValidBits), "Raw16 to Raw8");
+            return m_ptrTempBufferbit8;
+        }
+
+        /// <summary>
+        /// 由对比度、Gamma、亮度重新计算查找表(m_pProLut, m_nLutLength)
+        /// </summary>
+        unsafe private void __GetLutProcess(IImageProcessConfig objCfg)
+        {
+            UInt16 nLutLength = 0;
+            NativeMethods.DxCheck(NativeMethods.DxGetLut(objCfg.GetContrastParam(), objCfg.GetGammaParam(), objCfg.GetLightnessParam(), (byte*)0, &nLutLength), "GetLut");
+            if ((byte*)0 != m_pProLut && m_nLutLength != nLutLength)
+            {
+                __free(m_pProLut);
+                m_pProLut = (byte*)0;
+            }
+            if ((byte*)0 == m_pProLut)
+            {
+                m_pProLut = (byte*)__malloc(nLutLength);
+            }
+            m_nLutLength = nLutLength;
+            NativeMethods.DxCheck(NativeMethods.DxGetLut(objCfg.GetContrastParam(), objCfg.GetGammaParam(), objCfg.GetLightnessParam(), m_pProLut, &nLutLength), "GetLut");
+        }
+
+        /// <summary>
+        /// 由彩色校正参数(关闭时为0)和饱和度重新计算彩色校正数组(m_parrCC, 3x3 Int16)
+        /// </summary>
+        unsafe private void __CalcCCParamProcess(IImageProcessConfig objCfg)
+        {
+            CImageProcessConfig cfg = objCfg as CImageProcessConfig;
+            if ((Int16*)0 == m_parrCC)
+            {
+                m_parrCC = (Int16*)__malloc(CC_PARAM_LENGTH);
+            }
+            NativeMethods.DxCheck(NativeMethods.DxCalcCCParam(cfg.GetColorCorrectionParam(), objCfg.GetSaturationParam(), m_parrCC, CC_PARAM_LENGTH), "CalcCCParam");
+            m_nColorCorrectionParam = cfg.GetColorCorrectionParam();
+        }
+
+        /// <summary>
+        /// 黑白图像处理：取8位图像，更新查找表，处理到m_ptrProcessbit8，并记下本次参数
+        /// </summary>
+        unsafe private void __MonoImgProcess(IImageProcessConfig objCfg)
+        {
+            void* pRaw8 = __GetRaw8(objCfg.GetValidBit());
+            MONO_IMG_PROCESS stMonoImgProcess = new MONO_IMG_PROCESS();
+            __GetMonoImgProcess(objCfg, &stMonoImgProcess);
+            NativeMethods.DxCheck(NativeMethods.DxMono8ImgProcess(pRaw8, m_ptrProcessbit8, (UInt32)m_ui64Width, (UInt32)m_ui64Hight, &stMonoImgProcess), "ImageProcess");
+            __SaveCfgParam(objCfg);
+        }
+
+        /// <summary>
+        /// 彩色图像处理：取8位图像，更新查找表和彩色校正数组，处理到m_ptrProcessRGB24，并记下本次参数
+        /// </summary>
+        unsafe private void __ColorImgProcess(IImageProcessConfig objCfg)
+        {
+            void* pRaw8 = __GetRaw8(objCfg.GetValidBit());
+            COLOR_IMG_PROCESS stColorImgProcess = new COLOR_IMG_PROCESS();
+            __GetColorImgProcess(objCfg, &stColorImgProcess);
+            NativeMethods.DxCheck(NativeMethods.DxRaw8ImgProcess(pRaw8, m_ptrProcessRGB24, (UInt32)m_ui64Width, (UInt32)m_ui64Hight, &stColorImgProcess), "ImageProcess");
+            __SaveCfgParam(objCfg);
+        }
+
+        /// <summary>
+        /// 把本次处理参数记入缓存m_objCfg(由__IsCfgParamSame创建)，供下次比较
+        /// </summary>
+        private void __SaveCfgParam(IImageProcessConfig objCfg)
+        {
+            m_objCfg.SetValidBit(objCfg.GetValidBit());
+            m_objCfg.SetDefectivePixelCorrect(objCfg.IsDefectivePixelCorrect());
+            m_objCfg.SetSharpen(objCfg.IsSharpen());
+            m_objCfg.SetAccelerate(objCfg.IsAccelerate());
+            m_objCfg.SetSharpenParam(objCfg.GetSharpenParam());
+            m_objCfg.SetContrastParam(objCfg.GetContrastParam());
+            m_objCfg.SetGammaParam(objCfg.GetGammaParam());
+            m_objCfg.SetLightnessParam(objCfg.GetLightnessParam());
+            m_objCfg.SetConvertType(objCfg.GetConvertType());
+            m_objCfg.SetSaturationParam(objCfg.GetSaturationParam());
+            m_objCfg.SetConvertFlip(objCfg.IsConvertFlip());
+            m_objCfg.SetDenoise(objCfg.IsDenoise());
+            m_objCfg.SetColorCorrection(objCfg.IsColorCorrection());
+        }
+
+        /// <summary>
+        /// 申请本对象的内存（AllocHGlobal），由__free释放
+        /// </summary>
+        unsafe private static void* __malloc(UInt64 ui64Size)
+        {
+            return (void*)Marshal.AllocHGlobal(new IntPtr((long)ui64Size));
+        }
+
+        /// <summary>
+        /// 释放__malloc申请的内存
+        /// </summary>
+        unsafe private static void __free(void* ptrBuffer)
+        {
+            Marshal.FreeHGlobal((IntPtr)ptrBuffer);
         }
 
         //释放容器资源
