@@ -59,7 +59,7 @@ internal partial class Module1
 	/// Releases the buffer and leaves the vector empty with all three words zero, the same state a
 	/// fresh vector has.
 	/// </summary>
-	internal unsafe static void SpecialInfoVectorTidy(qn* self)
+	internal unsafe static void SpecialInfoVectorTidy(rf* self)
 	{
 		if (*(int*)(int)self != 0)
 		{

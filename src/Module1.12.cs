@@ -143,7 +143,7 @@ internal partial class Module1 {
       CTLManager.CInitAgency* _Ptr = (CTLManager.CInitAgency*)(*((int*)self));
       if (_Ptr != null) {
         if (*((byte*)_Ptr) != 0) {
-          iup(*((int*)((byte*)_Ptr + 4)));
+          iup((CTLManager*)*((int*)((byte*)_Ptr + 4)));
         }
         delete((void*)_Ptr);
       }
@@ -207,7 +207,7 @@ internal partial class Module1 {
     unsafe {
       // Same release step as in ivp, where the flag byte decides whether iup runs.
       if (*((byte*)self) != 0) {
-        iup(*((int*)((byte*)self + 4)));
+        iup((CTLManager*)*((int*)((byte*)self + 4)));
       }
       // Bit 0 of b decides whether the memory is freed too. With that bit clear only the release
       // runs and the object stays allocated. The pointer is returned in both cases.

@@ -271,7 +271,7 @@ unsafe internal partial class Module1
     /// </summary>
     internal static CBuffer* DataStreamGetBuffer(CDataStream* dataStream, BUFFER_INFO* stBufferInfo, uint nTimeOut, bool bIsThrowError)
     {
-        return frk(*(int*)((nint)dataStream + 168), stBufferInfo, nTimeOut, bIsThrowError);
+        return frk((CNewBufferEvent*)*(int*)((nint)dataStream + 168), stBufferInfo, nTimeOut, bIsThrowError);
     }
 
     /// <summary>
@@ -390,7 +390,7 @@ unsafe internal partial class Module1
     {
         if (*(sbyte*)agency != 0)
         {
-            frj(*(int*)((nint)agency + 4), true);
+            frj((CNewBufferEvent*)*(int*)((nint)agency + 4), true);
         }
     }
 
@@ -422,7 +422,7 @@ unsafe internal partial class Module1
     {
         if (*(sbyte*)agency != 0)
         {
-            fro(*(int*)((nint)agency + 4));
+            fro((CNewBufferEvent*)*(int*)((nint)agency + 4));
         }
     }
 
@@ -743,7 +743,7 @@ unsafe internal partial class Module1
         {
             if (*(sbyte*)agency != 0)
             {
-                fro(*(int*)((nint)agency + 4));
+                fro((CNewBufferEvent*)*(int*)((nint)agency + 4));
             }
             delete((void*)agency);
         }
@@ -791,7 +791,7 @@ unsafe internal partial class Module1
         {
             if (*(sbyte*)agency != 0)
             {
-                frj(*(int*)((nint)agency + 4), true);
+                frj((CNewBufferEvent*)*(int*)((nint)agency + 4), true);
             }
             delete((void*)agency);
         }
@@ -911,7 +911,7 @@ unsafe internal partial class Module1
     {
         if (*(sbyte*)agency != 0)
         {
-            fro(*(int*)((nint)agency + 4));
+            fro((CNewBufferEvent*)*(int*)((nint)agency + 4));
         }
         if ((flags & 1U) != 0U)
         {
@@ -934,7 +934,7 @@ unsafe internal partial class Module1
     {
         if (*(sbyte*)agency != 0)
         {
-            frj(*(int*)((nint)agency + 4), true);
+            frj((CNewBufferEvent*)*(int*)((nint)agency + 4), true);
         }
         if ((flags & 1U) != 0U)
         {

@@ -688,6 +688,21 @@ namespace e
     {
         internal static class _ModuleUninitializer
         {
+            /// <summary>
+            /// Runs handler when the module goes away: at process exit in the default domain, at
+            /// unload in any other.
+            /// </summary>
+            internal static void AddHandler(EventHandler handler)
+            {
+                if (AppDomain.CurrentDomain.IsDefaultAppDomain())
+                {
+                    AppDomain.CurrentDomain.ProcessExit += handler;
+                }
+                else
+                {
+                    AppDomain.CurrentDomain.DomainUnload += handler;
+                }
+            }
         }
     }
 }

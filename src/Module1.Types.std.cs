@@ -56,6 +56,8 @@ namespace std
     {
     }
 
+    // Passed by value: one 4-byte element pointer.
+    [StructLayout(LayoutKind.Sequential, Size = 4)]
     internal struct acd
     {
     }
@@ -64,6 +66,8 @@ namespace std
     {
     }
 
+    // Passed by value: one 4-byte element pointer.
+    [StructLayout(LayoutKind.Sequential, Size = 4)]
     internal struct acf
     {
     }
@@ -200,6 +204,8 @@ namespace std
     {
     }
 
+    // Passed by value: one 4-byte element pointer.
+    [StructLayout(LayoutKind.Sequential, Size = 4)]
     internal struct agx
     {
     }
@@ -491,6 +497,8 @@ namespace std
     {
     }
 
+    // Passed by value: one 4-byte element pointer.
+    [StructLayout(LayoutKind.Sequential, Size = 4)]
     internal struct apl
     {
     }
@@ -563,10 +571,14 @@ namespace std
     {
     }
 
+    // Passed by value: one 4-byte element pointer.
+    [StructLayout(LayoutKind.Sequential, Size = 4)]
     internal struct ass
     {
     }
 
+    // Passed by value: one 4-byte element pointer.
+    [StructLayout(LayoutKind.Sequential, Size = 4)]
     internal struct ast
     {
     }
@@ -716,6 +728,8 @@ namespace std
     {
     }
 
+    // Passed by value: one 4-byte element pointer.
+    [StructLayout(LayoutKind.Sequential, Size = 4)]
     internal struct dc
     {
     }
@@ -791,6 +805,8 @@ namespace std
     {
     }
 
+    // Passed by value: one 4-byte element pointer.
+    [StructLayout(LayoutKind.Sequential, Size = 4)]
     internal struct qc
     {
     }
@@ -879,6 +895,8 @@ namespace std
     {
     }
 
+    // Passed by value: one 4-byte element pointer.
+    [StructLayout(LayoutKind.Sequential, Size = 4)]
     internal struct rd
     {
     }
@@ -911,6 +929,8 @@ namespace std
     {
     }
 
+    // Passed by value: one 4-byte element pointer.
+    [StructLayout(LayoutKind.Sequential, Size = 4)]
     internal struct sq
     {
     }
@@ -923,6 +943,8 @@ namespace std
     {
     }
 
+    // Passed by value: one 4-byte element pointer.
+    [StructLayout(LayoutKind.Sequential, Size = 4)]
     internal struct st
     {
     }
@@ -951,6 +973,8 @@ namespace std
     {
     }
 
+    // Passed by value: one 4-byte element pointer.
+    [StructLayout(LayoutKind.Sequential, Size = 4)]
     internal struct va
     {
     }

@@ -1,0 +1,1178 @@
+// The functions that Module1.11.cs, Module1.12.cs, Module1.13.cs, Module1.convVS.cs,
+// GxIAPINET.dll.cs and GxIAPI_DLL.vcxproj.cs call and no file held, written from their callers on
+// the same 32-bit layouts (a pointer is an int at the offset the comments give): vector growth,
+// range copies and insertion, allocation, the interface and device records, the search
+// predicates. Where a call names an operation another file already holds under another name
+// (shared pointer copies and releases, string assignment and search, record assignment), the
+// function here forwards to it. Windows calls are DllImports; so are the methods of the vendor's
+// native classes whose work depends on state no file here lays out, declared against the native
+// module that Module1.5.cs imports from.
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Security;
+
+internal unsafe partial class Module1
+{
+    #region Module start-up state
+
+    /// <summary>
+    /// Why the native DllMain last ran: 1 attach, 0 detach, uint.MaxValue while it has not run.
+    /// </summary>
+    internal static uint __native_dllmain_reason = uint.MaxValue;
+
+    /// <summary>
+    /// Same convention as __native_dllmain_reason, for the vcclrit entry; uint.MaxValue means none.
+    /// </summary>
+    internal static uint __native_vcclrit_reason = uint.MaxValue;
+
+    /// <summary>
+    /// 0 until native start-up has begun; jne starts native initialization only while it is 0.
+    /// </summary>
+    internal static int __native_startup_state;
+
+    internal static int dom;
+
+    /// <summary>
+    /// Set once the per-process initializers have run; jne then no longer asks for them.
+    /// </summary>
+    internal static bool dou;
+
+    internal static bool dov;
+
+    /// <summary>
+    /// Set once the native initializers have run; jne then no longer asks for them.
+    /// </summary>
+    internal static bool dow;
+
+    /// <summary>
+    /// The first test of jne: whether the module holds per-process initializers. Every initializer
+    /// of this assembly is managed, so there is none.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool jnc()
+    {
+        return false;
+    }
+
+    /// <summary>
+    /// The second test of jne: whether the module holds native initializers. There is none here.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool jnd()
+    {
+        return false;
+    }
+
+    #endregion
+
+    #region Windows calls
+
+    [DllImport("kernel32.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "QueryPerformanceCounter")]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern int QueryPerformanceCounter(_LARGE_INTEGER* lpPerformanceCount);
+
+    [DllImport("kernel32.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "SetEnvironmentVariableA")]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern int SetEnvironmentVariableA(sbyte* lpName, sbyte* lpValue);
+
+    #endregion
+
+    #region Shared pointers (8 bytes: object at 0, count block at 4)
+
+    /// <summary>
+    /// Copy construction, the same as hyz: every shared pointer here has the same two words.
+    /// </summary>
+    internal static unsafe void irx(boost.aoa* self, boost.aoa* _Right)
+    {
+        hyz((boost.mq*)self, (boost.mq*)_Right);
+    }
+
+    /// <summary>
+    /// Release, the same as edb.
+    /// </summary>
+    internal static unsafe void hqs(boost.aoa* self)
+    {
+        edb((boost.mq*)self);
+    }
+
+    /// <summary>
+    /// Copy assignment, the same as kac.
+    /// </summary>
+    internal static unsafe void iyi(boost.asc* self, boost.asc* _Right)
+    {
+        kac((boost.mq*)self, (boost.mq*)_Right);
+    }
+
+    internal static unsafe void iyj(boost.asd* self, boost.asd* _Right)
+    {
+        iyi((boost.asc*)self, (boost.asc*)_Right);
+    }
+
+    internal static unsafe void kai(boost.aoa* self, boost.aoa* _Right)
+    {
+        irx(self, _Right);
+    }
+
+    internal static unsafe void iqt(std.asz* _Alval, boost.aoa* _Pdest, boost.aoa* _Src)
+    {
+        irx(_Pdest, _Src);
+    }
+
+    internal static unsafe void iqu(std.asz* _Alval, boost.aoa* _Pdest, boost.aoa* _Src)
+    {
+        irx(_Pdest, _Src);
+    }
+
+    internal static unsafe void ibp(std.ut* _Alval, boost.ni* _Pdest, boost.ni* _Src)
+    {
+        irx((boost.aoa*)_Pdest, (boost.aoa*)_Src);
+    }
+
+    internal static unsafe void irw(std.ut* _Alval, boost.ni* _Pdest, boost.ni* _Src)
+    {
+        irx((boost.aoa*)_Pdest, (boost.aoa*)_Src);
+    }
+
+    internal static unsafe void jdx(std.auk* _Alval, boost.qg* _Pdest, boost.qg* _Src)
+    {
+        irx((boost.aoa*)_Pdest, (boost.aoa*)_Src);
+    }
+
+    internal static unsafe void jdy(std.auk* _Alval, boost.qg* _Pdest, boost.qg* _Src)
+    {
+        irx((boost.aoa*)_Pdest, (boost.aoa*)_Src);
+    }
+
+    internal static unsafe void jfx(std.auo* _Alval, boost.aui* _Pdest, boost.aui* _Src)
+    {
+        irx((boost.aoa*)_Pdest, (boost.aoa*)_Src);
+    }
+
+    internal static unsafe void jfy(std.auo* _Alval, boost.aui* _Pdest, boost.aui* _Src)
+    {
+        irx((boost.aoa*)_Pdest, (boost.aoa*)_Src);
+    }
+
+    internal static unsafe void jgy(boost.aui* self, boost.aui* _Right)
+    {
+        irx((boost.aoa*)self, (boost.aoa*)_Right);
+    }
+
+    internal static unsafe void hus(std.rm* _Alval, boost.mr* _Pdest, boost.mr* _Src)
+    {
+        irx((boost.aoa*)_Pdest, (boost.aoa*)_Src);
+    }
+
+    internal static unsafe void hut(std.rm* _Alval, boost.mr* _Pdest, boost.mr* _Src)
+    {
+        irx((boost.aoa*)_Pdest, (boost.aoa*)_Src);
+    }
+
+    internal static unsafe void fac(boost.mr* self, boost.mr* _Right)
+    {
+        irx((boost.aoa*)self, (boost.aoa*)_Right);
+    }
+
+    internal static unsafe void hvr(std.qv* _Alval, boost.mn* _Pdest, boost.mn* _Src)
+    {
+        irx((boost.aoa*)_Pdest, (boost.aoa*)_Src);
+    }
+
+    internal static unsafe void eik(std.qv* _Alval, boost.mn* _Pdest, boost.mn* _Src)
+    {
+        irx((boost.aoa*)_Pdest, (boost.aoa*)_Src);
+    }
+
+    internal static unsafe void edf(boost.qg* self)
+    {
+        hqs((boost.aoa*)self);
+    }
+
+    internal static unsafe void jbf(boost.aui* self)
+    {
+        hqs((boost.aoa*)self);
+    }
+
+    /// <summary>
+    /// Constructs the 16-byte pair at self from its two halves: the CTL pointer at offset 0 and
+    /// the library pointer at offset 8, each copied as a shared pointer.
+    /// </summary>
+    internal static unsafe void iyh(std.asb* self, boost.asc* _Val1, boost.asd* _Val2)
+    {
+        irx((boost.aoa*)self, (boost.aoa*)_Val1);
+        irx((boost.aoa*)((byte*)self + 8), (boost.aoa*)_Val2);
+    }
+
+    internal static unsafe void iyt(std.asb* self, boost.asc* _Val1, boost.asd* _Val2)
+    {
+        iyh(self, _Val1, _Val2);
+    }
+
+    #endregion
+
+    #region Allocation (operator new for _Count elements)
+
+    internal static unsafe boost.aoa* iqy(uint _Count, uint unused)
+    {
+        return (boost.aoa*)@new(_Count * 8u);
+    }
+
+    internal static unsafe std.asa* ixs(uint _Count, int unused)
+    {
+        return (std.asa*)@new(_Count * 16u);
+    }
+
+    internal static unsafe boost.qg* jec(uint _Count, int unused)
+    {
+        return (boost.qg*)@new(_Count * 8u);
+    }
+
+    internal static unsafe boost.aui* jgg(uint _Count, int unused)
+    {
+        return (boost.aui*)@new(_Count * 8u);
+    }
+
+    internal static unsafe boost.mr* huh(uint _Count, boost.mr* unused)
+    {
+        return (boost.mr*)@new(_Count * 8u);
+    }
+
+    internal static unsafe int* gsx(uint _Count, int unused)
+    {
+        return (int*)@new(_Count * 4u);
+    }
+
+    internal static unsafe std.bp** gsy(uint _Count, int unused)
+    {
+        return (std.bp**)@new(_Count * 4u);
+    }
+
+    internal static unsafe bool** gsz(uint _Count, int unused)
+    {
+        return (bool**)@new(_Count * 4u);
+    }
+
+    internal static unsafe uint** gta(uint _Count, int unused)
+    {
+        return (uint**)@new(_Count * 4u);
+    }
+
+    /// <summary>
+    /// Device info records are 180 bytes each.
+    /// </summary>
+    internal static unsafe COMMON_DEVICE_INFO* AllocateDeviceInfos(uint _Count, int unused)
+    {
+        return (COMMON_DEVICE_INFO*)@new(_Count * 180u);
+    }
+
+    internal static unsafe CFeatureControl.IFeatureCallbackHandle** AllocateCallbackHandles(uint _Count, int unused)
+    {
+        return (CFeatureControl.IFeatureCallbackHandle**)@new(_Count * 4u);
+    }
+
+    /// <summary>
+    /// Enum entries are 72 bytes each.
+    /// </summary>
+    internal static unsafe FEATURE_ENUM_ENTRY_INFORMATION* AllocateEnumEntries(uint _Count, int unused)
+    {
+        return (FEATURE_ENUM_ENTRY_INFORMATION*)@new(_Count * 72u);
+    }
+
+    #endregion
+
+    #region Element ranges
+
+    /// <summary>
+    /// Copy-constructs the shared pointers of [_First, _Last), given as two vector iterators that
+    /// each hold an element address, into raw memory at _Dest; returns the end of the copies.
+    /// </summary>
+    internal static unsafe boost.aoa* isn(std.ast _First, std.ast _Last, boost.aoa* _Dest, std.asz* _Al, std._Nonscalar_ptr_iterator_tag iteratorTag)
+    {
+        for (int source = *(int*)&_First; source != *(int*)&_Last; source += 8)
+        {
+            irx(_Dest, (boost.aoa*)source);
+            _Dest = (boost.aoa*)((byte*)_Dest + 8);
+        }
+        return _Dest;
+    }
+
+    internal static unsafe boost.aoa* its(std.ass _First, std.ass _Last, boost.aoa* _Dest, std.asz* _Al, std._Nonscalar_ptr_iterator_tag iteratorTag)
+    {
+        for (int source = *(int*)&_First; source != *(int*)&_Last; source += 8)
+        {
+            irx(_Dest, (boost.aoa*)source);
+            _Dest = (boost.aoa*)((byte*)_Dest + 8);
+        }
+        return _Dest;
+    }
+
+    internal static unsafe boost.aoa* iso(boost.aoa* _First, boost.aoa* _Last, boost.aoa* _Dest, std.asz* _Al, std._Nonscalar_ptr_iterator_tag iteratorTag)
+    {
+        return iqp(_First, _Last, _Dest, iteratorTag);
+    }
+
+    /// <summary>
+    /// The move form copies: the caller destroys the sources afterwards, so each count ends where
+    /// it started.
+    /// </summary>
+    internal static unsafe boost.aoa* isq(boost.aoa* _First, boost.aoa* _Last, boost.aoa* _Dest, std.asz* _Al, uint unused, std._Nonscalar_ptr_iterator_tag iteratorTag)
+    {
+        return iqp(_First, _Last, _Dest, iteratorTag);
+    }
+
+    internal static unsafe boost.ls* jgm(std.sq _First, std.sq _Last, boost.ls* _Dest, std.up* _Al, std._Nonscalar_ptr_iterator_tag iteratorTag)
+    {
+        for (int source = *(int*)&_First; source != *(int*)&_Last; source += 8)
+        {
+            irx((boost.aoa*)_Dest, (boost.aoa*)source);
+            _Dest = (boost.ls*)((byte*)_Dest + 8);
+        }
+        return _Dest;
+    }
+
+    internal static unsafe boost.qg* jgp(boost.qg* _First, boost.qg* _Last, boost.qg* _Dest, std.auk* _Al, int unused, std._Nonscalar_ptr_iterator_tag iteratorTag)
+    {
+        return (boost.qg*)iqp((boost.aoa*)_First, (boost.aoa*)_Last, (boost.aoa*)_Dest, iteratorTag);
+    }
+
+    internal static unsafe boost.aui* jhi(boost.aui* _First, boost.aui* _Last, boost.aui* _Dest, std.auo* _Al, int unused, std._Nonscalar_ptr_iterator_tag iteratorTag)
+    {
+        return jgf(_First, _Last, _Dest, iteratorTag);
+    }
+
+    internal static unsafe boost.mr* hvb(boost.mr* _First, boost.mr* _Last, boost.mr* _Dest, std.rm* _Al, boost.mr* unused, std._Nonscalar_ptr_iterator_tag iteratorTag)
+    {
+        return huf(_First, _Last, _Dest, iteratorTag);
+    }
+
+    /// <summary>
+    /// Constructs each 16-byte pair of [_First, _Last) at _Dest with iyh and returns the end of the
+    /// copies.
+    /// </summary>
+    internal static unsafe std.asa* iyy(std.asa* _First, std.asa* _Last, std.asa* _Dest, std.arx* _Al, int unused, std._Nonscalar_ptr_iterator_tag iteratorTag)
+    {
+        for (; _First != _Last; _First = (std.asa*)((byte*)_First + 16))
+        {
+            iyh((std.asb*)_Dest, (boost.asc*)_First, (boost.asd*)((byte*)_First + 8));
+            _Dest = (std.asa*)((byte*)_Dest + 16);
+        }
+        return _Dest;
+    }
+
+    /// <summary>
+    /// Assigns each pair of [_First, _Last) over the live pair at _Dest with iyg.
+    /// </summary>
+    internal static unsafe std.asa* ixp(std.asa* _First, std.asa* _Last, std.asa* _Dest, std._Nonscalar_ptr_iterator_tag iteratorTag)
+    {
+        for (; _First != _Last; _First = (std.asa*)((byte*)_First + 16))
+        {
+            iyg(_Dest, _First);
+            _Dest = (std.asa*)((byte*)_Dest + 16);
+        }
+        return _Dest;
+    }
+
+    /// <summary>
+    /// Destroys each pair of [_First, _Last): the library pointer at offset 8 first, then the CTL
+    /// pointer at offset 0.
+    /// </summary>
+    internal static unsafe void ixq(std.asa* _First, std.asa* _Last, std.arx* _Al, std._Nonscalar_ptr_iterator_tag iteratorTag)
+    {
+        for (; _First != _Last; _First = (std.asa*)((byte*)_First + 16))
+        {
+            hqs((boost.aoa*)((byte*)_First + 8));
+            hqs((boost.aoa*)_First);
+        }
+    }
+
+    internal static unsafe IF_INFO* goo(IF_INFO* _First, IF_INFO* _Last, IF_INFO* _Dest, std.aim* _Al, int unused, std._Nonscalar_ptr_iterator_tag iteratorTag)
+    {
+        for (; _First != _Last; _First = (IF_INFO*)((byte*)_First + 168))
+        {
+            ecv(_Dest, _First);
+            _Dest = (IF_INFO*)((byte*)_Dest + 168);
+        }
+        return _Dest;
+    }
+
+    internal static unsafe COMMON_DEVICE_INFO* UninitializedMoveDeviceInfos(COMMON_DEVICE_INFO* _First, COMMON_DEVICE_INFO* _Last, COMMON_DEVICE_INFO* _Dest, std.afb* _Al, int unused, std._Nonscalar_ptr_iterator_tag category)
+    {
+        for (; _First != _Last; _First++)
+        {
+            CopyConstructDeviceInfo(_Dest, _First);
+            _Dest++;
+        }
+        return _Dest;
+    }
+
+    internal static unsafe byte* jlp(sbyte* _First, sbyte* _Last, byte* _Dest, std.acg* _Al, std._Nonscalar_ptr_iterator_tag iteratorTag)
+    {
+        for (; _First != _Last; _First++)
+        {
+            *_Dest = (byte)*_First;
+            _Dest++;
+        }
+        return _Dest;
+    }
+
+    internal static unsafe void DestroyEnumEntries(FEATURE_ENUM_ENTRY_INFORMATION* _First, FEATURE_ENUM_ENTRY_INFORMATION* _Last, std.afp* _Al, std._Nonscalar_ptr_iterator_tag category)
+    {
+        gab(_First, _Last, _Al, category);
+    }
+
+    #endregion
+
+    #region Vector growth (_Reserve: room for _Count more elements)
+
+    /// <summary>
+    /// When size plus _Count passes the capacity, the elements are copied into a buffer of the
+    /// capacity ipx proposes, the old ones are destroyed and their buffer freed, and first, last
+    /// and end (offsets 0, 4, 8) move to the new buffer. Otherwise nothing changes.
+    /// </summary>
+    internal static unsafe void ipf(std.asu* self, uint _Count)
+    {
+        uint size = ioe(self);
+        if (ioz(self) < size + _Count)
+        {
+            uint capacity = ipx(self, size + _Count);
+            boost.aoa* ptr = ipo((std.asz*)((byte*)self + 12), capacity);
+            boost.aoa* first = (boost.aoa*)*(int*)self;
+            boost.aoa* last = (boost.aoa*)*(int*)((byte*)self + 4);
+            iqr(self, first, last, ptr);
+            if (first != null)
+            {
+                ipd(self, first, last);
+                ipn((std.asz*)((byte*)self + 12), first, ioz(self));
+            }
+            jps((std._Container_base0*)self);
+            *(int*)((byte*)self + 8) = (int)ptr + (int)(capacity * 8u);
+            *(int*)((byte*)self + 4) = (int)ptr + (int)(size * 8u);
+            *(int*)self = (int)ptr;
+        }
+    }
+
+    /// <summary>
+    /// Same growth as ipf for the 8-byte interface pointers, with the 1.5 times rule capped at
+    /// 0x1FFFFFFF elements worked out here.
+    /// </summary>
+    internal static unsafe void etm(std.uo* self, uint _Count)
+    {
+        boost.ni* first = (boost.ni*)*(int*)self;
+        boost.ni* last = (boost.ni*)*(int*)((byte*)self + 4);
+        uint size = (uint)(*(int*)((byte*)self + 4) - *(int*)self) >> 3;
+        uint capacity = (uint)(*(int*)((byte*)self + 8) - *(int*)self) >> 3;
+        if (capacity < size + _Count)
+        {
+            uint half = capacity >> 1;
+            capacity = 0x1FFFFFFFu - half < capacity ? 0u : capacity + half;
+            if (capacity < size + _Count)
+            {
+                capacity = size + _Count;
+            }
+            boost.ni* ptr = (boost.ni*)@new(capacity * 8u);
+            VectorUmove(self, first, last, ptr);
+            if (first != null)
+            {
+                DestroyRange(first, last, (std.ut*)((byte*)self + 12), default(std._Nonscalar_ptr_iterator_tag));
+                delete((void*)first);
+            }
+            jps((std._Container_base0*)self);
+            *(int*)((byte*)self + 8) = (int)ptr + (int)(capacity * 8u);
+            *(int*)((byte*)self + 4) = (int)ptr + (int)(size * 8u);
+            *(int*)self = (int)ptr;
+        }
+    }
+
+    internal static unsafe void iwk(std.arw* self, uint _Count)
+    {
+        uint size = ivg(self);
+        if (iwz(self) < size + _Count)
+        {
+            uint capacity = ixb(self, size + _Count);
+            std.asa* ptr = ixf((std.arx*)((byte*)self + 12), capacity);
+            std.asa* first = (std.asa*)*(int*)self;
+            std.asa* last = (std.asa*)*(int*)((byte*)self + 4);
+            ixr(self, first, last, ptr);
+            if (first != null)
+            {
+                iwi(self, first, last);
+                ixd((std.arx*)((byte*)self + 12), first, iwz(self));
+            }
+            jps((std._Container_base0*)self);
+            *(int*)((byte*)self + 8) = (int)ptr + (int)(capacity * 16u);
+            *(int*)((byte*)self + 4) = (int)ptr + (int)(size * 16u);
+            *(int*)self = (int)ptr;
+        }
+    }
+
+    internal static unsafe void jcy(std.auj* self, uint _Count)
+    {
+        uint size = jco(self);
+        if (jdi(self) < size + _Count)
+        {
+            uint capacity = jdl(self, size + _Count);
+            boost.qg* ptr = jdo((std.auk*)((byte*)self + 12), capacity);
+            boost.qg* first = (boost.qg*)*(int*)self;
+            boost.qg* last = (boost.qg*)*(int*)((byte*)self + 4);
+            jea(self, first, last, ptr);
+            if (first != null)
+            {
+                jdk(self, first, last);
+                jdn((std.auk*)((byte*)self + 12), first, jdi(self));
+            }
+            jps((std._Container_base0*)self);
+            *(int*)((byte*)self + 8) = (int)ptr + (int)(capacity * 8u);
+            *(int*)((byte*)self + 4) = (int)ptr + (int)(size * 8u);
+            *(int*)self = (int)ptr;
+        }
+    }
+
+    internal static unsafe void jek(std.auh* self, uint _Count)
+    {
+        uint size = jcf(self);
+        if (jep(self) < size + _Count)
+        {
+            uint capacity = jev(self, size + _Count);
+            boost.aui* ptr = jfb((std.auo*)((byte*)self + 12), capacity);
+            boost.aui* first = (boost.aui*)*(int*)self;
+            boost.aui* last = (boost.aui*)*(int*)((byte*)self + 4);
+            jge(self, first, last, ptr);
+            if (first != null)
+            {
+                jdf(self, first, last);
+                jdg((std.auo*)((byte*)self + 12), first, jep(self));
+            }
+            jps((std._Container_base0*)self);
+            *(int*)((byte*)self + 8) = (int)ptr + (int)(capacity * 8u);
+            *(int*)((byte*)self + 4) = (int)ptr + (int)(size * 8u);
+            *(int*)self = (int)ptr;
+        }
+    }
+
+    /// <summary>
+    /// Growth for the 8-byte data stream pointers, using hto, htr, htu and hug; the old elements
+    /// are destroyed one by one.
+    /// </summary>
+    internal static unsafe void htj(std.nt* self, uint _Count)
+    {
+        boost.mr* first = (boost.mr*)*(int*)self;
+        boost.mr* last = (boost.mr*)*(int*)((byte*)self + 4);
+        uint size = (uint)(*(int*)((byte*)self + 4) - *(int*)self) >> 3;
+        if (hto(self) < size + _Count)
+        {
+            uint capacity = htr(self, size + _Count);
+            boost.mr* ptr = htu((std.rm*)((byte*)self + 12), capacity);
+            hug(self, first, last, ptr);
+            if (first != null)
+            {
+                for (boost.mr* current = first; current != last; current = (boost.mr*)((byte*)current + 8))
+                {
+                    hqs((boost.aoa*)current);
+                }
+                delete((void*)first);
+            }
+            jps((std._Container_base0*)self);
+            *(int*)((byte*)self + 8) = (int)ptr + (int)(capacity * 8u);
+            *(int*)((byte*)self + 4) = (int)ptr + (int)(size * 8u);
+            *(int*)self = (int)ptr;
+        }
+    }
+
+    /// <summary>
+    /// Growth for the 8-byte device pointers, with the 1.5 times rule capped at 0x1FFFFFFF
+    /// elements worked out here.
+    /// </summary>
+    internal static unsafe void eqg(std.qm* self, uint _Count)
+    {
+        boost.mn* first = (boost.mn*)*(int*)self;
+        boost.mn* last = (boost.mn*)*(int*)((byte*)self + 4);
+        uint size = (uint)(*(int*)((byte*)self + 4) - *(int*)self) >> 3;
+        uint capacity = (uint)(*(int*)((byte*)self + 8) - *(int*)self) >> 3;
+        if (capacity < size + _Count)
+        {
+            uint half = capacity >> 1;
+            capacity = 0x1FFFFFFFu - half < capacity ? 0u : capacity + half;
+            if (capacity < size + _Count)
+            {
+                capacity = size + _Count;
+            }
+            boost.mn* ptr = (boost.mn*)@new(capacity * 8u);
+            NodeVectorUninitializedMove(self, first, last, ptr);
+            if (first != null)
+            {
+                for (boost.mn* current = first; current != last; current = (boost.mn*)((byte*)current + 8))
+                {
+                    hqs((boost.aoa*)current);
+                }
+                delete((void*)first);
+            }
+            jps((std._Container_base0*)self);
+            *(int*)((byte*)self + 8) = (int)ptr + (int)(capacity * 8u);
+            *(int*)((byte*)self + 4) = (int)ptr + (int)(size * 8u);
+            *(int*)self = (int)ptr;
+        }
+    }
+
+    /// <summary>
+    /// Growth for a vector of 4-byte ints. The values are moved with gsq (memmove) and need no
+    /// destruction.
+    /// </summary>
+    internal static unsafe void gpv(std.qk* self, uint _Count)
+    {
+        uint size = gqu(self);
+        if (gqt(self) < size + _Count)
+        {
+            uint capacity = gqw(self, size + _Count);
+            int* ptr = grw((std.qr*)((byte*)self + 12), capacity);
+            int* first = (int*)*(int*)self;
+            gsq(self, first, (int*)*(int*)((byte*)self + 4), ptr);
+            if (first != null)
+            {
+                Deallocate((std.qr*)((byte*)self + 12), first, gqt(self));
+            }
+            jps((std._Container_base0*)self);
+            *(int*)((byte*)self + 8) = (int)ptr + (int)(capacity * 4u);
+            *(int*)((byte*)self + 4) = (int)ptr + (int)(size * 4u);
+            *(int*)self = (int)ptr;
+        }
+    }
+
+    internal static unsafe void gpy(std.aix* self, uint _Count)
+    {
+        uint size = gra(self);
+        if (gqz(self) < size + _Count)
+        {
+            uint capacity = grd(self, size + _Count);
+            std.bp** ptr = gry((std.aja*)((byte*)self + 12), capacity);
+            std.bp** first = (std.bp**)*(int*)self;
+            gsr(self, first, (std.bp**)*(int*)((byte*)self + 4), ptr);
+            if (first != null)
+            {
+                grf((std.aja*)((byte*)self + 12), first, gqz(self));
+            }
+            jps((std._Container_base0*)self);
+            *(int*)((byte*)self + 8) = (int)ptr + (int)(capacity * 4u);
+            *(int*)((byte*)self + 4) = (int)ptr + (int)(size * 4u);
+            *(int*)self = (int)ptr;
+        }
+    }
+
+    internal static unsafe void gqf(std.aiy* self, uint _Count)
+    {
+        uint size = gri(self);
+        if (grh(self) < size + _Count)
+        {
+            uint capacity = grl(self, size + _Count);
+            bool** ptr = gsa((std.ajc*)((byte*)self + 12), capacity);
+            bool** first = (bool**)*(int*)self;
+            gst(self, first, (bool**)*(int*)((byte*)self + 4), ptr);
+            if (first != null)
+            {
+                grn((std.ajc*)((byte*)self + 12), first, grh(self));
+            }
+            jps((std._Container_base0*)self);
+            *(int*)((byte*)self + 8) = (int)ptr + (int)(capacity * 4u);
+            *(int*)((byte*)self + 4) = (int)ptr + (int)(size * 4u);
+            *(int*)self = (int)ptr;
+        }
+    }
+
+    internal static unsafe void gqm(std.aiz* self, uint _Count)
+    {
+        uint size = grq(self);
+        if (grp(self) < size + _Count)
+        {
+            uint capacity = grt(self, size + _Count);
+            uint** ptr = gsc((std.aje*)((byte*)self + 12), capacity);
+            uint** first = (uint**)*(int*)self;
+            gsv(self, first, (uint**)*(int*)((byte*)self + 4), ptr);
+            if (first != null)
+            {
+                grv((std.aje*)((byte*)self + 12), first, grp(self));
+            }
+            jps((std._Container_base0*)self);
+            *(int*)((byte*)self + 8) = (int)ptr + (int)(capacity * 4u);
+            *(int*)((byte*)self + 4) = (int)ptr + (int)(size * 4u);
+            *(int*)self = (int)ptr;
+        }
+    }
+
+    /// <summary>
+    /// Growth for the 180-byte device records: the records are copied into the new buffer and
+    /// the old ones destroyed with the old buffer by DeviceInfoVectorTidy.
+    /// </summary>
+    internal static unsafe void DeviceInfoVectorReserve(std.afa* vector, uint _Count)
+    {
+        COMMON_DEVICE_INFO** bounds = (COMMON_DEVICE_INFO**)vector;
+        uint size = DeviceInfoVectorSize(vector);
+        if (DeviceInfoVectorCapacity(vector) < size + _Count)
+        {
+            uint capacity = DeviceInfoVectorGrowTo(vector, size + _Count);
+            COMMON_DEVICE_INFO* ptr = DeviceInfoAllocatorAllocate((std.afb*)((byte*)vector + 12), capacity);
+            DeviceInfoVectorUninitializedMove(vector, bounds[0], bounds[1], ptr);
+            DeviceInfoVectorTidy(vector);
+            bounds[2] = ptr + capacity;
+            bounds[1] = ptr + size;
+            bounds[0] = ptr;
+        }
+    }
+
+    internal static unsafe void CallbackVectorReserve(std.ql* vector, uint _Count)
+    {
+        CFeatureControl.IFeatureCallbackHandle*** bounds = (CFeatureControl.IFeatureCallbackHandle***)vector;
+        uint size = CallbackVectorSize(vector);
+        if (CallbackVectorCapacity(vector) < size + _Count)
+        {
+            uint capacity = CallbackVectorGrowTo(vector, size + _Count);
+            CFeatureControl.IFeatureCallbackHandle** ptr = CallbackAllocatorAllocate((std.qt*)((byte*)vector + 12), capacity);
+            CopyCallbackHandles(bounds[0], bounds[1], ptr);
+            if (bounds[0] != null)
+            {
+                Deallocate((std.qt*)((byte*)vector + 12), bounds[0], CallbackVectorCapacity(vector));
+            }
+            jps((std._Container_base0*)vector);
+            bounds[2] = ptr + capacity;
+            bounds[1] = ptr + size;
+            bounds[0] = ptr;
+        }
+    }
+
+    internal static unsafe void EnumEntryVectorReserve(std.ry* vector, uint _Count)
+    {
+        FEATURE_ENUM_ENTRY_INFORMATION** bounds = (FEATURE_ENUM_ENTRY_INFORMATION**)vector;
+        uint size = EnumEntryVectorSize(vector);
+        if (EnumEntryVectorCapacity(vector) < size + _Count)
+        {
+            uint capacity = EnumEntryVectorGrowTo(vector, size + _Count);
+            FEATURE_ENUM_ENTRY_INFORMATION* ptr = EnumEntryAllocatorAllocate((std.afp*)((byte*)vector + 12), capacity);
+            fzz(vector, bounds[0], bounds[1], ptr);
+            if (bounds[0] != null)
+            {
+                EnumEntryVectorDestroy(vector, bounds[0], bounds[1]);
+                EnumEntryAllocatorDeallocate((std.afp*)((byte*)vector + 12), bounds[0], EnumEntryVectorCapacity(vector));
+            }
+            jps((std._Container_base0*)vector);
+            bounds[2] = ptr + capacity;
+            bounds[1] = ptr + size;
+            bounds[0] = ptr;
+        }
+    }
+
+    #endregion
+
+    #region Range insertion
+
+    /// <summary>
+    /// Inserts copies of [_First, _Last) before _Where (vector::_Insert for forward iterators;
+    /// each iterator holds an element address). When they do not fit, the prefix, the new
+    /// elements and the suffix are copied into a buffer of the grown capacity and the old buffer
+    /// is released; otherwise the new elements are copied past the end and rotated into place.
+    /// </summary>
+    internal static unsafe void ird(std.asu* self, std.ast _Where, std.ass _First, std.ass _Last, std.forward_iterator_tag iteratorTag)
+    {
+        uint count = (uint)(*(int*)&_Last - *(int*)&_First) >> 3;
+        if (count == 0u)
+        {
+            return;
+        }
+        boost.aoa* first = (boost.aoa*)*(int*)self;
+        boost.aoa* last = (boost.aoa*)*(int*)((byte*)self + 4);
+        boost.aoa* position = (boost.aoa*)*(int*)&_Where;
+        uint used = ioe(self);
+        if (ioz(self) < used + count)
+        {
+            uint capacity = ipx(self, used + count);
+            boost.aoa* ptr = ipo((std.asz*)((byte*)self + 12), capacity);
+            boost.aoa* next = iqr(self, first, position, ptr);
+            next = isf(self, _First, _Last, next);
+            iqr(self, position, last, next);
+            if (first != null)
+            {
+                ipd(self, first, last);
+                ipn((std.asz*)((byte*)self + 12), first, ioz(self));
+            }
+            jps((std._Container_base0*)self);
+            *(int*)((byte*)self + 8) = (int)ptr + (int)(capacity * 8u);
+            *(int*)((byte*)self + 4) = (int)ptr + (int)((used + count) * 8u);
+            *(int*)self = (int)ptr;
+        }
+        else
+        {
+            isf(self, _First, _Last, last);
+            isg(position, last, (boost.aoa*)((byte*)last + count * 8u));
+            *(int*)((byte*)self + 4) = *(int*)((byte*)self + 4) + (int)(count * 8u);
+        }
+    }
+
+    /// <summary>
+    /// Inserts the bytes of [_First, _Last) before _Where in the byte vector. When they do not
+    /// fit, the prefix, the new bytes and the suffix go into a buffer of the capacity _Grow_to
+    /// proposes; otherwise the suffix is shifted up and the new bytes written in the gap.
+    /// </summary>
+    internal static unsafe void jlh(std.ace* self, std.acd _Where, sbyte* _First, sbyte* _Last, std.forward_iterator_tag iteratorTag)
+    {
+        uint count = (uint)(_Last - _First);
+        if (count == 0u)
+        {
+            return;
+        }
+        byte* first = (byte*)*(int*)self;
+        byte* last = (byte*)*(int*)((byte*)self + 4);
+        byte* position = (byte*)*(int*)&_Where;
+        uint used = size(self);
+        if (capacity(self) < used + count)
+        {
+            uint newCapacity = _Grow_to(self, used + count);
+            byte* ptr = (byte*)@new(newCapacity);
+            uint prefix = (uint)(position - first);
+            memmove(ptr, first, prefix);
+            memmove(ptr + prefix, _First, count);
+            memmove(ptr + prefix + count, position, (uint)(last - position));
+            if (first != null)
+            {
+                deallocate((std.acg*)((byte*)self + 12), first, capacity(self));
+            }
+            jps((std._Container_base0*)self);
+            *(int*)((byte*)self + 8) = (int)ptr + (int)newCapacity;
+            *(int*)((byte*)self + 4) = (int)ptr + (int)(used + count);
+            *(int*)self = (int)ptr;
+        }
+        else
+        {
+            memmove(position + count, position, (uint)(last - position));
+            memmove(position, _First, count);
+            *(int*)((byte*)self + 4) = *(int*)((byte*)self + 4) + (int)count;
+        }
+    }
+
+    /// <summary>
+    /// Builds the byte vector from [_First, _Last): it starts empty and the range is inserted at
+    /// its start through jlf.
+    /// </summary>
+    internal static unsafe void jla(std.ace* self, sbyte* _First, sbyte* _Last, std.input_iterator_tag iteratorTag)
+    {
+        *(int*)self = 0;
+        *(int*)((byte*)self + 4) = 0;
+        *(int*)((byte*)self + 8) = 0;
+        std.acd _Where;
+        *(int*)&_Where = 0;
+        jlf(self, _Where, _First, _Last);
+    }
+
+    #endregion
+
+    #region Strings and records
+
+    internal static unsafe void StringAssign(std.bp* self, std.bp* _Right, uint _Roff, uint _Count)
+    {
+        drk(self, _Right, _Roff, _Count);
+    }
+
+    internal static unsafe uint ffs(std.bp* self, sbyte* _Ptr, uint _Off, uint _Count)
+    {
+        return find(self, _Ptr, _Off, _Count);
+    }
+
+    internal static unsafe void jlc(std.bp* self, std.acf _First, std.acf _Last, std.forward_iterator_tag iteratorTag)
+    {
+        _Construct2(self, *(std.acd*)&_First, *(std.acd*)&_Last, iteratorTag);
+    }
+
+    /// <summary>
+    /// Compares at most _N0 characters of self from _Off with the _Count characters at _Ptr, as
+    /// unsigned bytes. The first difference decides; when one is a prefix of the other, the
+    /// shorter is less. The text is on the heap when the capacity at offset 20 is 16 or more.
+    /// </summary>
+    internal static unsafe int StringCompare(std.bp* self, uint _Off, uint _N0, sbyte* _Ptr, uint _Count)
+    {
+        uint length = *(uint*)((byte*)self + 16);
+        byte* text = 16u <= *(uint*)((byte*)self + 20) ? (byte*)*(int*)self : (byte*)self;
+        if (length - _Off < _N0)
+        {
+            _N0 = length - _Off;
+        }
+        uint shorter = _N0 < _Count ? _N0 : _Count;
+        for (uint index = 0u; index < shorter; index++)
+        {
+            int difference = text[_Off + index] - ((byte*)_Ptr)[index];
+            if (difference != 0)
+            {
+                return difference;
+            }
+        }
+        return _N0 < _Count ? -1 : (_N0 == _Count ? 0 : 1);
+    }
+
+    /// <summary>
+    /// Copy-constructs a 168-byte interface record: its five strings (offsets 0 to 0x70, 28 bytes
+    /// apart) start empty, then gmi assigns the whole record.
+    /// </summary>
+    internal static unsafe void ecv(IF_INFO* self, IF_INFO* _Right)
+    {
+        for (int offset = 0; offset <= 0x70; offset += 0x1c)
+        {
+            *(int*)((byte*)self + offset + 20) = 15;
+            *(int*)((byte*)self + offset + 16) = 0;
+            *((byte*)self + offset) = 0;
+        }
+        gmi(self, _Right);
+    }
+
+    /// <summary>
+    /// Destroys an interface record: its five strings, last first, free their heap text (capacity
+    /// 16 or more) and are left empty.
+    /// </summary>
+    internal static unsafe void gmh(IF_INFO* self)
+    {
+        for (int offset = 0x70; offset >= 0; offset -= 0x1c)
+        {
+            byte* text = (byte*)self + offset;
+            if (16u <= *(uint*)(text + 20))
+            {
+                delete((void*)*(int*)text);
+            }
+            *(int*)(text + 20) = 15;
+            *(int*)(text + 16) = 0;
+            *text = 0;
+        }
+    }
+
+    /// <summary>
+    /// Copy-constructs a 180-byte device record: the word at offset 0, which assignment leaves
+    /// alone, is taken from _Val; the six strings (offsets 4 to 144) start empty; fsz then assigns
+    /// the strings and the bytes at 172 to 177.
+    /// </summary>
+    internal static unsafe void CopyConstructDeviceInfo(COMMON_DEVICE_INFO* self, COMMON_DEVICE_INFO* _Val)
+    {
+        *(int*)self = *(int*)_Val;
+        for (int offset = 4; offset < 172; offset += 28)
+        {
+            *(int*)((byte*)self + offset + 20) = 15;
+            *(int*)((byte*)self + offset + 16) = 0;
+            *((byte*)self + offset) = 0;
+        }
+        fsz(self, _Val);
+    }
+
+    internal static unsafe DEV_INFO* gjs(DEV_INFO* self, DEV_INFO* _Right)
+    {
+        return DevInfoAssign(self, _Right);
+    }
+
+    internal static unsafe void ConstructEnumEntry(FEATURE_ENUM_ENTRY_INFORMATION* _Ptr, FEATURE_ENUM_ENTRY_INFORMATION* _Val)
+    {
+        gax(_Ptr, _Val);
+    }
+
+    internal static unsafe void EnumEntryAllocatorConstruct(std.afp* _Alval, FEATURE_ENUM_ENTRY_INFORMATION* _Pdest, FEATURE_ENUM_ENTRY_INFORMATION* _Src)
+    {
+        jzl(_Alval, _Pdest, _Src);
+    }
+
+    internal static unsafe void DeviceInfoVectorTidy(std.afa* vector)
+    {
+        ftk(vector);
+    }
+
+    internal static unsafe void ContainerBaseSwap(std._Container_base0* self, std._Container_base0* _Right)
+    {
+        jsa(self, _Right);
+    }
+
+    internal static unsafe void ege(std.nt* self)
+    {
+        TidyDataStreamVector(self);
+    }
+
+    internal static unsafe void GxExceptionDestruct(CGxException* self)
+    {
+        dvw(self);
+    }
+
+    #endregion
+
+    #region Search predicates
+
+    /// <summary>
+    /// Matches a device to a device record by ID: the first string of the device's record at
+    /// offset 112 against the first string of _Right.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool ikb(i.__l4.COMPARE* self, boost.mn* _Left, DEV_INFO* _Right)
+    {
+        return StringEquals((std.bp*)(*(int*)_Left + 112), (std.bp*)_Right);
+    }
+
+    /// <summary>
+    /// Matches two interfaces by ID: the first strings of their records at offset 108.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool inl(k.__l4.COMPARE* self, boost.aoa* _Left, boost.aoa* _Right)
+    {
+        return StringEquals((std.bp*)(*(int*)_Left + 108), (std.bp*)(*(int*)_Right + 108));
+    }
+
+    /// <summary>
+    /// Matches an interface to an interface record by ID: the first string of the interface's
+    /// record at offset 108 against the first string of _Right.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool inp(j.__l4.COMPARE* self, boost.aoa* _Left, IF_INFO* _Right)
+    {
+        return StringEquals((std.bp*)(*(int*)_Left + 108), (std.bp*)_Right);
+    }
+
+    #endregion
+
+    #region Device offline event
+
+    internal static unsafe void fkm(CDeviceOfflineEvent* self, void* hRemoteDevicePort)
+    {
+        SetHandleDevice(self, hRemoteDevicePort);
+    }
+
+    internal static unsafe void fkn(CDeviceOfflineEvent* self)
+    {
+        Unregister(self);
+    }
+
+    #endregion
+
+    #region Native classes of the vendor's runtime
+
+    /// <summary>
+    /// Destroys the device offline event that hrx then frees.
+    /// </summary>
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern void fki(CDeviceOfflineEvent* self);
+
+    /// <summary>
+    /// Hands the offline callback registered as hCallback back to the event (hqz).
+    /// </summary>
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern void fkk(CDeviceOfflineEvent* self, void* hCallback);
+
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static extern bool fkq(CDeviceOfflineEvent* self);
+
+    /// <summary>
+    /// Flushes the queue of remote device events (hrc).
+    /// </summary>
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern void frx(CRemoteDeviceEvent* self);
+
+    /// <summary>
+    /// Starts the thread that gets the remote device events of hDevice into the node map; frz
+    /// stops it.
+    /// </summary>
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern void fry(CRemoteDeviceEvent* self, void* hDevice, GenApi_3_0.CNodeMapRef* objNodeMapRef);
+
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern void frz(CRemoteDeviceEvent* self);
+
+    /// <summary>
+    /// The number of remote device events in the queue (hrb).
+    /// </summary>
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern uint fsb(CRemoteDeviceEvent* self);
+
+    /// <summary>
+    /// The step that hro guards for the device handle hDevice; hrp undoes it with hwp.
+    /// </summary>
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern void hrd(CDevice* self, void* hDevice);
+
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern void hwp(CGcObject* self);
+
+    /// <summary>
+    /// The transport-layer manager that imf hands out.
+    /// </summary>
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern CTLManager* iuj();
+
+    /// <summary>
+    /// Loads the producers named in vecCtiFiles (iuq); iup undoes it.
+    /// </summary>
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern void ium(CTLManager* self, std.qq* vecCtiFiles);
+
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern void iup(CTLManager* self);
+
+    /// <summary>
+    /// Runs the updaters of the list within nTimeOut and sets bOneListChanged when one of them
+    /// changed (jbt, jbz).
+    /// </summary>
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern void jbn(std.mp* self, ulong nTimeOut, bool* bOneListChanged);
+
+    /// <summary>
+    /// The body of the XML analyzer's clean-up; jjc runs jje in its place when it throws.
+    /// </summary>
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern void jjd(CXMLAnalyzer* self);
+
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern void jje(CXMLAnalyzer* self);
+
+    /// <summary>
+    /// The buffer information query of the GenTL library object, for hBuffer of hDataStream.
+    /// </summary>
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern int gzx(int objGenTLLib, int hDataStream, int hBuffer, int nInfoCmd, int* pType, void* pBuffer, uint* pSize);
+
+    /// <summary>
+    /// The data stream ID query of the GenTL library object, for stream nIndex of hDevice.
+    /// </summary>
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern int gzj(int objGenTLLib, int hDevice, uint nIndex, sbyte* pID, uint* pSize);
+
+    /// <summary>
+    /// The data stream information query of the GenTL library object.
+    /// </summary>
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern int gzs(int objGenTLLib, int hDataStream, int nInfoCmd, int* pType, void* pBuffer, uint* pSize);
+
+    #endregion
+}

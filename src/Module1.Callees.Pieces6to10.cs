@@ -1,0 +1,1276 @@
+// The functions that Module1.6.cs to Module1.10.cs call and no file held, written from their
+// callers and the comments beside them on the same 32-bit layouts (a pointer is an int at the
+// offset the comments give): vector growth, tidy and range copies, the map's node and iterator
+// steps, boost shared pointer copies and releases, and the copies of the info records. Windows
+// and CRT calls are DllImports. So are the methods of the native classes (the GenTL library, the
+// data stream and its new-buffer event, the XML analyzer, the GenApi chunk adapter) whose work
+// depends on state no file here lays out; they are declared against the native module that
+// Module1.5.cs imports from.
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Security;
+
+internal unsafe partial class Module1
+{
+    #region Windows and CRT
+
+    [DllImport("kernel32.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "FreeLibrary")]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern int FreeLibrary(HINSTANCE__* hLibModule);
+
+    [DllImport("msvcr100.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "??2@YAPAXI@Z")]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern void* @new(uint size);
+
+    #endregion
+
+    #region Allocation
+
+    /// <summary>
+    /// Storage for count 48-byte interface records; nothing is constructed.
+    /// </summary>
+    internal static unsafe GEV_IF_INFO* gid(uint count, GEV_IF_INFO* valueType)
+    {
+        return (GEV_IF_INFO*)@new(count * 48u);
+    }
+
+    internal static unsafe int** gva(uint count, int valueType)
+    {
+        return (int**)@new(count * 4u);
+    }
+
+    /// <summary>
+    /// Map nodes are 48 bytes: three links, the 28-byte key and its 4-byte value, then the colour
+    /// and sentinel bytes at 44 and 45.
+    /// </summary>
+    internal static unsafe std.akr._Node* hcu(uint count, int valueType)
+    {
+        return (std.akr._Node*)@new(count * 48u);
+    }
+
+    internal static unsafe CBuffer** hox(uint count, uint valueType)
+    {
+        return (CBuffer**)@new(count * 4u);
+    }
+
+    internal static unsafe CNewBufferEvent** hoy(uint count, uint valueType)
+    {
+        return (CNewBufferEvent**)@new(count * 4u);
+    }
+
+    internal static unsafe boost.mq* hyk(uint count, boost.mq* valueType)
+    {
+        return (boost.mq*)@new(count * 8u);
+    }
+
+    internal static unsafe SPECIAL_INFO** iey(uint count, SPECIAL_INFO** valueType)
+    {
+        return (SPECIAL_INFO**)@new(count * 4u);
+    }
+
+    internal static unsafe qf* igu(uint count, qf* valueType)
+    {
+        return (qf*)@new(count * 8u);
+    }
+
+    #endregion
+
+    #region Vector growth
+
+    /// <summary>
+    /// Makes room for count more interface records. Only when size + count passes the capacity is
+    /// a block of the grown capacity allocated; the records move into it, the old block is freed
+    /// and the words at 0, 4 and 8 point into the new one.
+    /// </summary>
+    internal static unsafe void gge(std.agy* vector, uint count)
+    {
+        uint size = IfInfoVectorSize(vector);
+        if (IfInfoVectorCapacity(vector) < size + count)
+        {
+            uint capacity = IfInfoVectorGrowTo(vector, size + count);
+            std.agz* allocator = (std.agz*)((byte*)vector + 12);
+            GEV_IF_INFO* storage = IfInfoAllocatorAllocate(allocator, capacity);
+            IfInfoVectorUninitializedMove(vector, (GEV_IF_INFO*)*(int*)vector, (GEV_IF_INFO*)*(int*)((byte*)vector + 4), storage);
+            if (*(int*)vector != 0)
+            {
+                IfInfoAllocatorDeallocate(allocator, (GEV_IF_INFO*)*(int*)vector, IfInfoVectorCapacity(vector));
+            }
+            jps((std._Container_base0*)vector);
+            *(int*)((byte*)vector + 8) = (int)storage + (int)(capacity * 48u);
+            *(int*)((byte*)vector + 4) = (int)storage + (int)(size * 48u);
+            *(int*)vector = (int)storage;
+        }
+    }
+
+    /// <summary>
+    /// Same growth as gge, for the 48-byte device records.
+    /// </summary>
+    internal static unsafe void ggq(std.qo* vector, uint count)
+    {
+        uint size = GetGevDeviceCount(vector);
+        if (DevInfoVectorCapacity(vector) < size + count)
+        {
+            uint capacity = DevInfoVectorGrowTo(vector, size + count);
+            std.qz* allocator = (std.qz*)((byte*)vector + 12);
+            GEV_DEV_INFO* storage = AllocateGevDevices(allocator, capacity);
+            DevInfoVectorUninitializedMove(vector, (GEV_DEV_INFO*)*(int*)vector, (GEV_DEV_INFO*)*(int*)((byte*)vector + 4), storage);
+            if (*(int*)vector != 0)
+            {
+                Deallocate(allocator, (GEV_DEV_INFO*)*(int*)vector, DevInfoVectorCapacity(vector));
+            }
+            jps((std._Container_base0*)vector);
+            *(int*)((byte*)vector + 8) = (int)storage + (int)(capacity * 48u);
+            *(int*)((byte*)vector + 4) = (int)storage + (int)(size * 48u);
+            *(int*)vector = (int)storage;
+        }
+    }
+
+    /// <summary>
+    /// Same growth as gge, for the vector of 4-byte int pointers.
+    /// </summary>
+    internal static unsafe void guf(std.ajk* self, uint count)
+    {
+        uint size = gun(self);
+        if (gum(self) < size + count)
+        {
+            uint capacity = guq(self, size + count);
+            std.ajl* allocator = (std.ajl*)((byte*)self + 12);
+            int** storage = gut(allocator, capacity);
+            guy(self, (int**)*(int*)self, (int**)*(int*)((byte*)self + 4), storage);
+            if (*(int*)self != 0)
+            {
+                gus(allocator, (int**)*(int*)self, gum(self));
+            }
+            jps((std._Container_base0*)self);
+            *(int*)((byte*)self + 8) = (int)storage + (int)(capacity * 4u);
+            *(int*)((byte*)self + 4) = (int)storage + (int)(size * 4u);
+            *(int*)self = (int)storage;
+        }
+    }
+
+    /// <summary>
+    /// Same growth as gge, for the vector of buffer pointers.
+    /// </summary>
+    internal static unsafe void hmp(std.amz* vector, uint count)
+    {
+        uint size = BufferVectorSize(vector);
+        if (BufferVectorCapacity(vector) < size + count)
+        {
+            uint capacity = BufferVectorGrowTo(vector, size + count);
+            std.anm* allocator = (std.anm*)((byte*)vector + 12);
+            CBuffer** storage = BufferAllocatorAllocate(allocator, capacity);
+            hov(vector, (CBuffer**)*(int*)vector, (CBuffer**)*(int*)((byte*)vector + 4), storage);
+            if (*(int*)vector != 0)
+            {
+                BufferAllocatorDeallocate(allocator, (CBuffer**)*(int*)vector, BufferVectorCapacity(vector));
+            }
+            jps((std._Container_base0*)vector);
+            *(int*)((byte*)vector + 8) = (int)storage + (int)(capacity * 4u);
+            *(int*)((byte*)vector + 4) = (int)storage + (int)(size * 4u);
+            *(int*)vector = (int)storage;
+        }
+    }
+
+    /// <summary>
+    /// Same growth as gge, for the vector of new-buffer event pointers.
+    /// </summary>
+    internal static unsafe void hna(std.kh* vector, uint count)
+    {
+        uint size = NewBufferEventVectorSize(vector);
+        if (NewBufferEventVectorCapacity(vector) < size + count)
+        {
+            uint capacity = NewBufferEventVectorGrowTo(vector, size + count);
+            CNewBufferEvent** storage = NewBufferEventAllocatorAllocate((std.kl*)((byte*)vector + 12), capacity);
+            how(vector, (CNewBufferEvent**)*(int*)vector, (CNewBufferEvent**)*(int*)((byte*)vector + 4), storage);
+            if (*(int*)vector != 0)
+            {
+                delete((void*)*(int*)vector);
+            }
+            jps((std._Container_base0*)vector);
+            *(int*)((byte*)vector + 8) = (int)storage + (int)(capacity * 4u);
+            *(int*)((byte*)vector + 4) = (int)storage + (int)(size * 4u);
+            *(int*)vector = (int)storage;
+        }
+    }
+
+    /// <summary>
+    /// Same growth as gge, for the 8-byte object pointers; the moved-from elements are destroyed
+    /// before their block is freed.
+    /// </summary>
+    internal static unsafe void hxi(std.aoe* vector, uint count)
+    {
+        boost.mq* first = (boost.mq*)*(int*)vector;
+        boost.mq* last = (boost.mq*)*(int*)((byte*)vector + 4);
+        uint size = (uint)((*(int*)((byte*)vector + 4) - *(int*)vector) >> 3);
+        if (ObjectVectorCapacity(vector) < size + count)
+        {
+            uint capacity = ObjectVectorGrowTo(vector, size + count);
+            std.apm* allocator = (std.apm*)((byte*)vector + 12);
+            boost.mq* storage = AllocateObjects(allocator, capacity);
+            ObjectVectorMoveInto(vector, first, last, storage);
+            if (first != null)
+            {
+                ObjectVectorDestroyRange(vector, first, last);
+                DeallocateObjects(allocator, first, ObjectVectorCapacity(vector));
+            }
+            jps((std._Container_base0*)vector);
+            *(int*)((byte*)vector + 8) = (int)storage + (int)(capacity * 8u);
+            *(int*)((byte*)vector + 4) = (int)storage + (int)(size * 8u);
+            *(int*)vector = (int)storage;
+        }
+    }
+
+    /// <summary>
+    /// Same growth as gge, for the 4-byte special-info pointers.
+    /// </summary>
+    internal static unsafe void idb(std.qn* vector, uint count)
+    {
+        uint size = SpecialInfoVectorSize(vector);
+        if (SpecialInfoVectorCapacity(vector) < size + count)
+        {
+            uint capacity = SpecialInfoVectorGrowTo(vector, size + count);
+            std.qx* allocator = (std.qx*)((byte*)vector + 12);
+            SPECIAL_INFO** storage = SpecialInfoAllocatorAllocate(allocator, capacity);
+            SpecialInfoVectorUninitializedMove(vector, (SPECIAL_INFO**)*(int*)vector, (SPECIAL_INFO**)*(int*)((byte*)vector + 4), storage);
+            if (*(int*)vector != 0)
+            {
+                SpecialInfoAllocatorDeallocate(allocator, (SPECIAL_INFO**)*(int*)vector, SpecialInfoVectorCapacity(vector));
+            }
+            jps((std._Container_base0*)vector);
+            *(int*)((byte*)vector + 8) = (int)storage + (int)(capacity * 4u);
+            *(int*)((byte*)vector + 4) = (int)storage + (int)(size * 4u);
+            *(int*)vector = (int)storage;
+        }
+    }
+
+    /// <summary>
+    /// Same growth as hxi, for the 8-byte device pointers.
+    /// </summary>
+    internal static unsafe void ifh(std.aqm* self, uint count)
+    {
+        qf* first = (qf*)*(int*)self;
+        qf* last = (qf*)*(int*)((byte*)self + 4);
+        uint size = (uint)((*(int*)((byte*)self + 4) - *(int*)self) >> 3);
+        if (DeviceVectorCapacity(self) < size + count)
+        {
+            uint capacity = DeviceVectorGrowTo(self, size + count);
+            std.aqp* allocator = (std.aqp*)((byte*)self + 12);
+            qf* storage = DeviceAllocatorAllocate(allocator, capacity);
+            DeviceVectorUninitializedMove(self, first, last, storage);
+            if (first != null)
+            {
+                DeviceDestroyRange(first, last, allocator);
+                DeviceAllocatorDeallocate(allocator, first, DeviceVectorCapacity(self));
+            }
+            jps((std._Container_base0*)self);
+            *(int*)((byte*)self + 8) = (int)storage + (int)(capacity * 8u);
+            *(int*)((byte*)self + 4) = (int)storage + (int)(size * 8u);
+            *(int*)self = (int)storage;
+        }
+    }
+
+    #endregion
+
+    #region Vector tidy, copy and insert
+
+    /// <summary>
+    /// Frees the interface records' block (the records need no destructor) and zeroes the words
+    /// at 0, 4 and 8, so a second tidy does nothing.
+    /// </summary>
+    internal static unsafe void ggf(std.agy* vector)
+    {
+        if (*(int*)vector != 0)
+        {
+            jps((std._Container_base0*)vector);
+            delete((void*)*(int*)vector);
+        }
+        *(int*)vector = 0;
+        *(int*)((byte*)vector + 4) = 0;
+        *(int*)((byte*)vector + 8) = 0;
+    }
+
+    /// <summary>
+    /// Same tidy as ggf, for the device records.
+    /// </summary>
+    internal static unsafe void ega(std.qo* vector)
+    {
+        if (*(int*)vector != 0)
+        {
+            jps((std._Container_base0*)vector);
+            delete((void*)*(int*)vector);
+        }
+        *(int*)vector = 0;
+        *(int*)((byte*)vector + 4) = 0;
+        *(int*)((byte*)vector + 8) = 0;
+    }
+
+    /// <summary>
+    /// Each 176-byte DEV_INFO is destroyed with eco before the block is freed.
+    /// </summary>
+    internal static unsafe void gjz(std.ahw* vector)
+    {
+        if (*(int*)vector != 0)
+        {
+            jps((std._Container_base0*)vector);
+            for (byte* element = (byte*)*(int*)vector; element != (byte*)*(int*)((byte*)vector + 4); element += 176)
+            {
+                eco((DEV_INFO*)element);
+            }
+            delete((void*)*(int*)vector);
+        }
+        *(int*)vector = 0;
+        *(int*)((byte*)vector + 4) = 0;
+        *(int*)((byte*)vector + 8) = 0;
+    }
+
+    /// <summary>
+    /// Each 8-byte interface pointer is released before the block is freed.
+    /// </summary>
+    internal static unsafe void eqv(std.uo* vector)
+    {
+        if (*(int*)vector != 0)
+        {
+            jps((std._Container_base0*)vector);
+            DestroyRange((boost.ni*)*(int*)vector, (boost.ni*)*(int*)((byte*)vector + 4), (std.ut*)((byte*)vector + 12), default(std._Nonscalar_ptr_iterator_tag));
+            delete((void*)*(int*)vector);
+        }
+        *(int*)vector = 0;
+        *(int*)((byte*)vector + 4) = 0;
+        *(int*)((byte*)vector + 8) = 0;
+    }
+
+    /// <summary>
+    /// The entry vector is the device vector of Module1.10.cs, so its tidy is DeviceVectorTidy.
+    /// </summary>
+    internal static unsafe void idh(std.aqm* vector)
+    {
+        DeviceVectorTidy(vector);
+    }
+
+    /// <summary>
+    /// Copy construction into a zeroed vector: a block for right's size is taken (none for an
+    /// empty right) and right's pointers are copied into it.
+    /// </summary>
+    internal static unsafe void icz(std.qn* vector, std.qn* right)
+    {
+        uint count = SpecialInfoVectorSize(right);
+        if (count != 0u)
+        {
+            SPECIAL_INFO** storage = SpecialInfoAllocatorAllocate((std.qx*)((byte*)vector + 12), count);
+            *(int*)vector = (int)storage;
+            *(int*)((byte*)vector + 8) = (int)storage + (int)(count * 4u);
+            *(int*)((byte*)vector + 4) = (int)SpecialInfoUninitializedCopy((SPECIAL_INFO**)*(int*)right, (SPECIAL_INFO**)*(int*)((byte*)right + 4), storage);
+        }
+    }
+
+    /// <summary>
+    /// Copy construction of the 16-byte chunk entries into a zeroed vector: fpx takes the block
+    /// for right's size (and reports false for an empty right), fqq copies the entries.
+    /// </summary>
+    internal static unsafe void hgo(std.adl* self, std.adl* right)
+    {
+        GenTL.Client.S_SINGLE_CHUNK_DATA* first = (GenTL.Client.S_SINGLE_CHUNK_DATA*)*(int*)right;
+        GenTL.Client.S_SINGLE_CHUNK_DATA* last = (GenTL.Client.S_SINGLE_CHUNK_DATA*)*(int*)((byte*)right + 4);
+        if (fpx(self, (uint)((*(int*)((byte*)right + 4) - *(int*)right) >> 4)))
+        {
+            *(int*)((byte*)self + 4) = (int)fqq(self, first, last, (GenTL.Client.S_SINGLE_CHUNK_DATA*)*(int*)self);
+        }
+    }
+
+    /// <summary>
+    /// Inserts the interface pointers [first, last) before where. If they do not fit, a block of
+    /// the grown capacity (half again, at least the new size) takes the front part, the new
+    /// elements and the back part, and the old block is released. Otherwise they are copied
+    /// after the end and rotated into place.
+    /// </summary>
+    internal static unsafe void iac(std.uo* vector, std.st where, std.va first, std.va last, std.forward_iterator_tag category)
+    {
+        boost.ni* position = (boost.ni*)*(int*)&where;
+        uint count = (uint)((*(int*)&last - *(int*)&first) >> 3);
+        boost.ni* begin = (boost.ni*)*(int*)vector;
+        boost.ni* end = (boost.ni*)*(int*)((byte*)vector + 4);
+        uint size = (uint)((*(int*)((byte*)vector + 4) - *(int*)vector) >> 3);
+        uint capacity = (uint)((*(int*)((byte*)vector + 8) - *(int*)vector) >> 3);
+        if (count == 0u)
+        {
+            return;
+        }
+        if (capacity < size + count)
+        {
+            uint newCapacity = 536870911u - capacity / 2u < capacity ? 0u : capacity + capacity / 2u;
+            if (newCapacity < size + count)
+            {
+                newCapacity = size + count;
+            }
+            boost.ni* storage = (boost.ni*)@new(newCapacity * 8u);
+            boost.ni* next = VectorUmove(vector, begin, position, storage);
+            next = InterfaceVectorCopyInto(vector, first, last, next);
+            VectorUmove(vector, position, end, next);
+            if (begin != null)
+            {
+                DestroyRange(begin, end, (std.ut*)((byte*)vector + 12), default(std._Nonscalar_ptr_iterator_tag));
+                delete((void*)begin);
+            }
+            jps((std._Container_base0*)vector);
+            *(int*)((byte*)vector + 8) = (int)storage + (int)(newCapacity * 8u);
+            *(int*)((byte*)vector + 4) = (int)storage + (int)((size + count) * 8u);
+            *(int*)vector = (int)storage;
+        }
+        else
+        {
+            InterfaceVectorCopyInto(vector, first, last, end);
+            RotateInterfaces(position, end, (boost.ni*)((byte*)end + count * 8u));
+            *(int*)((byte*)vector + 4) = (int)end + (int)(count * 8u);
+        }
+    }
+
+    /// <summary>
+    /// Same insertion as iac, for the device pointers.
+    /// </summary>
+    internal static unsafe void iae(std.qm* vector, std.qc where, std.rd first, std.rd last, std.forward_iterator_tag category)
+    {
+        boost.mn* position = (boost.mn*)*(int*)&where;
+        uint count = (uint)((*(int*)&last - *(int*)&first) >> 3);
+        boost.mn* begin = (boost.mn*)*(int*)vector;
+        boost.mn* end = (boost.mn*)*(int*)((byte*)vector + 4);
+        uint size = GetDeviceCount(vector);
+        uint capacity = (uint)((*(int*)((byte*)vector + 8) - *(int*)vector) >> 3);
+        if (count == 0u)
+        {
+            return;
+        }
+        if (capacity < size + count)
+        {
+            uint newCapacity = 536870911u - capacity / 2u < capacity ? 0u : capacity + capacity / 2u;
+            if (newCapacity < size + count)
+            {
+                newCapacity = size + count;
+            }
+            std.qv* allocator = (std.qv*)((byte*)vector + 12);
+            boost.mn* storage = AllocateDevices(allocator, newCapacity);
+            boost.mn* next = NodeVectorUninitializedMove(vector, begin, position, storage);
+            next = DeviceVectorCopyInto(vector, first, last, next);
+            NodeVectorUninitializedMove(vector, position, end, next);
+            if (begin != null)
+            {
+                DestroyRange(vector, begin, end);
+                Deallocate(allocator, begin, capacity);
+            }
+            jps((std._Container_base0*)vector);
+            *(int*)((byte*)vector + 8) = (int)storage + (int)(newCapacity * 8u);
+            *(int*)((byte*)vector + 4) = (int)storage + (int)((size + count) * 8u);
+            *(int*)vector = (int)storage;
+        }
+        else
+        {
+            DeviceVectorCopyInto(vector, first, last, end);
+            RotateDevices(position, end, (boost.mn*)((byte*)end + count * 8u));
+            *(int*)((byte*)vector + 4) = (int)end + (int)(count * 8u);
+        }
+    }
+
+    #endregion
+
+    #region Range copies
+
+    /// <summary>
+    /// Moves the interface records into raw storage one by one and returns the end of the moved
+    /// range.
+    /// </summary>
+    internal static unsafe GEV_IF_INFO* giz(GEV_IF_INFO* first, GEV_IF_INFO* last, GEV_IF_INFO* destination, std.agz* allocator, GEV_IF_INFO* valueType, std._Nonscalar_ptr_iterator_tag category)
+    {
+        for (; first != last; first = (GEV_IF_INFO*)((byte*)first + 48))
+        {
+            IfInfoConstructMove(allocator, destination, first);
+            destination = (GEV_IF_INFO*)((byte*)destination + 48);
+        }
+        return destination;
+    }
+
+    internal static unsafe GEV_DEV_INFO* gjb(GEV_DEV_INFO* first, GEV_DEV_INFO* last, GEV_DEV_INFO* destination, std.qz* allocator, GEV_DEV_INFO* valueType, std._Nonscalar_ptr_iterator_tag category)
+    {
+        for (; first != last; first = (GEV_DEV_INFO*)((byte*)first + 48))
+        {
+            DevInfoAllocatorConstructElementMove(allocator, destination, first);
+            destination = (GEV_DEV_INFO*)((byte*)destination + 48);
+        }
+        return destination;
+    }
+
+    /// <summary>
+    /// Copies the interface records between the two iterators into raw storage.
+    /// </summary>
+    internal static unsafe GEV_IF_INFO* iiy(std.agx first, std.agx last, GEV_IF_INFO* destination, std.agz* allocator, std._Nonscalar_ptr_iterator_tag category)
+    {
+        for (byte* source = (byte*)*(int*)&first; source != (byte*)*(int*)&last; source += 48)
+        {
+            IfInfoConstruct(destination, (GEV_IF_INFO*)source);
+            destination = (GEV_IF_INFO*)((byte*)destination + 48);
+        }
+        return destination;
+    }
+
+    /// <summary>
+    /// Fills count 16-byte chunk entries with copies of *value.
+    /// </summary>
+    internal static unsafe void hhl(GenTL.Client.S_SINGLE_CHUNK_DATA* first, uint count, GenTL.Client.S_SINGLE_CHUNK_DATA* value, std.adn* allocator, uint valueType, std._Nonscalar_ptr_iterator_tag category)
+    {
+        for (; count > 0u; count--)
+        {
+            *(long*)first = *(long*)value;
+            *(long*)((byte*)first + 8) = *(long*)((byte*)value + 8);
+            first = (GenTL.Client.S_SINGLE_CHUNK_DATA*)((byte*)first + 16);
+        }
+    }
+
+    /// <summary>
+    /// Copies the 16-byte chunk entries [first, last) into raw storage and returns its end.
+    /// </summary>
+    internal static unsafe GenTL.Client.S_SINGLE_CHUNK_DATA* hho(GenTL.Client.S_SINGLE_CHUNK_DATA* first, GenTL.Client.S_SINGLE_CHUNK_DATA* last, GenTL.Client.S_SINGLE_CHUNK_DATA* destination, std.adn* allocator, uint valueType, std._Nonscalar_ptr_iterator_tag category)
+    {
+        for (; first != last; first = (GenTL.Client.S_SINGLE_CHUNK_DATA*)((byte*)first + 16))
+        {
+            *(long*)destination = *(long*)first;
+            *(long*)((byte*)destination + 8) = *(long*)((byte*)first + 8);
+            destination = (GenTL.Client.S_SINGLE_CHUNK_DATA*)((byte*)destination + 16);
+        }
+        return destination;
+    }
+
+    /// <summary>
+    /// Moves the 8-byte shared pointers into raw storage: each takes the object and counter words
+    /// and leaves the source empty, so no count changes.
+    /// </summary>
+    internal static unsafe boost.mq* hze(boost.mq* first, boost.mq* last, boost.mq* destination, std.apm* allocator, std._Nonscalar_ptr_iterator_tag category)
+    {
+        for (; first != last; first = (boost.mq*)((byte*)first + 8))
+        {
+            *(int*)destination = *(int*)first;
+            *(int*)((byte*)destination + 4) = *(int*)((byte*)first + 4);
+            *(int*)first = 0;
+            *(int*)((byte*)first + 4) = 0;
+            destination = (boost.mq*)((byte*)destination + 8);
+        }
+        return destination;
+    }
+
+    /// <summary>
+    /// Same move as hze: a device pointer is the same two-word shared pointer.
+    /// </summary>
+    internal static unsafe qf* ihz(qf* first, qf* last, qf* destination, std.aqp* allocator, qf* valueType, std._Nonscalar_ptr_iterator_tag category)
+    {
+        return (qf*)hze((boost.mq*)first, (boost.mq*)last, (boost.mq*)destination, (std.apm*)allocator, category);
+    }
+
+    /// <summary>
+    /// Same move as hze, for the device pointers of the node vector.
+    /// </summary>
+    internal static unsafe boost.mn* ilw(boost.mn* first, boost.mn* last, boost.mn* destination, std.qv* allocator, std._Nonscalar_ptr_iterator_tag category)
+    {
+        return (boost.mn*)hze((boost.mq*)first, (boost.mq*)last, (boost.mq*)destination, (std.apm*)allocator, category);
+    }
+
+    internal static unsafe boost.mq* hzi(boost.mq* first, boost.mq* last, boost.mq* destination, std.apm* allocator, int valueType, std._Nonscalar_ptr_iterator_tag category)
+    {
+        return ConstructObjects(first, last, destination, category);
+    }
+
+    internal static unsafe boost.mq* ilv(std.apl first, std.apl last, boost.mq* destination, std.apm* allocator, std._Nonscalar_ptr_iterator_tag category)
+    {
+        return ConstructObjects((boost.mq*)*(int*)&first, (boost.mq*)*(int*)&last, destination, category);
+    }
+
+    internal static unsafe boost.ni* ibe(std.va first, std.va last, boost.ni* destination, std.ut* allocator, std._Nonscalar_ptr_iterator_tag category)
+    {
+        return UninitializedCopy((boost.ni*)*(int*)&first, (boost.ni*)*(int*)&last, destination);
+    }
+
+    internal static unsafe boost.mn* ibk(std.rd first, std.rd last, boost.mn* destination, std.qv* allocator, std._Nonscalar_ptr_iterator_tag category)
+    {
+        return NodeUninitializedCopy((boost.mn*)*(int*)&first, (boost.mn*)*(int*)&last, destination);
+    }
+
+    #endregion
+
+    #region boost shared pointers
+
+    /// <summary>
+    /// Copy construction: the object word at 0 and the counter word at 4 are copied, and the
+    /// counter gains a use.
+    /// </summary>
+    internal static unsafe boost.mq* hyz(boost.mq* pointer, boost.mq* source)
+    {
+        *(int*)pointer = *(int*)source;
+        *(int*)((byte*)pointer + 4) = *(int*)((byte*)source + 4);
+        AddRefSharedCount(*(int*)((byte*)pointer + 4));
+        return pointer;
+    }
+
+    /// <summary>
+    /// Same copy as hyz: the device pointer has the same two words.
+    /// </summary>
+    internal static unsafe qf* ihn(qf* pointer, qf* source)
+    {
+        return (qf*)hyz((boost.mq*)pointer, (boost.mq*)source);
+    }
+
+    /// <summary>
+    /// Same copy as hyz, for the device pointers of the node vector.
+    /// </summary>
+    internal static unsafe boost.mn* jyv(boost.mn* pointer, boost.mn* source)
+    {
+        return (boost.mn*)hyz((boost.mq*)pointer, (boost.mq*)source);
+    }
+
+    /// <summary>
+    /// Allocator construction of a copy at destination; a null destination constructs nothing.
+    /// </summary>
+    internal static unsafe void hyf(std.apm* allocator, boost.mq* destination, boost.mq* source)
+    {
+        if (destination != null)
+        {
+            hyz(destination, source);
+        }
+    }
+
+    internal static unsafe void hyg(std.apm* allocator, boost.mq* destination, boost.mq* source)
+    {
+        hyf(allocator, destination, source);
+    }
+
+    internal static unsafe void igq(std.aqp* allocator, qf* destination, qf* source)
+    {
+        if (destination != null)
+        {
+            ihn(destination, source);
+        }
+    }
+
+    internal static unsafe void igr(std.aqp* allocator, qf* destination, qf* source)
+    {
+        igq(allocator, destination, source);
+    }
+
+    /// <summary>
+    /// Destruction: the counter at +4, if any, loses a use.
+    /// </summary>
+    internal static unsafe void edb(boost.mq* pointer)
+    {
+        ReleaseSharedCount(*(int*)((byte*)pointer + 4));
+    }
+
+    /// <summary>
+    /// Same release as edb: the device pointer has the same two words.
+    /// </summary>
+    internal static unsafe void ede(qf* pointer)
+    {
+        edb((boost.mq*)pointer);
+    }
+
+    /// <summary>
+    /// Copy assignment: takes right's object word; when the counters differ, right's gains a use
+    /// before the old one is released, so assigning a pointer to itself changes nothing.
+    /// </summary>
+    internal static unsafe boost.mq* kac(boost.mq* pointer, boost.mq* right)
+    {
+        int counter = *(int*)((byte*)right + 4);
+        *(int*)pointer = *(int*)right;
+        if (counter != *(int*)((byte*)pointer + 4))
+        {
+            AddRefSharedCount(counter);
+            ReleaseSharedCount(*(int*)((byte*)pointer + 4));
+            *(int*)((byte*)pointer + 4) = counter;
+        }
+        return pointer;
+    }
+
+    #endregion
+
+    #region Info records
+
+    /// <summary>
+    /// Copy construction of an interface record: the same field copy as gfj.
+    /// </summary>
+    internal static unsafe GEV_IF_INFO* ecy(GEV_IF_INFO* self, GEV_IF_INFO* source)
+    {
+        return gfj(self, source);
+    }
+
+    /// <summary>
+    /// Copy construction of a device record: the same field copy as gfm.
+    /// </summary>
+    internal static unsafe GEV_DEV_INFO* ekx(GEV_DEV_INFO* self, GEV_DEV_INFO* source)
+    {
+        return gfm(self, source);
+    }
+
+    /// <summary>
+    /// Copy construction of a DEV_INFO: its five 28-byte strings start empty (capacity 15, length
+    /// 0) and DevInfoAssign then copies every field.
+    /// </summary>
+    internal static unsafe DEV_INFO* ebr(DEV_INFO* self, DEV_INFO* source)
+    {
+        for (int offset = 0; offset <= 112; offset += 28)
+        {
+            *(int*)((byte*)self + offset + 20) = 15;
+            *(int*)((byte*)self + offset + 16) = 0;
+            *((byte*)self + offset) = 0;
+        }
+        return DevInfoAssign(self, source);
+    }
+
+    /// <summary>
+    /// Destroys the five strings of a DEV_INFO; the rest is plain data.
+    /// </summary>
+    internal static unsafe void eco(DEV_INFO* self)
+    {
+        for (int offset = 112; offset >= 0; offset -= 28)
+        {
+            _Tidy((std.bp*)((byte*)self + offset));
+        }
+    }
+
+    /// <summary>
+    /// Assigns an IF_INFO: five 28-byte strings, four words at 140 to 152 and nine bytes at 156 to
+    /// 164, the same fields the record copy in GxIAPI_DLL.vcxproj.cs writes.
+    /// </summary>
+    internal static unsafe IF_INFO* gmi(IF_INFO* self, IF_INFO* source)
+    {
+        for (int offset = 0; offset <= 112; offset += 28)
+        {
+            drk((std.bp*)((byte*)self + offset), (std.bp*)((byte*)source + offset), 0u, uint.MaxValue);
+        }
+        for (int offset = 140; offset <= 152; offset += 4)
+        {
+            *(int*)((byte*)self + offset) = *(int*)((byte*)source + offset);
+        }
+        for (int offset = 156; offset <= 164; offset++)
+        {
+            *((byte*)self + offset) = *((byte*)source + offset);
+        }
+        return self;
+    }
+
+    /// <summary>
+    /// The information base holds only its vtable word, so its destructor releases nothing.
+    /// </summary>
+    internal static unsafe void gvk(CGxInformation* self)
+    {
+    }
+
+    /// <summary>
+    /// The agency's destructor is the release in Module1.9.cs.
+    /// </summary>
+    internal static unsafe void hwb(MainModule.CXMLLoadAgency* agency)
+    {
+        ReleaseXmlLoadAgency(agency);
+    }
+
+    #endregion
+
+    #region Map of strings
+
+    /// <summary>
+    /// Destroys the map: every node is freed from the root (the head at +4 holds the root at its
+    /// +4), the head is reset to an empty tree and the size at +8 to 0, then the head is freed.
+    /// </summary>
+    internal static unsafe void hal(std.akk* self)
+    {
+        byte* head = (byte*)*(int*)((byte*)self + 4);
+        hbw(self, (std.akr._Node*)*(int*)(head + 4));
+        *(int*)(head + 4) = (int)head;
+        *(int*)head = (int)head;
+        *(int*)(head + 8) = (int)head;
+        *(int*)((byte*)self + 8) = 0;
+        delete((void*)head);
+    }
+
+    /// <summary>
+    /// Lower bound: the first node whose key (at +12) is not less than key, or the head when
+    /// there is none. Left, parent and right links are at 0, 4 and 8; +45 marks the sentinel.
+    /// </summary>
+    internal static unsafe std.akr._Node* hbf(std.akk* self, std.bp* key)
+    {
+        byte* where = (byte*)*(int*)((byte*)self + 4);
+        byte* node = (byte*)*(int*)(where + 4);
+        while (*(node + 45) == 0)
+        {
+            if (hay((std.akh*)self, (std.bp*)(node + 12), key))
+            {
+                node = (byte*)*(int*)(node + 8);
+            }
+            else
+            {
+                where = node;
+                node = (byte*)*(int*)node;
+            }
+        }
+        return (std.akr._Node*)where;
+    }
+
+    /// <summary>
+    /// Steps the iterator back: from the head to the rightmost node, else to the largest node of
+    /// the left subtree, else up to the first ancestor it lies right of.
+    /// </summary>
+    internal static unsafe void hcd(std.akl* self)
+    {
+        byte* node = (byte*)*(int*)self;
+        if (*(node + 45) != 0)
+        {
+            node = (byte*)*(int*)(node + 8);
+        }
+        else if (*((byte*)*(int*)node + 45) == 0)
+        {
+            node = (byte*)*(int*)node;
+            while (*((byte*)*(int*)(node + 8) + 45) == 0)
+            {
+                node = (byte*)*(int*)(node + 8);
+            }
+        }
+        else
+        {
+            byte* parent;
+            while (*((parent = (byte*)*(int*)(node + 4)) + 45) == 0 && node == (byte*)*(int*)parent)
+            {
+                node = parent;
+            }
+            if (*(node + 45) == 0)
+            {
+                node = parent;
+            }
+        }
+        *(int*)self = (int)node;
+    }
+
+    /// <summary>
+    /// Steps the iterator on: the head stays put; else to the smallest node of the right subtree,
+    /// else up to the first ancestor it lies left of.
+    /// </summary>
+    internal static unsafe void hdf(std.akl* self)
+    {
+        byte* node = (byte*)*(int*)self;
+        if (*(node + 45) != 0)
+        {
+            return;
+        }
+        if (*((byte*)*(int*)(node + 8) + 45) == 0)
+        {
+            node = (byte*)*(int*)(node + 8);
+            while (*((byte*)*(int*)node + 45) == 0)
+            {
+                node = (byte*)*(int*)node;
+            }
+        }
+        else
+        {
+            byte* parent;
+            while (*((parent = (byte*)*(int*)(node + 4)) + 45) == 0 && node == (byte*)*(int*)(parent + 8))
+            {
+                node = parent;
+            }
+            node = parent;
+        }
+        *(int*)self = (int)node;
+    }
+
+    /// <summary>
+    /// Builds a node for an inserted pair: its links point at the head, its key string is made
+    /// from the text pointer at +0 of the pair and its flag from the byte at +4, coloured red
+    /// (0) and not the sentinel.
+    /// </summary>
+    internal static unsafe std.akr._Node* hdj(std.akq* self, std.akv* value)
+    {
+        byte* node = (byte*)hcu(1u, 0);
+        byte* head = (byte*)*(int*)((byte*)self + 4);
+        *(int*)node = (int)head;
+        *(int*)(node + 4) = (int)head;
+        *(int*)(node + 8) = (int)head;
+        sbyte* text = (sbyte*)*(int*)value;
+        uint length = 0u;
+        while (text[length] != 0)
+        {
+            length++;
+        }
+        ConstructString((std.bp*)(node + 12), text, length);
+        *(node + 40) = *((byte*)value + 4);
+        *(node + 44) = 0;
+        *(node + 45) = 0;
+        return (std.akr._Node*)node;
+    }
+
+    /// <summary>
+    /// The four pairs the map is filled from share one layout, so their nodes are built by hdj.
+    /// </summary>
+    internal static unsafe std.akr._Node* hdn(std.akq* self, std.akx* value)
+    {
+        return hdj(self, (std.akv*)value);
+    }
+
+    internal static unsafe std.akr._Node* hdr(std.akq* self, std.aky* value)
+    {
+        return hdj(self, (std.akv*)value);
+    }
+
+    internal static unsafe std.akr._Node* hdv(std.akq* self, std.akz* value)
+    {
+        return hdj(self, (std.akv*)value);
+    }
+
+    /// <summary>
+    /// Inserts a built node unless its key is already there. The result pair holds the node
+    /// (+0) and whether it went in (+4); a node not inserted is destroyed and the result names
+    /// the existing one. After linking, the size at +8 grows and the red-black rules are
+    /// restored by recolouring and rotating up from the new node; the root ends black.
+    /// </summary>
+    internal static unsafe std.akw* hcv(std.akk* self, std.akw* result, std.akr._Node* newNode, bool leftish)
+    {
+        byte* head = (byte*)*(int*)((byte*)self + 4);
+        byte* node = (byte*)newNode;
+        std.bp* key = (std.bp*)(node + 12);
+        byte* tryNode = (byte*)*(int*)(head + 4);
+        byte* whereNode = head;
+        bool addLeft = true;
+        while (*(tryNode + 45) == 0)
+        {
+            whereNode = tryNode;
+            addLeft = leftish ? !hay((std.akh*)self, (std.bp*)(tryNode + 12), key) : hay((std.akh*)self, key, (std.bp*)(tryNode + 12));
+            tryNode = (byte*)*(int*)(addLeft ? tryNode : tryNode + 8);
+        }
+        int where = (int)whereNode;
+        if (!addLeft || whereNode != (byte*)*(int*)head)
+        {
+            if (addLeft)
+            {
+                hcd((std.akl*)&where);
+            }
+            if (!hay((std.akh*)self, (std.bp*)((byte*)where + 12), key))
+            {
+                _Tidy(key);
+                delete((void*)node);
+                *(int*)result = where;
+                *((byte*)result + 4) = 0;
+                return result;
+            }
+        }
+        *(int*)((byte*)self + 8) = *(int*)((byte*)self + 8) + 1;
+        *(int*)(node + 4) = (int)whereNode;
+        if (whereNode == head)
+        {
+            *(int*)(head + 4) = (int)node;
+            *(int*)head = (int)node;
+            *(int*)(head + 8) = (int)node;
+        }
+        else if (addLeft)
+        {
+            *(int*)whereNode = (int)node;
+            if (whereNode == (byte*)*(int*)head)
+            {
+                *(int*)head = (int)node;
+            }
+        }
+        else
+        {
+            *(int*)(whereNode + 8) = (int)node;
+            if (whereNode == (byte*)*(int*)(head + 8))
+            {
+                *(int*)(head + 8) = (int)node;
+            }
+        }
+        // Left of a parent is link 0 and right is link 8; side is the offset of the link on the
+        // parent's side, other the opposite one.
+        byte* current = node;
+        while (*((byte*)*(int*)(current + 4) + 44) == 0)
+        {
+            byte* parent = (byte*)*(int*)(current + 4);
+            byte* grandparent = (byte*)*(int*)(parent + 4);
+            int side = parent == (byte*)*(int*)grandparent ? 0 : 8;
+            int other = 8 - side;
+            byte* uncle = (byte*)*(int*)(grandparent + other);
+            if (*(uncle + 44) == 0)
+            {
+                *(parent + 44) = 1;
+                *(uncle + 44) = 1;
+                *(grandparent + 44) = 0;
+                current = grandparent;
+            }
+            else
+            {
+                if (current == (byte*)*(int*)(parent + other))
+                {
+                    current = parent;
+                    {
+                        // Rotates current toward side: its child on the other side rises.
+                        byte* pivot = (byte*)*(int*)(current + other);
+                        *(int*)(current + other) = *(int*)(pivot + side);
+                        if (*((byte*)*(int*)(pivot + side) + 45) == 0)
+                        {
+                            *(int*)((byte*)*(int*)(pivot + side) + 4) = (int)current;
+                        }
+                        *(int*)(pivot + 4) = *(int*)(current + 4);
+                        byte* up = (byte*)*(int*)(current + 4);
+                        if (current == (byte*)*(int*)(head + 4))
+                        {
+                            *(int*)(head + 4) = (int)pivot;
+                        }
+                        else if (current == (byte*)*(int*)up)
+                        {
+                            *(int*)up = (int)pivot;
+                        }
+                        else
+                        {
+                            *(int*)(up + 8) = (int)pivot;
+                        }
+                        *(int*)(pivot + side) = (int)current;
+                        *(int*)(current + 4) = (int)pivot;
+                    }
+                }
+                parent = (byte*)*(int*)(current + 4);
+                grandparent = (byte*)*(int*)(parent + 4);
+                *(parent + 44) = 1;
+                *(grandparent + 44) = 0;
+                {
+                    // Rotates grandparent toward other: its child on side rises.
+                    byte* pivot = (byte*)*(int*)(grandparent + side);
+                    *(int*)(grandparent + side) = *(int*)(pivot + other);
+                    if (*((byte*)*(int*)(pivot + other) + 45) == 0)
+                    {
+                        *(int*)((byte*)*(int*)(pivot + other) + 4) = (int)grandparent;
+                    }
+                    *(int*)(pivot + 4) = *(int*)(grandparent + 4);
+                    byte* up = (byte*)*(int*)(grandparent + 4);
+                    if (grandparent == (byte*)*(int*)(head + 4))
+                    {
+                        *(int*)(head + 4) = (int)pivot;
+                    }
+                    else if (grandparent == (byte*)*(int*)up)
+                    {
+                        *(int*)up = (int)pivot;
+                    }
+                    else
+                    {
+                        *(int*)(up + 8) = (int)pivot;
+                    }
+                    *(int*)(pivot + other) = (int)grandparent;
+                    *(int*)(grandparent + 4) = (int)pivot;
+                }
+            }
+        }
+        *((byte*)*(int*)(head + 4) + 44) = 1;
+        *(int*)result = (int)node;
+        *((byte*)result + 4) = 1;
+        return result;
+    }
+
+    #endregion
+
+    #region Native methods
+
+    // The methods below belong to native classes whose state no file here lays out, so their
+    // bodies cannot be worked out from the pieces; like the imports of Module1.5.cs they are
+    // declared against the module's native side. The GenTL queries take the library object's
+    // address and the handle, then the command and the type/buffer/size triple.
+
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern int gyd(int objGenTLLib, int nInfoCmd, int* pType, void* pBuffer, uint* pSize);
+
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern int gyk(int objGenTLLib, int hPort, int nInfoCmd, int* pType, void* pBuffer, uint* pSize);
+
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern int gyu(int objGenTLLib, int hTL, int nInfoCmd, int* pType, void* pBuffer, uint* pSize);
+
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern int gyw(int objGenTLLib, int hTL, uint nIndex, sbyte* pID, uint* pSize);
+
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern int gyx(int objGenTLLib, int hTL, sbyte* pID, int nInfoCmd, int* pType, void* pBuffer, uint* pSize);
+
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern int gzb(int objGenTLLib, int hInterface, int nInfoCmd, int* pType, void* pBuffer, uint* pSize);
+
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern int gzd(int objGenTLLib, int hInterface, uint nIndex, sbyte* pID, uint* pSize);
+
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern int gzf(int objGenTLLib, int hInterface, sbyte* pID, int nInfoCmd, int* pType, void* pBuffer, uint* pSize);
+
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern int gzl(int objGenTLLib, int hDevice, int nInfoCmd, int* pType, void* pBuffer, uint* pSize);
+
+    /// <summary>
+    /// Releases the callback registered under callbackHandle with the object CInterface keeps at
+    /// +4.
+    /// </summary>
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern void gza(int self, uint callbackHandle);
+
+    /// <summary>
+    /// Fills result with the information on hBuffer of the data stream hDataStream.
+    /// </summary>
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern BUFFER_INFO* gwn(BUFFER_INFO* result, CGenTLLib* objGenTLLib, void* hDataStream, void* hBuffer);
+
+    /// <summary>
+    /// Hands the buffer back through the transport layer.
+    /// </summary>
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern void hgc(CBuffer* self);
+
+    /// <summary>
+    /// Points the chunk adapter at the data of a filled buffer.
+    /// </summary>
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern void jtq(GenApi_3_0.CChunkAdapter* self, byte* pBaseAddress);
+
+    /// <summary>
+    /// Attaches the chunk adapter to a node map.
+    /// </summary>
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern void jtr(GenApi_3_0.CChunkAdapter* self, GenApi_3_0.INodeMap* objNodeMap);
+
+    /// <summary>
+    /// Storage for a new-buffer event, which dwf constructs on the GenTL library.
+    /// </summary>
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern CNewBufferEvent* dwe();
+
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern CNewBufferEvent* dwf(CNewBufferEvent* self, int objGenTLLib);
+
+    /// <summary>
+    /// Destroys a new-buffer event; the caller frees its memory.
+    /// </summary>
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern void frh(CNewBufferEvent* self);
+
+    /// <summary>
+    /// Starts getting new buffers of hDataStream; frj undoes it.
+    /// </summary>
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern void fri(CNewBufferEvent* self, void* hDataStream, TLClass.IBufferInitInfo* objBufferInitInfo, GenApi_3_0.CChunkAdapterGeneric* objChunkAdapter);
+
+    /// <summary>
+    /// Registers, unregisters and reports the capture callback of the event the data stream
+    /// keeps at +168.
+    /// </summary>
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern void frl(int self, INewBufferCallback* objNewBufferCallback);
+
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern void frm(int self);
+
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static extern bool frp(int self);
+
+    /// <summary>
+    /// Tests the signal of the object the new-buffer event keeps at +28 (and the updaters at
+    /// +40), the one fgp and fgr also work on.
+    /// </summary>
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static extern bool fgq(int self);
+
+    /// <summary>
+    /// Constructs a data stream in the 224 bytes at self.
+    /// </summary>
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern CDataStream* hic(CDataStream* self, CGenTLLib* objTLLib, boost.mn* objParent, void* hDevice, std.bp* stID);
+
+    /// <summary>
+    /// Announces the stream's buffers; hiz revokes them.
+    /// </summary>
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern void hiy(CDataStream* self);
+
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern void hiz(int self);
+
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern void hjs(CDataStream* self, [MarshalAs(UnmanagedType.U1)] bool bFlag);
+
+    /// <summary>
+    /// Destroys the agency that keeps the stream's transport-layer parameters locked.
+    /// </summary>
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern void hjh(CDataStream.CStreamTLParamsLockedAgency* self);
+
+    /// <summary>
+    /// Destroys the base object shared by the data stream and the interface.
+    /// </summary>
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern void hwi(CGcObject* self);
+
+    /// <summary>
+    /// Loads the analyzer from the port hPort; jiz releases what it loaded.
+    /// </summary>
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern void jiy(CXMLAnalyzer* self, void* hPort);
+
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern void jiz(CXMLAnalyzer* self);
+
+    #endregion
+}
