@@ -571,10 +571,6 @@ namespace CGalaxyCLR
         /// </summary>
         public virtual IntPtr ImageProcess(IImageProcessConfig objCfg)
         {
-            if (!(objCfg is CImageProcessConfig))
-            {
-                throw new CGalaxyException(NativeMethods.GX_STATUS_INVALID_PARAMETER, "ImageProcess needs a config from IGXDevice.CreateImageProcessConfig");
-            }
             lock (m_objLock)
             {
                 __CheckBuffer();

@@ -638,10 +638,6 @@ namespace GxIAPINET
         /// <returns>处理后的图像数据地址</returns>
         unsafe public virtual IntPtr ImageProcess(IImageProcessConfig objCfg)
         {
-            if (!(objCfg is CImageProcessConfig))
-            {
-                throw new CGalaxyException(NativeMethods.GX_STATUS_INVALID_PARAMETER, "ImageProcess needs a config from IGXDevice.CreateImageProcessConfig");
-            }
             lock (m_objLock)
             {
                 __CheckBuffer();
