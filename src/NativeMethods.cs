@@ -72,8 +72,6 @@ internal static unsafe class NativeMethods
     public const int GX_STATUS_INVALID_PARAMETER = -4;
     public const int GX_STATUS_INVALID_CALL = -6;
     public const int GX_STATUS_ERROR_TYPE = -8;
-    public const int GX_STATUS_TIMEOUT = -11;
-    public const int GX_STATUS_OFFLINE = -12;
 
     /// <summary>
     /// Called by the native runtime after a feature changed

@@ -839,10 +839,15 @@ GX_EXPORT void GxDeleteStreamSharedPtr(StreamSharedPtr *pStream)
     delete pStream;
 }
 
-// Returns a copy of one information string in a buffer the caller frees with GxFreeString.
+// Returns a copy of one information string in a buffer the caller frees with GxFreeString; a
+// released holder (a closed device) has none.
 GX_EXPORT char *GxGetDeviceInfoString(DeviceSharedPtr *pDevice, int nKey)
 {
     ApiLock objLock;
+    if (nullptr == pDevice || !pDevice->pCamera)
+    {
+        return strdup("");
+    }
     Camera &c = *pDevice->pCamera;
     const Nic &n = g_objSystem.objNic;
     std::string strValue;
@@ -879,6 +884,10 @@ GX_EXPORT void GxFreeString(char *szString)
 GX_EXPORT int GxGetDeviceAccessStatus(DeviceSharedPtr *pDevice)
 {
     ApiLock objLock;
+    if (nullptr == pDevice || !pDevice->pCamera)
+    {
+        return 0;
+    }
     switch (pDevice->pCamera->OpenMode())
     {
     case OPEN_NONE:

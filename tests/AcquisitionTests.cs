@@ -141,6 +141,8 @@ namespace GxIAPINET.Tests
             Execute("AcquisitionStart");
             Assert.True(WaitFor(() => nCalls > 0));
             m_objStream.UnregisterCaptureCallback();
+            // A call already under way when the callback was unregistered may still finish.
+            Thread.Sleep(20);
             int nCallsAfter = nCalls;
             Thread.Sleep(100);
             Assert.Equal(nCallsAfter, nCalls);
