@@ -28,12 +28,12 @@ internal static unsafe class NativeMethods
     {
         if (0 != nStatus)
         {
-            throw new CGalaxyException(nStatus, Marshal.PtrToStringAnsi(GetLastErrorString()));
+            throw new CGalaxyException(nStatus, Module1.ToManagedString(GetLastErrorString()));
         }
     }
 
     [DllImport(GXIAPI, EntryPoint = "GxGetLastErrorString")]
-    private static extern IntPtr GetLastErrorString();
+    private static extern sbyte* GetLastErrorString();
 
     [DllImport(GXIAPI, EntryPoint = "GxGetSystemInstance")]
     public static extern IntPtr GetSystemInstance();
