@@ -221,17 +221,22 @@ internal partial class CGXFactory : IGXFactory, IDisposable
     }
 
     /// <summary>
-    /// A dotted IPv4 address, first octet highest
+    /// A dotted IPv4 address of four octets, joined by Module1's jml with the first octet highest
     /// </summary>
-    private static uint __ParseIP(string strAddress, string strWhat)
+    private static unsafe uint __ParseIP(string strAddress, string strWhat)
     {
-        System.Net.IPAddress objAddress;
-        if (null == strAddress || 3 != strAddress.Split('.').Length - 1 || !System.Net.IPAddress.TryParse(strAddress, out objAddress))
+        string[] arrOctet = (null == strAddress) ? new string[0] : strAddress.Split('.');
+        int* nField = stackalloc int[4];
+        byte byOctet = 0;
+        for (int i = 0; i < 4; i++)
         {
-            throw new CGalaxyException(NativeMethods.GX_STATUS_INVALID_PARAMETER, "Invalid " + strWhat + " " + strAddress);
+            if (4 != arrOctet.Length || !byte.TryParse(arrOctet[i], System.Globalization.NumberStyles.None, null, out byOctet))
+            {
+                throw new CGalaxyException(NativeMethods.GX_STATUS_INVALID_PARAMETER, "Invalid " + strWhat + " " + strAddress);
+            }
+            nField[i] = byOctet;
         }
-        byte[] arrBytes = objAddress.GetAddressBytes();
-        return (uint)(arrBytes[0] << 24 | arrBytes[1] << 16 | arrBytes[2] << 8 | arrBytes[3]);
+        return Module1.jml(null, nField);
     }
 
     /// <summary>
