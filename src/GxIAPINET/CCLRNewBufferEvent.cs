@@ -41,7 +41,8 @@ namespace GxIAPINET
         unsafe private void __Run()
         {
             CNativeNewBufferEvent* pobjCNativeNewBufferEvent = m_pobjCNativeNewBufferEvent;
-            while (m_bNewBufferEventThreadStarted)
+            // A thread that a Stop left behind ends even when Start has already begun its successor.
+            while (m_bNewBufferEventThreadStarted && System.Threading.Thread.CurrentThread == m_objNewBufferEventThread)
             {
                 NativeMethods.GX_FRAME_INFO stFrameInfo;
                 if (0 != NativeMethods.WaitNewBufferEvent(pobjCNativeNewBufferEvent, 1000, out stFrameInfo))
