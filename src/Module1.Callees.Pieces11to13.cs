@@ -446,10 +446,7 @@ internal unsafe partial class Module1
                 ipd(self, first, last);
                 ipn((std.asz*)((byte*)self + 12), first, ioz(self));
             }
-            jps((std._Container_base0*)self);
-            *(int*)((byte*)self + 8) = (int)ptr + (int)(capacity * 8u);
-            *(int*)((byte*)self + 4) = (int)ptr + (int)(size * 8u);
-            *(int*)self = (int)ptr;
+            VectorAdoptStorage(self, ptr, size, capacity, 8u);
         }
     }
 
@@ -478,10 +475,7 @@ internal unsafe partial class Module1
                 DestroyRange(first, last, (std.ut*)((byte*)self + 12), default(std._Nonscalar_ptr_iterator_tag));
                 delete((void*)first);
             }
-            jps((std._Container_base0*)self);
-            *(int*)((byte*)self + 8) = (int)ptr + (int)(capacity * 8u);
-            *(int*)((byte*)self + 4) = (int)ptr + (int)(size * 8u);
-            *(int*)self = (int)ptr;
+            VectorAdoptStorage(self, ptr, size, capacity, 8u);
         }
     }
 
@@ -500,10 +494,7 @@ internal unsafe partial class Module1
                 iwi(self, first, last);
                 ixd((std.arx*)((byte*)self + 12), first, iwz(self));
             }
-            jps((std._Container_base0*)self);
-            *(int*)((byte*)self + 8) = (int)ptr + (int)(capacity * 16u);
-            *(int*)((byte*)self + 4) = (int)ptr + (int)(size * 16u);
-            *(int*)self = (int)ptr;
+            VectorAdoptStorage(self, ptr, size, capacity, 16u);
         }
     }
 
@@ -522,10 +513,7 @@ internal unsafe partial class Module1
                 jdk(self, first, last);
                 jdn((std.auk*)((byte*)self + 12), first, jdi(self));
             }
-            jps((std._Container_base0*)self);
-            *(int*)((byte*)self + 8) = (int)ptr + (int)(capacity * 8u);
-            *(int*)((byte*)self + 4) = (int)ptr + (int)(size * 8u);
-            *(int*)self = (int)ptr;
+            VectorAdoptStorage(self, ptr, size, capacity, 8u);
         }
     }
 
@@ -544,10 +532,7 @@ internal unsafe partial class Module1
                 jdf(self, first, last);
                 jdg((std.auo*)((byte*)self + 12), first, jep(self));
             }
-            jps((std._Container_base0*)self);
-            *(int*)((byte*)self + 8) = (int)ptr + (int)(capacity * 8u);
-            *(int*)((byte*)self + 4) = (int)ptr + (int)(size * 8u);
-            *(int*)self = (int)ptr;
+            VectorAdoptStorage(self, ptr, size, capacity, 8u);
         }
     }
 
@@ -573,10 +558,7 @@ internal unsafe partial class Module1
                 }
                 delete((void*)first);
             }
-            jps((std._Container_base0*)self);
-            *(int*)((byte*)self + 8) = (int)ptr + (int)(capacity * 8u);
-            *(int*)((byte*)self + 4) = (int)ptr + (int)(size * 8u);
-            *(int*)self = (int)ptr;
+            VectorAdoptStorage(self, ptr, size, capacity, 8u);
         }
     }
 
@@ -608,10 +590,7 @@ internal unsafe partial class Module1
                 }
                 delete((void*)first);
             }
-            jps((std._Container_base0*)self);
-            *(int*)((byte*)self + 8) = (int)ptr + (int)(capacity * 8u);
-            *(int*)((byte*)self + 4) = (int)ptr + (int)(size * 8u);
-            *(int*)self = (int)ptr;
+            VectorAdoptStorage(self, ptr, size, capacity, 8u);
         }
     }
 
@@ -632,10 +611,7 @@ internal unsafe partial class Module1
             {
                 Deallocate((std.qr*)((byte*)self + 12), first, gqt(self));
             }
-            jps((std._Container_base0*)self);
-            *(int*)((byte*)self + 8) = (int)ptr + (int)(capacity * 4u);
-            *(int*)((byte*)self + 4) = (int)ptr + (int)(size * 4u);
-            *(int*)self = (int)ptr;
+            VectorAdoptStorage(self, ptr, size, capacity, 4u);
         }
     }
 
@@ -652,10 +628,7 @@ internal unsafe partial class Module1
             {
                 grf((std.aja*)((byte*)self + 12), first, gqz(self));
             }
-            jps((std._Container_base0*)self);
-            *(int*)((byte*)self + 8) = (int)ptr + (int)(capacity * 4u);
-            *(int*)((byte*)self + 4) = (int)ptr + (int)(size * 4u);
-            *(int*)self = (int)ptr;
+            VectorAdoptStorage(self, ptr, size, capacity, 4u);
         }
     }
 
@@ -672,10 +645,7 @@ internal unsafe partial class Module1
             {
                 grn((std.ajc*)((byte*)self + 12), first, grh(self));
             }
-            jps((std._Container_base0*)self);
-            *(int*)((byte*)self + 8) = (int)ptr + (int)(capacity * 4u);
-            *(int*)((byte*)self + 4) = (int)ptr + (int)(size * 4u);
-            *(int*)self = (int)ptr;
+            VectorAdoptStorage(self, ptr, size, capacity, 4u);
         }
     }
 
@@ -692,10 +662,7 @@ internal unsafe partial class Module1
             {
                 grv((std.aje*)((byte*)self + 12), first, grp(self));
             }
-            jps((std._Container_base0*)self);
-            *(int*)((byte*)self + 8) = (int)ptr + (int)(capacity * 4u);
-            *(int*)((byte*)self + 4) = (int)ptr + (int)(size * 4u);
-            *(int*)self = (int)ptr;
+            VectorAdoptStorage(self, ptr, size, capacity, 4u);
         }
     }
 
@@ -793,10 +760,7 @@ internal unsafe partial class Module1
                 ipd(self, first, last);
                 ipn((std.asz*)((byte*)self + 12), first, ioz(self));
             }
-            jps((std._Container_base0*)self);
-            *(int*)((byte*)self + 8) = (int)ptr + (int)(capacity * 8u);
-            *(int*)((byte*)self + 4) = (int)ptr + (int)((used + count) * 8u);
-            *(int*)self = (int)ptr;
+            VectorAdoptStorage(self, ptr, used + count, capacity, 8u);
         }
         else
         {

@@ -97,10 +97,7 @@ internal unsafe partial class Module1
             {
                 IfInfoAllocatorDeallocate(allocator, (GEV_IF_INFO*)*(int*)vector, IfInfoVectorCapacity(vector));
             }
-            jps((std._Container_base0*)vector);
-            *(int*)((byte*)vector + 8) = (int)storage + (int)(capacity * 48u);
-            *(int*)((byte*)vector + 4) = (int)storage + (int)(size * 48u);
-            *(int*)vector = (int)storage;
+            VectorAdoptStorage(vector, storage, size, capacity, 48u);
         }
     }
 
@@ -120,10 +117,7 @@ internal unsafe partial class Module1
             {
                 Deallocate(allocator, (GEV_DEV_INFO*)*(int*)vector, DevInfoVectorCapacity(vector));
             }
-            jps((std._Container_base0*)vector);
-            *(int*)((byte*)vector + 8) = (int)storage + (int)(capacity * 48u);
-            *(int*)((byte*)vector + 4) = (int)storage + (int)(size * 48u);
-            *(int*)vector = (int)storage;
+            VectorAdoptStorage(vector, storage, size, capacity, 48u);
         }
     }
 
@@ -143,10 +137,7 @@ internal unsafe partial class Module1
             {
                 gus(allocator, (int**)*(int*)self, gum(self));
             }
-            jps((std._Container_base0*)self);
-            *(int*)((byte*)self + 8) = (int)storage + (int)(capacity * 4u);
-            *(int*)((byte*)self + 4) = (int)storage + (int)(size * 4u);
-            *(int*)self = (int)storage;
+            VectorAdoptStorage(self, storage, size, capacity, 4u);
         }
     }
 
@@ -166,10 +157,7 @@ internal unsafe partial class Module1
             {
                 BufferAllocatorDeallocate(allocator, (CBuffer**)*(int*)vector, BufferVectorCapacity(vector));
             }
-            jps((std._Container_base0*)vector);
-            *(int*)((byte*)vector + 8) = (int)storage + (int)(capacity * 4u);
-            *(int*)((byte*)vector + 4) = (int)storage + (int)(size * 4u);
-            *(int*)vector = (int)storage;
+            VectorAdoptStorage(vector, storage, size, capacity, 4u);
         }
     }
 
@@ -188,10 +176,7 @@ internal unsafe partial class Module1
             {
                 delete((void*)*(int*)vector);
             }
-            jps((std._Container_base0*)vector);
-            *(int*)((byte*)vector + 8) = (int)storage + (int)(capacity * 4u);
-            *(int*)((byte*)vector + 4) = (int)storage + (int)(size * 4u);
-            *(int*)vector = (int)storage;
+            VectorAdoptStorage(vector, storage, size, capacity, 4u);
         }
     }
 
@@ -215,10 +200,7 @@ internal unsafe partial class Module1
                 ObjectVectorDestroyRange(vector, first, last);
                 DeallocateObjects(allocator, first, ObjectVectorCapacity(vector));
             }
-            jps((std._Container_base0*)vector);
-            *(int*)((byte*)vector + 8) = (int)storage + (int)(capacity * 8u);
-            *(int*)((byte*)vector + 4) = (int)storage + (int)(size * 8u);
-            *(int*)vector = (int)storage;
+            VectorAdoptStorage(vector, storage, size, capacity, 8u);
         }
     }
 
@@ -238,10 +220,7 @@ internal unsafe partial class Module1
             {
                 SpecialInfoAllocatorDeallocate(allocator, (SPECIAL_INFO**)*(int*)vector, SpecialInfoVectorCapacity(vector));
             }
-            jps((std._Container_base0*)vector);
-            *(int*)((byte*)vector + 8) = (int)storage + (int)(capacity * 4u);
-            *(int*)((byte*)vector + 4) = (int)storage + (int)(size * 4u);
-            *(int*)vector = (int)storage;
+            VectorAdoptStorage(vector, storage, size, capacity, 4u);
         }
     }
 
@@ -264,10 +243,7 @@ internal unsafe partial class Module1
                 DeviceDestroyRange(first, last, allocator);
                 DeviceAllocatorDeallocate(allocator, first, DeviceVectorCapacity(self));
             }
-            jps((std._Container_base0*)self);
-            *(int*)((byte*)self + 8) = (int)storage + (int)(capacity * 8u);
-            *(int*)((byte*)self + 4) = (int)storage + (int)(size * 8u);
-            *(int*)self = (int)storage;
+            VectorAdoptStorage(self, storage, size, capacity, 8u);
         }
     }
 
@@ -413,10 +389,7 @@ internal unsafe partial class Module1
                 DestroyRange(begin, end, (std.ut*)((byte*)vector + 12), default(std._Nonscalar_ptr_iterator_tag));
                 delete((void*)begin);
             }
-            jps((std._Container_base0*)vector);
-            *(int*)((byte*)vector + 8) = (int)storage + (int)(newCapacity * 8u);
-            *(int*)((byte*)vector + 4) = (int)storage + (int)((size + count) * 8u);
-            *(int*)vector = (int)storage;
+            VectorAdoptStorage(vector, storage, size + count, newCapacity, 8u);
         }
         else
         {
@@ -458,10 +431,7 @@ internal unsafe partial class Module1
                 DestroyRange(vector, begin, end);
                 Deallocate(allocator, begin, capacity);
             }
-            jps((std._Container_base0*)vector);
-            *(int*)((byte*)vector + 8) = (int)storage + (int)(newCapacity * 8u);
-            *(int*)((byte*)vector + 4) = (int)storage + (int)((size + count) * 8u);
-            *(int*)vector = (int)storage;
+            VectorAdoptStorage(vector, storage, size + count, newCapacity, 8u);
         }
         else
         {

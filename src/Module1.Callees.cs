@@ -33,6 +33,19 @@ internal unsafe partial class Module1
 
     #endregion
 
+    /// <summary>
+    /// The last step of every vector reserve: orphans the vector's iterators and points its first,
+    /// last and end words (at 0, 4 and 8) at storage holding capacity elements of elementSize bytes,
+    /// size of them in use.
+    /// </summary>
+    internal static unsafe void VectorAdoptStorage(void* vector, void* storage, uint size, uint capacity, uint elementSize)
+    {
+        jps((std._Container_base0*)vector);
+        *(int*)((byte*)vector + 8) = (int)storage + (int)(capacity * elementSize);
+        *(int*)((byte*)vector + 4) = (int)storage + (int)(size * elementSize);
+        *(int*)vector = (int)storage;
+    }
+
     #region Windows and CRT
 
     [DllImport("kernel32.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.StdCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "MultiByteToWideChar")]
@@ -728,10 +741,7 @@ internal unsafe partial class Module1
             {
                 gee(_Al, _First, gdy(_This));
             }
-            jps((std._Container_base0*)_This);
-            *(int*)((byte*)_This + 8) = (int)_Ptr + (int)(_Newcapacity * 4u);
-            *(int*)((byte*)_This + 4) = (int)_Ptr + (int)(_Size * 4u);
-            *(int*)_This = (int)_Ptr;
+            VectorAdoptStorage(_This, _Ptr, _Size, _Newcapacity, 4u);
         }
     }
 

@@ -609,7 +609,7 @@ namespace CGalaxyCLR
                         NativeMethods.DxCheck(NativeMethods.DxMono8ImgProcess(pRaw8, m_ptrProcessbit8, (UInt32)m_ui64Width, (UInt32)m_ui64Hight,
                             __GetMonoImgProcess(&stMonoImgProcess, objCfg)), "ImageProcess");
                     }
-                    __SaveCfgParam(objCfg);
+                    ((CImageProcessConfig)m_objCfg).CopyParam(objCfg);
                 }
                 return new IntPtr(bColor ? m_ptrProcessRGB24 : m_ptrProcessbit8);
             }
@@ -676,26 +676,6 @@ namespace CGalaxyCLR
             }
             NativeMethods.DxCheck(NativeMethods.DxCalcCCParam(CfgLocal.GetColorCorrectionParam(), objCfg.GetSaturationParam(), m_parrCC, CC_PARAM_LENGTH), "CalcCCParam");
             m_nColorCorrectionParam = CfgLocal.GetColorCorrectionParam();
-        }
-
-        /// <summary>
-        /// Records the settings just used in the cache m_objCfg (created by __IsCfgParamSame).
-        /// </summary>
-        private void __SaveCfgParam(IImageProcessConfig objCfg)
-        {
-            m_objCfg.SetValidBit(objCfg.GetValidBit());
-            m_objCfg.SetDefectivePixelCorrect(objCfg.IsDefectivePixelCorrect());
-            m_objCfg.SetSharpen(objCfg.IsSharpen());
-            m_objCfg.SetAccelerate(objCfg.IsAccelerate());
-            m_objCfg.SetSharpenParam(objCfg.GetSharpenParam());
-            m_objCfg.SetContrastParam(objCfg.GetContrastParam());
-            m_objCfg.SetGammaParam(objCfg.GetGammaParam());
-            m_objCfg.SetLightnessParam(objCfg.GetLightnessParam());
-            m_objCfg.SetConvertType(objCfg.GetConvertType());
-            m_objCfg.SetSaturationParam(objCfg.GetSaturationParam());
-            m_objCfg.SetConvertFlip(objCfg.IsConvertFlip());
-            m_objCfg.SetDenoise(objCfg.IsDenoise());
-            m_objCfg.SetColorCorrection(objCfg.IsColorCorrection());
         }
 
         /// <summary>

@@ -206,6 +206,26 @@ namespace CGalaxyCLR
             m_bIsColorCorrection = bColorCorrection;
         }
 
+        /// <summary>
+        /// Take every processing setting of objCfg; the frame classes keep their last settings so
+        /// </summary>
+        public void CopyParam(IImageProcessConfig objCfg)
+        {
+            SetValidBit(objCfg.GetValidBit());
+            SetDefectivePixelCorrect(objCfg.IsDefectivePixelCorrect());
+            SetSharpen(objCfg.IsSharpen());
+            SetAccelerate(objCfg.IsAccelerate());
+            SetSharpenParam(objCfg.GetSharpenParam());
+            SetContrastParam(objCfg.GetContrastParam());
+            SetGammaParam(objCfg.GetGammaParam());
+            SetLightnessParam(objCfg.GetLightnessParam());
+            SetConvertType(objCfg.GetConvertType());
+            SetSaturationParam(objCfg.GetSaturationParam());
+            SetConvertFlip(objCfg.IsConvertFlip());
+            SetDenoise(objCfg.IsDenoise());
+            SetColorCorrection(objCfg.IsColorCorrection());
+        }
+
         public override void Destory()
         {
         }

@@ -751,7 +751,7 @@ namespace GxIAPINET
             MONO_IMG_PROCESS stMonoImgProcess = new MONO_IMG_PROCESS();
             __GetMonoImgProcess(objCfg, &stMonoImgProcess);
             NativeMethods.DxCheck(NativeMethods.DxMono8ImgProcess(pRaw8, m_ptrProcessbit8, (UInt32)m_ui64Width, (UInt32)m_ui64Hight, &stMonoImgProcess), "ImageProcess");
-            __SaveCfgParam(objCfg);
+            ((CImageProcessConfig)m_objCfg).CopyParam(objCfg);
         }
 
         /// <summary>
@@ -763,27 +763,7 @@ namespace GxIAPINET
             COLOR_IMG_PROCESS stColorImgProcess = new COLOR_IMG_PROCESS();
             __GetColorImgProcess(objCfg, &stColorImgProcess);
             NativeMethods.DxCheck(NativeMethods.DxRaw8ImgProcess(pRaw8, m_ptrProcessRGB24, (UInt32)m_ui64Width, (UInt32)m_ui64Hight, &stColorImgProcess), "ImageProcess");
-            __SaveCfgParam(objCfg);
-        }
-
-        /// <summary>
-        /// 把本次处理参数记入缓存m_objCfg(由__IsCfgParamSame创建)，供下次比较
-        /// </summary>
-        private void __SaveCfgParam(IImageProcessConfig objCfg)
-        {
-            m_objCfg.SetValidBit(objCfg.GetValidBit());
-            m_objCfg.SetDefectivePixelCorrect(objCfg.IsDefectivePixelCorrect());
-            m_objCfg.SetSharpen(objCfg.IsSharpen());
-            m_objCfg.SetAccelerate(objCfg.IsAccelerate());
-            m_objCfg.SetSharpenParam(objCfg.GetSharpenParam());
-            m_objCfg.SetContrastParam(objCfg.GetContrastParam());
-            m_objCfg.SetGammaParam(objCfg.GetGammaParam());
-            m_objCfg.SetLightnessParam(objCfg.GetLightnessParam());
-            m_objCfg.SetConvertType(objCfg.GetConvertType());
-            m_objCfg.SetSaturationParam(objCfg.GetSaturationParam());
-            m_objCfg.SetConvertFlip(objCfg.IsConvertFlip());
-            m_objCfg.SetDenoise(objCfg.IsDenoise());
-            m_objCfg.SetColorCorrection(objCfg.IsColorCorrection());
+            ((CImageProcessConfig)m_objCfg).CopyParam(objCfg);
         }
 
         /// <summary>
