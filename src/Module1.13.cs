@@ -336,8 +336,8 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Any exception from jjd, including a corrupted-state exception, is caught, and jje runs in
-    /// its place.
+    /// Any exception from jjd, including a corrupted-state exception, runs jje and is then passed
+    /// on to the caller.
     /// </summary>
     [HandleProcessCorruptedStateExceptions]
     internal unsafe static void jjc(CXMLAnalyzer* self)
@@ -349,6 +349,7 @@ internal partial class Module1
         catch
         {
             Module1.jje(self);
+            throw;
         }
     }
 

@@ -988,7 +988,7 @@ internal partial class Module1
 
 		internal unsafe static std.abk* Begin(std.abj* _This, std.abk* _Dest)
 		{
-			*(int*)_Dest = *(int*)_This;
+			*(int*)_Dest = *(int*)*(int*)_This;
 			return _Dest;
 		}
 

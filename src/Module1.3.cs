@@ -65,8 +65,8 @@ unsafe partial class Module1
     }
 
     /// <summary>
-    /// Writes to _Result a pointer to the first byte past the text, read from offset 16: heap or
-    /// inline start plus length. For an inline string of length 3 it is the object address plus 3.
+    /// Writes to _Result a pointer to the first byte of the text: the heap pointer, or the object
+    /// itself for an inline string.
     /// </summary>
     internal static std.dc* cbegin(std.bp* _This, std.dc* _Result)
     {
@@ -81,7 +81,7 @@ unsafe partial class Module1
         {
             _Ptr = (sbyte*)_This;
         }
-        *(void**)_Result = (void*)(*(int*)((nint)_This + 16) + (nint)_Ptr);
+        *(void**)_Result = (void*)_Ptr;
         return _Result;
     }
 
@@ -504,7 +504,8 @@ unsafe partial class Module1
 
     /// <summary>
     /// For each count stored at offset 4, it waits up to 1 ms on the event and decrements the
-    /// count, all under the section at offset 8; the event handle must be present.
+    /// count, then signals the event, all under the section at offset 8; the event handle must be
+    /// present.
     /// </summary>
     internal static void Set(TLClass.CVxEvent* _This)
     {
@@ -523,6 +524,7 @@ unsafe partial class Module1
                 }
                 while ((uint)*(int*)((nint)_This + 4) > 0);
             }
+            SetEvent((void*)*(void**)_This);
             LeaveCriticalSection((_RTL_CRITICAL_SECTION*)_LThis);
         }
     }

@@ -1102,7 +1102,7 @@ internal unsafe partial class Module1
     internal static extern void jbn(std.mp* self, ulong nTimeOut, bool* bOneListChanged);
 
     /// <summary>
-    /// The body of the XML analyzer's clean-up; jjc runs jje in its place when it throws.
+    /// The body of the XML analyzer's clean-up; when it throws, jjc runs jje and passes the exception on.
     /// </summary>
     [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
     [MethodImpl(MethodImplOptions.Unmanaged)]

@@ -71,6 +71,7 @@ namespace GxIAPINET.Tests
             List<ulong> listTimestamp = new List<ulong>();
             List<byte> listFirstPixel = new List<byte>();
             List<object> listEventFrames = new List<object>();
+            HashSet<IFrameData> setFrames = new HashSet<IFrameData>();
             m_objStream.RegisterCaptureCallback("user", (objUser, objFrame) =>
             {
                 Assert.Equal("user", objUser);
@@ -79,6 +80,7 @@ namespace GxIAPINET.Tests
                     listFrameID.Add(objFrame.GetFrameID());
                     listTimestamp.Add(objFrame.GetTimeStamp());
                     listFirstPixel.Add(Pixel(objFrame, 0));
+                    setFrames.Add(objFrame);
                 }
             });
             m_objStream.ImageGrab += (objSender, objArgs) =>
@@ -101,6 +103,8 @@ namespace GxIAPINET.Tests
                 }
             }
             Assert.NotEmpty(listEventFrames);
+            // Frames of one size share one frame container instead of a new one each.
+            Assert.Single(setFrames);
         }
 
         [Fact]

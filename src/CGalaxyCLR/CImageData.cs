@@ -114,8 +114,8 @@ namespace CGalaxyCLR
         }
 
         /// <summary>
-        /// Finalizer path runs only CImageData_Dispose, so buffers are freed only by an explicit
-        /// Dispose or Destroy.
+        /// Finalizer path runs CImageData_Dispose, which frees the buffers that no Dispose or Destroy
+        /// has freed.
         /// </summary>
         ~CImageData()
         {
@@ -186,7 +186,7 @@ namespace CGalaxyCLR
 
         unsafe private void CImageData_Dispose()
         {
-            GC.Collect();
+            CImageData_Destroy();
 
         }
 
@@ -689,8 +689,7 @@ namespace CGalaxyCLR
         [HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool bDisposing)
         {
-            // True comes from an explicit Dispose and frees buffers; false comes from the
-            // finalizer and only forces a collection.
+            // True comes from an explicit Dispose, false from the finalizer; both free the buffers.
             if (bDisposing)
             {
                 CImageData_Destroy();
