@@ -297,8 +297,7 @@ internal static unsafe class NativeMethods
     // stubs/dximageproc_stub.cpp). Its entries return 0 on success and a non-zero status on bad
     // arguments. Images are 8-bit, row after row without padding; RGB24 output is in B,G,R
     // byte order (B first in each pixel), as the Windows bitmaps the SDK's callers draw expect.
-    // The structs are laid out as their C twins in the stub (64-bit): each carries the field
-    // names CFrameData uses and the names CImageData uses, the pair at the same offset.
+    // The structs are laid out as their C twins in the stub (64-bit).
     // ---------------------------------------------------------------------------------------
     private const string DXIMAGEPROC = "DxImageProc";
 
@@ -315,10 +314,9 @@ internal static unsafe class NativeMethods
     }
 
     /// <summary>
-    /// Bayer colour filter order of a raw image. DX_PIXEL_COLOR_FILTER is the same type under
-    /// its other name (a using alias at the top of CFrameData.cs).
+    /// Bayer colour filter order of a raw image
     /// </summary>
-    public enum tagDX_PIXEL_COLOR_FILTER
+    public enum DX_PIXEL_COLOR_FILTER
     {
         NONE = 0,       ///< mono, no colour filter
         BAYERRG = 1,
@@ -328,10 +326,9 @@ internal static unsafe class NativeMethods
     }
 
     /// <summary>
-    /// Bayer interpolation algorithm, numbered as GX_BAYER_CONVERT_TYPE_LIST. DX_BAYER_CONVERT_TYPE
-    /// is the same type under its other name (a using alias at the top of CFrameData.cs).
+    /// Bayer interpolation algorithm, numbered as GX_BAYER_CONVERT_TYPE_LIST
     /// </summary>
-    public enum tagDX_BAYER_CONVERT_TYPE
+    public enum DX_BAYER_CONVERT_TYPE
     {
         RAW2RGB_NEIGHBOUR = 0,      ///< neighbour averaging
         RAW2RGB_ADAPTIVE = 1,       ///< edge adaptive
@@ -344,18 +341,12 @@ internal static unsafe class NativeMethods
     [StructLayout(LayoutKind.Explicit, Size = 24)]
     public struct MONO_IMG_PROCESS
     {
-        [FieldOffset(0)] public bool m_Defectivepixelcorrect;
         [FieldOffset(0)] public bool bIsCorrectDefecPix;
-        [FieldOffset(1)] public bool m_Sharpen;
         [FieldOffset(1)] public bool bIsSharpen;
-        [FieldOffset(2)] public bool m_IsAccelerate;
         [FieldOffset(2)] public bool bIsAccelerate;
-        [FieldOffset(4)] public float m_SharpenParam;
         [FieldOffset(4)] public float fSharpen;
-        [FieldOffset(8)] public byte* m_pOuputLut;
         [FieldOffset(8)] public byte* pBufferOfLut;
-        [FieldOffset(16)] public UInt16 m_OutputArrayLength;     ///< lookup table length in bytes
-        [FieldOffset(16)] public UInt16 uiLutLength;
+        [FieldOffset(16)] public UInt16 uiLutLength;  ///< lookup table length in bytes
     }
 
     /// <summary>
@@ -365,29 +356,17 @@ internal static unsafe class NativeMethods
     [StructLayout(LayoutKind.Explicit, Size = 48)]
     public struct COLOR_IMG_PROCESS
     {
-        [FieldOffset(0)] public bool m_Defectivepixelcorrect;
         [FieldOffset(0)] public bool bIsCorrectDefecPix;
-        [FieldOffset(1)] public bool m_Denoise;
         [FieldOffset(1)] public bool bIsDenoise;
-        [FieldOffset(2)] public bool m_bFlipH;
-        [FieldOffset(2)] public bool bIsFilpH;
-        [FieldOffset(3)] public bool m_Sharpen;
+        [FieldOffset(2)] public bool bIsFlipH;
         [FieldOffset(3)] public bool bIsSharpen;
-        [FieldOffset(4)] public bool m_IsAccelerate;
         [FieldOffset(4)] public bool bIsAccelerate;
-        [FieldOffset(8)] public tagDX_BAYER_CONVERT_TYPE m_convertType;
-        [FieldOffset(8)] public tagDX_BAYER_CONVERT_TYPE emConvertType;
-        [FieldOffset(12)] public tagDX_PIXEL_COLOR_FILTER m_emPixleType;
-        [FieldOffset(12)] public tagDX_PIXEL_COLOR_FILTER emPixelColorFilter;
-        [FieldOffset(16)] public float m_SharpenParam;
+        [FieldOffset(8)] public DX_BAYER_CONVERT_TYPE emConvertType;
+        [FieldOffset(12)] public DX_PIXEL_COLOR_FILTER emPixelColorFilter;
         [FieldOffset(16)] public float fSharpen;
-        [FieldOffset(20)] public Int32 m_nBit;                    ///< colour-correction array length in bytes (18: 3x3 Int16)
-        [FieldOffset(20)] public Int32 nCCLutLength;
-        [FieldOffset(24)] public UInt16 m_OutputArrayLength;     ///< lookup table length in bytes
-        [FieldOffset(24)] public UInt16 nLutLength;
-        [FieldOffset(32)] public Int16* m_parrCC;
+        [FieldOffset(20)] public Int32 nCCLutLength;  ///< colour-correction array length in bytes (18: 3x3 Int16)
+        [FieldOffset(24)] public UInt16 nLutLength;   ///< lookup table length in bytes
         [FieldOffset(32)] public Int16* pStartAddrCC;
-        [FieldOffset(40)] public byte* m_pOuputLut;
         [FieldOffset(40)] public byte* pStartAddrLut;
     }
 
@@ -402,7 +381,7 @@ internal static unsafe class NativeMethods
     /// </summary>
     [DllImport(DXIMAGEPROC, EntryPoint = "DxRaw8toRGB24")]
     public static extern int DxRaw8toRGB24(void* pInputBuffer, void* pOutputBuffer, UInt32 nWidth, UInt32 nHeight,
-        tagDX_BAYER_CONVERT_TYPE emConvertType, tagDX_PIXEL_COLOR_FILTER emPixelColorFilter, [MarshalAs(UnmanagedType.U1)] bool bFlip);
+        DX_BAYER_CONVERT_TYPE emConvertType, DX_PIXEL_COLOR_FILTER emPixelColorFilter, [MarshalAs(UnmanagedType.U1)] bool bFlip);
 
     /// <summary>
     /// 8-bit lookup table from contrast, gamma and lightness; a null pLut asks only for the length

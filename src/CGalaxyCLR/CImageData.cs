@@ -5,25 +5,6 @@ using System.Runtime.InteropServices;
 using System.Runtime.ExceptionServices;
 using static NativeMethods;
 
-namespace IMAGE_UTILITY_NATIVE
-{
-    /// <summary>
-    /// The framework's Marshal under the name CImageData frees its buffers with
-    /// </summary>
-    static class Marshal
-    {
-        public static IntPtr AllocHGlobal(int cb)
-        {
-            return System.Runtime.InteropServices.Marshal.AllocHGlobal(cb);
-        }
-
-        public static void FreeHGlobal(IntPtr hglobal)
-        {
-            System.Runtime.InteropServices.Marshal.FreeHGlobal(hglobal);
-        }
-    }
-}
-
 namespace CGalaxyCLR
 {
     /// <summary>
@@ -40,7 +21,7 @@ namespace CGalaxyCLR
         private GX_FRAME_STATUS_LIST m_emFrameStatus;
         private UInt64 m_ui64PayloadSize;
         private UInt64 m_ui64Width;
-        private UInt64 m_ui64Hight;
+        private UInt64 m_ui64Height;
         private UInt64 m_ui64FrameID;
         private UInt64 m_ui64TimeStamp;
         private GX_PIXEL_FORMAT_ENTRY m_emPixelFormatEntry;
@@ -132,7 +113,7 @@ namespace CGalaxyCLR
             {
                 if (null != m_ptrBuffer)
                 {
-                    IMAGE_UTILITY_NATIVE.Marshal.FreeHGlobal(new IntPtr(m_ptrBuffer));
+                    Marshal.FreeHGlobal(new IntPtr(m_ptrBuffer));
                     // Nulling after the free keeps a repeated Destroy from freeing the same block
                     // twice.
                     m_ptrBuffer = null;
@@ -140,43 +121,43 @@ namespace CGalaxyCLR
 
                 if (null != m_ptrBufferbit8)
                 {
-                    IMAGE_UTILITY_NATIVE.Marshal.FreeHGlobal(new IntPtr(m_ptrBufferbit8));
+                    Marshal.FreeHGlobal(new IntPtr(m_ptrBufferbit8));
                     m_ptrBufferbit8 = null;
                 }
 
                 if (null != m_ptrConvertRGB24)
                 {
-                    IMAGE_UTILITY_NATIVE.Marshal.FreeHGlobal(new IntPtr(m_ptrConvertRGB24));
+                    Marshal.FreeHGlobal(new IntPtr(m_ptrConvertRGB24));
                     m_ptrConvertRGB24 = null;
                 }
 
                 if (null != m_ptrTempBufferbit8)
                 {
-                    IMAGE_UTILITY_NATIVE.Marshal.FreeHGlobal(new IntPtr(m_ptrTempBufferbit8));
+                    Marshal.FreeHGlobal(new IntPtr(m_ptrTempBufferbit8));
                     m_ptrTempBufferbit8 = null;
                 }
 
                 if (null != m_ptrProcessbit8)
                 {
-                    IMAGE_UTILITY_NATIVE.Marshal.FreeHGlobal(new IntPtr(m_ptrProcessbit8));
+                    Marshal.FreeHGlobal(new IntPtr(m_ptrProcessbit8));
                     m_ptrProcessbit8 = null;
                 }
 
                 if (null != m_ptrProcessRGB24)
                 {
-                    IMAGE_UTILITY_NATIVE.Marshal.FreeHGlobal(new IntPtr(m_ptrProcessRGB24));
+                    Marshal.FreeHGlobal(new IntPtr(m_ptrProcessRGB24));
                     m_ptrProcessRGB24 = null;
                 }
 
                 if (null != m_parrCC)
                 {
-                    IMAGE_UTILITY_NATIVE.Marshal.FreeHGlobal(new IntPtr(m_parrCC));
+                    Marshal.FreeHGlobal(new IntPtr(m_parrCC));
                     m_parrCC = null;
                 }
 
                 if (null != m_pProLut)
                 {
-                    IMAGE_UTILITY_NATIVE.Marshal.FreeHGlobal(new IntPtr(m_pProLut));
+                    Marshal.FreeHGlobal(new IntPtr(m_pProLut));
                     m_pProLut = null;
                 }
 
@@ -209,7 +190,7 @@ namespace CGalaxyCLR
 
         public virtual UInt64 GetHeight()
         {
-            return m_ui64Hight;
+            return m_ui64Height;
         }
 
         public virtual GX_PIXEL_FORMAT_ENTRY GetPixelFormat()
@@ -232,8 +213,7 @@ namespace CGalaxyCLR
         /// </summary>
         unsafe public virtual IntPtr GetBuffer()
         {
-            IntPtr ptrBuffer = new IntPtr(m_ptrBuffer);
-            return ptrBuffer;
+            return new IntPtr(m_ptrBuffer);
         }
 
         /// <summary>
@@ -264,9 +244,9 @@ namespace CGalaxyCLR
             m_ui64Width = ui64Width;
         }
 
-        public void SetHeight(UInt64 ui64Hight)
+        public void SetHeight(UInt64 ui64Height)
         {
-            m_ui64Hight = ui64Hight;
+            m_ui64Height = ui64Height;
         }
 
         public void SetPixelFormat(GX_PIXEL_FORMAT_ENTRY emPixelFormatEntry)
@@ -289,44 +269,44 @@ namespace CGalaxyCLR
         /// </summary>
         public void SetBuffer(IntPtr ptrBuffer, UInt64 ui64PayloadSize)
         {
-            m_ptrBuffer = (void*)IMAGE_UTILITY_NATIVE.Marshal.AllocHGlobal((int)ui64PayloadSize);
+            m_ptrBuffer = (void*)Marshal.AllocHGlobal((int)ui64PayloadSize);
             Buffer.MemoryCopy((void*)ptrBuffer, m_ptrBuffer, (long)ui64PayloadSize, (long)ui64PayloadSize);
         }
         /// <summary>
         /// Maps the Bayer pixel format of any bit depth to its colour filter order; mono and other
         /// formats give NONE.
         /// </summary>
-        private tagDX_PIXEL_COLOR_FILTER __GetPixelColorFilter()
+        private DX_PIXEL_COLOR_FILTER __GetPixelColorFilter()
         {
-            tagDX_PIXEL_COLOR_FILTER emPixelColorFilter = tagDX_PIXEL_COLOR_FILTER.NONE;
+            DX_PIXEL_COLOR_FILTER emPixelColorFilter = DX_PIXEL_COLOR_FILTER.NONE;
             switch (m_emPixelFormatEntry)
             {
                 case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_GR8:
                 case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_GR10:
                 case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_GR12:
                 case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_GR16:
-                    emPixelColorFilter = tagDX_PIXEL_COLOR_FILTER.BAYERGR;
+                    emPixelColorFilter = DX_PIXEL_COLOR_FILTER.BAYERGR;
                     break;
                 case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_RG8:
                 case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_RG10:
                 case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_RG12:
                 case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_RG16:
-                    emPixelColorFilter = tagDX_PIXEL_COLOR_FILTER.BAYERRG;
+                    emPixelColorFilter = DX_PIXEL_COLOR_FILTER.BAYERRG;
                     break;
                 case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_BG8:
                 case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_BG10:
                 case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_BG12:
                 case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_BG16:
-                    emPixelColorFilter = tagDX_PIXEL_COLOR_FILTER.BAYERBG;
+                    emPixelColorFilter = DX_PIXEL_COLOR_FILTER.BAYERBG;
                     break;
                 case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_GB8:
                 case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_GB10:
                 case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_GB12:
                 case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_GB16:
-                    emPixelColorFilter = tagDX_PIXEL_COLOR_FILTER.BAYERGB;
+                    emPixelColorFilter = DX_PIXEL_COLOR_FILTER.BAYERGB;
                     break;
                 default:
-                    emPixelColorFilter = tagDX_PIXEL_COLOR_FILTER.NONE;
+                    emPixelColorFilter = DX_PIXEL_COLOR_FILTER.NONE;
                     break;
             }
 
@@ -419,10 +399,9 @@ namespace CGalaxyCLR
         private bool __IsGetLutSame(IImageProcessConfig objCfg)
         {
             bool bLut = false;
-            IImageProcessConfig objCfgLocal = m_objCfg;
-            if (null != objCfgLocal)
+            if (null != m_objCfg)
             {
-                if (objCfgLocal.GetContrastParam() == objCfg.GetContrastParam()
+                if (m_objCfg.GetContrastParam() == objCfg.GetContrastParam()
                     && m_objCfg.GetGammaParam() == objCfg.GetGammaParam()
                     && m_objCfg.GetLightnessParam() == objCfg.GetLightnessParam()
                     )
@@ -492,13 +471,11 @@ namespace CGalaxyCLR
 
             pstColorImgProcess->bIsCorrectDefecPix = objCfg.IsDefectivePixelCorrect();
             pstColorImgProcess->bIsDenoise = objCfg.IsDenoise();
-            pstColorImgProcess->bIsFilpH = objCfg.IsConvertFlip();
+            pstColorImgProcess->bIsFlipH = objCfg.IsConvertFlip();
             pstColorImgProcess->bIsSharpen = objCfg.IsSharpen();
-            pstColorImgProcess->emConvertType = (tagDX_BAYER_CONVERT_TYPE)objCfg.GetConvertType();
+            pstColorImgProcess->emConvertType = (DX_BAYER_CONVERT_TYPE)objCfg.GetConvertType();
 
-            tagDX_PIXEL_COLOR_FILTER emPixelColorfilter = __GetPixelColorFilter();
-
-            pstColorImgProcess->emPixelColorFilter = (tagDX_PIXEL_COLOR_FILTER)emPixelColorfilter;
+            pstColorImgProcess->emPixelColorFilter = __GetPixelColorFilter();
 
             pstColorImgProcess->fSharpen = (float)objCfg.GetSharpenParam();
             // Length of the colour-correction array in bytes: 3x3 Int16.
@@ -529,9 +506,9 @@ namespace CGalaxyCLR
                 {
                     if (null == m_ptrBufferbit8)
                     {
-                        m_ptrBufferbit8 = __AllocBuffer(m_ui64Width * m_ui64Hight);
+                        m_ptrBufferbit8 = __AllocBuffer(m_ui64Width * m_ui64Height);
                     }
-                    NativeMethods.DxCheck(NativeMethods.DxRaw16toRaw8(m_ptrBuffer, m_ptrBufferbit8, (UInt32)m_ui64Width, (UInt32)m_ui64Hight, emValidBits), "ConvertToRaw8");
+                    NativeMethods.DxCheck(NativeMethods.DxRaw16toRaw8(m_ptrBuffer, m_ptrBufferbit8, (UInt32)m_ui64Width, (UInt32)m_ui64Height, emValidBits), "ConvertToRaw8");
                     m_emValidBits8 = emValidBits;
                 }
                 return new IntPtr(m_ptrBufferbit8);
@@ -551,11 +528,11 @@ namespace CGalaxyCLR
                 {
                     if (null == m_ptrConvertRGB24)
                     {
-                        m_ptrConvertRGB24 = __AllocBuffer(m_ui64Width * m_ui64Hight * 3);
+                        m_ptrConvertRGB24 = __AllocBuffer(m_ui64Width * m_ui64Height * 3);
                     }
                     void* pRaw8 = __GetRaw8(emValidBits);
-                    NativeMethods.DxCheck(NativeMethods.DxRaw8toRGB24(pRaw8, m_ptrConvertRGB24, (UInt32)m_ui64Width, (UInt32)m_ui64Hight,
-                        (tagDX_BAYER_CONVERT_TYPE)emConvertType, __GetPixelColorFilter(), bFlip), "ConvertToRGB24");
+                    NativeMethods.DxCheck(NativeMethods.DxRaw8toRGB24(pRaw8, m_ptrConvertRGB24, (UInt32)m_ui64Width, (UInt32)m_ui64Height,
+                        (DX_BAYER_CONVERT_TYPE)emConvertType, __GetPixelColorFilter(), bFlip), "ConvertToRGB24");
                     m_emValidBits24 = emValidBits;
                     m_emConvertType24 = emConvertType;
                     m_bFlip24 = bFlip;
@@ -574,7 +551,7 @@ namespace CGalaxyCLR
             lock (m_objLock)
             {
                 __CheckBuffer();
-                bool bColor = tagDX_PIXEL_COLOR_FILTER.NONE != __GetPixelColorFilter();
+                bool bColor = DX_PIXEL_COLOR_FILTER.NONE != __GetPixelColorFilter();
                 bool bFirst = (null == (bColor ? m_ptrProcessRGB24 : m_ptrProcessbit8));
                 // Called before anything else, so that the first call creates the cache.
                 bool bCfgParamSame = __IsCfgParamSame(objCfg);
@@ -593,20 +570,20 @@ namespace CGalaxyCLR
                         }
                         if (null == m_ptrProcessRGB24)
                         {
-                            m_ptrProcessRGB24 = __AllocBuffer(m_ui64Width * m_ui64Hight * 3);
+                            m_ptrProcessRGB24 = __AllocBuffer(m_ui64Width * m_ui64Height * 3);
                         }
                         COLOR_IMG_PROCESS stColorImgProcess = new COLOR_IMG_PROCESS();
-                        NativeMethods.DxCheck(NativeMethods.DxRaw8ImgProcess(pRaw8, m_ptrProcessRGB24, (UInt32)m_ui64Width, (UInt32)m_ui64Hight,
+                        NativeMethods.DxCheck(NativeMethods.DxRaw8ImgProcess(pRaw8, m_ptrProcessRGB24, (UInt32)m_ui64Width, (UInt32)m_ui64Height,
                             __GetColorImgProcess(&stColorImgProcess, objCfg)), "ImageProcess");
                     }
                     else
                     {
                         if (null == m_ptrProcessbit8)
                         {
-                            m_ptrProcessbit8 = __AllocBuffer(m_ui64Width * m_ui64Hight);
+                            m_ptrProcessbit8 = __AllocBuffer(m_ui64Width * m_ui64Height);
                         }
                         MONO_IMG_PROCESS stMonoImgProcess = new MONO_IMG_PROCESS();
-                        NativeMethods.DxCheck(NativeMethods.DxMono8ImgProcess(pRaw8, m_ptrProcessbit8, (UInt32)m_ui64Width, (UInt32)m_ui64Hight,
+                        NativeMethods.DxCheck(NativeMethods.DxMono8ImgProcess(pRaw8, m_ptrProcessbit8, (UInt32)m_ui64Width, (UInt32)m_ui64Height,
                             __GetMonoImgProcess(&stMonoImgProcess, objCfg)), "ImageProcess");
                     }
                     ((CImageProcessConfig)m_objCfg).CopyParam(objCfg);
@@ -637,9 +614,9 @@ namespace CGalaxyCLR
             }
             if (null == m_ptrTempBufferbit8)
             {
-                m_ptrTempBufferbit8 = __AllocBuffer(m_ui64Width * m_ui64Hight);
+                m_ptrTempBufferbit8 = __AllocBuffer(m_ui64Width * m_ui64Height);
             }
-            NativeMethods.DxCheck(NativeMethods.DxRaw16toRaw8(m_ptrBuffer, m_ptrTempBufferbit8, (UInt32)m_ui64Width, (UInt32)m_ui64Hight, emValidBits), "Raw16 to Raw8");
+            NativeMethods.DxCheck(NativeMethods.DxRaw16toRaw8(m_ptrBuffer, m_ptrTempBufferbit8, (UInt32)m_ui64Width, (UInt32)m_ui64Height, emValidBits), "Raw16 to Raw8");
             return m_ptrTempBufferbit8;
         }
 
@@ -652,7 +629,7 @@ namespace CGalaxyCLR
             NativeMethods.DxCheck(NativeMethods.DxGetLut(objCfg.GetContrastParam(), objCfg.GetGammaParam(), objCfg.GetLightnessParam(), null, &nLutLength), "GetLut");
             if (null != m_pProLut && m_nLutLength != nLutLength)
             {
-                IMAGE_UTILITY_NATIVE.Marshal.FreeHGlobal(new IntPtr(m_pProLut));
+                Marshal.FreeHGlobal(new IntPtr(m_pProLut));
                 m_pProLut = null;
             }
             if (null == m_pProLut)
@@ -664,7 +641,7 @@ namespace CGalaxyCLR
         }
 
         /// <summary>
-        /// Rebuilds the colour-correction array (m_parrCC, 3x3 Int16) from the correction parameter
+        /// Rebuilds the colour-correction array (pStartAddrCC, 3x3 Int16) from the correction parameter
         /// (0 while correction is off) and the saturation.
         /// </summary>
         private void __CalcCCParamProcess(IImageProcessConfig objCfg)
@@ -683,7 +660,7 @@ namespace CGalaxyCLR
         /// </summary>
         private static void* __AllocBuffer(UInt64 ui64Size)
         {
-            return (void*)IMAGE_UTILITY_NATIVE.Marshal.AllocHGlobal((int)ui64Size);
+            return (void*)Marshal.AllocHGlobal((int)ui64Size);
         }
 
         [HandleProcessCorruptedStateExceptions]

@@ -3,9 +3,6 @@ using System.Runtime.InteropServices;
 using System.Runtime.ExceptionServices;
 using CGalaxyCLR;
 using static NativeMethods;
-// DX_PIXEL_COLOR_FILTER and tagDX_PIXEL_COLOR_FILTER are one type under two names (and so are the convert-type ones)
-using DX_PIXEL_COLOR_FILTER = NativeMethods.tagDX_PIXEL_COLOR_FILTER;
-using DX_BAYER_CONVERT_TYPE = NativeMethods.tagDX_BAYER_CONVERT_TYPE;
 
 namespace GxIAPINET
 {
@@ -25,7 +22,7 @@ namespace GxIAPINET
         private GX_FRAME_STATUS_LIST m_emFrameStatus;             ///<图像是否完整      
         private UInt64 m_ui64PayloadSize;                         ///<annouce buffer的大小
         private UInt64 m_ui64Width;                               ///<图像宽                   
-        private UInt64 m_ui64Hight;                               ///<图像高                   
+        private UInt64 m_ui64Height;                               ///<图像高                   
         private UInt64 m_ui64FrameID;                             ///<帧信息ID                    
         private UInt64 m_ui64TimeStamp;                           ///<时间戳                     
         private GX_PIXEL_FORMAT_ENTRY m_emPixelFormatEntry;       ///<采集图像格式               
@@ -71,7 +68,7 @@ namespace GxIAPINET
             m_objCfg = null;
             m_parrCC = (Int16*)(0);
             m_pProLut = (byte*)(0);
-            m_nColorCorrectionParam = (Int64)0;
+            m_nColorCorrectionParam = 0;
             m_nLutLength = 0;
             m_ui64BufferImageSize = 0;
             m_bIsUpdateToRaw8 = false;
@@ -173,7 +170,7 @@ namespace GxIAPINET
         /// <returns> 帧块包含的图像高度</returns>
         public virtual UInt64 GetHeight()
         {
-            return m_ui64Hight;
+            return m_ui64Height;
         }
 
         /// <summary>
@@ -182,7 +179,7 @@ namespace GxIAPINET
         /// <returns> 枚举型，帧块包含的图像格式,具体参照GX_PIXEL_FORMAT_ENTRY定义</returns>
         public virtual GX_PIXEL_FORMAT_ENTRY GetPixelFormat()
         {
-            return (GX_PIXEL_FORMAT_ENTRY)m_emPixelFormatEntry;
+            return m_emPixelFormatEntry;
         }
 
         /// <summary>
@@ -227,9 +224,9 @@ namespace GxIAPINET
             m_ui64Width = ui64Width;
         }
 
-        public void SetHeight(UInt64 ui64Hight)
+        public void SetHeight(UInt64 ui64Height)
         {
-            m_ui64Hight = ui64Hight;
+            m_ui64Height = ui64Height;
         }
 
         public void SetPixelFormat(GX_PIXEL_FORMAT_ENTRY emPixelFormatEntry)
@@ -261,28 +258,28 @@ namespace GxIAPINET
 
         DX_PIXEL_COLOR_FILTER __GetPixelColorFilter()
         {
-            DX_PIXEL_COLOR_FILTER emDxOutt = DX_PIXEL_COLOR_FILTER.NONE;
+            DX_PIXEL_COLOR_FILTER emPixelColorFilter = DX_PIXEL_COLOR_FILTER.NONE;
             switch (m_emPixelFormatEntry)
             {
-                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_RG8: emDxOutt = DX_PIXEL_COLOR_FILTER.BAYERRG; break;
-                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_GB8: emDxOutt = DX_PIXEL_COLOR_FILTER.BAYERGB; break;
-                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_BG8: emDxOutt = DX_PIXEL_COLOR_FILTER.BAYERBG; break;
-                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_GR8: emDxOutt = DX_PIXEL_COLOR_FILTER.BAYERGR; break;
-                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_RG10: emDxOutt = DX_PIXEL_COLOR_FILTER.BAYERRG; break;
-                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_GB10: emDxOutt = DX_PIXEL_COLOR_FILTER.BAYERGB; break;
-                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_BG10: emDxOutt = DX_PIXEL_COLOR_FILTER.BAYERBG; break;
-                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_GR10: emDxOutt = DX_PIXEL_COLOR_FILTER.BAYERGR; break;
-                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_RG12: emDxOutt = DX_PIXEL_COLOR_FILTER.BAYERRG; break;
-                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_GB12: emDxOutt = DX_PIXEL_COLOR_FILTER.BAYERGB; break;
-                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_BG12: emDxOutt = DX_PIXEL_COLOR_FILTER.BAYERBG; break;
-                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_GR12: emDxOutt = DX_PIXEL_COLOR_FILTER.BAYERGR; break;
-                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_RG16: emDxOutt = DX_PIXEL_COLOR_FILTER.BAYERRG; break;
-                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_GB16: emDxOutt = DX_PIXEL_COLOR_FILTER.BAYERGB; break;
-                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_BG16: emDxOutt = DX_PIXEL_COLOR_FILTER.BAYERBG; break;
-                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_GR16: emDxOutt = DX_PIXEL_COLOR_FILTER.BAYERGR; break;
-                default: emDxOutt = DX_PIXEL_COLOR_FILTER.NONE; break;
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_RG8: emPixelColorFilter = DX_PIXEL_COLOR_FILTER.BAYERRG; break;
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_GB8: emPixelColorFilter = DX_PIXEL_COLOR_FILTER.BAYERGB; break;
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_BG8: emPixelColorFilter = DX_PIXEL_COLOR_FILTER.BAYERBG; break;
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_GR8: emPixelColorFilter = DX_PIXEL_COLOR_FILTER.BAYERGR; break;
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_RG10: emPixelColorFilter = DX_PIXEL_COLOR_FILTER.BAYERRG; break;
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_GB10: emPixelColorFilter = DX_PIXEL_COLOR_FILTER.BAYERGB; break;
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_BG10: emPixelColorFilter = DX_PIXEL_COLOR_FILTER.BAYERBG; break;
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_GR10: emPixelColorFilter = DX_PIXEL_COLOR_FILTER.BAYERGR; break;
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_RG12: emPixelColorFilter = DX_PIXEL_COLOR_FILTER.BAYERRG; break;
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_GB12: emPixelColorFilter = DX_PIXEL_COLOR_FILTER.BAYERGB; break;
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_BG12: emPixelColorFilter = DX_PIXEL_COLOR_FILTER.BAYERBG; break;
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_GR12: emPixelColorFilter = DX_PIXEL_COLOR_FILTER.BAYERGR; break;
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_RG16: emPixelColorFilter = DX_PIXEL_COLOR_FILTER.BAYERRG; break;
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_GB16: emPixelColorFilter = DX_PIXEL_COLOR_FILTER.BAYERGB; break;
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_BG16: emPixelColorFilter = DX_PIXEL_COLOR_FILTER.BAYERBG; break;
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_GR16: emPixelColorFilter = DX_PIXEL_COLOR_FILTER.BAYERGR; break;
+                default: emPixelColorFilter = DX_PIXEL_COLOR_FILTER.NONE; break;
             }
-            return emDxOutt;
+            return emPixelColorFilter;
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
@@ -314,13 +311,13 @@ namespace GxIAPINET
             {
                 if (colorObj.IsColorFilter())
                 {
-                    if ((Int32)this.m_objCfg.GetContrastParam() == (Int32)objCfg.GetContrastParam() &&
-                         (GX_BAYER_CONVERT_TYPE_LIST)this.m_objCfg.GetConvertType() == (GX_BAYER_CONVERT_TYPE_LIST)objCfg.GetConvertType() &&
+                    if (this.m_objCfg.GetContrastParam() == objCfg.GetContrastParam() &&
+                         this.m_objCfg.GetConvertType() == objCfg.GetConvertType() &&
                          m_objCfg.GetGammaParam() == objCfg.GetGammaParam() &&
                          m_objCfg.GetLightnessParam() == objCfg.GetLightnessParam() &&
                          m_objCfg.GetSaturationParam() == objCfg.GetSaturationParam() &&
                          m_objCfg.GetSharpenParam() == objCfg.GetSharpenParam() &&
-                         (GX_VALID_BIT_LIST)m_objCfg.GetValidBit() == (GX_VALID_BIT_LIST)objCfg.GetValidBit() &&
+                         m_objCfg.GetValidBit() == objCfg.GetValidBit() &&
                          m_objCfg.IsConvertFlip() == objCfg.IsConvertFlip() &&
                          m_objCfg.IsDefectivePixelCorrect() == objCfg.IsDefectivePixelCorrect() &&
                          m_objCfg.IsDenoise() == objCfg.IsDenoise() &&
@@ -336,7 +333,7 @@ namespace GxIAPINET
                         m_objCfg.GetGammaParam() == objCfg.GetGammaParam() &&
                         m_objCfg.GetLightnessParam() == objCfg.GetLightnessParam() &&
                         m_objCfg.GetSharpenParam() == objCfg.GetSharpenParam() &&
-                        (GX_VALID_BIT_LIST)m_objCfg.GetValidBit() == (GX_VALID_BIT_LIST)objCfg.GetValidBit() &&
+                        m_objCfg.GetValidBit() == objCfg.GetValidBit() &&
                         m_objCfg.IsDefectivePixelCorrect() == objCfg.IsDefectivePixelCorrect() &&
                         m_objCfg.IsSharpen() == objCfg.IsSharpen())
                     {
@@ -362,10 +359,9 @@ namespace GxIAPINET
         {
             bool bRet = false;
 
-            IImageProcessConfig cfg = m_objCfg;
-            if (null!=cfg)
+            if (null!=m_objCfg)
             {
-                if (cfg.GetContrastParam() == objCfg.GetContrastParam() &&
+                if (m_objCfg.GetContrastParam() == objCfg.GetContrastParam() &&
                     m_objCfg.GetGammaParam() == objCfg.GetGammaParam() &&
                     m_objCfg.GetLightnessParam() == objCfg.GetLightnessParam())
                 {
@@ -446,45 +442,45 @@ namespace GxIAPINET
                     __GetLutProcess(objCfg);
                 }
             }
-            stMonoImgProcess->m_IsAccelerate = color_cfg.IsAccelerate();
-            stMonoImgProcess->m_Defectivepixelcorrect = objCfg.IsDefectivePixelCorrect();
-            stMonoImgProcess->m_Sharpen = objCfg.IsSharpen();
-            stMonoImgProcess->m_SharpenParam = (float)objCfg.GetSharpenParam();
-            stMonoImgProcess->m_OutputArrayLength = m_nLutLength;
-            stMonoImgProcess->m_pOuputLut = m_pProLut;
+            stMonoImgProcess->bIsAccelerate = color_cfg.IsAccelerate();
+            stMonoImgProcess->bIsCorrectDefecPix = objCfg.IsDefectivePixelCorrect();
+            stMonoImgProcess->bIsSharpen = objCfg.IsSharpen();
+            stMonoImgProcess->fSharpen = (float)objCfg.GetSharpenParam();
+            stMonoImgProcess->uiLutLength = m_nLutLength;
+            stMonoImgProcess->pBufferOfLut = m_pProLut;
         }
 
         /// <summary>
         /// Fills the color processing struct after bringing the lookup table and the
-        /// color-correction matrix up to date, since m_parrCC and m_pProLut are passed in by
+        /// color-correction matrix up to date, since pStartAddrCC and m_pProLut are passed in by
         /// pointer.
         /// </summary>
         unsafe private void __GetColorImgProcess(IImageProcessConfig objCfg, COLOR_IMG_PROCESS* stColorImgProcess)
         {
             CImageProcessConfig cfg = objCfg as CImageProcessConfig;
             DX_BAYER_CONVERT_TYPE emConvertType = (DX_BAYER_CONVERT_TYPE)objCfg.GetConvertType();
-            DX_PIXEL_COLOR_FILTER emPixceltype = DX_PIXEL_COLOR_FILTER.NONE;
+            DX_PIXEL_COLOR_FILTER emPixelColorFilter = DX_PIXEL_COLOR_FILTER.NONE;
             // This is the same Bayer mapping as __GetPixelColorFilter. For example BAYER_RG8,
             // RG10, RG12 and RG16 all map to BAYERRG, and any non-Bayer format gives NONE.
             switch (m_emPixelFormatEntry)
             {
-                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_RG8: emPixceltype = DX_PIXEL_COLOR_FILTER.BAYERRG; break;
-                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_GB8: emPixceltype = DX_PIXEL_COLOR_FILTER.BAYERGB; break;
-                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_BG8: emPixceltype = DX_PIXEL_COLOR_FILTER.BAYERBG; break;
-                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_GR8: emPixceltype = DX_PIXEL_COLOR_FILTER.BAYERGR; break;
-                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_RG10: emPixceltype = DX_PIXEL_COLOR_FILTER.BAYERRG; break;
-                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_GB10: emPixceltype = DX_PIXEL_COLOR_FILTER.BAYERGB; break;
-                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_BG10: emPixceltype = DX_PIXEL_COLOR_FILTER.BAYERBG; break;
-                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_GR10: emPixceltype = DX_PIXEL_COLOR_FILTER.BAYERGR; break;
-                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_RG12: emPixceltype = DX_PIXEL_COLOR_FILTER.BAYERRG; break;
-                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_GB12: emPixceltype = DX_PIXEL_COLOR_FILTER.BAYERGB; break;
-                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_BG12: emPixceltype = DX_PIXEL_COLOR_FILTER.BAYERBG; break;
-                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_GR12: emPixceltype = DX_PIXEL_COLOR_FILTER.BAYERGR; break;
-                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_RG16: emPixceltype = DX_PIXEL_COLOR_FILTER.BAYERRG; break;
-                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_GB16: emPixceltype = DX_PIXEL_COLOR_FILTER.BAYERGB; break;
-                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_BG16: emPixceltype = DX_PIXEL_COLOR_FILTER.BAYERBG; break;
-                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_GR16: emPixceltype = DX_PIXEL_COLOR_FILTER.BAYERGR; break;
-                default: emPixceltype = DX_PIXEL_COLOR_FILTER.NONE; break;
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_RG8: emPixelColorFilter = DX_PIXEL_COLOR_FILTER.BAYERRG; break;
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_GB8: emPixelColorFilter = DX_PIXEL_COLOR_FILTER.BAYERGB; break;
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_BG8: emPixelColorFilter = DX_PIXEL_COLOR_FILTER.BAYERBG; break;
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_GR8: emPixelColorFilter = DX_PIXEL_COLOR_FILTER.BAYERGR; break;
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_RG10: emPixelColorFilter = DX_PIXEL_COLOR_FILTER.BAYERRG; break;
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_GB10: emPixelColorFilter = DX_PIXEL_COLOR_FILTER.BAYERGB; break;
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_BG10: emPixelColorFilter = DX_PIXEL_COLOR_FILTER.BAYERBG; break;
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_GR10: emPixelColorFilter = DX_PIXEL_COLOR_FILTER.BAYERGR; break;
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_RG12: emPixelColorFilter = DX_PIXEL_COLOR_FILTER.BAYERRG; break;
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_GB12: emPixelColorFilter = DX_PIXEL_COLOR_FILTER.BAYERGB; break;
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_BG12: emPixelColorFilter = DX_PIXEL_COLOR_FILTER.BAYERBG; break;
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_GR12: emPixelColorFilter = DX_PIXEL_COLOR_FILTER.BAYERGR; break;
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_RG16: emPixelColorFilter = DX_PIXEL_COLOR_FILTER.BAYERRG; break;
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_GB16: emPixelColorFilter = DX_PIXEL_COLOR_FILTER.BAYERGB; break;
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_BG16: emPixelColorFilter = DX_PIXEL_COLOR_FILTER.BAYERBG; break;
+                case GX_PIXEL_FORMAT_ENTRY.GX_PIXEL_FORMAT_BAYER_GR16: emPixelColorFilter = DX_PIXEL_COLOR_FILTER.BAYERGR; break;
+                default: emPixelColorFilter = DX_PIXEL_COLOR_FILTER.NONE; break;
             }
 
             if (m_bIsUpdateImgProcess)   //需要重新刷新图像处理算法
@@ -511,19 +507,19 @@ namespace GxIAPINET
                 }
             }
 
-            stColorImgProcess->m_IsAccelerate = cfg.IsAccelerate();
-            stColorImgProcess->m_Defectivepixelcorrect = objCfg.IsDefectivePixelCorrect();
-            stColorImgProcess->m_Denoise = objCfg.IsDenoise();
-            stColorImgProcess->m_bFlipH = objCfg.IsConvertFlip();
-            stColorImgProcess->m_Sharpen = objCfg.IsSharpen();
-            stColorImgProcess->m_convertType = emConvertType;
-            stColorImgProcess->m_emPixleType = emPixceltype;
-            stColorImgProcess->m_SharpenParam = (float)objCfg.GetSharpenParam();
-            // m_nBit is the colour-correction array's length in bytes: 3x3 Int16, whatever the pixel format.
-            stColorImgProcess->m_nBit = CC_PARAM_LENGTH;
-            stColorImgProcess->m_OutputArrayLength = m_nLutLength;
-            stColorImgProcess->m_parrCC = m_parrCC;
-            stColorImgProcess->m_pOuputLut = m_pProLut;
+            stColorImgProcess->bIsAccelerate = cfg.IsAccelerate();
+            stColorImgProcess->bIsCorrectDefecPix = objCfg.IsDefectivePixelCorrect();
+            stColorImgProcess->bIsDenoise = objCfg.IsDenoise();
+            stColorImgProcess->bIsFlipH = objCfg.IsConvertFlip();
+            stColorImgProcess->bIsSharpen = objCfg.IsSharpen();
+            stColorImgProcess->emConvertType = emConvertType;
+            stColorImgProcess->emPixelColorFilter = emPixelColorFilter;
+            stColorImgProcess->fSharpen = (float)objCfg.GetSharpenParam();
+            // nCCLutLength is the colour-correction array's length in bytes: 3x3 Int16, whatever the pixel format.
+            stColorImgProcess->nCCLutLength = CC_PARAM_LENGTH;
+            stColorImgProcess->nLutLength = m_nLutLength;
+            stColorImgProcess->pStartAddrCC = m_parrCC;
+            stColorImgProcess->pStartAddrLut = m_pProLut;
         }
 
         /// <summary>
@@ -585,12 +581,12 @@ namespace GxIAPINET
                 }
                 if ((void*)0 == m_ptrBufferbit8)
                 {
-                    m_ptrBufferbit8 = __malloc(m_ui64Width * m_ui64Hight);
+                    m_ptrBufferbit8 = __malloc(m_ui64Width * m_ui64Height);
                     m_bIsUpdateToRaw8 = true;
                 }
                 if (m_bIsUpdateToRaw8 || m_emValidBits8 != emValidBits)
                 {
-                    NativeMethods.DxCheck(NativeMethods.DxRaw16toRaw8(m_ptrBuffer, m_ptrBufferbit8, (UInt32)m_ui64Width, (UInt32)m_ui64Hight, emValidBits), "ConvertToRaw8");
+                    NativeMethods.DxCheck(NativeMethods.DxRaw16toRaw8(m_ptrBuffer, m_ptrBufferbit8, (UInt32)m_ui64Width, (UInt32)m_ui64Height, emValidBits), "ConvertToRaw8");
                     m_emValidBits8 = emValidBits;
                     m_bIsUpdateToRaw8 = false;
                 }
@@ -613,13 +609,13 @@ namespace GxIAPINET
                 __CheckBuffer();
                 if ((void*)0 == m_ptrConvertRGB24)
                 {
-                    m_ptrConvertRGB24 = __malloc(m_ui64Width * m_ui64Hight * 3);
+                    m_ptrConvertRGB24 = __malloc(m_ui64Width * m_ui64Height * 3);
                     m_bIsUpdateToRGB24 = true;
                 }
                 if (m_bIsUpdateToRGB24 || m_emValidBits24 != emValidBits || m_emConvertType24 != emConvertType || m_bFlip24 != bFlip)
                 {
                     void* pRaw8 = __GetRaw8(emValidBits);
-                    NativeMethods.DxCheck(NativeMethods.DxRaw8toRGB24(pRaw8, m_ptrConvertRGB24, (UInt32)m_ui64Width, (UInt32)m_ui64Hight,
+                    NativeMethods.DxCheck(NativeMethods.DxRaw8toRGB24(pRaw8, m_ptrConvertRGB24, (UInt32)m_ui64Width, (UInt32)m_ui64Height,
                         (DX_BAYER_CONVERT_TYPE)emConvertType, __GetPixelColorFilter(), bFlip), "ConvertToRGB24");
                     m_emValidBits24 = emValidBits;
                     m_emConvertType24 = emConvertType;
@@ -645,7 +641,7 @@ namespace GxIAPINET
                 {
                     if ((void*)0 == m_ptrProcessRGB24)
                     {
-                        m_ptrProcessRGB24 = __malloc(m_ui64Width * m_ui64Hight * 3);
+                        m_ptrProcessRGB24 = __malloc(m_ui64Width * m_ui64Height * 3);
                         m_bIsUpdateImgProcess = true;
                     }
                     __ColorProcess(objCfg);
@@ -653,7 +649,7 @@ namespace GxIAPINET
                 }
                 if ((void*)0 == m_ptrProcessbit8)
                 {
-                    m_ptrProcessbit8 = __malloc(m_ui64Width * m_ui64Hight);
+                    m_ptrProcessbit8 = __malloc(m_ui64Width * m_ui64Height);
                     m_bIsUpdateImgProcess = true;
                 }
                 __MonoProcess(objCfg);
@@ -670,7 +666,7 @@ namespace GxIAPINET
             {
                 throw new CGalaxyException(NativeMethods.GX_STATUS_INVALID_CALL, "The frame holds no image data (it is valid only during the callback)");
             }
-            UInt64 ui64ImageSize = m_ui64Width * m_ui64Hight;
+            UInt64 ui64ImageSize = m_ui64Width * m_ui64Height;
             if (ui64ImageSize != m_ui64BufferImageSize)
             {
                 __FreeWorkBuffer(ref m_ptrBufferbit8);
@@ -702,9 +698,9 @@ namespace GxIAPINET
             }
             if ((void*)0 == m_ptrTempBufferbit8)
             {
-                m_ptrTempBufferbit8 = __malloc(m_ui64Width * m_ui64Hight);
+                m_ptrTempBufferbit8 = __malloc(m_ui64Width * m_ui64Height);
             }
-            NativeMethods.DxCheck(NativeMethods.DxRaw16toRaw8(m_ptrBuffer, m_ptrTempBufferbit8, (UInt32)m_ui64Width, (UInt32)m_ui64Hight, emValidBits), "Raw16 to Raw8");
+            NativeMethods.DxCheck(NativeMethods.DxRaw16toRaw8(m_ptrBuffer, m_ptrTempBufferbit8, (UInt32)m_ui64Width, (UInt32)m_ui64Height, emValidBits), "Raw16 to Raw8");
             return m_ptrTempBufferbit8;
         }
 
@@ -729,7 +725,7 @@ namespace GxIAPINET
         }
 
         /// <summary>
-        /// 由彩色校正参数(关闭时为0)和饱和度重新计算彩色校正数组(m_parrCC, 3x3 Int16)
+        /// 由彩色校正参数(关闭时为0)和饱和度重新计算彩色校正数组(pStartAddrCC, 3x3 Int16)
         /// </summary>
         unsafe private void __CalcCCParamProcess(IImageProcessConfig objCfg)
         {
@@ -750,7 +746,7 @@ namespace GxIAPINET
             void* pRaw8 = __GetRaw8(objCfg.GetValidBit());
             MONO_IMG_PROCESS stMonoImgProcess = new MONO_IMG_PROCESS();
             __GetMonoImgProcess(objCfg, &stMonoImgProcess);
-            NativeMethods.DxCheck(NativeMethods.DxMono8ImgProcess(pRaw8, m_ptrProcessbit8, (UInt32)m_ui64Width, (UInt32)m_ui64Hight, &stMonoImgProcess), "ImageProcess");
+            NativeMethods.DxCheck(NativeMethods.DxMono8ImgProcess(pRaw8, m_ptrProcessbit8, (UInt32)m_ui64Width, (UInt32)m_ui64Height, &stMonoImgProcess), "ImageProcess");
             ((CImageProcessConfig)m_objCfg).CopyParam(objCfg);
         }
 
@@ -762,7 +758,7 @@ namespace GxIAPINET
             void* pRaw8 = __GetRaw8(objCfg.GetValidBit());
             COLOR_IMG_PROCESS stColorImgProcess = new COLOR_IMG_PROCESS();
             __GetColorImgProcess(objCfg, &stColorImgProcess);
-            NativeMethods.DxCheck(NativeMethods.DxRaw8ImgProcess(pRaw8, m_ptrProcessRGB24, (UInt32)m_ui64Width, (UInt32)m_ui64Hight, &stColorImgProcess), "ImageProcess");
+            NativeMethods.DxCheck(NativeMethods.DxRaw8ImgProcess(pRaw8, m_ptrProcessRGB24, (UInt32)m_ui64Width, (UInt32)m_ui64Height, &stColorImgProcess), "ImageProcess");
             ((CImageProcessConfig)m_objCfg).CopyParam(objCfg);
         }
 
