@@ -21,7 +21,7 @@ internal unsafe class CCLRDeviceOfflineEvent : IDisposable
     /// <summary>
     /// Lock object guarding m_bDeviceOffline; every read and write of the flag goes through it.
     /// </summary>
-    private object m_objDeviceOfflinePointer;
+    private object m_objDeviceOfflineLock;
 
     /// <summary>
     /// Watch the given open device
@@ -32,7 +32,7 @@ internal unsafe class CCLRDeviceOfflineEvent : IDisposable
         m_pobjCNativeDeviceOfflineEvent = NativeMethods.CreateDeviceOfflineEvent();
         m_objCallbackLock = new object();
         m_listDeviceOfflineHandle = new List<GX_DEVICE_OFFLINE_CALLBACK_HANDLE>();
-        m_objDeviceOfflinePointer = new object();
+        m_objDeviceOfflineLock = new object();
     }
 
     ~CCLRDeviceOfflineEvent()
@@ -135,9 +135,9 @@ internal unsafe class CCLRDeviceOfflineEvent : IDisposable
         return nThreadID;
     }
 
-    public bool IsDeviceOffineLine()
+    public bool IsDeviceOffline()
     {
-        lock (m_objDeviceOfflinePointer)
+        lock (m_objDeviceOfflineLock)
         {
             return m_bDeviceOffline;
         }
@@ -145,7 +145,7 @@ internal unsafe class CCLRDeviceOfflineEvent : IDisposable
 
     public void Clear()
     {
-        lock (m_objDeviceOfflinePointer)
+        lock (m_objDeviceOfflineLock)
         {
             m_bDeviceOffline = false;
         }
@@ -162,7 +162,7 @@ internal unsafe class CCLRDeviceOfflineEvent : IDisposable
             return;
         }
 
-        // The flag is set before the callbacks run, so a callback that checks IsDeviceOffineLine
+        // The flag is set before the callbacks run, so a callback that checks IsDeviceOffline
         // sees true.
         __SetDeviceOfflineStatus(true);
         // The callbacks run under the same lock as handle release, so a Dispose on another thread
@@ -178,7 +178,7 @@ internal unsafe class CCLRDeviceOfflineEvent : IDisposable
 
     private void __SetDeviceOfflineStatus(bool bDeviceOffline)
     {
-        lock (m_objDeviceOfflinePointer)
+        lock (m_objDeviceOfflineLock)
         {
             m_bDeviceOffline = bDeviceOffline;
         }
@@ -186,7 +186,7 @@ internal unsafe class CCLRDeviceOfflineEvent : IDisposable
 
     private bool __GetDeviceOfflineStatus()
     {
-        lock (m_objDeviceOfflinePointer)
+        lock (m_objDeviceOfflineLock)
         {
             return m_bDeviceOffline;
         }

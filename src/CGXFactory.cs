@@ -358,35 +358,26 @@ internal partial class CGXFactory : IGXFactory, IDisposable
 
     private void __UpdateDeviceList(uint nTimeOut, List<IGXDeviceInfo> listDeviceInfo)
     {
-        List<IGXDeviceInfo> listKnownDevice = new List<IGXDeviceInfo>();
         // Disposes the entries from the previous discovery before building the new list.
         __GCHashtableClear(m_HashtableDeviceInfoList);
         // Devices are appended to the caller's list without clearing it, so repeated calls with
         // one list add duplicates.
-        listKnownDevice.AddRange(__CreateKnownDeviceList(NativeMethods.GetSystemInstance(), nTimeOut));
-        foreach (IGXDeviceInfo objDeviceInfo in listKnownDevice)
-        {
-            listDeviceInfo.Add(objDeviceInfo);
-        }
+        listDeviceInfo.AddRange(__CreateKnownDeviceList(NativeMethods.GetSystemInstance(), nTimeOut));
     }
 
-    /// <summary>
-    /// The parameter hides the field of the same name, but the final Clear acts on the field, not
-    /// on the parameter.
-    /// </summary>
-    private void __GCHashtableClear(Hashtable m_HashtableDeviceInfoList)
+    private void __GCHashtableClear(Hashtable objHashtable)
     {
-        foreach (DictionaryEntry objEntry in m_HashtableDeviceInfoList)
+        foreach (DictionaryEntry objEntry in objHashtable)
         {
             // Each key is a device info and each value a native device pointer wrapper; both are
             // disposed before the table is cleared.
             IGXDeviceInfo objDeviceInfo = (IGXDeviceInfo)objEntry.Key;
-            ((IDisposable)(CGXDevicePoint)objEntry.Value).Dispose();
+            ((CGXDevicePoint)objEntry.Value).Dispose();
             (objDeviceInfo as CGXDeviceInfo).Dispose();
         }
         // Clearing comes after the loop because a Hashtable cannot be changed while it is being
         // enumerated.
-        this.m_HashtableDeviceInfoList.Clear();
+        objHashtable.Clear();
         GC.Collect();
     }
 
@@ -395,7 +386,7 @@ internal partial class CGXFactory : IGXFactory, IDisposable
         foreach (DictionaryEntry objEntry in m_HashtableDeviceInfoListInWholeNet)
         {
             IGXDeviceInfo objDeviceInfo = (IGXDeviceInfo)objEntry.Key;
-            ((IDisposable)(CGXDevicePoint)objEntry.Value).Dispose();
+            ((CGXDevicePoint)objEntry.Value).Dispose();
             (objDeviceInfo as CGXDeviceInfo).Dispose();
         }
         m_HashtableDeviceInfoListInWholeNet.Clear();
