@@ -7,7 +7,7 @@ internal unsafe partial class Module1
     /// is saved first, because the reserve may reallocate and leave _Val pointing at freed memory;
     /// the source is then rebuilt from the new base.
     /// </summary>
-    internal static unsafe void DeviceInfoVectorPushBack(std.afa* vector, COMMON_DEVICE_INFO* _Val)
+    internal static unsafe void DeviceInfoVectorPushBack(std.CommonDeviceInfoVector* vector, COMMON_DEVICE_INFO* _Val)
     {
       COMMON_DEVICE_INFO** bounds = (COMMON_DEVICE_INFO**) vector;
       COMMON_DEVICE_INFO* last = bounds[1];
@@ -69,7 +69,7 @@ internal unsafe partial class Module1
     /// pointers and leaves the other empty with all pointers null. Self-assignment returns at once,
     /// because tidying first would free the storage it is about to take.
     /// </summary>
-    internal static unsafe void DeviceInfoVectorMoveAssign(std.afa* vector, std.afa* _Right)
+    internal static unsafe void DeviceInfoVectorMoveAssign(std.CommonDeviceInfoVector* vector, std.CommonDeviceInfoVector* _Right)
     {
       if (vector == _Right)
         return;
@@ -91,13 +91,13 @@ internal unsafe partial class Module1
     /// True only for pointers into the live range; a pointer into spare capacity past bounds[1]
     /// counts as outside.
     /// </summary>
-    internal static unsafe bool DeviceInfoVectorInside(std.afa* vector, COMMON_DEVICE_INFO* _Ptr)
+    internal static unsafe bool DeviceInfoVectorInside(std.CommonDeviceInfoVector* vector, COMMON_DEVICE_INFO* _Ptr)
     {
       COMMON_DEVICE_INFO** bounds = (COMMON_DEVICE_INFO**) vector;
       return _Ptr < bounds[1] && bounds[0] <= _Ptr;
     }
 
-    internal static unsafe void DeviceInfoVectorOrphanRange(std.afa* vector, COMMON_DEVICE_INFO* first, COMMON_DEVICE_INFO* last)
+    internal static unsafe void DeviceInfoVectorOrphanRange(std.CommonDeviceInfoVector* vector, COMMON_DEVICE_INFO* first, COMMON_DEVICE_INFO* last)
     {
     }
 
@@ -105,7 +105,7 @@ internal unsafe partial class Module1
     /// Starts with all three bounds null, which the size and capacity helpers read as empty with no
     /// capacity.
     /// </summary>
-    internal static unsafe std.afd* DeviceInfoVectorValuesConstruct(std.afd* values, std.afb* _Al)
+    internal static unsafe std.CommonDeviceInfoVectorVal* DeviceInfoVectorValuesConstruct(std.CommonDeviceInfoVectorVal* values, std.CommonDeviceInfoAllocator* _Al)
     {
       COMMON_DEVICE_INFO** bounds = (COMMON_DEVICE_INFO**) values;
       bounds[0] = null;
@@ -114,16 +114,16 @@ internal unsafe partial class Module1
       return values;
     }
 
-    internal static unsafe void DeviceInfoVectorValuesDestruct(std.afd* values)
+    internal static unsafe void DeviceInfoVectorValuesDestruct(std.CommonDeviceInfoVectorVal* values)
     {
     }
 
-    internal static unsafe std.afb* DeviceInfoAllocatorConstruct(std.afb* allocator)
+    internal static unsafe std.CommonDeviceInfoAllocator* DeviceInfoAllocatorConstruct(std.CommonDeviceInfoAllocator* allocator)
     {
       return allocator;
     }
     [SpecialName]
-    internal static unsafe std.afb* DeviceInfoAllocatorConstruct(std.afb* allocator, std.afb* other)
+    internal static unsafe std.CommonDeviceInfoAllocator* DeviceInfoAllocatorConstruct(std.CommonDeviceInfoAllocator* allocator, std.CommonDeviceInfoAllocator* other)
     {
       return allocator;
     }
@@ -132,7 +132,7 @@ internal unsafe partial class Module1
     /// Same steps as DeviceInfoVectorPushBack; the value is still copied rather than moved, and the
     /// source record is left intact.
     /// </summary>
-    internal static unsafe void DeviceInfoVectorPushBackMoved(std.afa* vector, COMMON_DEVICE_INFO* _Val)
+    internal static unsafe void DeviceInfoVectorPushBackMoved(std.CommonDeviceInfoVector* vector, COMMON_DEVICE_INFO* _Val)
     {
       COMMON_DEVICE_INFO** bounds = (COMMON_DEVICE_INFO**) vector;
       COMMON_DEVICE_INFO* last = bounds[1];
@@ -182,38 +182,38 @@ internal unsafe partial class Module1
     /// Capacity and size are element counts, because subtracting typed pointers divides by the
     /// element size.
     /// </summary>
-    internal static unsafe uint DeviceInfoVectorCapacity(std.afa* vector)
+    internal static unsafe uint DeviceInfoVectorCapacity(std.CommonDeviceInfoVector* vector)
     {
       COMMON_DEVICE_INFO** bounds = (COMMON_DEVICE_INFO**) vector;
       return (uint) (bounds[2] - bounds[0]);
     }
 
-    internal static unsafe std.afe* DeviceInfoVectorBegin(std.afa* vector, std.afe* result)
+    internal static unsafe std.CommonDeviceInfoIterator* DeviceInfoVectorBegin(std.CommonDeviceInfoVector* vector, std.CommonDeviceInfoIterator* result)
     {
       *(COMMON_DEVICE_INFO**) result = ((COMMON_DEVICE_INFO**) vector)[0];
       return result;
     }
 
-    internal static unsafe std.afe* DeviceInfoVectorEnd(std.afa* vector, std.afe* result)
+    internal static unsafe std.CommonDeviceInfoIterator* DeviceInfoVectorEnd(std.CommonDeviceInfoVector* vector, std.CommonDeviceInfoIterator* result)
     {
       *(COMMON_DEVICE_INFO**) result = ((COMMON_DEVICE_INFO**) vector)[1];
       return result;
     }
 
-    internal static unsafe uint DeviceInfoVectorSize(std.afa* vector)
+    internal static unsafe uint DeviceInfoVectorSize(std.CommonDeviceInfoVector* vector)
     {
       COMMON_DEVICE_INFO** bounds = (COMMON_DEVICE_INFO**) vector;
       return (uint) (bounds[1] - bounds[0]);
     }
 
-    internal static unsafe uint DeviceInfoVectorMaxSize(std.afa* vector)
+    internal static unsafe uint DeviceInfoVectorMaxSize(std.CommonDeviceInfoVector* vector)
     {
       // The largest element count the allocator reports; DeviceInfoVectorGrowTo checks against
       // this same value.
       return 23860929U;
     }
 
-    internal static unsafe std.afb* DeviceInfoVectorGetAllocator(std.afa* vector, std.afb* result)
+    internal static unsafe std.CommonDeviceInfoAllocator* DeviceInfoVectorGetAllocator(std.CommonDeviceInfoVector* vector, std.CommonDeviceInfoAllocator* result)
     {
       return result;
     }
@@ -223,7 +223,7 @@ internal unsafe partial class Module1
     /// = 15, and a request for 20 returns 20 instead. If adding half would pass the maximum, grown
     /// becomes 0, so the result falls back to _Count.
     /// </summary>
-    internal static unsafe uint DeviceInfoVectorGrowTo(std.afa* vector, uint _Count)
+    internal static unsafe uint DeviceInfoVectorGrowTo(std.CommonDeviceInfoVector* vector, uint _Count)
     {
       COMMON_DEVICE_INFO** bounds = (COMMON_DEVICE_INFO**) vector;
       uint capacity = (uint) (bounds[2] - bounds[0]);
@@ -244,72 +244,72 @@ internal unsafe partial class Module1
     /// <summary>
     /// The count is not used; the whole block is released in one call.
     /// </summary>
-    internal static unsafe void DeviceInfoAllocatorDeallocate(std.afb* allocator, COMMON_DEVICE_INFO* _Ptr, uint count)
+    internal static unsafe void DeviceInfoAllocatorDeallocate(std.CommonDeviceInfoAllocator* allocator, COMMON_DEVICE_INFO* _Ptr, uint count)
     {
       Module1.delete((void*) _Ptr);
     }
 
-    internal static unsafe COMMON_DEVICE_INFO* DeviceInfoIteratorDereference(std.afe* iterator)
+    internal static unsafe COMMON_DEVICE_INFO* DeviceInfoIteratorDereference(std.CommonDeviceInfoIterator* iterator)
     {
       return *(COMMON_DEVICE_INFO**) iterator;
     }
 
-    internal static unsafe std.afe* DeviceInfoIteratorIncrement(std.afe* iterator)
+    internal static unsafe std.CommonDeviceInfoIterator* DeviceInfoIteratorIncrement(std.CommonDeviceInfoIterator* iterator)
     {
       COMMON_DEVICE_INFO** position = (COMMON_DEVICE_INFO**) iterator;
       *position = *position + 1;
       return iterator;
     }
 
-    internal static unsafe bool DeviceInfoConstIteratorNotEquals(std.aez* iterator, std.aez* _Right)
+    internal static unsafe bool DeviceInfoConstIteratorNotEquals(std.CommonDeviceInfoConstIterator* iterator, std.CommonDeviceInfoConstIterator* _Right)
     {
       return *(COMMON_DEVICE_INFO**) iterator != *(COMMON_DEVICE_INFO**) _Right;
     }
 
-    internal static unsafe COMMON_DEVICE_INFO* DeviceInfoAllocatorAllocate(std.afb* allocator, uint _Count)
+    internal static unsafe COMMON_DEVICE_INFO* DeviceInfoAllocatorAllocate(std.CommonDeviceInfoAllocator* allocator, uint _Count)
     {
       return Module1.AllocateDeviceInfos(_Count, 0);
     }
 
-    internal static unsafe uint DeviceInfoAllocatorMaxSize(std.afb* allocator)
+    internal static unsafe uint DeviceInfoAllocatorMaxSize(std.CommonDeviceInfoAllocator* allocator)
     {
       return 23860929U;
     }
 
-    internal static unsafe std.afe* DeviceInfoIteratorConstruct(std.afe* iterator, COMMON_DEVICE_INFO* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.CommonDeviceInfoIterator* DeviceInfoIteratorConstruct(std.CommonDeviceInfoIterator* iterator, COMMON_DEVICE_INFO* _Parg, std._Container_base0* _Pvector)
     {
       *(COMMON_DEVICE_INFO**) iterator = _Parg;
       return iterator;
     }
 
-    internal static unsafe COMMON_DEVICE_INFO* DeviceInfoConstIteratorDereference(std.aez* iterator)
+    internal static unsafe COMMON_DEVICE_INFO* DeviceInfoConstIteratorDereference(std.CommonDeviceInfoConstIterator* iterator)
     {
       return *(COMMON_DEVICE_INFO**) iterator;
     }
 
-    internal static unsafe std.aez* DeviceInfoConstIteratorIncrement(std.aez* iterator)
+    internal static unsafe std.CommonDeviceInfoConstIterator* DeviceInfoConstIteratorIncrement(std.CommonDeviceInfoConstIterator* iterator)
     {
       COMMON_DEVICE_INFO** position = (COMMON_DEVICE_INFO**) iterator;
       *position = *position + 1;
       return iterator;
     }
 
-    internal static unsafe bool DeviceInfoConstIteratorEquals(std.aez* iterator, std.aez* _Right)
+    internal static unsafe bool DeviceInfoConstIteratorEquals(std.CommonDeviceInfoConstIterator* iterator, std.CommonDeviceInfoConstIterator* _Right)
     {
       return *(COMMON_DEVICE_INFO**) iterator == *(COMMON_DEVICE_INFO**) _Right;
     }
 
-    internal static unsafe std.aez* DeviceInfoConstIteratorConstruct(std.aez* iterator, COMMON_DEVICE_INFO* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.CommonDeviceInfoConstIterator* DeviceInfoConstIteratorConstruct(std.CommonDeviceInfoConstIterator* iterator, COMMON_DEVICE_INFO* _Parg, std._Container_base0* _Pvector)
     {
       *(COMMON_DEVICE_INFO**) iterator = _Parg;
       return iterator;
     }
 
-    internal static unsafe void DeviceInfoConstIteratorCompat(std.aez* iterator, std.aez* _Right)
+    internal static unsafe void DeviceInfoConstIteratorCompat(std.CommonDeviceInfoConstIterator* iterator, std.CommonDeviceInfoConstIterator* _Right)
     {
     }
 
-    internal static unsafe std.afa* MoveDeviceInfoVector(std.afa* _Arg)
+    internal static unsafe std.CommonDeviceInfoVector* MoveDeviceInfoVector(std.CommonDeviceInfoVector* _Arg)
     {
       return _Arg;
     }
@@ -319,7 +319,7 @@ internal unsafe partial class Module1
       return _Val;
     }
 
-    internal static unsafe void DeviceInfoConsValue(std.afb* _Alval, COMMON_DEVICE_INFO* _Pdest, COMMON_DEVICE_INFO* _Src)
+    internal static unsafe void DeviceInfoConsValue(std.CommonDeviceInfoAllocator* _Alval, COMMON_DEVICE_INFO* _Pdest, COMMON_DEVICE_INFO* _Src)
     {
       bool constructed = false;
       try
@@ -335,7 +335,7 @@ internal unsafe partial class Module1
       }
     }
 
-    internal static unsafe void DeviceInfoConsValueMoved(std.afb* _Alval, COMMON_DEVICE_INFO* _Pdest, COMMON_DEVICE_INFO* _Src)
+    internal static unsafe void DeviceInfoConsValueMoved(std.CommonDeviceInfoAllocator* _Alval, COMMON_DEVICE_INFO* _Pdest, COMMON_DEVICE_INFO* _Src)
     {
       bool constructed = false;
       try
@@ -351,7 +351,7 @@ internal unsafe partial class Module1
       }
     }
 
-    internal static unsafe bool DeviceInfoAllocatorsDiffer(std.afb* _Left, std.afb* _Right)
+    internal static unsafe bool DeviceInfoAllocatorsDiffer(std.CommonDeviceInfoAllocator* _Left, std.CommonDeviceInfoAllocator* _Right)
     {
       return false;
     }
@@ -366,7 +366,7 @@ internal unsafe partial class Module1
       return _Val;
     }
 
-    internal static unsafe void DeviceInfoConsValueConst(std.afb* _Alval, COMMON_DEVICE_INFO* _Pdest, COMMON_DEVICE_INFO* _Src)
+    internal static unsafe void DeviceInfoConsValueConst(std.CommonDeviceInfoAllocator* _Alval, COMMON_DEVICE_INFO* _Pdest, COMMON_DEVICE_INFO* _Src)
     {
       bool constructed = false;
       try
@@ -382,11 +382,11 @@ internal unsafe partial class Module1
       }
     }
 
-    internal static unsafe COMMON_DEVICE_INFO* DeviceInfoVectorUninitializedMove(std.afa* vector, COMMON_DEVICE_INFO* _First, COMMON_DEVICE_INFO* _Last, COMMON_DEVICE_INFO* _Ptr)
+    internal static unsafe COMMON_DEVICE_INFO* DeviceInfoVectorUninitializedMove(std.CommonDeviceInfoVector* vector, COMMON_DEVICE_INFO* _First, COMMON_DEVICE_INFO* _Last, COMMON_DEVICE_INFO* _Ptr)
     {
       std._Nonscalar_ptr_iterator_tag category = new std._Nonscalar_ptr_iterator_tag();
       // The allocator sits 12 bytes into the vector object, after the three 4-byte bound pointers.
-      return Module1.UninitializedMoveDeviceInfos(_First, _Last, _Ptr, (std.afb*) ((byte*) vector + 12), 0, category);
+      return Module1.UninitializedMoveDeviceInfos(_First, _Last, _Ptr, (std.CommonDeviceInfoAllocator*) ((byte*) vector + 12), 0, category);
     }
 
     internal static unsafe COMMON_DEVICE_INFO* CopyDeviceInfos(COMMON_DEVICE_INFO* _First, COMMON_DEVICE_INFO* _Last, COMMON_DEVICE_INFO* _Dest)
@@ -395,7 +395,7 @@ internal unsafe partial class Module1
       return Module1.CopyDeviceInfos(_First, _Last, _Dest, category);
     }
 
-    internal static unsafe void DeviceInfoAllocatorConstructAt(std.afb* allocator, COMMON_DEVICE_INFO* _Ptr, COMMON_DEVICE_INFO* _Val)
+    internal static unsafe void DeviceInfoAllocatorConstructAt(std.CommonDeviceInfoAllocator* allocator, COMMON_DEVICE_INFO* _Ptr, COMMON_DEVICE_INFO* _Val)
     {
       bool constructed = false;
       try
@@ -411,7 +411,7 @@ internal unsafe partial class Module1
       }
     }
 
-    internal static unsafe void DeviceInfoAllocatorConstructCopyAt(std.afb* allocator, COMMON_DEVICE_INFO* _Ptr, COMMON_DEVICE_INFO* _Val)
+    internal static unsafe void DeviceInfoAllocatorConstructCopyAt(std.CommonDeviceInfoAllocator* allocator, COMMON_DEVICE_INFO* _Ptr, COMMON_DEVICE_INFO* _Val)
     {
       bool constructed = false;
       try
@@ -432,7 +432,7 @@ internal unsafe partial class Module1
       return _Arg;
     }
 
-    internal static unsafe void DeviceInfoAllocatorConstructConstAt(std.afb* allocator, COMMON_DEVICE_INFO* _Ptr, COMMON_DEVICE_INFO* _Val)
+    internal static unsafe void DeviceInfoAllocatorConstructConstAt(std.CommonDeviceInfoAllocator* allocator, COMMON_DEVICE_INFO* _Ptr, COMMON_DEVICE_INFO* _Val)
     {
       bool constructed = false;
       try
@@ -453,12 +453,12 @@ internal unsafe partial class Module1
       return _Arg;
     }
 
-    internal static unsafe bool DeviceInfoAllocatorsEqual(std.afb* left, std.afb* right)
+    internal static unsafe bool DeviceInfoAllocatorsEqual(std.CommonDeviceInfoAllocator* left, std.CommonDeviceInfoAllocator* right)
     {
       return true;
     }
 
-    internal static unsafe COMMON_DEVICE_INFO* UninitializedMoveDeviceInfos(COMMON_DEVICE_INFO* _First, COMMON_DEVICE_INFO* _Last, COMMON_DEVICE_INFO* _Dest, std.afb* _Al)
+    internal static unsafe COMMON_DEVICE_INFO* UninitializedMoveDeviceInfos(COMMON_DEVICE_INFO* _First, COMMON_DEVICE_INFO* _Last, COMMON_DEVICE_INFO* _Dest, std.CommonDeviceInfoAllocator* _Al)
     {
       std._Nonscalar_ptr_iterator_tag category = new std._Nonscalar_ptr_iterator_tag();
       return Module1.UninitializedMoveDeviceInfos(_First, _Last, _Dest, _Al, 0, category);
@@ -482,7 +482,7 @@ internal unsafe partial class Module1
         byte* source = (byte*) current;
         byte* target = (byte*) _Dest;
         for (int offset = 4; offset < 172; offset += 28)
-          Module1.StringAssign((std.bp*) (target + offset), (std.bp*) (source + offset), 0U, uint.MaxValue);
+          Module1.StringAssign((std.String*) (target + offset), (std.String*) (source + offset), 0U, uint.MaxValue);
         for (int offset = 172; offset < 178; offset++)
           target[offset] = source[offset];
         // Returns one past the last written record. An empty range, where _First equals _Last,
@@ -554,9 +554,9 @@ internal unsafe partial class Module1
       *(IFeatureCallback**) ((byte*) handle + 8) = pObjFeatureCallback;
     }
 
-    internal static unsafe void FeatureCallbackHandleSetFeature(CFeatureControl.CFeatureCallbackHandle* handle, std.bp* strFeature)
+    internal static unsafe void FeatureCallbackHandleSetFeature(CFeatureControl.CFeatureCallbackHandle* handle, std.String* strFeature)
     {
-      Module1.StringAssign((std.bp*) ((byte*) handle + 12), strFeature, 0U, uint.MaxValue);
+      Module1.StringAssign((std.String*) ((byte*) handle + 12), strFeature, 0U, uint.MaxValue);
     }
 
     /// <summary>
@@ -566,7 +566,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe void FeatureFloatInformationDestruct(FEATURE_FLOAT_INFORMATION* information)
     {
-      std.bp* description = (std.bp*) ((byte*) information + 24);
+      std.String* description = (std.String*) ((byte*) information + 24);
       uint* sizes = (uint*) ((byte*) description + 16);
       if (16U <= sizes[1])
         Module1.delete(*(void**) description);
@@ -577,7 +577,7 @@ internal unsafe partial class Module1
 
     internal static unsafe void FeatureEnumEntryInformationDestruct(FEATURE_ENUM_ENTRY_INFORMATION* information)
     {
-      std.bp* symbolic = (std.bp*) ((byte*) information + 8);
+      std.String* symbolic = (std.String*) ((byte*) information + 8);
       uint* sizes = (uint*) ((byte*) symbolic + 16);
       if (16U <= sizes[1])
         Module1.delete(*(void**) symbolic);
@@ -591,7 +591,7 @@ internal unsafe partial class Module1
     /// from the inline buffer. The result is negative, zero or positive, like an ordinary string
     /// comparison.
     /// </summary>
-    internal static unsafe int StringCompare(std.bp* text, std.bp* _Right)
+    internal static unsafe int StringCompare(std.String* text, std.String* _Right)
     {
       uint rightSize = *(uint*) ((byte*) _Right + 16);
       sbyte* rightChars;
@@ -602,19 +602,19 @@ internal unsafe partial class Module1
       return Module1.StringCompare(text, 0U, *(uint*) ((byte*) text + 16), rightChars, rightSize);
     }
 
-    internal static unsafe std.afn* CallbackVectorBegin(std.ql* vector, std.afn* result)
+    internal static unsafe std.CallbackIterator* CallbackVectorBegin(std.CallbackVector* vector, std.CallbackIterator* result)
     {
       *(CFeatureControl.IFeatureCallbackHandle***) result = ((CFeatureControl.IFeatureCallbackHandle***) vector)[0];
       return result;
     }
 
-    internal static unsafe std.afn* CallbackVectorEnd(std.ql* vector, std.afn* result)
+    internal static unsafe std.CallbackIterator* CallbackVectorEnd(std.CallbackVector* vector, std.CallbackIterator* result)
     {
       *(CFeatureControl.IFeatureCallbackHandle***) result = ((CFeatureControl.IFeatureCallbackHandle***) vector)[1];
       return result;
     }
 
-    internal static unsafe bool CallbackVectorEmpty(std.ql* vector)
+    internal static unsafe bool CallbackVectorEmpty(std.CallbackVector* vector)
     {
       CFeatureControl.IFeatureCallbackHandle*** bounds = (CFeatureControl.IFeatureCallbackHandle***) vector;
       return bounds[0] == bounds[1];
@@ -624,7 +624,7 @@ internal unsafe partial class Module1
     /// Same aliasing rule as the device record append: the index is saved before any reserve, and
     /// the handle pointer is copied from the recomputed address.
     /// </summary>
-    internal static unsafe void CallbackVectorPushBack(std.ql* vector, CFeatureControl.IFeatureCallbackHandle** _Val)
+    internal static unsafe void CallbackVectorPushBack(std.CallbackVector* vector, CFeatureControl.IFeatureCallbackHandle** _Val)
     {
       CFeatureControl.IFeatureCallbackHandle*** bounds = (CFeatureControl.IFeatureCallbackHandle***) vector;
       CFeatureControl.IFeatureCallbackHandle** last = bounds[1];
@@ -674,7 +674,7 @@ internal unsafe partial class Module1
     /// Appends one enum entry. When _Val points into this vector, the entry is copied from the
     /// recomputed address after the reserve, through the allocator stored at offset 12.
     /// </summary>
-    internal static unsafe void EnumEntryVectorPushBack(std.ry* vector, FEATURE_ENUM_ENTRY_INFORMATION* _Val)
+    internal static unsafe void EnumEntryVectorPushBack(std.EnumEntryVector* vector, FEATURE_ENUM_ENTRY_INFORMATION* _Val)
     {
       FEATURE_ENUM_ENTRY_INFORMATION** bounds = (FEATURE_ENUM_ENTRY_INFORMATION**) vector;
       FEATURE_ENUM_ENTRY_INFORMATION* last = bounds[1];
@@ -683,7 +683,7 @@ internal unsafe partial class Module1
         long index = _Val - bounds[0];
         if (last == bounds[2])
           Module1.EnumEntryVectorReserve(vector, 1U);
-        Module1.EnumEntryAllocatorConstruct((std.afp*) ((byte*) vector + 12), bounds[1], bounds[0] + index);
+        Module1.EnumEntryAllocatorConstruct((std.EnumEntryAllocator*) ((byte*) vector + 12), bounds[1], bounds[0] + index);
         bounds[1] = bounds[1] + 1;
       }
       else
@@ -695,82 +695,82 @@ internal unsafe partial class Module1
       }
     }
 
-    internal static unsafe std.afn* CallbackIteratorConstruct(std.afn* iterator)
+    internal static unsafe std.CallbackIterator* CallbackIteratorConstruct(std.CallbackIterator* iterator)
     {
       *(CFeatureControl.IFeatureCallbackHandle***) iterator = null;
       return iterator;
     }
 
-    internal static unsafe CFeatureControl.IFeatureCallbackHandle** CallbackIteratorDereference(std.afn* iterator)
+    internal static unsafe CFeatureControl.IFeatureCallbackHandle** CallbackIteratorDereference(std.CallbackIterator* iterator)
     {
       return *(CFeatureControl.IFeatureCallbackHandle***) iterator;
     }
 
-    internal static unsafe bool CallbackConstIteratorNotEquals(std.afo* iterator, std.afo* _Right)
+    internal static unsafe bool CallbackConstIteratorNotEquals(std.CallbackConstIterator* iterator, std.CallbackConstIterator* _Right)
     {
       return *(CFeatureControl.IFeatureCallbackHandle***) iterator != *(CFeatureControl.IFeatureCallbackHandle***) _Right;
     }
 
-    internal static unsafe bool CallbackVectorInside(std.ql* vector, CFeatureControl.IFeatureCallbackHandle** _Ptr)
+    internal static unsafe bool CallbackVectorInside(std.CallbackVector* vector, CFeatureControl.IFeatureCallbackHandle** _Ptr)
     {
       CFeatureControl.IFeatureCallbackHandle*** bounds = (CFeatureControl.IFeatureCallbackHandle***) vector;
       return _Ptr < bounds[1] && bounds[0] <= _Ptr;
     }
 
-    internal static unsafe void CallbackVectorOrphanRange(std.ql* vector, CFeatureControl.IFeatureCallbackHandle** first, CFeatureControl.IFeatureCallbackHandle** last)
+    internal static unsafe void CallbackVectorOrphanRange(std.CallbackVector* vector, CFeatureControl.IFeatureCallbackHandle** first, CFeatureControl.IFeatureCallbackHandle** last)
     {
     }
 
-    internal static unsafe bool EnumEntryVectorInside(std.ry* vector, FEATURE_ENUM_ENTRY_INFORMATION* _Ptr)
+    internal static unsafe bool EnumEntryVectorInside(std.EnumEntryVector* vector, FEATURE_ENUM_ENTRY_INFORMATION* _Ptr)
     {
       FEATURE_ENUM_ENTRY_INFORMATION** bounds = (FEATURE_ENUM_ENTRY_INFORMATION**) vector;
       return _Ptr < bounds[1] && bounds[0] <= _Ptr;
     }
 
-    internal static unsafe void EnumEntryVectorOrphanRange(std.ry* vector, FEATURE_ENUM_ENTRY_INFORMATION* first, FEATURE_ENUM_ENTRY_INFORMATION* last)
+    internal static unsafe void EnumEntryVectorOrphanRange(std.EnumEntryVector* vector, FEATURE_ENUM_ENTRY_INFORMATION* first, FEATURE_ENUM_ENTRY_INFORMATION* last)
     {
     }
 
-    internal static unsafe std.afn* CallbackIteratorConstruct(std.afn* iterator, CFeatureControl.IFeatureCallbackHandle** _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.CallbackIterator* CallbackIteratorConstruct(std.CallbackIterator* iterator, CFeatureControl.IFeatureCallbackHandle** _Parg, std._Container_base0* _Pvector)
     {
       *(CFeatureControl.IFeatureCallbackHandle***) iterator = _Parg;
       return iterator;
     }
 
-    internal static unsafe std.afo* CallbackConstIteratorConstruct(std.afo* iterator)
+    internal static unsafe std.CallbackConstIterator* CallbackConstIteratorConstruct(std.CallbackConstIterator* iterator)
     {
       *(CFeatureControl.IFeatureCallbackHandle***) iterator = null;
       return iterator;
     }
 
-    internal static unsafe CFeatureControl.IFeatureCallbackHandle** CallbackConstIteratorDereference(std.afo* iterator)
+    internal static unsafe CFeatureControl.IFeatureCallbackHandle** CallbackConstIteratorDereference(std.CallbackConstIterator* iterator)
     {
       return *(CFeatureControl.IFeatureCallbackHandle***) iterator;
     }
 
-    internal static unsafe bool CallbackConstIteratorEquals(std.afo* iterator, std.afo* _Right)
+    internal static unsafe bool CallbackConstIteratorEquals(std.CallbackConstIterator* iterator, std.CallbackConstIterator* _Right)
     {
       return *(CFeatureControl.IFeatureCallbackHandle***) iterator == *(CFeatureControl.IFeatureCallbackHandle***) _Right;
     }
 
-    internal static unsafe uint CallbackVectorCapacity(std.ql* vector)
+    internal static unsafe uint CallbackVectorCapacity(std.CallbackVector* vector)
     {
       CFeatureControl.IFeatureCallbackHandle*** bounds = (CFeatureControl.IFeatureCallbackHandle***) vector;
       return (uint) (bounds[2] - bounds[0]);
     }
 
-    internal static unsafe uint CallbackVectorSize(std.ql* vector)
+    internal static unsafe uint CallbackVectorSize(std.CallbackVector* vector)
     {
       CFeatureControl.IFeatureCallbackHandle*** bounds = (CFeatureControl.IFeatureCallbackHandle***) vector;
       return (uint) (bounds[1] - bounds[0]);
     }
 
-    internal static unsafe uint CallbackVectorMaxSize(std.ql* vector)
+    internal static unsafe uint CallbackVectorMaxSize(std.CallbackVector* vector)
     {
       return 1073741823U;
     }
 
-    internal static unsafe uint CallbackVectorGrowTo(std.ql* vector, uint _Count)
+    internal static unsafe uint CallbackVectorGrowTo(std.CallbackVector* vector, uint _Count)
     {
       CFeatureControl.IFeatureCallbackHandle*** bounds = (CFeatureControl.IFeatureCallbackHandle***) vector;
       uint capacity = (uint) (bounds[2] - bounds[0]);
@@ -788,24 +788,24 @@ internal unsafe partial class Module1
       return result;
     }
 
-    internal static unsafe uint EnumEntryVectorCapacity(std.ry* vector)
+    internal static unsafe uint EnumEntryVectorCapacity(std.EnumEntryVector* vector)
     {
       FEATURE_ENUM_ENTRY_INFORMATION** bounds = (FEATURE_ENUM_ENTRY_INFORMATION**) vector;
       return (uint) (bounds[2] - bounds[0]);
     }
 
-    internal static unsafe uint EnumEntryVectorSize(std.ry* vector)
+    internal static unsafe uint EnumEntryVectorSize(std.EnumEntryVector* vector)
     {
       FEATURE_ENUM_ENTRY_INFORMATION** bounds = (FEATURE_ENUM_ENTRY_INFORMATION**) vector;
       return (uint) (bounds[1] - bounds[0]);
     }
 
-    internal static unsafe uint EnumEntryVectorMaxSize(std.ry* vector)
+    internal static unsafe uint EnumEntryVectorMaxSize(std.EnumEntryVector* vector)
     {
       return 59652323U;
     }
 
-    internal static unsafe uint EnumEntryVectorGrowTo(std.ry* vector, uint _Count)
+    internal static unsafe uint EnumEntryVectorGrowTo(std.EnumEntryVector* vector, uint _Count)
     {
       FEATURE_ENUM_ENTRY_INFORMATION** bounds = (FEATURE_ENUM_ENTRY_INFORMATION**) vector;
       uint capacity = (uint) (bounds[2] - bounds[0]);
@@ -822,62 +822,62 @@ internal unsafe partial class Module1
       return result;
     }
 
-    internal static unsafe std.afn* CallbackIteratorSubtractAssign(std.afn* iterator, int _Off)
+    internal static unsafe std.CallbackIterator* CallbackIteratorSubtractAssign(std.CallbackIterator* iterator, int _Off)
     {
       CFeatureControl.IFeatureCallbackHandle*** position = (CFeatureControl.IFeatureCallbackHandle***) iterator;
       *position = *position - _Off;
       return iterator;
     }
 
-    internal static unsafe std.afo* CallbackConstIteratorConstruct(std.afo* iterator, CFeatureControl.IFeatureCallbackHandle** _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.CallbackConstIterator* CallbackConstIteratorConstruct(std.CallbackConstIterator* iterator, CFeatureControl.IFeatureCallbackHandle** _Parg, std._Container_base0* _Pvector)
     {
       *(CFeatureControl.IFeatureCallbackHandle***) iterator = _Parg;
       return iterator;
     }
 
-    internal static unsafe void CallbackConstIteratorCompat(std.afo* iterator, std.afo* _Right)
+    internal static unsafe void CallbackConstIteratorCompat(std.CallbackConstIterator* iterator, std.CallbackConstIterator* _Right)
     {
     }
 
-    internal static unsafe CFeatureControl.IFeatureCallbackHandle** CallbackAllocatorAllocate(std.qt* allocator, uint _Count)
+    internal static unsafe CFeatureControl.IFeatureCallbackHandle** CallbackAllocatorAllocate(std.CallbackAllocator* allocator, uint _Count)
     {
       return Module1.AllocateCallbackHandles(_Count, 0);
     }
 
-    internal static unsafe uint CallbackAllocatorMaxSize(std.qt* allocator)
+    internal static unsafe uint CallbackAllocatorMaxSize(std.CallbackAllocator* allocator)
     {
       return 1073741823U;
     }
 
-    internal static unsafe void EnumEntryVectorDestroy(std.ry* vector, FEATURE_ENUM_ENTRY_INFORMATION* _First, FEATURE_ENUM_ENTRY_INFORMATION* _Last)
+    internal static unsafe void EnumEntryVectorDestroy(std.EnumEntryVector* vector, FEATURE_ENUM_ENTRY_INFORMATION* _First, FEATURE_ENUM_ENTRY_INFORMATION* _Last)
     {
       std._Nonscalar_ptr_iterator_tag category = new std._Nonscalar_ptr_iterator_tag();
-      Module1.DestroyEnumEntries(_First, _Last, (std.afp*) ((byte*) vector + 12), category);
+      Module1.DestroyEnumEntries(_First, _Last, (std.EnumEntryAllocator*) ((byte*) vector + 12), category);
     }
 
-    internal static unsafe void EnumEntryAllocatorDeallocate(std.afp* allocator, FEATURE_ENUM_ENTRY_INFORMATION* _Ptr, uint count)
+    internal static unsafe void EnumEntryAllocatorDeallocate(std.EnumEntryAllocator* allocator, FEATURE_ENUM_ENTRY_INFORMATION* _Ptr, uint count)
     {
       Module1.delete((void*) _Ptr);
     }
 
-    internal static unsafe FEATURE_ENUM_ENTRY_INFORMATION* EnumEntryAllocatorAllocate(std.afp* allocator, uint _Count)
+    internal static unsafe FEATURE_ENUM_ENTRY_INFORMATION* EnumEntryAllocatorAllocate(std.EnumEntryAllocator* allocator, uint _Count)
     {
       return Module1.AllocateEnumEntries(_Count, 0);
     }
 
-    internal static unsafe uint EnumEntryAllocatorMaxSize(std.afp* allocator)
+    internal static unsafe uint EnumEntryAllocatorMaxSize(std.EnumEntryAllocator* allocator)
     {
       return 59652323U;
     }
 
-    internal static unsafe std.afn* CallbackIteratorAddAssign(std.afn* iterator, int _Off)
+    internal static unsafe std.CallbackIterator* CallbackIteratorAddAssign(std.CallbackIterator* iterator, int _Off)
     {
       CFeatureControl.IFeatureCallbackHandle*** position = (CFeatureControl.IFeatureCallbackHandle***) iterator;
       *position = *position + _Off;
       return iterator;
     }
 
-    internal static unsafe std.afo* CallbackConstIteratorAddAssign(std.afo* iterator, int _Off)
+    internal static unsafe std.CallbackConstIterator* CallbackConstIteratorAddAssign(std.CallbackConstIterator* iterator, int _Off)
     {
       CFeatureControl.IFeatureCallbackHandle*** position = (CFeatureControl.IFeatureCallbackHandle***) iterator;
       *position = *position + _Off;
@@ -888,7 +888,7 @@ internal unsafe partial class Module1
     /// Equality through the same three-way compare, so strings of different lengths are never
     /// equal.
     /// </summary>
-    internal static unsafe bool StringEquals(std.bp* _Left, std.bp* _Right)
+    internal static unsafe bool StringEquals(std.String* _Left, std.String* _Right)
     {
       uint rightSize = *(uint*) ((byte*) _Right + 16);
       sbyte* rightChars;
@@ -904,7 +904,7 @@ internal unsafe partial class Module1
       return _Val;
     }
 
-    internal static unsafe void CallbackConsValue(std.qt* _Alval, CFeatureControl.IFeatureCallbackHandle** _Pdest, CFeatureControl.IFeatureCallbackHandle** _Src)
+    internal static unsafe void CallbackConsValue(std.CallbackAllocator* _Alval, CFeatureControl.IFeatureCallbackHandle** _Pdest, CFeatureControl.IFeatureCallbackHandle** _Src)
     {
       bool constructed = false;
       try
@@ -920,7 +920,7 @@ internal unsafe partial class Module1
       }
     }
 
-    internal static unsafe void CallbackConsValueMoved(std.qt* _Alval, CFeatureControl.IFeatureCallbackHandle** _Pdest, CFeatureControl.IFeatureCallbackHandle** _Src)
+    internal static unsafe void CallbackConsValueMoved(std.CallbackAllocator* _Alval, CFeatureControl.IFeatureCallbackHandle** _Pdest, CFeatureControl.IFeatureCallbackHandle** _Src)
     {
       bool constructed = false;
       try
@@ -953,12 +953,12 @@ internal unsafe partial class Module1
       return _Val;
     }
 
-    internal static unsafe void EnumEntryConsValue(std.afp* _Alval, FEATURE_ENUM_ENTRY_INFORMATION* _Pdest, FEATURE_ENUM_ENTRY_INFORMATION* _Src)
+    internal static unsafe void EnumEntryConsValue(std.EnumEntryAllocator* _Alval, FEATURE_ENUM_ENTRY_INFORMATION* _Pdest, FEATURE_ENUM_ENTRY_INFORMATION* _Src)
     {
       Module1.EnumEntryAllocatorConstruct(_Alval, _Pdest, _Src);
     }
 
-    internal static unsafe void EnumEntryConsValueCopy(std.afp* _Alval, FEATURE_ENUM_ENTRY_INFORMATION* _Pdest, FEATURE_ENUM_ENTRY_INFORMATION* _Src)
+    internal static unsafe void EnumEntryConsValueCopy(std.EnumEntryAllocator* _Alval, FEATURE_ENUM_ENTRY_INFORMATION* _Pdest, FEATURE_ENUM_ENTRY_INFORMATION* _Src)
     {
       Module1.ConstructEnumEntry(_Pdest, _Src);
     }

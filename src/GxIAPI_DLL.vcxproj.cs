@@ -8,7 +8,7 @@ internal partial class Module1
         /// goo gives back.
         /// </summary>
         internal static unsafe IF_INFO* gob(
-            std.ail* a,
+            std.InterfaceInfoVector* a,
             IF_INFO* _First,
             IF_INFO* _Last,
             IF_INFO* _Ptr)
@@ -16,8 +16,8 @@ internal partial class Module1
             std._Nonscalar_ptr_iterator_tag _Ptr_iter_cat;
             _Ptr_iter_cat = default(std._Nonscalar_ptr_iterator_tag);
             // The allocator field sits 12 bytes into a. This offset must match the native layout
-            // of std.ail.
-            return goo(_First, _Last, _Ptr, (std.aim*)((int)a + 12), (int)0, _Ptr_iter_cat);
+            // of std.InterfaceInfoVector.
+            return goo(_First, _Last, _Ptr, (std.InterfaceInfoAllocator*)((int)a + 12), (int)0, _Ptr_iter_cat);
         }
 
         /// <summary>
@@ -27,7 +27,7 @@ internal partial class Module1
         internal static unsafe void goc(
             IF_INFO* _First,
             IF_INFO* _Last,
-            std.aim* _Al)
+            std.InterfaceInfoAllocator* _Al)
         {
             IF_INFO* _UFirst1 = (IF_INFO*)_First;
             if (_UFirst1 != _Last)
@@ -61,7 +61,7 @@ internal partial class Module1
         /// after ecv returns. So the finally block frees the slot only when the copy throws.
         /// </summary>
         internal static unsafe void gof(
-            std.aim* a,
+            std.InterfaceInfoAllocator* a,
             IF_INFO* _Ptr,
             IF_INFO* _Val)
         {
@@ -87,7 +87,7 @@ internal partial class Module1
         /// Same guarded copy-construct as gof. Here the raw slot passed to delete is _Ptr itself.
         /// </summary>
         internal static unsafe void jzu(
-            std.aim* a,
+            std.InterfaceInfoAllocator* a,
             IF_INFO* _Ptr,
             IF_INFO* _Val)
         {
@@ -116,7 +116,7 @@ internal partial class Module1
         /// Same guarded copy-construct as jzu.
         /// </summary>
         internal static unsafe void goh(
-            std.aim* a,
+            std.InterfaceInfoAllocator* a,
             IF_INFO* _Ptr,
             IF_INFO* _Val)
         {
@@ -147,8 +147,8 @@ internal partial class Module1
         /// </summary>
         [return:MarshalAs(UnmanagedType.U1)]
         internal static unsafe bool goj(
-            std.aim* a,
-            std.aim* b)
+            std.InterfaceInfoAllocator* a,
+            std.InterfaceInfoAllocator* b)
         {
             return true;
         }
@@ -160,7 +160,7 @@ internal partial class Module1
             IF_INFO* _First,
             IF_INFO* _Last,
             IF_INFO* _Dest,
-            std.aim* _Al)
+            std.InterfaceInfoAllocator* _Al)
         {
             std._Nonscalar_ptr_iterator_tag _UP_f;
             _UP_f = default(std._Nonscalar_ptr_iterator_tag);
@@ -182,7 +182,7 @@ internal partial class Module1
         internal static unsafe void goc(
             IF_INFO* _First,
             IF_INFO* _Last,
-            std.aim* _Al,
+            std.InterfaceInfoAllocator* _Al,
             std._Nonscalar_ptr_iterator_tag _UChar_cat)
         {
             if (_First != _Last)
@@ -219,9 +219,9 @@ internal partial class Module1
                         // Each record holds five 0x1c-byte members at offsets 0, 0x1c, 0x38, 0x54
                         // and 0x70. Each is assigned with drk, position 0, count 0xffffffff,
                         // meaning the whole member.
-                        drk((std.bp*)_UDest1, (std.bp*)((uint)((int)_UFirst1 - 0x38)), (uint)0, (uint)0xffffffff);
-                        drk((std.bp*)((int)_UDest1 + 0x1c), (std.bp*)((uint)((int)_UFirst1 - 0x1c)), (uint)0, (uint)0xffffffff);
-                        drk((std.bp*)((int)_UDest1 + 0x38), (std.bp*)_UFirst1, (uint)0, (uint)0xffffffff);
+                        drk((std.String*)_UDest1, (std.String*)((uint)((int)_UFirst1 - 0x38)), (uint)0, (uint)0xffffffff);
+                        drk((std.String*)((int)_UDest1 + 0x1c), (std.String*)((uint)((int)_UFirst1 - 0x1c)), (uint)0, (uint)0xffffffff);
+                        drk((std.String*)((int)_UDest1 + 0x38), (std.String*)_UFirst1, (uint)0, (uint)0xffffffff);
                         uint _Ix;
                         IF_INFO* _UDest3 = (IF_INFO*)((int)_UDest1 + 0x54);
                         // _L2 is the distance from destination record to source record. Adding it
@@ -230,7 +230,7 @@ internal partial class Module1
                         // Copies the last two members, at 0x54 and 0x70.
                         for (_Ix = (uint)0x2; _Ix > (uint)0x0; --_Ix)
                         {
-                                drk((std.bp*)_UDest3, (std.bp*)((int)_UDest3 + _L2), (uint)0, (uint)0xffffffff);
+                                drk((std.String*)_UDest3, (std.String*)((int)_UDest3 + _L2), (uint)0, (uint)0xffffffff);
                                 _UDest3 = (IF_INFO*)((int)_UDest3 + 0x1c);
                         }
                         *((uint*)((int)_UDest1 + 0x8c)) = *((uint*)((int)_UFirst1 + 0x54));
@@ -292,7 +292,7 @@ internal partial class Module1
         /// Calls gmh on the single record at _Pdest. The allocator is not used.
         /// </summary>
         internal static unsafe void gop(
-            std.aim* _Alval,
+            std.InterfaceInfoAllocator* _Alval,
             IF_INFO* _Pdest)
         {
             gmh(_Pdest);
@@ -305,7 +305,7 @@ internal partial class Module1
         }
 
         internal static unsafe void gor(
-            std.aim* a,
+            std.InterfaceInfoAllocator* a,
             IF_INFO* _Ptr)
         {
             gmh(_Ptr);
@@ -414,7 +414,7 @@ internal partial class Module1
         /// That matters because gpv may reallocate and leave _Val dangling.
         /// </summary>
         internal static unsafe void gpk(
-            std.qk* a,
+            std.IntVector* a,
             int* _Val)
         {
             uint _Cap_vec;
@@ -481,8 +481,8 @@ internal partial class Module1
         /// <summary>
         /// Empty vector: first, last and end of storage all null.
         /// </summary>
-        internal static unsafe std.aix* gpl(
-            std.aix* a)
+        internal static unsafe std.StringPtrVector* gpl(
+            std.StringPtrVector* a)
         {
             *((int*)a) = (int)0;
             *((int*)((int)a + 0x4)) = (int)0;
@@ -491,12 +491,12 @@ internal partial class Module1
         }
 
         /// <summary>
-        /// Same self-aliasing-safe append as gpk, for a vector of std.bp pointers that grows
+        /// Same self-aliasing-safe append as gpk, for a vector of std.String pointers that grows
         /// through gpy.
         /// </summary>
         internal static unsafe void gpm(
-            std.aix* a,
-            std.bp** _Val)
+            std.StringPtrVector* a,
+            std.String** _Val)
         {
             uint _Cap_vec;
             _Cap_vec = (uint)(*((int*)((int)a + 0x4)));
@@ -511,8 +511,8 @@ internal partial class Module1
                 int _Idx = ((int)_Val - *((int*)a)) >> 2;
                 if ((int)_Cap_vec == *((int*)((int)a + 0x8)))
                     gpy(a, (uint)0x1);
-                std.bp** _Src = (std.bp**)(_Idx * 4 + *((int*)a));
-                std.bp** _Ptrv9 = (std.bp**)(*((int*)((int)a + 0x4)));
+                std.String** _Src = (std.String**)(_Idx * 4 + *((int*)a));
+                std.String** _Ptrv9 = (std.String**)(*((int*)((int)a + 0x4)));
                 void* _Ptrv10 = (void*)_Ptrv9;
                 bool _Cpp_init_aware_objects_cctor = false;
                 try
@@ -532,7 +532,7 @@ internal partial class Module1
             {
                 if ((int)_Cap_vec == *((int*)((int)a + 0x8)))
                     gpy(a, (uint)0x1);
-                std.bp** _Ptrv9 = (std.bp**)(*((int*)((int)a + 0x4)));
+                std.String** _Ptrv9 = (std.String**)(*((int*)((int)a + 0x4)));
                 void* _Ptrv10 = (void*)_Ptrv9;
                 bool _Cpp_init_aware_objects_cctor = false;
                 try
@@ -556,7 +556,7 @@ internal partial class Module1
         /// it twice is harmless.
         /// </summary>
         internal static unsafe void gpn(
-            std.aix* a)
+            std.StringPtrVector* a)
         {
             int _Ptrv43;
             _Ptrv43 = *((int*)a);
@@ -574,8 +574,8 @@ internal partial class Module1
         /// <summary>
         /// Empty vector: all three pointers null.
         /// </summary>
-        internal static unsafe std.aiy* gpo(
-            std.aiy* a)
+        internal static unsafe std.BoolPtrVector* gpo(
+            std.BoolPtrVector* a)
         {
             *((int*)a) = (int)0;
             *((int*)((int)a + 0x4)) = (int)0;
@@ -587,7 +587,7 @@ internal partial class Module1
         /// Same self-aliasing-safe append as gpk, for bool* elements, growing through gqf.
         /// </summary>
         internal static unsafe void gpp(
-            std.aiy* a,
+            std.BoolPtrVector* a,
             bool** _Val)
         {
             uint _Cap_vec;
@@ -646,7 +646,7 @@ internal partial class Module1
         /// Same release-and-empty rule as gpn.
         /// </summary>
         internal static unsafe void gpq(
-            std.aiy* a)
+            std.BoolPtrVector* a)
         {
             int _Ptrv44;
             _Ptrv44 = *((int*)a);
@@ -663,8 +663,8 @@ internal partial class Module1
         /// <summary>
         /// Empty vector: all three pointers null.
         /// </summary>
-        internal static unsafe std.aiz* gpr(
-            std.aiz* a)
+        internal static unsafe std.UIntPtrVector* gpr(
+            std.UIntPtrVector* a)
         {
             *((int*)a) = (int)0;
             *((int*)((int)a + 0x4)) = (int)0;
@@ -676,7 +676,7 @@ internal partial class Module1
         /// Same self-aliasing-safe append as gpk, for uint* elements, growing through gqm.
         /// </summary>
         internal static unsafe void gps(
-            std.aiz* a,
+            std.UIntPtrVector* a,
             uint** _Val)
         {
             uint _Cap_vec;
@@ -735,7 +735,7 @@ internal partial class Module1
         /// Same release-and-empty rule as gpn.
         /// </summary>
         internal static unsafe void gpt(
-            std.aiz* a)
+            std.UIntPtrVector* a)
         {
             int _Ptrv45;
             _Ptrv45 = *((int*)a);
@@ -754,7 +754,7 @@ internal partial class Module1
         /// </summary>
         [return:MarshalAs(UnmanagedType.U1)]
         internal static unsafe bool gpu(
-            std.qk* a,
+            std.IntVector* a,
             int* _Ptr)
         {
             int _T3;
@@ -767,7 +767,7 @@ internal partial class Module1
         }
 
         internal static unsafe void gpw(
-            std.qk* a,
+            std.IntVector* a,
             int* b,
             int* c)
         {
@@ -775,8 +775,8 @@ internal partial class Module1
 
         [return:MarshalAs(UnmanagedType.U1)]
         internal static unsafe bool gpx(
-            std.aix* a,
-            std.bp** _Ptr)
+            std.StringPtrVector* a,
+            std.String** _Ptr)
         {
             int _T4;
             if (((uint)_Ptr >= (uint)(*((int*)((int)a + 0x4))))
@@ -791,7 +791,7 @@ internal partial class Module1
         /// Same release-and-empty rule as gpn.
         /// </summary>
         internal static unsafe void gpz(
-            std.aix* a)
+            std.StringPtrVector* a)
         {
             int _Ptrv46;
             _Ptrv46 = *((int*)a);
@@ -806,18 +806,18 @@ internal partial class Module1
         }
 
         internal static unsafe void gqa(
-            std.aix* a,
-            std.bp** b,
-            std.bp** c)
+            std.StringPtrVector* a,
+            std.String** b,
+            std.String** c)
         {
         }
 
         /// <summary>
         /// Zeroes the three pointers and ignores _Al.
         /// </summary>
-        internal static unsafe std.ajg* gqb(
-            std.ajg* a,
-            std.aja* _Al)
+        internal static unsafe std.StringPtrVectorVal* gqb(
+            std.StringPtrVectorVal* a,
+            std.StringPtrAllocator* _Al)
         {
             *((int*)a) = (int)0;
             *((int*)((int)a + 0x4)) = (int)0;
@@ -826,20 +826,20 @@ internal partial class Module1
         }
 
         internal static unsafe void gqc(
-            std.ajg* a)
+            std.StringPtrVectorVal* a)
         {
         }
 
-        internal static unsafe std.aja* gqd(
-            std.aja* a)
+        internal static unsafe std.StringPtrAllocator* gqd(
+            std.StringPtrAllocator* a)
         {
             return a;
         }
 
         [System.Runtime.CompilerServices.SpecialName]
-        internal static unsafe std.aja* gqd(
-            std.aja* a,
-            std.aja* b)
+        internal static unsafe std.StringPtrAllocator* gqd(
+            std.StringPtrAllocator* a,
+            std.StringPtrAllocator* b)
         {
             return a;
         }
@@ -849,7 +849,7 @@ internal partial class Module1
         /// </summary>
         [return:MarshalAs(UnmanagedType.U1)]
         internal static unsafe bool gqe(
-            std.aiy* a,
+            std.BoolPtrVector* a,
             bool** _Ptr)
         {
             int _T5;
@@ -865,7 +865,7 @@ internal partial class Module1
         /// Same release-and-empty rule as gpn.
         /// </summary>
         internal static unsafe void gqg(
-            std.aiy* a)
+            std.BoolPtrVector* a)
         {
             int _Ptrv47;
             _Ptrv47 = *((int*)a);
@@ -880,7 +880,7 @@ internal partial class Module1
         }
 
         internal static unsafe void gqh(
-            std.aiy* a,
+            std.BoolPtrVector* a,
             bool** b,
             bool** c)
         {
@@ -889,9 +889,9 @@ internal partial class Module1
         /// <summary>
         /// Zeroes the three pointers and ignores _Al.
         /// </summary>
-        internal static unsafe std.ajh* gqi(
-            std.ajh* a,
-            std.ajc* _Al)
+        internal static unsafe std.BoolPtrVectorVal* gqi(
+            std.BoolPtrVectorVal* a,
+            std.BoolPtrAllocator* _Al)
         {
             *((int*)a) = (int)0;
             *((int*)((int)a + 0x4)) = (int)0;
@@ -900,20 +900,20 @@ internal partial class Module1
         }
 
         internal static unsafe void gqj(
-            std.ajh* a)
+            std.BoolPtrVectorVal* a)
         {
         }
 
-        internal static unsafe std.ajc* gqk(
-            std.ajc* a)
+        internal static unsafe std.BoolPtrAllocator* gqk(
+            std.BoolPtrAllocator* a)
         {
             return a;
         }
 
         [System.Runtime.CompilerServices.SpecialName]
-        internal static unsafe std.ajc* gqk(
-            std.ajc* a,
-            std.ajc* b)
+        internal static unsafe std.BoolPtrAllocator* gqk(
+            std.BoolPtrAllocator* a,
+            std.BoolPtrAllocator* b)
         {
             return a;
         }
@@ -923,7 +923,7 @@ internal partial class Module1
         /// </summary>
         [return:MarshalAs(UnmanagedType.U1)]
         internal static unsafe bool gql(
-            std.aiz* a,
+            std.UIntPtrVector* a,
             uint** _Ptr)
         {
             int _T6;
@@ -939,7 +939,7 @@ internal partial class Module1
         /// Same release-and-empty rule as gpn.
         /// </summary>
         internal static unsafe void gqn(
-            std.aiz* a)
+            std.UIntPtrVector* a)
         {
             int _Ptrv48;
             _Ptrv48 = *((int*)a);
@@ -954,7 +954,7 @@ internal partial class Module1
         }
 
         internal static unsafe void gqo(
-            std.aiz* a,
+            std.UIntPtrVector* a,
             uint** b,
             uint** c)
         {
@@ -963,9 +963,9 @@ internal partial class Module1
         /// <summary>
         /// Zeroes the three pointers and ignores _Al.
         /// </summary>
-        internal static unsafe std.aji* gqp(
-            std.aji* a,
-            std.aje* _Al)
+        internal static unsafe std.UIntPtrVectorVal* gqp(
+            std.UIntPtrVectorVal* a,
+            std.UIntPtrAllocator* _Al)
         {
             *((int*)a) = (int)0;
             *((int*)((int)a + 0x4)) = (int)0;
@@ -974,20 +974,20 @@ internal partial class Module1
         }
 
         internal static unsafe void gqq(
-            std.aji* a)
+            std.UIntPtrVectorVal* a)
         {
         }
 
-        internal static unsafe std.aje* gqr(
-            std.aje* a)
+        internal static unsafe std.UIntPtrAllocator* gqr(
+            std.UIntPtrAllocator* a)
         {
             return a;
         }
 
         [System.Runtime.CompilerServices.SpecialName]
-        internal static unsafe std.aje* gqr(
-            std.aje* a,
-            std.aje* b)
+        internal static unsafe std.UIntPtrAllocator* gqr(
+            std.UIntPtrAllocator* a,
+            std.UIntPtrAllocator* b)
         {
             return a;
         }
@@ -996,7 +996,7 @@ internal partial class Module1
         /// Capacity in elements: (end of storage - first) / 4. Example: a 40-byte buffer gives 10.
         /// </summary>
         internal static unsafe uint gqt(
-            std.qk* a)
+            std.IntVector* a)
         {
             return (uint)(((int)(*((int*)((int)a + 0x8))) - (int)(*((int*)a))) / (int)0x4);
         }
@@ -1005,7 +1005,7 @@ internal partial class Module1
         /// Size in elements: (last - first) / 4.
         /// </summary>
         internal static unsafe uint gqu(
-            std.qk* a)
+            std.IntVector* a)
         {
             return (uint)(((int)(*((int*)((int)a + 0x4))) - (int)(*((int*)a))) / (int)0x4);
         }
@@ -1014,7 +1014,7 @@ internal partial class Module1
         /// Largest element count. 0x3fffffff four-byte elements just fit a 32-bit address space.
         /// </summary>
         internal static unsafe uint gqv(
-            std.qk* a)
+            std.IntVector* a)
         {
             return (uint)0x3fffffff;
         }
@@ -1025,7 +1025,7 @@ internal partial class Module1
         /// adding half would pass 0x3fffffff, the grown value becomes 0 and _Count is returned.
         /// </summary>
         internal static unsafe uint gqw(
-            std.qk* a,
+            std.IntVector* a,
             uint _Count)
         {
             uint _T7;
@@ -1051,7 +1051,7 @@ internal partial class Module1
         /// Capacity in elements, as in gqt.
         /// </summary>
         internal static unsafe uint gqz(
-            std.aix* a)
+            std.StringPtrVector* a)
         {
             return (uint)(((int)(*((int*)((int)a + 0x8))) - (int)(*((int*)a))) / (int)0x4);
         }
@@ -1060,21 +1060,21 @@ internal partial class Module1
         /// Size in elements, as in gqu.
         /// </summary>
         internal static unsafe uint gra(
-            std.aix* a)
+            std.StringPtrVector* a)
         {
             return (uint)(((int)(*((int*)((int)a + 0x4))) - (int)(*((int*)a))) / (int)0x4);
         }
 
         internal static unsafe uint grb(
-            std.aix* a)
+            std.StringPtrVector* a)
         {
             return (uint)0x3fffffff;
         }
 
         internal static unsafe void grc(
-            std.aix* a,
-            std.bp** _First,
-            std.bp** _Last)
+            std.StringPtrVector* a,
+            std.String** _First,
+            std.String** _Last)
         {
         }
 
@@ -1082,7 +1082,7 @@ internal partial class Module1
         /// Same 1.5× growth rule as gqw.
         /// </summary>
         internal static unsafe uint grd(
-            std.aix* a,
+            std.StringPtrVector* a,
             uint _Count)
         {
             uint _T9;
@@ -1108,8 +1108,8 @@ internal partial class Module1
         /// Frees the block. The count argument is ignored.
         /// </summary>
         internal static unsafe void grf(
-            std.aja* a,
-            std.bp** _Ptr,
+            std.StringPtrAllocator* a,
+            std.String** _Ptr,
             uint __unnamed001)
         {
             delete(_Ptr);
@@ -1119,7 +1119,7 @@ internal partial class Module1
         /// Capacity in elements.
         /// </summary>
         internal static unsafe uint grh(
-            std.aiy* a)
+            std.BoolPtrVector* a)
         {
             return (uint)(((int)(*((int*)((int)a + 0x8))) - (int)(*((int*)a))) / (int)0x4);
         }
@@ -1128,19 +1128,19 @@ internal partial class Module1
         /// Size in elements.
         /// </summary>
         internal static unsafe uint gri(
-            std.aiy* a)
+            std.BoolPtrVector* a)
         {
             return (uint)(((int)(*((int*)((int)a + 0x4))) - (int)(*((int*)a))) / (int)0x4);
         }
 
         internal static unsafe uint grj(
-            std.aiy* a)
+            std.BoolPtrVector* a)
         {
             return (uint)0x3fffffff;
         }
 
         internal static unsafe void grk(
-            std.aiy* a,
+            std.BoolPtrVector* a,
             bool** _First,
             bool** _Last)
         {
@@ -1150,7 +1150,7 @@ internal partial class Module1
         /// Same 1.5× growth rule as gqw.
         /// </summary>
         internal static unsafe uint grl(
-            std.aiy* a,
+            std.BoolPtrVector* a,
             uint _Count)
         {
             uint _T11;
@@ -1176,7 +1176,7 @@ internal partial class Module1
         /// Frees the block. The count argument is ignored.
         /// </summary>
         internal static unsafe void grn(
-            std.ajc* a,
+            std.BoolPtrAllocator* a,
             bool** _Ptr,
             uint __unnamed001)
         {
@@ -1187,7 +1187,7 @@ internal partial class Module1
         /// Capacity in elements.
         /// </summary>
         internal static unsafe uint grp(
-            std.aiz* a)
+            std.UIntPtrVector* a)
         {
             return (uint)(((int)(*((int*)((int)a + 0x8))) - (int)(*((int*)a))) / (int)0x4);
         }
@@ -1196,19 +1196,19 @@ internal partial class Module1
         /// Size in elements.
         /// </summary>
         internal static unsafe uint grq(
-            std.aiz* a)
+            std.UIntPtrVector* a)
         {
             return (uint)(((int)(*((int*)((int)a + 0x4))) - (int)(*((int*)a))) / (int)0x4);
         }
 
         internal static unsafe uint grr(
-            std.aiz* a)
+            std.UIntPtrVector* a)
         {
             return (uint)0x3fffffff;
         }
 
         internal static unsafe void grs(
-            std.aiz* a,
+            std.UIntPtrVector* a,
             uint** _First,
             uint** _Last)
         {
@@ -1218,7 +1218,7 @@ internal partial class Module1
         /// Same 1.5× growth rule as gqw.
         /// </summary>
         internal static unsafe uint grt(
-            std.aiz* a,
+            std.UIntPtrVector* a,
             uint _Count)
         {
             uint _T13;
@@ -1244,7 +1244,7 @@ internal partial class Module1
         /// Frees the block. The count argument is ignored.
         /// </summary>
         internal static unsafe void grv(
-            std.aje* a,
+            std.UIntPtrAllocator* a,
             uint** _Ptr,
             uint __unnamed001)
         {
@@ -1255,53 +1255,53 @@ internal partial class Module1
         /// Allocates room for _Count ints through gsx.
         /// </summary>
         internal static unsafe int* grw(
-            std.qr* a,
+            std.IntAllocator* a,
             uint _Count)
         {
             return gsx(_Count, (int)0);
         }
 
         internal static unsafe uint grx(
-            std.qr* a)
+            std.IntAllocator* a)
         {
             return (uint)0x3fffffff;
         }
 
-        internal static unsafe std.bp** gry(
-            std.aja* a,
+        internal static unsafe std.String** gry(
+            std.StringPtrAllocator* a,
             uint _Count)
         {
             return gsy(_Count, (int)0);
         }
 
         internal static unsafe uint grz(
-            std.aja* a)
+            std.StringPtrAllocator* a)
         {
             return (uint)0x3fffffff;
         }
 
         internal static unsafe bool** gsa(
-            std.ajc* a,
+            std.BoolPtrAllocator* a,
             uint _Count)
         {
             return gsz(_Count, (int)0);
         }
 
         internal static unsafe uint gsb(
-            std.ajc* a)
+            std.BoolPtrAllocator* a)
         {
             return (uint)0x3fffffff;
         }
 
         internal static unsafe uint** gsc(
-            std.aje* a,
+            std.UIntPtrAllocator* a,
             uint _Count)
         {
             return gta(_Count, (int)0);
         }
 
         internal static unsafe uint gsd(
-            std.aje* a)
+            std.UIntPtrAllocator* a)
         {
             return (uint)0x3fffffff;
         }
@@ -1323,7 +1323,7 @@ internal partial class Module1
         /// freed only if the write throws.
         /// </summary>
         internal static unsafe void gsg(
-            std.qr* _Alval,
+            std.IntAllocator* _Alval,
             int* _Pdest,
             int* _Src)
         {
@@ -1343,24 +1343,24 @@ internal partial class Module1
             }
         }
 
-        internal static unsafe std.bp** gsh(
-            std.bp** _Val)
+        internal static unsafe std.String** gsh(
+            std.String** _Val)
         {
             return _Val;
         }
 
-        internal static unsafe std.bp** gsi(
-            std.bp** _Arg)
+        internal static unsafe std.String** gsi(
+            std.String** _Arg)
         {
             return _Arg;
         }
 
         internal static unsafe void gsj(
-            std.aja* _Alval,
-            std.bp** _Pdest,
-            std.bp** _Src)
+            std.StringPtrAllocator* _Alval,
+            std.String** _Pdest,
+            std.String** _Src)
         {
-            std.bp** _Ptr1;
+            std.String** _Ptr1;
             _Ptr1 = _Pdest;
             bool _Cpp_init_aware_objects_cctor = false;
             try
@@ -1389,7 +1389,7 @@ internal partial class Module1
         }
 
         internal static unsafe void gsm(
-            std.ajc* _Alval,
+            std.BoolPtrAllocator* _Alval,
             bool** _Pdest,
             bool** _Src)
         {
@@ -1422,7 +1422,7 @@ internal partial class Module1
         }
 
         internal static unsafe void gsp(
-            std.aje* _Alval,
+            std.UIntPtrAllocator* _Alval,
             uint** _Pdest,
             uint** _Src)
         {
@@ -1448,7 +1448,7 @@ internal partial class Module1
         /// count is rounded down to whole 4-byte elements.
         /// </summary>
         internal static unsafe int* gsq(
-            std.qk* a,
+            std.IntVector* a,
             int* _First,
             int* _Last,
             int* _Ptr)
@@ -1462,24 +1462,24 @@ internal partial class Module1
         /// <summary>
         /// Same overlapping-safe move as gsq, for pointer elements.
         /// </summary>
-        internal static unsafe std.bp** gsr(
-            std.aix* a,
-            std.bp** _First,
-            std.bp** _Last,
-            std.bp** _Ptr)
+        internal static unsafe std.String** gsr(
+            std.StringPtrVector* a,
+            std.String** _First,
+            std.String** _Last,
+            std.String** _Ptr)
         {
             uint _Count;
             _Count = (uint)((((int)_Last - (int)_First) / (int)0x4) * (int)0x4);
-            return (std.bp**)((int)memmove(_Ptr, _First, _Count) + (int)_Count);
+            return (std.String**)((int)memmove(_Ptr, _First, _Count) + (int)_Count);
         }
 
         /// <summary>
         /// Elements are plain pointers with nothing to destroy, so this does nothing.
         /// </summary>
         internal static unsafe void gss(
-            std.bp** _First,
-            std.bp** _Last,
-            std.aja* _Al)
+            std.String** _First,
+            std.String** _Last,
+            std.StringPtrAllocator* _Al)
         {
         }
 
@@ -1487,7 +1487,7 @@ internal partial class Module1
         /// Same overlapping-safe move as gsq.
         /// </summary>
         internal static unsafe bool** gst(
-            std.aiy* a,
+            std.BoolPtrVector* a,
             bool** _First,
             bool** _Last,
             bool** _Ptr)
@@ -1500,7 +1500,7 @@ internal partial class Module1
         internal static unsafe void gsu(
             bool** _First,
             bool** _Last,
-            std.ajc* _Al)
+            std.BoolPtrAllocator* _Al)
         {
         }
 
@@ -1508,7 +1508,7 @@ internal partial class Module1
         /// Same overlapping-safe move as gsq.
         /// </summary>
         internal static unsafe uint** gsv(
-            std.aiz* a,
+            std.UIntPtrVector* a,
             uint** _First,
             uint** _Last,
             uint** _Ptr)
@@ -1521,7 +1521,7 @@ internal partial class Module1
         internal static unsafe void gsw(
             uint** _First,
             uint** _Last,
-            std.aje* _Al)
+            std.UIntPtrAllocator* _Al)
         {
         }
 
@@ -1529,7 +1529,7 @@ internal partial class Module1
         /// Guarded single-value construct with the same cleanup rule as gsg.
         /// </summary>
         internal static unsafe void gtb(
-            std.qr* a,
+            std.IntAllocator* a,
             int* _Ptr,
             int* _Val)
         {
@@ -1550,11 +1550,11 @@ internal partial class Module1
         }
 
         internal static unsafe void gtc(
-            std.aja* a,
-            std.bp** _Ptr,
-            std.bp** _Val)
+            std.StringPtrAllocator* a,
+            std.String** _Ptr,
+            std.String** _Val)
         {
-            std.bp** _Ptrv1;
+            std.String** _Ptrv1;
             _Ptrv1 = _Ptr;
             bool _Cpp_init_aware_objects_cctor = false;
             try
@@ -1571,7 +1571,7 @@ internal partial class Module1
         }
 
         internal static unsafe void gtd(
-            std.ajc* a,
+            std.BoolPtrAllocator* a,
             bool** _Ptr,
             bool** _Val)
         {
@@ -1592,7 +1592,7 @@ internal partial class Module1
         }
 
         internal static unsafe void gte(
-            std.aje* a,
+            std.UIntPtrAllocator* a,
             uint** _Ptr,
             uint** _Val)
         {
@@ -1619,7 +1619,7 @@ internal partial class Module1
             int* _First,
             int* _Last,
             int* _Dest,
-            std.qr* _Al)
+            std.IntAllocator* _Al)
         {
             uint _Count;
             _Count = (uint)((((int)_Last - (int)_First) / (int)0x4) * (int)0x4);
@@ -1629,32 +1629,32 @@ internal partial class Module1
         /// <summary>
         /// Same memmove copy as gtf, for pointer elements.
         /// </summary>
-        internal static unsafe std.bp** gtg(
-            std.bp** _First,
-            std.bp** _Last,
-            std.bp** _Dest,
-            std.aja* _Al)
+        internal static unsafe std.String** gtg(
+            std.String** _First,
+            std.String** _Last,
+            std.String** _Dest,
+            std.StringPtrAllocator* _Al)
         {
             uint _Count;
             _Count = (uint)((((int)_Last - (int)_First) / (int)0x4) * (int)0x4);
-            return (std.bp**)((int)memmove(_Dest, _First, _Count) + (int)_Count);
+            return (std.String**)((int)memmove(_Dest, _First, _Count) + (int)_Count);
         }
 
         /// <summary>
         /// Always returns the scalar tag, which selects the do-nothing and memmove paths.
         /// </summary>
         internal static unsafe std._Scalar_ptr_iterator_tag gth(
-            std.bp** a,
-            std.bp** b)
+            std.String** a,
+            std.String** b)
         {
             std._Scalar_ptr_iterator_tag _Tag = default(std._Scalar_ptr_iterator_tag);
             return _Tag;
         }
 
         internal static unsafe void gss(
-            std.bp** _First,
-            std.bp** _Last,
-            std.aja* _Al,
+            std.String** _First,
+            std.String** _Last,
+            std.StringPtrAllocator* _Al,
             std._Scalar_ptr_iterator_tag _UChar_cat)
         {
         }

@@ -11,7 +11,7 @@ internal partial class Module1
 	/// end at offsets 0, 4, 8) and zeroes _Right so the buffer has one owner. The self check keeps
 	/// self-move from freeing the buffer it would then take.
 	/// </summary>
-	internal unsafe static void SpecialInfoVectorMoveAssign(qn* self, qn* _Right)
+	internal unsafe static void SpecialInfoVectorMoveAssign(SpecialInfoVector* self, SpecialInfoVector* _Right)
 	{
 		if (self != _Right)
 		{
@@ -42,7 +42,7 @@ internal partial class Module1
 	/// storage.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool SpecialInfoVectorInside(qn* self, SPECIAL_INFO** _Ptr)
+	internal unsafe static bool SpecialInfoVectorInside(SpecialInfoVector* self, SPECIAL_INFO** _Ptr)
 	{
 		int inside;
 		if (!((uint)_Ptr >= (uint)(*(int*)((int)self + 4))) && !((uint)(*(int*)(int)self) > (uint)_Ptr))
@@ -59,7 +59,7 @@ internal partial class Module1
 	/// Releases the buffer and leaves the vector empty with all three words zero, the same state a
 	/// fresh vector has.
 	/// </summary>
-	internal unsafe static void SpecialInfoVectorTidy(rf* self)
+	internal unsafe static void SpecialInfoVectorTidy(SpecialInfoVectorVal* self)
 	{
 		if (*(int*)(int)self != 0)
 		{
@@ -70,24 +70,24 @@ internal partial class Module1
 		*(int*)((int)self + 4) = 0;
 		*(int*)((int)self + 8) = 0;
 	}
-	internal unsafe static void SpecialInfoVectorDestroy(qn* self, SPECIAL_INFO** first, SPECIAL_INFO** last)
+	internal unsafe static void SpecialInfoVectorDestroy(SpecialInfoVector* self, SPECIAL_INFO** first, SPECIAL_INFO** last)
 	{
 	}
 	/// <summary>
 	/// A new vector starts with begin, end and capacity end all null, which size and capacity read
 	/// as 0.
 	/// </summary>
-	internal unsafe static rf* SpecialInfoVectorValConstruct(rf* self, qx* _Al)
+	internal unsafe static SpecialInfoVectorVal* SpecialInfoVectorValConstruct(SpecialInfoVectorVal* self, SpecialInfoAllocator* _Al)
 	{
 		*(int*)(int)self = 0;
 		*(int*)((int)self + 4) = 0;
 		*(int*)((int)self + 8) = 0;
 		return self;
 	}
-	internal unsafe static void SpecialInfoVectorValDestruct(rf* self)
+	internal unsafe static void SpecialInfoVectorValDestruct(SpecialInfoVectorVal* self)
 	{
 	}
-	internal unsafe static qx* SpecialInfoAllocatorInit(qx* self)
+	internal unsafe static SpecialInfoAllocator* SpecialInfoAllocatorInit(SpecialInfoAllocator* self)
 	{
 		return self;
 	}
@@ -95,20 +95,20 @@ internal partial class Module1
 	/// Each 8-byte device element is destroyed with ede before the buffer is deleted, in order from
 	/// begin to end. All three words are zeroed afterwards so a second tidy does nothing.
 	/// </summary>
-	internal unsafe static void DeviceVectorTidy(aqm* self)
+	internal unsafe static void DeviceVectorTidy(GevDeviceVector* self)
 	{
 		if (*(int*)(int)self != 0)
 		{
 			jps((_Container_base0*)(int)self);
-			qf* current;
-			qf* end = (qf*)*(int*)((int)self + 4);
-			current = (qf*)*(int*)(int)self;
+			GevDeviceSharedPtr* current;
+			GevDeviceSharedPtr* end = (GevDeviceSharedPtr*)*(int*)((int)self + 4);
+			current = (GevDeviceSharedPtr*)*(int*)(int)self;
 			if (current != end)
 			{
 				do
 				{
 					ede(current);
-					current = (qf*)((int)current + 8);
+					current = (GevDeviceSharedPtr*)((int)current + 8);
 				}
 				while (current != end);
 			}
@@ -118,51 +118,51 @@ internal partial class Module1
 		*(int*)((int)self + 4) = 0;
 		*(int*)((int)self + 8) = 0;
 	}
-	internal unsafe static void DeviceVectorValDestruct(aqn* self)
+	internal unsafe static void DeviceVectorValDestruct(GevDeviceVectorVal* self)
 	{
 	}
 	/// <summary>
 	/// Capacity counts elements, not bytes: (capacity end - begin) / 4. For example, a 40-byte span
 	/// gives 10.
 	/// </summary>
-	internal unsafe static uint SpecialInfoVectorCapacity(qn* self)
+	internal unsafe static uint SpecialInfoVectorCapacity(SpecialInfoVector* self)
 	{
 		return (uint)((*(int*)((int)self + 8) - *(int*)(int)self) >> 2);
 	}
-	internal unsafe static aqo* SpecialInfoVectorBegin(qn* self, aqo* result)
+	internal unsafe static SpecialInfoIterator* SpecialInfoVectorBegin(SpecialInfoVector* self, SpecialInfoIterator* result)
 	{
 		*(int*)result = *(int*)self;
 		return result;
 	}
-	internal unsafe static aqo* SpecialInfoVectorEnd(qn* self, aqo* result)
+	internal unsafe static SpecialInfoIterator* SpecialInfoVectorEnd(SpecialInfoVector* self, SpecialInfoIterator* result)
 	{
 		*(int*)result = *(int*)((int)self + 4);
 		return result;
 	}
-	internal unsafe static uint SpecialInfoVectorSize(qn* self)
+	internal unsafe static uint SpecialInfoVectorSize(SpecialInfoVector* self)
 	{
 		// Size is (end - begin) / 4; an empty or never-allocated vector gives 0 because both words
 		// are equal.
 		return (uint)((*(int*)((int)self + 4) - *(int*)(int)self) >> 2);
 	}
-	internal unsafe static uint SpecialInfoVectorMaxSize(qn* self)
+	internal unsafe static uint SpecialInfoVectorMaxSize(SpecialInfoVector* self)
 	{
 		// 1073741823 is 2^30 - 1, the largest count of 4-byte elements whose byte size still fits
 		// in 32 bits.
 		return 1073741823u;
 	}
-	internal unsafe static qx* SpecialInfoVectorGetAllocator(qn* self, qx* result)
+	internal unsafe static SpecialInfoAllocator* SpecialInfoVectorGetAllocator(SpecialInfoVector* self, SpecialInfoAllocator* result)
 	{
 		return result;
 	}
-	internal unsafe static void SpecialInfoVectorOrphanRange(qn* self, SPECIAL_INFO** _First, SPECIAL_INFO** _Last)
+	internal unsafe static void SpecialInfoVectorOrphanRange(SpecialInfoVector* self, SPECIAL_INFO** _First, SPECIAL_INFO** _Last)
 	{
 	}
 	/// <summary>
 	/// Returns the capacity to grow to: capacity plus half of it, or _Count if that is larger. For
 	/// example, capacity 10 with _Count 11 gives 15, and capacity 0 gives _Count.
 	/// </summary>
-	internal unsafe static uint SpecialInfoVectorGrowTo(qn* self, uint _Count)
+	internal unsafe static uint SpecialInfoVectorGrowTo(SpecialInfoVector* self, uint _Count)
 	{
 		uint grown;
 		uint capacity = (uint)((*(int*)((int)self + 8) - *(int*)(int)self) >> 2);
@@ -184,71 +184,71 @@ internal partial class Module1
 		}
 		return newCapacity;
 	}
-	internal unsafe static void SpecialInfoAllocatorDeallocate(qx* self, SPECIAL_INFO** _Ptr, uint _Unnamed_Parameter1)
+	internal unsafe static void SpecialInfoAllocatorDeallocate(SpecialInfoAllocator* self, SPECIAL_INFO** _Ptr, uint _Unnamed_Parameter1)
 	{
 		delete((void*)_Ptr);
 	}
-	internal unsafe static void DeviceVectorDestroy(aqm* self, qf* _First, qf* _Last)
+	internal unsafe static void DeviceVectorDestroy(GevDeviceVector* self, GevDeviceSharedPtr* _First, GevDeviceSharedPtr* _Last)
 	{
-		for (qf* current = _First; current != _Last; current = (qf*)((int)current + 8))
+		for (GevDeviceSharedPtr* current = _First; current != _Last; current = (GevDeviceSharedPtr*)((int)current + 8))
 		{
 			ede(current);
 		}
 	}
-	internal unsafe static void DeviceAllocatorDeallocate(aqp* self, qf* _Ptr, uint _Unnamed_Parameter1)
+	internal unsafe static void DeviceAllocatorDeallocate(GevDeviceAllocator* self, GevDeviceSharedPtr* _Ptr, uint _Unnamed_Parameter1)
 	{
 		delete((void*)_Ptr);
 	}
-	internal unsafe static SPECIAL_INFO** SpecialInfoIteratorDereference(aqo* self)
+	internal unsafe static SPECIAL_INFO** SpecialInfoIteratorDereference(SpecialInfoIterator* self)
 	{
 		return (SPECIAL_INFO**)*(int*)(int)self;
 	}
-	internal unsafe static aqo* SpecialInfoIteratorIncrement(aqo* self)
+	internal unsafe static SpecialInfoIterator* SpecialInfoIteratorIncrement(SpecialInfoIterator* self)
 	{
 		*(int*)(int)self = *(int*)(int)self + 4;
 		return self;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool SpecialInfoConstIteratorNotEqual(aqk* self, aqk* _Right)
+	internal unsafe static bool SpecialInfoConstIteratorNotEqual(SpecialInfoConstIterator* self, SpecialInfoConstIterator* _Right)
 	{
 		return (byte)(((byte)((*(int*)(int)self == *(int*)(int)_Right) ? 1 : 0) == 0) ? 1 : 0) != 0;
 	}
-	internal unsafe static SPECIAL_INFO** SpecialInfoAllocatorAllocate(qx* self, uint _Count)
+	internal unsafe static SPECIAL_INFO** SpecialInfoAllocatorAllocate(SpecialInfoAllocator* self, uint _Count)
 	{
 		return iey(_Count, null);
 	}
-	internal unsafe static uint SpecialInfoAllocatorMaxSize(qx* self)
+	internal unsafe static uint SpecialInfoAllocatorMaxSize(SpecialInfoAllocator* self)
 	{
 		return 1073741823u;
 	}
-	internal unsafe static aqo* SpecialInfoIteratorConstruct(aqo* self, SPECIAL_INFO** _Parg, _Container_base0* _Pvector)
+	internal unsafe static SpecialInfoIterator* SpecialInfoIteratorConstruct(SpecialInfoIterator* self, SPECIAL_INFO** _Parg, _Container_base0* _Pvector)
 	{
 		*(int*)(int)self = (int)_Parg;
 		return self;
 	}
-	internal unsafe static SPECIAL_INFO** SpecialInfoConstIteratorDereference(aqk* self)
+	internal unsafe static SPECIAL_INFO** SpecialInfoConstIteratorDereference(SpecialInfoConstIterator* self)
 	{
 		return (SPECIAL_INFO**)*(int*)(int)self;
 	}
-	internal unsafe static aqk* SpecialInfoConstIteratorIncrement(aqk* self)
+	internal unsafe static SpecialInfoConstIterator* SpecialInfoConstIteratorIncrement(SpecialInfoConstIterator* self)
 	{
 		*(int*)(int)self = *(int*)(int)self + 4;
 		return self;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool SpecialInfoConstIteratorEqual(aqk* self, aqk* _Right)
+	internal unsafe static bool SpecialInfoConstIteratorEqual(SpecialInfoConstIterator* self, SpecialInfoConstIterator* _Right)
 	{
 		return (byte)((*(int*)(int)self == *(int*)(int)_Right) ? 1 : 0) != 0;
 	}
-	internal unsafe static aqk* SpecialInfoConstIteratorConstruct(aqk* self, SPECIAL_INFO** _Parg, _Container_base0* _Pvector)
+	internal unsafe static SpecialInfoConstIterator* SpecialInfoConstIteratorConstruct(SpecialInfoConstIterator* self, SPECIAL_INFO** _Parg, _Container_base0* _Pvector)
 	{
 		*(int*)(int)self = (int)_Parg;
 		return self;
 	}
-	internal unsafe static void SpecialInfoConstIteratorCompat(aqk* self, aqk* other)
+	internal unsafe static void SpecialInfoConstIteratorCompat(SpecialInfoConstIterator* self, SpecialInfoConstIterator* other)
 	{
 	}
-	internal unsafe static qn* SpecialInfoVectorMove(qn* _Arg)
+	internal unsafe static SpecialInfoVector* SpecialInfoVectorMove(SpecialInfoVector* _Arg)
 	{
 		return _Arg;
 	}
@@ -264,7 +264,7 @@ internal partial class Module1
 	/// Copies one pointer into the slot when the slot is non-null. The flag is set only after the
 	/// copy, so the finally block releases storage only when the copy did not finish.
 	/// </summary>
-	internal unsafe static void SpecialInfoConstructElement(qx* _Alval, SPECIAL_INFO** _Pdest, SPECIAL_INFO** _Src)
+	internal unsafe static void SpecialInfoConstructElement(SpecialInfoAllocator* _Alval, SPECIAL_INFO** _Pdest, SPECIAL_INFO** _Src)
 	{
 		SPECIAL_INFO** target = _Pdest;
 		bool constructed = false;
@@ -285,7 +285,7 @@ internal partial class Module1
 		}
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool SpecialInfoAllocatorNotEqual(qx* _Left, qx* _Right)
+	internal unsafe static bool SpecialInfoAllocatorNotEqual(SpecialInfoAllocator* _Left, SpecialInfoAllocator* _Right)
 	{
 		return false;
 	}
@@ -294,17 +294,17 @@ internal partial class Module1
 	/// overlapping ranges, and the result points one past the last written slot: 3 elements at _Ptr
 	/// end at _Ptr + 12.
 	/// </summary>
-	internal unsafe static SPECIAL_INFO** SpecialInfoVectorUninitializedMove(qn* self, SPECIAL_INFO** _First, SPECIAL_INFO** _Last, SPECIAL_INFO** _Ptr)
+	internal unsafe static SPECIAL_INFO** SpecialInfoVectorUninitializedMove(SpecialInfoVector* self, SPECIAL_INFO** _First, SPECIAL_INFO** _Last, SPECIAL_INFO** _Ptr)
 	{
 		uint byteCount = (uint)(int)(int)(((int)_Last - (int)_First >> 2) * 4);
 		return (SPECIAL_INFO**)(int)((int)memmove((void*)_Ptr, (void*)_First, byteCount) + (int)byteCount);
 	}
-	internal unsafe static void SpecialInfoDestroyRange(SPECIAL_INFO** _First, SPECIAL_INFO** _Last, qx* _Al)
+	internal unsafe static void SpecialInfoDestroyRange(SPECIAL_INFO** _First, SPECIAL_INFO** _Last, SpecialInfoAllocator* _Al)
 	{
 	}
-	internal unsafe static void DeviceDestroyRange(qf* _First, qf* _Last, aqp* _Al)
+	internal unsafe static void DeviceDestroyRange(GevDeviceSharedPtr* _First, GevDeviceSharedPtr* _Last, GevDeviceAllocator* _Al)
 	{
-		for (qf* current = _First; current != _Last; current = (qf*)((int)current + 8))
+		for (GevDeviceSharedPtr* current = _First; current != _Last; current = (GevDeviceSharedPtr*)((int)current + 8))
 		{
 			ede(current);
 		}
@@ -315,7 +315,7 @@ internal partial class Module1
 		memmove((void*)_Dest, (void*)_First, byteCount);
 		return (SPECIAL_INFO**)(int)((int)byteCount + (int)_Dest);
 	}
-	internal unsafe static void SpecialInfoAllocatorConstructElement(qx* self, SPECIAL_INFO** _Ptr, SPECIAL_INFO** _Val)
+	internal unsafe static void SpecialInfoAllocatorConstructElement(SpecialInfoAllocator* self, SPECIAL_INFO** _Ptr, SPECIAL_INFO** _Val)
 	{
 		SPECIAL_INFO** target = _Ptr;
 		bool constructed = false;
@@ -335,7 +335,7 @@ internal partial class Module1
 			}
 		}
 	}
-	internal unsafe static aqm* DeviceVectorConstruct(aqm* self)
+	internal unsafe static GevDeviceVector* DeviceVectorConstruct(GevDeviceVector* self)
 	{
 		*(int*)(int)self = 0;
 		*(int*)((int)self + 4) = 0;
@@ -346,7 +346,7 @@ internal partial class Module1
 	/// Move constructor: the words are zeroed first so the tidy call finds an empty vector. It then
 	/// takes _Right's storage and leaves _Right empty.
 	/// </summary>
-	internal unsafe static aqm* DeviceVectorConstruct(aqm* self, aqm* _Right)
+	internal unsafe static GevDeviceVector* DeviceVectorConstruct(GevDeviceVector* self, GevDeviceVector* _Right)
 	{
 		*(int*)(int)self = 0;
 		*(int*)((int)self + 4) = 0;
@@ -369,7 +369,7 @@ internal partial class Module1
 	/// before a possible reallocation by ifh, and the source is found again from the new begin
 	/// afterwards. The old address may be freed by then.
 	/// </summary>
-	internal unsafe static void DeviceVectorPushBack(aqm* self, qf* _Val)
+	internal unsafe static void DeviceVectorPushBack(GevDeviceVector* self, GevDeviceSharedPtr* _Val)
 	{
 		uint end = (uint)(*(int*)((int)self + 4));
 		int inside;
@@ -391,7 +391,7 @@ internal partial class Module1
 			{
 				ifh(self, 1u);
 			}
-			igq((aqp*)((int)self + 12), (qf*)*(int*)((int)self + 4), (qf*)((int)(index * 8u) + *(int*)(int)self));
+			igq((GevDeviceAllocator*)((int)self + 12), (GevDeviceSharedPtr*)*(int*)((int)self + 4), (GevDeviceSharedPtr*)((int)(index * 8u) + *(int*)(int)self));
 			*(int*)((int)self + 4) = *(int*)((int)self + 4) + 8;
 		}
 		else
@@ -400,7 +400,7 @@ internal partial class Module1
 			{
 				ifh(self, 1u);
 			}
-			igr((aqp*)((int)self + 12), (qf*)*(int*)((int)self + 4), _Val);
+			igr((GevDeviceAllocator*)((int)self + 12), (GevDeviceSharedPtr*)*(int*)((int)self + 4), _Val);
 			*(int*)((int)self + 4) = *(int*)((int)self + 4) + 8;
 		}
 	}
@@ -408,7 +408,7 @@ internal partial class Module1
 	/// Same ownership transfer as the move constructor, but the existing elements are destroyed and
 	/// freed first.
 	/// </summary>
-	internal unsafe static void DeviceVectorMoveAssign(aqm* self, aqm* _Right)
+	internal unsafe static void DeviceVectorMoveAssign(GevDeviceVector* self, GevDeviceVector* _Right)
 	{
 		if (self != _Right)
 		{
@@ -422,18 +422,18 @@ internal partial class Module1
 			*(int*)((int)_Right + 8) = 0;
 		}
 	}
-	internal unsafe static uint DeviceVectorCapacity(aqm* self)
+	internal unsafe static uint DeviceVectorCapacity(GevDeviceVector* self)
 	{
 		// Device elements are 8 bytes, so the byte span is divided by 8.
 		return (uint)((*(int*)((int)self + 8) - *(int*)(int)self) >> 3);
 	}
-	internal unsafe static uint DeviceVectorMaxSize(aqm* self)
+	internal unsafe static uint DeviceVectorMaxSize(GevDeviceVector* self)
 	{
 		// 536870911 is 2^29 - 1, the largest count of 8-byte elements whose size fits in 32 bits.
 		return 536870911u;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool DeviceVectorInside(aqm* self, qf* _Ptr)
+	internal unsafe static bool DeviceVectorInside(GevDeviceVector* self, GevDeviceSharedPtr* _Ptr)
 	{
 		int inside;
 		if (!((uint)_Ptr >= (uint)(*(int*)((int)self + 4))) && !((uint)(*(int*)(int)self) > (uint)_Ptr))
@@ -446,40 +446,40 @@ internal partial class Module1
 		}
 		return (byte)(int)inside != 0;
 	}
-	internal unsafe static void DeviceVectorOrphanRange(aqm* self, qf* first, qf* last)
+	internal unsafe static void DeviceVectorOrphanRange(GevDeviceVector* self, GevDeviceSharedPtr* first, GevDeviceSharedPtr* last)
 	{
 	}
-	internal unsafe static aqn* DeviceVectorValConstruct(aqn* self, aqp* _Al)
+	internal unsafe static GevDeviceVectorVal* DeviceVectorValConstruct(GevDeviceVectorVal* self, GevDeviceAllocator* _Al)
 	{
 		*(int*)(int)self = 0;
 		*(int*)((int)self + 4) = 0;
 		*(int*)((int)self + 8) = 0;
 		return self;
 	}
-	internal unsafe static aqp* DeviceAllocatorConstruct(aqp* self)
+	internal unsafe static GevDeviceAllocator* DeviceAllocatorConstruct(GevDeviceAllocator* self)
 	{
 		return self;
 	}
 	[SpecialName]
-	internal unsafe static aqp* DeviceAllocatorConstruct(aqp* self, aqp* other)
+	internal unsafe static GevDeviceAllocator* DeviceAllocatorConstruct(GevDeviceAllocator* self, GevDeviceAllocator* other)
 	{
 		return self;
 	}
-	internal unsafe static qf* DeviceAllocatorAllocate(aqp* self, uint _Count)
+	internal unsafe static GevDeviceSharedPtr* DeviceAllocatorAllocate(GevDeviceAllocator* self, uint _Count)
 	{
 		return igu(_Count, null);
 	}
-	internal unsafe static aqr* DeviceVectorBegin(aqm* self, aqr* result)
+	internal unsafe static GevDeviceIterator* DeviceVectorBegin(GevDeviceVector* self, GevDeviceIterator* result)
 	{
 		*(int*)result = *(int*)self;
 		return result;
 	}
-	internal unsafe static aqr* DeviceVectorEnd(aqm* self, aqr* result)
+	internal unsafe static GevDeviceIterator* DeviceVectorEnd(GevDeviceVector* self, GevDeviceIterator* result)
 	{
 		*(int*)result = *(int*)((int)self + 4);
 		return result;
 	}
-	internal unsafe static aqp* DeviceVectorGetAllocator(aqm* self, aqp* result)
+	internal unsafe static GevDeviceAllocator* DeviceVectorGetAllocator(GevDeviceVector* self, GevDeviceAllocator* result)
 	{
 		return result;
 	}
@@ -487,7 +487,7 @@ internal partial class Module1
 	/// Same growth rule as the 4-byte vector: grow by half, capped against the maximum of 2^29 - 1
 	/// without overflow, and never below _Count.
 	/// </summary>
-	internal unsafe static uint DeviceVectorGrowTo(aqm* self, uint _Count)
+	internal unsafe static uint DeviceVectorGrowTo(GevDeviceVector* self, uint _Count)
 	{
 		uint grown;
 		uint capacity = (uint)((*(int*)((int)self + 8) - *(int*)(int)self) >> 3);
@@ -507,57 +507,57 @@ internal partial class Module1
 		}
 		return newCapacity;
 	}
-	internal unsafe static uint DeviceAllocatorMaxSize(aqp* self)
+	internal unsafe static uint DeviceAllocatorMaxSize(GevDeviceAllocator* self)
 	{
 		return 536870911u;
 	}
-	internal unsafe static qf* DeviceIteratorDereference(aqr* self)
+	internal unsafe static GevDeviceSharedPtr* DeviceIteratorDereference(GevDeviceIterator* self)
 	{
-		return (qf*)*(int*)(int)self;
+		return (GevDeviceSharedPtr*)*(int*)(int)self;
 	}
-	internal unsafe static aqr* DeviceIteratorIncrement(aqr* self)
+	internal unsafe static GevDeviceIterator* DeviceIteratorIncrement(GevDeviceIterator* self)
 	{
 		*(int*)(int)self = *(int*)(int)self + 8;
 		return self;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool DeviceConstIteratorNotEqual(aql* self, aql* _Right)
+	internal unsafe static bool DeviceConstIteratorNotEqual(GevDeviceConstIterator* self, GevDeviceConstIterator* _Right)
 	{
 		return (byte)(((byte)((*(int*)(int)self == *(int*)(int)_Right) ? 1 : 0) == 0) ? 1 : 0) != 0;
 	}
-	internal unsafe static aqr* DeviceIteratorConstruct(aqr* self, qf* _Parg, _Container_base0* _Pvector)
+	internal unsafe static GevDeviceIterator* DeviceIteratorConstruct(GevDeviceIterator* self, GevDeviceSharedPtr* _Parg, _Container_base0* _Pvector)
 	{
 		*(int*)(int)self = (int)_Parg;
 		return self;
 	}
-	internal unsafe static qf* DeviceConstIteratorDereference(aql* self)
+	internal unsafe static GevDeviceSharedPtr* DeviceConstIteratorDereference(GevDeviceConstIterator* self)
 	{
-		return (qf*)*(int*)(int)self;
+		return (GevDeviceSharedPtr*)*(int*)(int)self;
 	}
-	internal unsafe static aql* DeviceConstIteratorIncrement(aql* self)
+	internal unsafe static GevDeviceConstIterator* DeviceConstIteratorIncrement(GevDeviceConstIterator* self)
 	{
 		*(int*)(int)self = *(int*)(int)self + 8;
 		return self;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool DeviceConstIteratorEqual(aql* self, aql* _Right)
+	internal unsafe static bool DeviceConstIteratorEqual(GevDeviceConstIterator* self, GevDeviceConstIterator* _Right)
 	{
 		return (byte)((*(int*)(int)self == *(int*)(int)_Right) ? 1 : 0) != 0;
 	}
-	internal unsafe static aql* DeviceConstIteratorConstruct(aql* self, qf* _Parg, _Container_base0* _Pvector)
+	internal unsafe static GevDeviceConstIterator* DeviceConstIteratorConstruct(GevDeviceConstIterator* self, GevDeviceSharedPtr* _Parg, _Container_base0* _Pvector)
 	{
 		*(int*)(int)self = (int)_Parg;
 		return self;
 	}
-	internal unsafe static void DeviceConstIteratorCompat(aql* self, aql* other)
+	internal unsafe static void DeviceConstIteratorCompat(GevDeviceConstIterator* self, GevDeviceConstIterator* other)
 	{
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool SpecialInfoAllocatorEqual(qx* left, qx* right)
+	internal unsafe static bool SpecialInfoAllocatorEqual(SpecialInfoAllocator* left, SpecialInfoAllocator* right)
 	{
 		return true;
 	}
-	internal unsafe static SPECIAL_INFO** SpecialInfoUninitializedMoveWithAllocator(SPECIAL_INFO** _First, SPECIAL_INFO** _Last, SPECIAL_INFO** _Dest, qx* _Al)
+	internal unsafe static SPECIAL_INFO** SpecialInfoUninitializedMoveWithAllocator(SPECIAL_INFO** _First, SPECIAL_INFO** _Last, SPECIAL_INFO** _Dest, SpecialInfoAllocator* _Al)
 	{
 		uint byteCount = (uint)(int)(int)(((int)_Last - (int)_First >> 2) * 4);
 		return (SPECIAL_INFO**)(int)((int)memmove((void*)_Dest, (void*)_First, byteCount) + (int)byteCount);
@@ -567,26 +567,26 @@ internal partial class Module1
 		_Scalar_ptr_iterator_tag result = default(_Scalar_ptr_iterator_tag);
 		return result;
 	}
-	internal unsafe static void SpecialInfoDestroyRange(SPECIAL_INFO** _First, SPECIAL_INFO** _Last, qx* _Al, _Scalar_ptr_iterator_tag _Unnamed_Parameter3)
+	internal unsafe static void SpecialInfoDestroyRange(SPECIAL_INFO** _First, SPECIAL_INFO** _Last, SpecialInfoAllocator* _Al, _Scalar_ptr_iterator_tag _Unnamed_Parameter3)
 	{
 	}
 	internal unsafe static SPECIAL_INFO** SpecialInfoValueTypePointer(SPECIAL_INFO** value)
 	{
 		return null;
 	}
-	internal unsafe static _Nonscalar_ptr_iterator_tag DevicePointerCategory(qf* first, qf* last)
+	internal unsafe static _Nonscalar_ptr_iterator_tag DevicePointerCategory(GevDeviceSharedPtr* first, GevDeviceSharedPtr* last)
 	{
 		_Nonscalar_ptr_iterator_tag result = default(_Nonscalar_ptr_iterator_tag);
 		return result;
 	}
-	internal unsafe static void DeviceDestroyRange(qf* _First, qf* _Last, aqp* _Al, _Nonscalar_ptr_iterator_tag _Unnamed_Parameter3)
+	internal unsafe static void DeviceDestroyRange(GevDeviceSharedPtr* _First, GevDeviceSharedPtr* _Last, GevDeviceAllocator* _Al, _Nonscalar_ptr_iterator_tag _Unnamed_Parameter3)
 	{
 		if (_First != _Last)
 		{
 			do
 			{
 				ede(_First);
-				_First = (qf*)((int)_First + 8);
+				_First = (GevDeviceSharedPtr*)((int)_First + 8);
 			}
 			while (_First != _Last);
 		}
@@ -597,29 +597,29 @@ internal partial class Module1
 		memmove((void*)_Dest, (void*)_First, byteCount);
 		return (SPECIAL_INFO**)(int)((int)byteCount + (int)_Dest);
 	}
-	internal unsafe static aqm* DeviceVectorMove(aqm* _Arg)
+	internal unsafe static GevDeviceVector* DeviceVectorMove(GevDeviceVector* _Arg)
 	{
 		return _Arg;
 	}
-	internal unsafe static qf* DeviceVectorUninitializedMove(aqm* self, qf* _First, qf* _Last, qf* _Ptr)
+	internal unsafe static GevDeviceSharedPtr* DeviceVectorUninitializedMove(GevDeviceVector* self, GevDeviceSharedPtr* _First, GevDeviceSharedPtr* _Last, GevDeviceSharedPtr* _Ptr)
 	{
 		_Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(_Nonscalar_ptr_iterator_tag);
-		return ihz(_First, _Last, _Ptr, (aqp*)((int)self + 12), null, nonscalar_ptr_iterator_tag);
+		return ihz(_First, _Last, _Ptr, (GevDeviceAllocator*)((int)self + 12), null, nonscalar_ptr_iterator_tag);
 	}
-	internal unsafe static qf* DeviceForward(qf* _Val)
+	internal unsafe static GevDeviceSharedPtr* DeviceForward(GevDeviceSharedPtr* _Val)
 	{
 		return _Val;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool DeviceAllocatorNotEqual(aqp* _Left, aqp* _Right)
+	internal unsafe static bool DeviceAllocatorNotEqual(GevDeviceAllocator* _Left, GevDeviceAllocator* _Right)
 	{
 		return false;
 	}
-	internal unsafe static qf* DeviceMove(qf* _Arg)
+	internal unsafe static GevDeviceSharedPtr* DeviceMove(GevDeviceSharedPtr* _Arg)
 	{
 		return _Arg;
 	}
-	internal unsafe static qf* DeviceForwardArgument(qf* _Val)
+	internal unsafe static GevDeviceSharedPtr* DeviceForwardArgument(GevDeviceSharedPtr* _Val)
 	{
 		return _Val;
 	}
@@ -627,23 +627,23 @@ internal partial class Module1
 	/// Copy-constructs each 8-byte element with ihn into raw storage. It returns the slot after the
 	/// last copy, which equals _Dest for an empty range.
 	/// </summary>
-	internal unsafe static qf* DeviceUninitializedCopy(qf* _First, qf* _Last, qf* _Dest)
+	internal unsafe static GevDeviceSharedPtr* DeviceUninitializedCopy(GevDeviceSharedPtr* _First, GevDeviceSharedPtr* _Last, GevDeviceSharedPtr* _Dest)
 	{
-		qf* target = _Dest;
-		for (qf* source = _First; source != _Last; source = (qf*)((int)source + 8))
+		GevDeviceSharedPtr* target = _Dest;
+		for (GevDeviceSharedPtr* source = _First; source != _Last; source = (GevDeviceSharedPtr*)((int)source + 8))
 		{
 			ihn(target, source);
-			target = (qf*)((int)target + 8);
+			target = (GevDeviceSharedPtr*)((int)target + 8);
 		}
 		return target;
 	}
-	internal unsafe static ni* SharedPointerConstruct(ni* self)
+	internal unsafe static InterfaceSharedPtr* SharedPointerConstruct(InterfaceSharedPtr* self)
 	{
 		*(int*)(int)self = 0;
 		*(int*)((int)self + 4) = 0;
 		return self;
 	}
-	internal unsafe static sp_any_pointer* AnyPointerFromShared(sp_any_pointer* self, qf* pointer)
+	internal unsafe static sp_any_pointer* AnyPointerFromShared(sp_any_pointer* self, GevDeviceSharedPtr* pointer)
 	{
 		return self;
 	}
@@ -651,56 +651,56 @@ internal partial class Module1
 	{
 		return self;
 	}
-	internal unsafe static SPECIAL_INFO** SpecialInfoUninitializedMoveScalar(SPECIAL_INFO** _First, SPECIAL_INFO** _Last, SPECIAL_INFO** _Dest, qx* _Unnamed_Parameter4, SPECIAL_INFO** _Unnamed_Parameter5, _Scalar_ptr_iterator_tag _Unnamed_Parameter6)
+	internal unsafe static SPECIAL_INFO** SpecialInfoUninitializedMoveScalar(SPECIAL_INFO** _First, SPECIAL_INFO** _Last, SPECIAL_INFO** _Dest, SpecialInfoAllocator* _Unnamed_Parameter4, SPECIAL_INFO** _Unnamed_Parameter5, _Scalar_ptr_iterator_tag _Unnamed_Parameter6)
 	{
 		uint byteCount = (uint)(int)(int)(((int)_Last - (int)_First >> 2) * 4);
 		return (SPECIAL_INFO**)(int)((int)memmove((void*)_Dest, (void*)_First, byteCount) + (int)byteCount);
 	}
-	internal unsafe static void DeviceDestroyValue(aqp* _Alval, qf* _Pdest)
+	internal unsafe static void DeviceDestroyValue(GevDeviceAllocator* _Alval, GevDeviceSharedPtr* _Pdest)
 	{
 		ede(_Pdest);
 	}
-	internal unsafe static qf* DeviceUninitializedMove(qf* _First, qf* _Last, qf* _Dest, aqp* _Al)
+	internal unsafe static GevDeviceSharedPtr* DeviceUninitializedMove(GevDeviceSharedPtr* _First, GevDeviceSharedPtr* _Last, GevDeviceSharedPtr* _Dest, GevDeviceAllocator* _Al)
 	{
 		_Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(_Nonscalar_ptr_iterator_tag);
 		return ihz(_First, _Last, _Dest, _Al, null, nonscalar_ptr_iterator_tag);
 	}
-	internal unsafe static qf* DeviceMoveArgument(qf* _Arg)
+	internal unsafe static GevDeviceSharedPtr* DeviceMoveArgument(GevDeviceSharedPtr* _Arg)
 	{
 		return _Arg;
 	}
-	internal unsafe static qf* DeviceMoveValue(qf* _Arg)
+	internal unsafe static GevDeviceSharedPtr* DeviceMoveValue(GevDeviceSharedPtr* _Arg)
 	{
 		return _Arg;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool DeviceAllocatorEqual(aqp* left, aqp* right)
+	internal unsafe static bool DeviceAllocatorEqual(GevDeviceAllocator* left, GevDeviceAllocator* right)
 	{
 		return true;
 	}
-	internal unsafe static qf* DeviceUninitializedCopy(qf* _First, qf* _Last, qf* _Dest, _Nonscalar_ptr_iterator_tag _Unnamed_Parameter3)
+	internal unsafe static GevDeviceSharedPtr* DeviceUninitializedCopy(GevDeviceSharedPtr* _First, GevDeviceSharedPtr* _Last, GevDeviceSharedPtr* _Dest, _Nonscalar_ptr_iterator_tag _Unnamed_Parameter3)
 	{
 		if (_First != _Last)
 		{
 			do
 			{
 				ihn(_Dest, _First);
-				_Dest = (qf*)((int)_Dest + 8);
-				_First = (qf*)((int)_First + 8);
+				_Dest = (GevDeviceSharedPtr*)((int)_Dest + 8);
+				_First = (GevDeviceSharedPtr*)((int)_First + 8);
 			}
 			while (_First != _Last);
 		}
 		return _Dest;
 	}
-	internal unsafe static void DeviceAllocatorDestroy(aqp* self, qf* _Ptr)
+	internal unsafe static void DeviceAllocatorDestroy(GevDeviceAllocator* self, GevDeviceSharedPtr* _Ptr)
 	{
 		ede(_Ptr);
 	}
-	internal unsafe static void* SharedCounterGetDeleter(aqs* self, type_info* type)
+	internal unsafe static void* SharedCounterGetDeleter(GevDeviceCountedImpl* self, type_info* type)
 	{
 		return null;
 	}
-	internal unsafe static void* SharedCounterGetUntypedDeleter(aqs* self)
+	internal unsafe static void* SharedCounterGetUntypedDeleter(GevDeviceCountedImpl* self)
 	{
 		return null;
 	}
@@ -708,7 +708,7 @@ internal partial class Module1
 	/// Swaps both words of the 8-byte element: the device pointer at offset 0 and the counter
 	/// pointer at offset 4. No reference count changes, because ownership is only exchanged.
 	/// </summary>
-	internal unsafe static void DeviceSharedPointerSwap(qf* self, qf* other)
+	internal unsafe static void DeviceSharedPointerSwap(GevDeviceSharedPtr* self, GevDeviceSharedPtr* other)
 	{
 		CGevDevice* device = (CGevDevice*)*(int*)(int)self;
 		*(int*)(int)self = *(int*)(int)other;
@@ -717,15 +717,15 @@ internal partial class Module1
 		*(int*)((int)other + 4) = *(int*)((int)self + 4);
 		*(int*)((int)self + 4) = (int)counter;
 	}
-	internal unsafe static qf* DeviceNullPointer(qf* self)
+	internal unsafe static GevDeviceSharedPtr* DeviceNullPointer(GevDeviceSharedPtr* self)
 	{
 		return null;
 	}
-	internal unsafe static qf* DeviceMoveElement(qf* _Arg)
+	internal unsafe static GevDeviceSharedPtr* DeviceMoveElement(GevDeviceSharedPtr* _Arg)
 	{
 		return _Arg;
 	}
-	internal unsafe static void DeviceDestroy(qf* _Ptr)
+	internal unsafe static void DeviceDestroy(GevDeviceSharedPtr* _Ptr)
 	{
 		ede(_Ptr);
 	}
@@ -739,7 +739,7 @@ internal partial class Module1
 	/// Bit 0 of flags selects whether the memory is freed after destruction. With it clear, only
 	/// ede runs and the storage stays with the caller.
 	/// </summary>
-	internal unsafe static void* DeviceSharedPointerScalarDelete(qf* self, uint flags)
+	internal unsafe static void* DeviceSharedPointerScalarDelete(GevDeviceSharedPtr* self, uint flags)
 	{
 		ede(self);
 		if ((flags & 1u) != 0)
@@ -761,7 +761,7 @@ internal partial class Module1
 	/// <summary>
 	/// Elements are freed through ggf before _Right's storage is taken; _Right is left empty.
 	/// </summary>
-	internal unsafe static agy* InterfaceInfoVectorMoveAssign(agy* self, agy* _Right)
+	internal unsafe static IfInfoVector* InterfaceInfoVectorMoveAssign(IfInfoVector* self, IfInfoVector* _Right)
 	{
 		if (self != _Right)
 		{
@@ -776,33 +776,33 @@ internal partial class Module1
 		}
 		return self;
 	}
-	internal unsafe static agx* InterfaceInfoVectorBegin(agy* self, agx* result)
+	internal unsafe static IfInfoConstIterator* InterfaceInfoVectorBegin(IfInfoVector* self, IfInfoConstIterator* result)
 	{
 		*(int*)result = *(int*)self;
 		return result;
 	}
-	internal unsafe static agx* InterfaceInfoVectorEnd(agy* self, agx* result)
+	internal unsafe static IfInfoConstIterator* InterfaceInfoVectorEnd(IfInfoVector* self, IfInfoConstIterator* result)
 	{
 		*(int*)result = *(int*)((int)self + 4);
 		return result;
 	}
-	internal unsafe static GEV_IF_INFO* InterfaceInfoVectorUninitializedMove(agy* self, agx _First, agx _Last, GEV_IF_INFO* _Ptr)
+	internal unsafe static GEV_IF_INFO* InterfaceInfoVectorUninitializedMove(IfInfoVector* self, IfInfoConstIterator _First, IfInfoConstIterator _Last, GEV_IF_INFO* _Ptr)
 	{
 		_Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(_Nonscalar_ptr_iterator_tag);
-		agx last = _Last;
-		agx first = _First;
+		IfInfoConstIterator last = _Last;
+		IfInfoConstIterator first = _First;
 		_Nonscalar_ptr_iterator_tag iteratorTag;
 		iteratorTag = nonscalar_ptr_iterator_tag;
-		return iiy(first, last, _Ptr, (agz*)((int)self + 12), iteratorTag);
+		return iiy(first, last, _Ptr, (IfInfoAllocator*)((int)self + 12), iteratorTag);
 	}
-	internal unsafe static GEV_IF_INFO* InterfaceInfoUninitializedMove(agx _First, agx _Last, GEV_IF_INFO* _Dest, agz* _Al)
+	internal unsafe static GEV_IF_INFO* InterfaceInfoUninitializedMove(IfInfoConstIterator _First, IfInfoConstIterator _Last, GEV_IF_INFO* _Dest, IfInfoAllocator* _Al)
 	{
 		_Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(_Nonscalar_ptr_iterator_tag);
 		_Nonscalar_ptr_iterator_tag iteratorTag;
 		iteratorTag = nonscalar_ptr_iterator_tag;
 		return iiy(_First, _Last, _Dest, _Al, iteratorTag);
 	}
-	internal unsafe static _Nonscalar_ptr_iterator_tag InterfaceInfoPointerCategory(agx* first, GEV_IF_INFO** dest)
+	internal unsafe static _Nonscalar_ptr_iterator_tag InterfaceInfoPointerCategory(IfInfoConstIterator* first, GEV_IF_INFO** dest)
 	{
 		_Nonscalar_ptr_iterator_tag result = default(_Nonscalar_ptr_iterator_tag);
 		return result;
@@ -863,77 +863,77 @@ internal partial class Module1
 	{
 		return (TLClass.CLock*)((int)self + 464);
 	}
-	internal unsafe static void DeviceInfoEntryDestruct(ark* self)
+	internal unsafe static void DeviceInfoEntryDestruct(DeviceInfoBinder* self)
 	{
 		eco((DEV_INFO*)((int)self + 4));
 	}
 	[SpecialName]
-	internal unsafe static ark* DeviceInfoEntryConstruct(ark* self, ark* other)
+	internal unsafe static DeviceInfoBinder* DeviceInfoEntryConstruct(DeviceInfoBinder* self, DeviceInfoBinder* other)
 	{
 		ebr((DEV_INFO*)((int)self + 4), (DEV_INFO*)((int)other + 4));
 		return self;
 	}
-	internal unsafe static SPECIAL_INFO** SpecialInfoVectorAt(qn* self, uint _Pos)
+	internal unsafe static SPECIAL_INFO** SpecialInfoVectorAt(SpecialInfoVector* self, uint _Pos)
 	{
 		// No bounds check: _Pos must be below size. The address is begin + _Pos * 4, so position 5
 		// is byte offset 20.
 		return (SPECIAL_INFO**)((int)(_Pos * 4u) + *(int*)(int)self);
 	}
-	internal unsafe static arl* OpenInterfaceAgencyPtrConstruct(arl* self, CInterface.CTLOpenInterfaceAgency* _Ptr)
+	internal unsafe static OpenInterfaceAgencyPtr* OpenInterfaceAgencyPtrConstruct(OpenInterfaceAgencyPtr* self, CInterface.CTLOpenInterfaceAgency* _Ptr)
 	{
 		*(int*)(int)self = (int)_Ptr;
 		return self;
 	}
-	internal unsafe static CInterface.CTLOpenInterfaceAgency* OpenInterfaceAgencyPtrGet(arl* self)
+	internal unsafe static CInterface.CTLOpenInterfaceAgency* OpenInterfaceAgencyPtrGet(OpenInterfaceAgencyPtr* self)
 	{
 		return (CInterface.CTLOpenInterfaceAgency*)*(int*)(int)self;
 	}
-	internal unsafe static ahv* DeviceInfoVectorBegin(ahw* self, ahv* result)
+	internal unsafe static DeviceInfoIterator* DeviceInfoVectorBegin(DeviceInfoVector* self, DeviceInfoIterator* result)
 	{
 		*(int*)result = *(int*)self;
 		return result;
 	}
-	internal unsafe static ahv* DeviceInfoVectorEnd(ahw* self, ahv* result)
+	internal unsafe static DeviceInfoIterator* DeviceInfoVectorEnd(DeviceInfoVector* self, DeviceInfoIterator* result)
 	{
 		*(int*)result = *(int*)((int)self + 4);
 		return result;
 	}
-	internal unsafe static DEV_INFO* DeviceInfoVectorAt(ahw* self, uint _Pos)
+	internal unsafe static DEV_INFO* DeviceInfoVectorAt(DeviceInfoVector* self, uint _Pos)
 	{
 		// DEV_INFO entries are 176 bytes apart; position 2 is at byte offset 352. There is no
 		// bounds check.
 		return (DEV_INFO*)((int)(_Pos * 176u) + *(int*)(int)self);
 	}
-	internal unsafe static COMMON_DEVICE_INFO* CommonDeviceInfoVectorAt(afa* self, uint _Pos)
+	internal unsafe static COMMON_DEVICE_INFO* CommonDeviceInfoVectorAt(CommonDeviceInfoVector* self, uint _Pos)
 	{
 		// COMMON_DEVICE_INFO entries are 180 bytes apart; position 2 is at byte offset 360. There
 		// is no bounds check.
 		return (COMMON_DEVICE_INFO*)((int)(_Pos * 180u) + *(int*)(int)self);
 	}
-	internal unsafe static arm* AcquireSpecialInfoPtrConstruct(arm* self, CInterface.CDoAcquireAllDeviceSpecialInformation* _Ptr)
+	internal unsafe static AcquireSpecialInfoPtr* AcquireSpecialInfoPtrConstruct(AcquireSpecialInfoPtr* self, CInterface.CDoAcquireAllDeviceSpecialInformation* _Ptr)
 	{
 		*(int*)(int)self = (int)_Ptr;
 		return self;
 	}
-	internal unsafe static CInterface.CDoAcquireAllDeviceSpecialInformation* AcquireSpecialInfoPtrGet(arm* self)
+	internal unsafe static CInterface.CDoAcquireAllDeviceSpecialInformation* AcquireSpecialInfoPtrGet(AcquireSpecialInfoPtr* self)
 	{
 		return (CInterface.CDoAcquireAllDeviceSpecialInformation*)*(int*)(int)self;
 	}
-	internal unsafe static apl* ElementVectorBegin(aoe* self, apl* result)
+	internal unsafe static ObjectConstIterator* ElementVectorBegin(ObjectVector* self, ObjectConstIterator* result)
 	{
 		*(int*)result = *(int*)self;
 		return result;
 	}
-	internal unsafe static apl* ElementVectorEnd(aoe* self, apl* result)
+	internal unsafe static ObjectConstIterator* ElementVectorEnd(ObjectVector* self, ObjectConstIterator* result)
 	{
 		*(int*)result = *(int*)((int)self + 4);
 		return result;
 	}
-	internal unsafe static CInterface.CTLOpenInterfaceAgency* OpenInterfaceAgencyPtrDereference(arl* self)
+	internal unsafe static CInterface.CTLOpenInterfaceAgency* OpenInterfaceAgencyPtrDereference(OpenInterfaceAgencyPtr* self)
 	{
 		return (CInterface.CTLOpenInterfaceAgency*)*(int*)(int)self;
 	}
-	internal unsafe static CInterface.CDoAcquireAllDeviceSpecialInformation* AcquireSpecialInfoPtrDereference(arm* self)
+	internal unsafe static CInterface.CDoAcquireAllDeviceSpecialInformation* AcquireSpecialInfoPtrDereference(AcquireSpecialInfoPtr* self)
 	{
 		return (CInterface.CDoAcquireAllDeviceSpecialInformation*)*(int*)(int)self;
 	}
@@ -941,7 +941,7 @@ internal partial class Module1
 	/// Writes the same pointer value into _Count consecutive slots. A count of 0 writes nothing,
 	/// and the result is _Ptr + _Count * 4.
 	/// </summary>
-	internal unsafe static SPECIAL_INFO** SpecialInfoVectorFill(qn* self, SPECIAL_INFO** _Ptr, uint _Count, SPECIAL_INFO** _Pval)
+	internal unsafe static SPECIAL_INFO** SpecialInfoVectorFill(SpecialInfoVector* self, SPECIAL_INFO** _Ptr, uint _Count, SPECIAL_INFO** _Pval)
 	{
 		SPECIAL_INFO** cursor = _Ptr;
 		for (uint remaining = _Count; remaining > 0u; remaining--)
@@ -951,35 +951,35 @@ internal partial class Module1
 		}
 		return (SPECIAL_INFO**)(int)((int)(_Count * 4u) + (int)_Ptr);
 	}
-	internal unsafe static mq* ElementVectorUninitializedMove(aoe* self, apl _First, apl _Last, mq* _Ptr)
+	internal unsafe static GcObjectSharedPtr* ElementVectorUninitializedMove(ObjectVector* self, ObjectConstIterator _First, ObjectConstIterator _Last, GcObjectSharedPtr* _Ptr)
 	{
 		_Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(_Nonscalar_ptr_iterator_tag);
-		apl last = _Last;
-		apl first = _First;
+		ObjectConstIterator last = _Last;
+		ObjectConstIterator first = _First;
 		_Nonscalar_ptr_iterator_tag iteratorTag;
 		iteratorTag = nonscalar_ptr_iterator_tag;
-		return ilv(first, last, _Ptr, (apm*)((int)self + 12), iteratorTag);
+		return ilv(first, last, _Ptr, (ObjectAllocator*)((int)self + 12), iteratorTag);
 	}
-	internal unsafe static mq* ElementForward(mq* _Val)
+	internal unsafe static GcObjectSharedPtr* ElementForward(GcObjectSharedPtr* _Val)
 	{
 		return _Val;
 	}
-	internal unsafe static mn* NodeUninitializedCopy(mn* _First, mn* _Last, mn* _Dest)
+	internal unsafe static DeviceSharedPtr* NodeUninitializedCopy(DeviceSharedPtr* _First, DeviceSharedPtr* _Last, DeviceSharedPtr* _Dest)
 	{
-		mn* target = _Dest;
-		for (mn* source = _First; source != _Last; source = (mn*)((int)source + 8))
+		DeviceSharedPtr* target = _Dest;
+		for (DeviceSharedPtr* source = _First; source != _Last; source = (DeviceSharedPtr*)((int)source + 8))
 		{
 			jyv(target, source);
-			target = (mn*)((int)target + 8);
+			target = (DeviceSharedPtr*)((int)target + 8);
 		}
 		return target;
 	}
-	internal unsafe static mn* NodeVectorUninitializedMove(qm* self, mn* _First, mn* _Last, mn* _Ptr)
+	internal unsafe static DeviceSharedPtr* NodeVectorUninitializedMove(DeviceVector* self, DeviceSharedPtr* _First, DeviceSharedPtr* _Last, DeviceSharedPtr* _Ptr)
 	{
 		_Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(_Nonscalar_ptr_iterator_tag);
-		return ilw(_First, _Last, _Ptr, (qv*)((int)self + 12), nonscalar_ptr_iterator_tag);
+		return ilw(_First, _Last, _Ptr, (DeviceAllocator*)((int)self + 12), nonscalar_ptr_iterator_tag);
 	}
-	internal unsafe static void SpecialInfoUninitializedFill(SPECIAL_INFO** _First, uint _Count, SPECIAL_INFO** _Pval, qx* _Al)
+	internal unsafe static void SpecialInfoUninitializedFill(SPECIAL_INFO** _First, uint _Count, SPECIAL_INFO** _Pval, SpecialInfoAllocator* _Al)
 	{
 		for (uint remaining = _Count; remaining > 0u; remaining--)
 		{
@@ -990,30 +990,30 @@ internal partial class Module1
 	/// <summary>
 	/// Only the DEV_INFO part at offset 4 is copied from _Right; _Func is not used.
 	/// </summary>
-	internal unsafe static ark* DeviceInfoEntryConstruct(ark* self, i.__l4.COMPARE* _Func, DEV_INFO* _Right)
+	internal unsafe static DeviceInfoBinder* DeviceInfoEntryConstruct(DeviceInfoBinder* self, DeviceInfoIdMatch.COMPARE* _Func, DEV_INFO* _Right)
 	{
 		ebr((DEV_INFO*)((int)self + 4), _Right);
 		return self;
 	}
-	internal unsafe static rd* NodeIteratorConstruct(rd* _Iter, mn* _Right)
+	internal unsafe static DeviceIterator* NodeIteratorConstruct(DeviceIterator* _Iter, DeviceSharedPtr* _Right)
 	{
 		*(int*)(int)_Iter = (int)_Right;
 		return _Iter;
 	}
-	internal unsafe static mq* ElementUninitializedMove(apl _First, apl _Last, mq* _Dest, apm* _Al)
+	internal unsafe static GcObjectSharedPtr* ElementUninitializedMove(ObjectConstIterator _First, ObjectConstIterator _Last, GcObjectSharedPtr* _Dest, ObjectAllocator* _Al)
 	{
 		_Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(_Nonscalar_ptr_iterator_tag);
 		return ilv(_First, _Last, _Dest, _Al, nonscalar_ptr_iterator_tag);
 	}
-	internal unsafe static mn* NodeUninitializedCopy(mn* _First, mn* _Last, mn* _Dest, _Nonscalar_ptr_iterator_tag _Unnamed_Parameter3)
+	internal unsafe static DeviceSharedPtr* NodeUninitializedCopy(DeviceSharedPtr* _First, DeviceSharedPtr* _Last, DeviceSharedPtr* _Dest, _Nonscalar_ptr_iterator_tag _Unnamed_Parameter3)
 	{
 		if (_First != _Last)
 		{
 			do
 			{
 				jyv(_Dest, _First);
-				_Dest = (mn*)((int)_Dest + 8);
-				_First = (mn*)((int)_First + 8);
+				_Dest = (DeviceSharedPtr*)((int)_Dest + 8);
+				_First = (DeviceSharedPtr*)((int)_First + 8);
 			}
 			while (_First != _Last);
 		}

@@ -1,8 +1,8 @@
 internal partial class Module1 {
-  internal static unsafe void ivc(std.arw* self, std.asa* _Val) {
+  internal static unsafe void ivc(std.TLLibPairVector* self, std.TLLibPair* _Val) {
     unsafe {
-      std.asa* _Ptr;
-      std.asa* _Ptr_3;
+      std.TLLibPair* _Ptr;
+      std.TLLibPair* _Ptr_3;
       uint __1_Mycap = (uint)(*((int*)((byte*)self + 4)));
       // If _Val points into this list's own live entries, growing could free the memory it points
       // at. The entry is therefore located by index and read again after growth. The upper bound
@@ -19,8 +19,8 @@ internal partial class Module1 {
         }
         // Computed from the current buffer start after any growth, never from the old _Val
         // address.
-        std.asa* _Src_2 = (std.asa*)(_Idx * 16 + *((int*)self));
-        std.asa* _Ptr_2 = (std.asa*)(*((int*)((byte*)self + 4)));
+        std.TLLibPair* _Src_2 = (std.TLLibPair*)(_Idx * 16 + *((int*)self));
+        std.TLLibPair* _Ptr_2 = (std.TLLibPair*)(*((int*)((byte*)self + 4)));
         _Ptr_3 = _Ptr_2;
         bool _Constructed_2 = false;
         // The new entry is copied from the two halves at offsets 0 and 8. The finally block hands
@@ -28,7 +28,7 @@ internal partial class Module1 {
         // after a complete copy, because an exception leaves before that line.
         try {
           if (_Ptr_2 != null) {
-            iyh((std.asb*)_Ptr_2, (boost.asc*)_Src_2, (boost.asd*)((byte*)_Src_2 + 8));
+            iyh((std.TLLibPairBase*)_Ptr_2, (boost.TLImplSharedPtr*)_Src_2, (boost.GenTLLibSharedPtr*)((byte*)_Src_2 + 8));
           }
           _Constructed_2 = true;
         } finally {
@@ -43,12 +43,12 @@ internal partial class Module1 {
         if ((int)__1_Mycap == *((int*)((byte*)self + 8))) {
           iwk(self, 1u);
         }
-        std.asa* _Ptr_4 = (std.asa*)(*((int*)((byte*)self + 4)));
+        std.TLLibPair* _Ptr_4 = (std.TLLibPair*)(*((int*)((byte*)self + 4)));
         _Ptr = _Ptr_4;
         bool _Constructed_4 = false;
         try {
           if (_Ptr_4 != null) {
-            iyh((std.asb*)_Ptr_4, (boost.asc*)_Val, (boost.asd*)((byte*)_Val + 8));
+            iyh((std.TLLibPairBase*)_Ptr_4, (boost.TLImplSharedPtr*)_Val, (boost.GenTLLibSharedPtr*)((byte*)_Val + 8));
           }
           _Constructed_4 = true;
         } finally {
@@ -64,12 +64,12 @@ internal partial class Module1 {
   /// Destroys every entry and frees the buffer. First, last and end are then zeroed even when there
   /// was no buffer, so a second call finds nothing and does nothing.
   /// </summary>
-  internal static unsafe void ivd(std.arw* self) {
+  internal static unsafe void ivd(std.TLLibPairVector* self) {
     unsafe {
       if (*((int*)self) != 0) {
         jps((std._Container_base0*)self);
         std._Nonscalar_ptr_iterator_tag _Dummy_0 = default(std._Nonscalar_ptr_iterator_tag);
-        ixq((std.asa*)(*((int*)self)), (std.asa*)(*((int*)((byte*)self + 4))), (std.arx*)((byte*)self + 12), _Dummy_0);
+        ixq((std.TLLibPair*)(*((int*)self)), (std.TLLibPair*)(*((int*)((byte*)self + 4))), (std.TLLibPairAllocator*)((byte*)self + 12), _Dummy_0);
         delete((void*)(*((int*)self)));
       }
       *((int*)self) = 0;
@@ -77,43 +77,43 @@ internal partial class Module1 {
       *((int*)((byte*)self + 8)) = 0;
     }
   }
-  internal static unsafe std.atm* ive(std.arw* self, std.atm* _Result) {
+  internal static unsafe std.TLLibPairIterator* ive(std.TLLibPairVector* self, std.TLLibPairIterator* _Result) {
     unsafe {
       *((int*)_Result) = *((int*)self);
       return _Result;
     }
   }
-  internal static unsafe std.atl* ive(std.arw* self, std.atl* _Result) {
+  internal static unsafe std.TLLibPairConstIterator* ive(std.TLLibPairVector* self, std.TLLibPairConstIterator* _Result) {
     unsafe {
       *((int*)_Result) = *((int*)self);
       return _Result;
     }
   }
-  internal static unsafe std.atl* ivf(std.arw* self, std.atl* _Result) {
+  internal static unsafe std.TLLibPairConstIterator* ivf(std.TLLibPairVector* self, std.TLLibPairConstIterator* _Result) {
     unsafe {
       *((int*)_Result) = *((int*)((byte*)self + 4));
       return _Result;
     }
   }
-  internal static unsafe uint ivg(std.arw* self) {
+  internal static unsafe uint ivg(std.TLLibPairVector* self) {
     unsafe {
       // Live entry count is (last - first) / 16. A span of 0x40 bytes holds 4 entries.
       return (uint)((*((int*)((byte*)self + 4)) - *((int*)self)) >> 4);
     }
   }
   [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-  internal static unsafe bool ivh(std.arw* self) {
+  internal static unsafe bool ivh(std.TLLibPairVector* self) {
     unsafe {
       // The list is empty exactly when first equals last. Spare capacity does not matter.
       return (byte)(*((int*)self) == *((int*)((byte*)self + 4)) ? 1 : 0) != 0;
     }
   }
-  internal static unsafe CTL* ivl(boost.asc* self) {
+  internal static unsafe CTL* ivl(boost.TLImplSharedPtr* self) {
     unsafe {
       return (CTL*)(*((int*)self));
     }
   }
-  internal static unsafe CTL* ivm(boost.asc* self) {
+  internal static unsafe CTL* ivm(boost.TLImplSharedPtr* self) {
     unsafe {
       return (CTL*)(*((int*)self));
     }
@@ -121,14 +121,14 @@ internal partial class Module1 {
   /// <summary>
   /// An empty shared pointer has both its object field and its count field set to zero.
   /// </summary>
-  internal static unsafe boost.ls* edt(boost.ls* self) {
+  internal static unsafe boost.TLSharedPtr* edt(boost.TLSharedPtr* self) {
     unsafe {
       *((int*)self) = 0;
       *((int*)((byte*)self + 4)) = 0;
       return self;
     }
   }
-  internal static unsafe std.atn* ivo(std.atn* self, CTLManager.CInitAgency* _Ptr) {
+  internal static unsafe std.TLManagerInitAgencyPtr* ivo(std.TLManagerInitAgencyPtr* self, CTLManager.CInitAgency* _Ptr) {
     unsafe {
       *((int*)self) = (int)_Ptr;
       return self;
@@ -138,7 +138,7 @@ internal partial class Module1 {
   /// Releases the owned agency. If its flag byte at offset 0 is set, iup first receives the value
   /// at offset 4, then the object is deleted. A null holder does nothing.
   /// </summary>
-  internal static unsafe void ivp(std.atn* self) {
+  internal static unsafe void ivp(std.TLManagerInitAgencyPtr* self) {
     unsafe {
       CTLManager.CInitAgency* _Ptr = (CTLManager.CInitAgency*)(*((int*)self));
       if (_Ptr != null) {
@@ -149,58 +149,58 @@ internal partial class Module1 {
       }
     }
   }
-  internal static unsafe CTLManager.CInitAgency* ivq(std.atn* __unnamed001) {
+  internal static unsafe CTLManager.CInitAgency* ivq(std.TLManagerInitAgencyPtr* __unnamed001) {
     unsafe {
       return (CTLManager.CInitAgency*)(*((int*)__unnamed001));
     }
   }
-  internal static unsafe std.asa* ivr(std.atl* self) {
+  internal static unsafe std.TLLibPair* ivr(std.TLLibPairConstIterator* self) {
     unsafe {
-      return (std.asa*)(*((int*)self));
+      return (std.TLLibPair*)(*((int*)self));
     }
   }
   [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-  internal static unsafe bool ivt(std.atl* self, std.atl* _Right) {
+  internal static unsafe bool ivt(std.TLLibPairConstIterator* self, std.TLLibPairConstIterator* _Right) {
     unsafe {
       // Iterator inequality compares raw addresses only.
       return (byte)((byte)(*((int*)self) == *((int*)_Right) ? 1 : 0) == 0 ? 1 : 0) != 0;
     }
   }
-  internal static unsafe CGenTLLib* ivv(boost.asd* self) {
+  internal static unsafe CGenTLLib* ivv(boost.GenTLLibSharedPtr* self) {
     unsafe {
       return (CGenTLLib*)(*((int*)self));
     }
   }
-  internal static unsafe CGenTLLib* ivw(boost.asd* self) {
+  internal static unsafe CGenTLLib* ivw(boost.GenTLLibSharedPtr* self) {
     unsafe {
       return (CGenTLLib*)(*((int*)self));
     }
   }
-  internal static unsafe std.ato* ivx(std.ato* self, CTLManager.CGCInitLibAgency* _Ptr) {
+  internal static unsafe std.GCInitLibAgencyPtr* ivx(std.GCInitLibAgencyPtr* self, CTLManager.CGCInitLibAgency* _Ptr) {
     unsafe {
       *((int*)self) = (int)_Ptr;
       return self;
     }
   }
-  internal static unsafe CTLManager.CGCInitLibAgency* ivz(std.ato* self) {
+  internal static unsafe CTLManager.CGCInitLibAgency* ivz(std.GCInitLibAgencyPtr* self) {
     unsafe {
       return (CTLManager.CGCInitLibAgency*)(*((int*)self));
     }
   }
-  internal static unsafe std.atp* iwa(std.atp* self, CTLManager.CMapTLToLibInsertAgency* _Ptr) {
+  internal static unsafe std.MapTLToLibInsertAgencyPtr* iwa(std.MapTLToLibInsertAgencyPtr* self, CTLManager.CMapTLToLibInsertAgency* _Ptr) {
     unsafe {
       *((int*)self) = (int)_Ptr;
       return self;
     }
   }
-  internal static unsafe CTLManager.CMapTLToLibInsertAgency* iwc(std.atp* self) {
+  internal static unsafe CTLManager.CMapTLToLibInsertAgency* iwc(std.MapTLToLibInsertAgencyPtr* self) {
     unsafe {
       return (CTLManager.CMapTLToLibInsertAgency*)(*((int*)self));
     }
   }
-  internal static unsafe std.asa* iwd(std.atm* self) {
+  internal static unsafe std.TLLibPair* iwd(std.TLLibPairIterator* self) {
     unsafe {
-      return (std.asa*)(*((int*)self));
+      return (std.TLLibPair*)(*((int*)self));
     }
   }
   internal static unsafe void* iwe(CTLManager.CInitAgency* self, uint b) {
@@ -217,14 +217,14 @@ internal partial class Module1 {
       return (void*)self;
     }
   }
-  internal static unsafe void iwi(std.arw* self, std.asa* _First, std.asa* _Last) {
+  internal static unsafe void iwi(std.TLLibPairVector* self, std.TLLibPair* _First, std.TLLibPair* _Last) {
     unsafe {
       std._Nonscalar_ptr_iterator_tag _Dummy_2 = default(std._Nonscalar_ptr_iterator_tag);
-      ixq(_First, _Last, (std.arx*)((byte*)self + 12), _Dummy_2);
+      ixq(_First, _Last, (std.TLLibPairAllocator*)((byte*)self + 12), _Dummy_2);
     }
   }
   [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-  internal static unsafe bool iwj(std.arw* self, std.asa* _Ptr) {
+  internal static unsafe bool iwj(std.TLLibPairVector* self, std.TLLibPair* _Ptr) {
     unsafe {
       uint __1_Mycap = (uint)(*((int*)((byte*)self + 4)));
       // True only for addresses inside the live entries [first, last). Spare capacity past last
@@ -232,12 +232,12 @@ internal partial class Module1 {
       return (byte)(((uint)_Ptr < __1_Mycap && (uint)_Ptr >= (uint)(*((int*)self))) ? 1 : 0) != 0;
     }
   }
-  internal static unsafe void iwl(std.arw* self) {
+  internal static unsafe void iwl(std.TLLibPairVector* self) {
     unsafe {
       if (*((int*)self) != 0) {
         jps((std._Container_base0*)self);
         std._Nonscalar_ptr_iterator_tag _Dummy_3 = default(std._Nonscalar_ptr_iterator_tag);
-        ixq((std.asa*)(*((int*)self)), (std.asa*)(*((int*)((byte*)self + 4))), (std.arx*)((byte*)self + 12), _Dummy_3);
+        ixq((std.TLLibPair*)(*((int*)self)), (std.TLLibPair*)(*((int*)((byte*)self + 4))), (std.TLLibPairAllocator*)((byte*)self + 12), _Dummy_3);
         delete((void*)(*((int*)self)));
       }
       *((int*)self) = 0;
@@ -245,11 +245,11 @@ internal partial class Module1 {
       *((int*)((byte*)self + 8)) = 0;
     }
   }
-  internal static unsafe void iwm(std.arw* __unnamed001, std.asa* __unnamed002, std.asa* __unnamed003) {
+  internal static unsafe void iwm(std.TLLibPairVector* __unnamed001, std.TLLibPair* __unnamed002, std.TLLibPair* __unnamed003) {
     unsafe {
     }
   }
-  internal static unsafe std.arz* iwn(std.arz* self, std.arx* _Al) {
+  internal static unsafe std.TLLibPairVectorVal* iwn(std.TLLibPairVectorVal* self, std.TLLibPairAllocator* _Al) {
     // A new list has first, last and end all zero. ivd and jct read that as owning no buffer.
     unsafe {
       *((int*)self) = 0;
@@ -258,79 +258,79 @@ internal partial class Module1 {
       return self;
     }
   }
-  internal static unsafe void iwo(std.arz* __unnamed001) {
+  internal static unsafe void iwo(std.TLLibPairVectorVal* __unnamed001) {
     unsafe {
     }
   }
-  internal static unsafe std.arx* img(std.arx* self) {
+  internal static unsafe std.TLLibPairAllocator* img(std.TLLibPairAllocator* self) {
     unsafe {
       return self;
     }
   }
-  internal static unsafe CTLManager.CInitAgency* iwq(std.atn* self) {
+  internal static unsafe CTLManager.CInitAgency* iwq(std.TLManagerInitAgencyPtr* self) {
     unsafe {
       return (CTLManager.CInitAgency*)(*((int*)self));
     }
   }
-  internal static unsafe std.atl* iwr(std.atl* self, std.asa* _Parg, std._Container_base0* _Pvector) {
+  internal static unsafe std.TLLibPairConstIterator* iwr(std.TLLibPairConstIterator* self, std.TLLibPair* _Parg, std._Container_base0* _Pvector) {
     unsafe {
       *((int*)self) = (int)_Parg;
       return self;
     }
   }
-  internal static unsafe std.asa* iws(std.atl* self) {
+  internal static unsafe std.TLLibPair* iws(std.TLLibPairConstIterator* self) {
     unsafe {
-      return (std.asa*)(*((int*)self));
+      return (std.TLLibPair*)(*((int*)self));
     }
   }
-  internal static unsafe std.atl* ivs(std.atl* self) {
+  internal static unsafe std.TLLibPairConstIterator* ivs(std.TLLibPairConstIterator* self) {
     unsafe {
       *((int*)self) = *((int*)self) + 16;
       return self;
     }
   }
   [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-  internal static unsafe bool iwt(std.atl* self, std.atl* _Right) {
+  internal static unsafe bool iwt(std.TLLibPairConstIterator* self, std.TLLibPairConstIterator* _Right) {
     unsafe {
       return (byte)(*((int*)self) == *((int*)_Right) ? 1 : 0) != 0;
     }
   }
-  internal static unsafe CTLManager.CGCInitLibAgency* iwu(std.ato* self) {
+  internal static unsafe CTLManager.CGCInitLibAgency* iwu(std.GCInitLibAgencyPtr* self) {
     unsafe {
       return (CTLManager.CGCInitLibAgency*)(*((int*)self));
     }
   }
-  internal static unsafe CTLManager.CMapTLToLibInsertAgency* iwv(std.atp* self) {
+  internal static unsafe CTLManager.CMapTLToLibInsertAgency* iwv(std.MapTLToLibInsertAgencyPtr* self) {
     unsafe {
       return (CTLManager.CMapTLToLibInsertAgency*)(*((int*)self));
     }
   }
-  internal static unsafe std.atm* iww(std.atm* self, std.asa* _Parg, std._Container_base0* _Pvector) {
+  internal static unsafe std.TLLibPairIterator* iww(std.TLLibPairIterator* self, std.TLLibPair* _Parg, std._Container_base0* _Pvector) {
     unsafe {
       *((int*)self) = (int)_Parg;
       return self;
     }
   }
-  internal static unsafe std.asa* iwx(std.atm* self) {
+  internal static unsafe std.TLLibPair* iwx(std.TLLibPairIterator* self) {
     unsafe {
-      return (std.asa*)(*((int*)self));
+      return (std.TLLibPair*)(*((int*)self));
     }
   }
-  internal static unsafe uint iwz(std.arw* self) {
+  internal static unsafe uint iwz(std.TLLibPairVector* self) {
     unsafe {
       // Capacity in entries, measured to the end of the allocation at offset 8 rather than to the
       // live end.
       return (uint)((*((int*)((byte*)self + 8)) - *((int*)self)) >> 4);
     }
   }
-  internal static unsafe uint ixa(std.arw* self) {
+  internal static unsafe uint ixa(std.TLLibPairVector* self) {
     unsafe {
       // This is the largest count whose byte size at 16 bytes per entry still fits in 32 bits:
       // 268435455 * 16 = 0xFFFFFFF0.
       return 268435455u;
     }
   }
-  internal static unsafe uint ixb(std.arw* self, uint _Count) {
+  internal static unsafe uint ixb(std.TLLibPairVector* self, uint _Count) {
     unsafe {
       uint _Ret;
       // The proposal is capacity plus half of it. A capacity of 10 becomes 15, 1 stays 1, and 0
@@ -353,31 +353,31 @@ internal partial class Module1 {
       return _Size;
     }
   }
-  internal static unsafe void ixd(std.arx* __unnamed001, std.asa* _Ptr, uint __unnamed003) {
+  internal static unsafe void ixd(std.TLLibPairAllocator* __unnamed001, std.TLLibPair* _Ptr, uint __unnamed003) {
     unsafe {
       delete((void*)_Ptr);
     }
   }
-  internal static unsafe void ixe(std.atl* self, std.atl* __unnamed001) {
+  internal static unsafe void ixe(std.TLLibPairConstIterator* self, std.TLLibPairConstIterator* __unnamed001) {
     unsafe {
     }
   }
-  internal static unsafe std.asa* ixf(std.arx* self, uint _Count) {
+  internal static unsafe std.TLLibPair* ixf(std.TLLibPairAllocator* self, uint _Count) {
     unsafe {
       return ixs(_Count, 0);
     }
   }
-  internal static unsafe uint ixg(std.arx* self) {
+  internal static unsafe uint ixg(std.TLLibPairAllocator* self) {
     unsafe {
       return 268435455u;
     }
   }
-  internal static unsafe std.asa* ixl(std.asa* _Val) {
+  internal static unsafe std.TLLibPair* ixl(std.TLLibPair* _Val) {
     unsafe {
       return _Val;
     }
   }
-  internal static unsafe std.asa* ixm(std.asa* _Arg) {
+  internal static unsafe std.TLLibPair* ixm(std.TLLibPair* _Arg) {
     unsafe {
       return _Arg;
     }
@@ -386,13 +386,13 @@ internal partial class Module1 {
   /// Same guarded construction as in ivc: delete runs on the slot only if the copy from _Src did
   /// not finish.
   /// </summary>
-  internal static unsafe void ixn(std.arx* _Alval, std.asa* _Pdest, std.asa* _Src) {
+  internal static unsafe void ixn(std.TLLibPairAllocator* _Alval, std.TLLibPair* _Pdest, std.TLLibPair* _Src) {
     unsafe {
-      std.asa* _Ptr = _Pdest;
+      std.TLLibPair* _Ptr = _Pdest;
       bool _Constructed = false;
       try {
         if (_Pdest != null) {
-          iyh((std.asb*)_Pdest, (boost.asc*)_Src, (boost.asd*)((byte*)_Src + 8));
+          iyh((std.TLLibPairBase*)_Pdest, (boost.TLImplSharedPtr*)_Src, (boost.GenTLLibSharedPtr*)((byte*)_Src + 8));
         }
         _Constructed = true;
       } finally {
@@ -402,31 +402,31 @@ internal partial class Module1 {
       }
     }
   }
-  internal static unsafe std.asa* ixp(std.asa* _First, std.asa* _Last, std.asa* _Dest) {
+  internal static unsafe std.TLLibPair* ixp(std.TLLibPair* _First, std.TLLibPair* _Last, std.TLLibPair* _Dest) {
     unsafe {
       std._Nonscalar_ptr_iterator_tag _Dummy_4 = default(std._Nonscalar_ptr_iterator_tag);
       return ixp(_First, _Last, _Dest, _Dummy_4);
     }
   }
-  internal static unsafe void ixq(std.asa* _First, std.asa* _Last, std.arx* _Al) {
+  internal static unsafe void ixq(std.TLLibPair* _First, std.TLLibPair* _Last, std.TLLibPairAllocator* _Al) {
     unsafe {
       std._Nonscalar_ptr_iterator_tag _Dummy_5 = default(std._Nonscalar_ptr_iterator_tag);
       ixq(_First, _Last, _Al, _Dummy_5);
     }
   }
-  internal static unsafe std.asa* ixr(std.arw* self, std.asa* _First, std.asa* _Last, std.asa* _Ptr) {
+  internal static unsafe std.TLLibPair* ixr(std.TLLibPairVector* self, std.TLLibPair* _First, std.TLLibPair* _Last, std.TLLibPair* _Ptr) {
     unsafe {
       std._Nonscalar_ptr_iterator_tag _Dummy_6 = default(std._Nonscalar_ptr_iterator_tag);
-      return iyy(_First, _Last, _Ptr, (std.arx*)((byte*)self + 12), 0, _Dummy_6);
+      return iyy(_First, _Last, _Ptr, (std.TLLibPairAllocator*)((byte*)self + 12), 0, _Dummy_6);
     }
   }
-  internal static unsafe void ixt(std.arx* self, std.asa* _Ptr, std.asa* _Val) {
+  internal static unsafe void ixt(std.TLLibPairAllocator* self, std.TLLibPair* _Ptr, std.TLLibPair* _Val) {
     unsafe {
-      std.asa* _P = _Ptr;
+      std.TLLibPair* _P = _Ptr;
       bool _Constructed = false;
       try {
         if (_Ptr != null) {
-          iyh((std.asb*)_Ptr, (boost.asc*)_Val, (boost.asd*)((byte*)_Val + 8));
+          iyh((std.TLLibPairBase*)_Ptr, (boost.TLImplSharedPtr*)_Val, (boost.GenTLLibSharedPtr*)((byte*)_Val + 8));
         }
         _Constructed = true;
       } finally {
@@ -436,45 +436,45 @@ internal partial class Module1 {
       }
     }
   }
-  internal static unsafe boost.asc* ixy(boost.asc* _Arg) {
+  internal static unsafe boost.TLImplSharedPtr* ixy(boost.TLImplSharedPtr* _Arg) {
     unsafe {
       return _Arg;
     }
   }
-  internal static unsafe boost.asd* ixz(boost.asd* _Arg) {
+  internal static unsafe boost.GenTLLibSharedPtr* ixz(boost.GenTLLibSharedPtr* _Arg) {
     unsafe {
       return _Arg;
     }
   }
-  internal static unsafe std.asa* iya(std.asa* self, boost.asc* _Val1, boost.asd* _Val2) {
+  internal static unsafe std.TLLibPair* iya(std.TLLibPair* self, boost.TLImplSharedPtr* _Val1, boost.GenTLLibSharedPtr* _Val2) {
     unsafe {
-      iyt((std.asb*)self, _Val1, _Val2);
+      iyt((std.TLLibPairBase*)self, _Val1, _Val2);
       return self;
     }
   }
-  internal static unsafe std.asa* iyb(std.asa* self, std.asa* _Right) {
+  internal static unsafe std.TLLibPair* iyb(std.TLLibPair* self, std.TLLibPair* _Right) {
     unsafe {
-      iyh((std.asb*)self, (boost.asc*)_Right, (boost.asd*)((byte*)_Right + 8));
+      iyh((std.TLLibPairBase*)self, (boost.TLImplSharedPtr*)_Right, (boost.GenTLLibSharedPtr*)((byte*)_Right + 8));
       return self;
     }
   }
-  internal static unsafe std._Nonscalar_ptr_iterator_tag iyc(std.asa* __unnamed001, std.asa* __unnamed002) {
+  internal static unsafe std._Nonscalar_ptr_iterator_tag iyc(std.TLLibPair* __unnamed001, std.TLLibPair* __unnamed002) {
     unsafe {
       std._Nonscalar_ptr_iterator_tag _Ret = default(std._Nonscalar_ptr_iterator_tag);
       return _Ret;
     }
   }
-  internal static unsafe std.asa* iyd(std.asa* _First, std.asa* _Last, std.asa* _Dest, std.arx* _Al) {
+  internal static unsafe std.TLLibPair* iyd(std.TLLibPair* _First, std.TLLibPair* _Last, std.TLLibPair* _Dest, std.TLLibPairAllocator* _Al) {
     unsafe {
       std._Nonscalar_ptr_iterator_tag _Dummy_7 = default(std._Nonscalar_ptr_iterator_tag);
       return iyy(_First, _Last, _Dest, _Al, 0, _Dummy_7);
     }
   }
-  internal static unsafe std.asa* iyg(std.asa* self, std.asa* _Right) {
+  internal static unsafe std.TLLibPair* iyg(std.TLLibPair* self, std.TLLibPair* _Right) {
     unsafe {
       // Assignment copies both halves: the object at offset 0 and the library at offset 8.
-      iyi((boost.asc*)self, (boost.asc*)_Right);
-      iyj((boost.asd*)((byte*)self + 8), (boost.asd*)((byte*)_Right + 8));
+      iyi((boost.TLImplSharedPtr*)self, (boost.TLImplSharedPtr*)_Right);
+      iyj((boost.GenTLLibSharedPtr*)((byte*)self + 8), (boost.GenTLLibSharedPtr*)((byte*)_Right + 8));
       return self;
     }
   }
@@ -482,7 +482,7 @@ internal partial class Module1 {
   /// The object pointer and the count block at offset 4 are swapped together. Swapping one without
   /// the other would pair an object with another object's reference count.
   /// </summary>
-  internal static unsafe void iyk(boost.asc* self, boost.asc* other) {
+  internal static unsafe void iyk(boost.TLImplSharedPtr* self, boost.TLImplSharedPtr* other) {
     unsafe {
       CTL* _Tmp_0 = (CTL*)(*((int*)self));
       *((int*)self) = *((int*)other);
@@ -495,7 +495,7 @@ internal partial class Module1 {
   /// <summary>
   /// Same two-field swap for the library pointer and its count block.
   /// </summary>
-  internal static unsafe void iyl(boost.asd* self, boost.asd* other) {
+  internal static unsafe void iyl(boost.GenTLLibSharedPtr* self, boost.GenTLLibSharedPtr* other) {
     unsafe {
       CGenTLLib* _Tmp_2 = (CGenTLLib*)(*((int*)self));
       *((int*)self) = *((int*)other);
@@ -505,7 +505,7 @@ internal partial class Module1 {
       *((int*)((byte*)self + 4)) = (int)_Tmp_3;
     }
   }
-  internal static unsafe boost.detail.sp_any_pointer* iyo(boost.detail.sp_any_pointer* self, boost.asd* __unnamed001) {
+  internal static unsafe boost.detail.sp_any_pointer* iyo(boost.detail.sp_any_pointer* self, boost.GenTLLibSharedPtr* __unnamed001) {
     unsafe {
       return self;
     }
@@ -515,7 +515,7 @@ internal partial class Module1 {
       return self;
     }
   }
-  internal static unsafe boost.detail.sp_any_pointer* iyr(boost.detail.sp_any_pointer* self, boost.asc* __unnamed001) {
+  internal static unsafe boost.detail.sp_any_pointer* iyr(boost.detail.sp_any_pointer* self, boost.TLImplSharedPtr* __unnamed001) {
     unsafe {
       return self;
     }
@@ -525,32 +525,32 @@ internal partial class Module1 {
       return self;
     }
   }
-  internal static unsafe boost.asc* iyu(boost.asc* _Arg) {
+  internal static unsafe boost.TLImplSharedPtr* iyu(boost.TLImplSharedPtr* _Arg) {
     unsafe {
       return _Arg;
     }
   }
-  internal static unsafe boost.asd* iyv(boost.asd* _Arg) {
+  internal static unsafe boost.GenTLLibSharedPtr* iyv(boost.GenTLLibSharedPtr* _Arg) {
     unsafe {
       return _Arg;
     }
   }
-  internal static unsafe std.asa* iyw(std.asa* _Arg) {
+  internal static unsafe std.TLLibPair* iyw(std.TLLibPair* _Arg) {
     unsafe {
       return _Arg;
     }
   }
-  internal static unsafe std.asa* iyx(std.asa* self) {
+  internal static unsafe std.TLLibPair* iyx(std.TLLibPair* self) {
     unsafe {
       return null;
     }
   }
-  internal static unsafe boost.asc* iyz(boost.asc* _Arg) {
+  internal static unsafe boost.TLImplSharedPtr* iyz(boost.TLImplSharedPtr* _Arg) {
     unsafe {
       return _Arg;
     }
   }
-  internal static unsafe boost.asd* iza(boost.asd* _Arg) {
+  internal static unsafe boost.GenTLLibSharedPtr* iza(boost.GenTLLibSharedPtr* _Arg) {
     unsafe {
       return _Arg;
     }
@@ -599,18 +599,18 @@ internal partial class Module1 {
       return _Arg;
     }
   }
-  internal static unsafe std.um* jaj(std.um* self, IParallelUpdater* _Ptr) {
+  internal static unsafe std.ParallelUpdaterPtr* jaj(std.ParallelUpdaterPtr* self, IParallelUpdater* _Ptr) {
     unsafe {
       *((int*)self) = (int)_Ptr;
       return self;
     }
   }
-  internal static unsafe IParallelUpdater* jak(std.um* self) {
+  internal static unsafe IParallelUpdater* jak(std.ParallelUpdaterPtr* self) {
     unsafe {
       return (IParallelUpdater*)(*((int*)self));
     }
   }
-  internal static unsafe IParallelUpdater* jal(std.um* self) {
+  internal static unsafe IParallelUpdater* jal(std.ParallelUpdaterPtr* self) {
     unsafe {
       return (IParallelUpdater*)(*((int*)self));
     }
@@ -645,43 +645,43 @@ internal partial class Module1 {
   internal static unsafe void jbt(CGenericParallelUpdater* self, ulong nTimeOut, bool* bOneListChanged) {
     unsafe {
       // The list passed to jbn starts 4 bytes into the updater.
-      jbn((std.mp*)((byte*)self + 4), nTimeOut, bOneListChanged);
+      jbn((std.TLVector*)((byte*)self + 4), nTimeOut, bOneListChanged);
     }
   }
   internal static unsafe void jbz(CGevParallelUpdater* self, ulong nTimeOut, bool* bOneListChanged) {
     unsafe {
-      jbn((std.mp*)((byte*)self + 4), nTimeOut, bOneListChanged);
+      jbn((std.TLVector*)((byte*)self + 4), nTimeOut, bOneListChanged);
     }
   }
   [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-  internal static unsafe bool jcd(std.mp* self) {
+  internal static unsafe bool jcd(std.TLVector* self) {
     unsafe {
       return (byte)(*((int*)self) == *((int*)((byte*)self + 4)) ? 1 : 0) != 0;
     }
   }
-  internal static unsafe void jce(std.auh* self) {
+  internal static unsafe void jce(std.UpdaterVector* self) {
     unsafe {
       jct(self);
     }
   }
-  internal static unsafe uint jcf(std.auh* self) {
+  internal static unsafe uint jcf(std.UpdaterVector* self) {
     unsafe {
       // Entry count over 8-byte entries: a span of 0x20 bytes holds 4.
       return (uint)((*((int*)((byte*)self + 4)) - *((int*)self)) >> 3);
     }
   }
-  internal static unsafe IUpdater* jci(boost.aui* self) {
+  internal static unsafe IUpdater* jci(boost.UpdaterSharedPtr* self) {
     unsafe {
       return (IUpdater*)(*((int*)self));
     }
   }
-  internal static unsafe IUpdater* jcj(boost.aui* self) {
+  internal static unsafe IUpdater* jcj(boost.UpdaterSharedPtr* self) {
     unsafe {
       return (IUpdater*)(*((int*)self));
     }
   }
   [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-  internal static unsafe bool jck(std.uo* self) {
+  internal static unsafe bool jck(std.InterfaceVector* self) {
     unsafe {
       return (byte)(*((int*)self) == *((int*)((byte*)self + 4)) ? 1 : 0) != 0;
     }
@@ -698,7 +698,7 @@ internal partial class Module1 {
       return _Result;
     }
   }
-  internal static unsafe std.auj* jcm(std.auj* self) {
+  internal static unsafe std.GevInterfaceVector* jcm(std.GevInterfaceVector* self) {
     unsafe {
       *((int*)self) = 0;
       *((int*)((byte*)self + 4)) = 0;
@@ -706,17 +706,17 @@ internal partial class Module1 {
       return self;
     }
   }
-  internal static unsafe void jcn(std.auj* __unnamed001) {
+  internal static unsafe void jcn(std.GevInterfaceVector* __unnamed001) {
     unsafe {
       jcz(__unnamed001);
     }
   }
-  internal static unsafe uint jco(std.auj* self) {
+  internal static unsafe uint jco(std.GevInterfaceVector* self) {
     unsafe {
       return (uint)((*((int*)((byte*)self + 4)) - *((int*)self)) >> 3);
     }
   }
-  internal static unsafe void jcq(std.auj* self, boost.qg* _Val) {
+  internal static unsafe void jcq(std.GevInterfaceVector* self, boost.GevInterfaceSharedPtr* _Val) {
     unsafe {
       // Same self-referencing push as in ivc, but for 8-byte entries. An entry of this list is
       // tracked by index across growth by jcy.
@@ -728,33 +728,33 @@ internal partial class Module1 {
         if ((int)__1_Mycap == *((int*)((byte*)self + 8))) {
           jcy(self, 1u);
         }
-        jdx((std.auk*)((byte*)self + 12), (boost.qg*)(*((int*)((byte*)self + 4))), (boost.qg*)((int)(_Idx * 8u) + *((int*)self)));
+        jdx((std.GevInterfaceAllocator*)((byte*)self + 12), (boost.GevInterfaceSharedPtr*)(*((int*)((byte*)self + 4))), (boost.GevInterfaceSharedPtr*)((int)(_Idx * 8u) + *((int*)self)));
         *((int*)((byte*)self + 4)) = *((int*)((byte*)self + 4)) + 8;
       } else {
         if ((int)__1_Mycap == *((int*)((byte*)self + 8))) {
           jcy(self, 1u);
         }
-        jdy((std.auk*)((byte*)self + 12), (boost.qg*)(*((int*)((byte*)self + 4))), _Val);
+        jdy((std.GevInterfaceAllocator*)((byte*)self + 12), (boost.GevInterfaceSharedPtr*)(*((int*)((byte*)self + 4))), _Val);
         *((int*)((byte*)self + 4)) = *((int*)((byte*)self + 4)) + 8;
       }
     }
   }
-  internal static unsafe CGevInterface* jcr(boost.qg* self) {
+  internal static unsafe CGevInterface* jcr(boost.GevInterfaceSharedPtr* self) {
     unsafe {
       return (CGevInterface*)(*((int*)self));
     }
   }
-  internal static unsafe void jct(std.auh* self) {
+  internal static unsafe void jct(std.UpdaterVector* self) {
     unsafe {
       if (*((int*)self) != 0) {
         jps((std._Container_base0*)self);
-        boost.aui* _First = (boost.aui*)(*((int*)self));
-        boost.aui* _Last = (boost.aui*)(*((int*)((byte*)self + 4)));
+        boost.UpdaterSharedPtr* _First = (boost.UpdaterSharedPtr*)(*((int*)self));
+        boost.UpdaterSharedPtr* _Last = (boost.UpdaterSharedPtr*)(*((int*)((byte*)self + 4)));
         // Each 8-byte entry goes through jbf before the buffer itself is deleted. The walk steps
         // by raw bytes, so it depends on entries being exactly 8 bytes.
         while (_First != _Last) {
           jbf(_First);
-          _First = (boost.aui*)((byte*)_First + 8);
+          _First = (boost.UpdaterSharedPtr*)((byte*)_First + 8);
         }
         delete((void*)(*((int*)self)));
       }
@@ -763,28 +763,28 @@ internal partial class Module1 {
       *((int*)((byte*)self + 8)) = 0;
     }
   }
-  internal static unsafe void jcv(std.aum* __unnamed001) {
+  internal static unsafe void jcv(std.UpdaterVectorVal* __unnamed001) {
     unsafe {
     }
   }
   [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-  internal static unsafe bool jcx(std.auj* self, boost.qg* _Ptr) {
+  internal static unsafe bool jcx(std.GevInterfaceVector* self, boost.GevInterfaceSharedPtr* _Ptr) {
     unsafe {
       uint __1_Mycap = (uint)(*((int*)((byte*)self + 4)));
       return (byte)(((uint)_Ptr < __1_Mycap && (uint)_Ptr >= (uint)(*((int*)self))) ? 1 : 0) != 0;
     }
   }
-  internal static unsafe void jcz(std.auj* self) {
+  internal static unsafe void jcz(std.GevInterfaceVector* self) {
     unsafe {
       if (*((int*)self) != 0) {
         jps((std._Container_base0*)self);
-        boost.qg* _First = (boost.qg*)(*((int*)self));
-        boost.qg* _Last = (boost.qg*)(*((int*)((byte*)self + 4)));
+        boost.GevInterfaceSharedPtr* _First = (boost.GevInterfaceSharedPtr*)(*((int*)self));
+        boost.GevInterfaceSharedPtr* _Last = (boost.GevInterfaceSharedPtr*)(*((int*)((byte*)self + 4)));
         // Each entry goes through edf before the buffer is deleted. The three pointers are zeroed
         // afterwards whether or not a buffer existed.
         while (_First != _Last) {
           edf(_First);
-          _First = (boost.qg*)((byte*)_First + 8);
+          _First = (boost.GevInterfaceSharedPtr*)((byte*)_First + 8);
         }
         delete((void*)(*((int*)self)));
       }
@@ -793,11 +793,11 @@ internal partial class Module1 {
       *((int*)((byte*)self + 8)) = 0;
     }
   }
-  internal static unsafe void jdb(std.auj* __unnamed001, boost.qg* __unnamed002, boost.qg* __unnamed003) {
+  internal static unsafe void jdb(std.GevInterfaceVector* __unnamed001, boost.GevInterfaceSharedPtr* __unnamed002, boost.GevInterfaceSharedPtr* __unnamed003) {
     unsafe {
     }
   }
-  internal static unsafe std.aun* jdc(std.aun* self, std.auk* _Al) {
+  internal static unsafe std.GevInterfaceVectorVal* jdc(std.GevInterfaceVectorVal* self, std.GevInterfaceAllocator* _Al) {
     unsafe {
       *((int*)self) = 0;
       *((int*)((byte*)self + 4)) = 0;
@@ -805,53 +805,53 @@ internal partial class Module1 {
       return self;
     }
   }
-  internal static unsafe void jdd(std.aun* __unnamed001) {
+  internal static unsafe void jdd(std.GevInterfaceVectorVal* __unnamed001) {
     unsafe {
     }
   }
-  internal static unsafe std.auk* jde(std.auk* self) {
-    unsafe {
-      return self;
-    }
-  }
-  [System.Runtime.CompilerServices.SpecialNameAttribute] internal static unsafe std.auk* jde(std.auk* self, std.auk* _Right) {
+  internal static unsafe std.GevInterfaceAllocator* jde(std.GevInterfaceAllocator* self) {
     unsafe {
       return self;
     }
   }
-  internal static unsafe void jdf(std.auh* self, boost.aui* _First, boost.aui* _Last) {
+  [System.Runtime.CompilerServices.SpecialNameAttribute] internal static unsafe std.GevInterfaceAllocator* jde(std.GevInterfaceAllocator* self, std.GevInterfaceAllocator* _Right) {
+    unsafe {
+      return self;
+    }
+  }
+  internal static unsafe void jdf(std.UpdaterVector* self, boost.UpdaterSharedPtr* _First, boost.UpdaterSharedPtr* _Last) {
     unsafe {
       while (_First != _Last) {
         jbf(_First);
-        _First = (boost.aui*)((byte*)_First + 8);
+        _First = (boost.UpdaterSharedPtr*)((byte*)_First + 8);
       }
     }
   }
-  internal static unsafe void jdg(std.auo* __unnamed001, boost.aui* _Ptr, uint __unnamed003) {
+  internal static unsafe void jdg(std.UpdaterAllocator* __unnamed001, boost.UpdaterSharedPtr* _Ptr, uint __unnamed003) {
     unsafe {
       delete((void*)_Ptr);
     }
   }
-  internal static unsafe uint jdi(std.auj* self) {
+  internal static unsafe uint jdi(std.GevInterfaceVector* self) {
     unsafe {
       return (uint)((*((int*)((byte*)self + 8)) - *((int*)self)) >> 3);
     }
   }
-  internal static unsafe uint jdj(std.auj* __unnamed001) {
+  internal static unsafe uint jdj(std.GevInterfaceVector* __unnamed001) {
     unsafe {
       // This is 2^29 - 1, the largest count of 8-byte entries whose byte size fits in 32 bits.
       return 536870911u;
     }
   }
-  internal static unsafe void jdk(std.auj* __unnamed001, boost.qg* _First, boost.qg* _Last) {
+  internal static unsafe void jdk(std.GevInterfaceVector* __unnamed001, boost.GevInterfaceSharedPtr* _First, boost.GevInterfaceSharedPtr* _Last) {
     unsafe {
       while (_First != _Last) {
         edf(_First);
-        _First = (boost.qg*)((byte*)_First + 8);
+        _First = (boost.GevInterfaceSharedPtr*)((byte*)_First + 8);
       }
     }
   }
-  internal static unsafe uint jdl(std.auj* self, uint _Count) {
+  internal static unsafe uint jdl(std.GevInterfaceVector* self, uint _Count) {
     unsafe {
       uint _Ret;
       uint __1_Mycap = (uint)((*((int*)((byte*)self + 8)) - *((int*)self)) >> 3);
@@ -870,64 +870,64 @@ internal partial class Module1 {
       return _Size;
     }
   }
-  internal static unsafe void jdn(std.auk* __unnamed001, boost.qg* _Ptr, uint __unnamed003) {
+  internal static unsafe void jdn(std.GevInterfaceAllocator* __unnamed001, boost.GevInterfaceSharedPtr* _Ptr, uint __unnamed003) {
     unsafe {
       delete((void*)_Ptr);
     }
   }
-  internal static unsafe boost.qg* jdo(std.auk* self, uint _Count) {
+  internal static unsafe boost.GevInterfaceSharedPtr* jdo(std.GevInterfaceAllocator* self, uint _Count) {
     unsafe {
       return jec(_Count, 0);
     }
   }
-  internal static unsafe uint jdp(std.auk* __unnamed001) {
+  internal static unsafe uint jdp(std.GevInterfaceAllocator* __unnamed001) {
     unsafe {
       return 536870911u;
     }
   }
   [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-  internal static unsafe bool jdq(boost.aui* p, void* __unnamed002) {
+  internal static unsafe bool jdq(boost.UpdaterSharedPtr* p, void* __unnamed002) {
     unsafe {
       // True when the stored pointer at offset 0 is non-null. The count block is not consulted.
       return (byte)(((int)(*((int*)p)) == 0) ? 0 : 1) != 0;
     }
   }
-  internal static unsafe boost.ls* jdv(std.mp* self, std.sq _First, std.sq _Last, boost.ls* _Ptr) {
+  internal static unsafe boost.TLSharedPtr* jdv(std.TLVector* self, std.TLConstIterator _First, std.TLConstIterator _Last, boost.TLSharedPtr* _Ptr) {
     unsafe {
       std._Nonscalar_ptr_iterator_tag _Dummy_8 = default(std._Nonscalar_ptr_iterator_tag);
-      std.sq _Last_copy = _Last;
-      std.sq _First_copy = _First;
-      return jgm(_First_copy, _Last_copy, _Ptr, (std.up*)((byte*)self + 12), _Dummy_8);
+      std.TLConstIterator _Last_copy = _Last;
+      std.TLConstIterator _First_copy = _First;
+      return jgm(_First_copy, _Last_copy, _Ptr, (std.TLAllocator*)((byte*)self + 12), _Dummy_8);
     }
   }
-  internal static unsafe boost.qg* jdw(boost.qg* _Val) {
+  internal static unsafe boost.GevInterfaceSharedPtr* jdw(boost.GevInterfaceSharedPtr* _Val) {
     unsafe {
       return _Val;
     }
   }
-  internal static unsafe void jdz(boost.aui* _First, boost.aui* _Last, std.auo* _Al) {
+  internal static unsafe void jdz(boost.UpdaterSharedPtr* _First, boost.UpdaterSharedPtr* _Last, std.UpdaterAllocator* _Al) {
     unsafe {
       while (_First != _Last) {
         jbf(_First);
-        _First = (boost.aui*)((byte*)_First + 8);
+        _First = (boost.UpdaterSharedPtr*)((byte*)_First + 8);
       }
     }
   }
-  internal static unsafe boost.qg* jea(std.auj* self, boost.qg* _First, boost.qg* _Last, boost.qg* _Ptr) {
+  internal static unsafe boost.GevInterfaceSharedPtr* jea(std.GevInterfaceVector* self, boost.GevInterfaceSharedPtr* _First, boost.GevInterfaceSharedPtr* _Last, boost.GevInterfaceSharedPtr* _Ptr) {
     unsafe {
       std._Nonscalar_ptr_iterator_tag _Dummy_9 = default(std._Nonscalar_ptr_iterator_tag);
-      return jgp(_First, _Last, _Ptr, (std.auk*)((byte*)self + 12), 0, _Dummy_9);
+      return jgp(_First, _Last, _Ptr, (std.GevInterfaceAllocator*)((byte*)self + 12), 0, _Dummy_9);
     }
   }
-  internal static unsafe void jeb(boost.qg* _First, boost.qg* _Last, std.auk* _Al) {
+  internal static unsafe void jeb(boost.GevInterfaceSharedPtr* _First, boost.GevInterfaceSharedPtr* _Last, std.GevInterfaceAllocator* _Al) {
     unsafe {
       while (_First != _Last) {
         edf(_First);
-        _First = (boost.qg*)((byte*)_First + 8);
+        _First = (boost.GevInterfaceSharedPtr*)((byte*)_First + 8);
       }
     }
   }
-  internal static unsafe std.auh* jee(std.auh* self) {
+  internal static unsafe std.UpdaterVector* jee(std.UpdaterVector* self) {
     unsafe {
       *((int*)self) = 0;
       *((int*)((byte*)self + 4)) = 0;
@@ -939,7 +939,7 @@ internal partial class Module1 {
   /// Self is emptied first, so jct below finds nothing to free. _Right's three pointers are then
   /// taken over and _Right is zeroed, so only self ever frees that buffer.
   /// </summary>
-  internal static unsafe std.auh* jee(std.auh* self, std.auh* _Right) {
+  internal static unsafe std.UpdaterVector* jee(std.UpdaterVector* self, std.UpdaterVector* _Right) {
     unsafe {
       *((int*)self) = 0;
       *((int*)((byte*)self + 4)) = 0;
@@ -957,7 +957,7 @@ internal partial class Module1 {
       return self;
     }
   }
-  internal static unsafe void jef(std.auh* self, boost.aui* _Val) {
+  internal static unsafe void jef(std.UpdaterVector* self, boost.UpdaterSharedPtr* _Val) {
     unsafe {
       uint __1_Mycap = (uint)(*((int*)((byte*)self + 4)));
       bool __0_ = (uint)_Val < __1_Mycap && (uint)_Val >= (uint)(*((int*)self));
@@ -966,18 +966,18 @@ internal partial class Module1 {
         if ((int)__1_Mycap == *((int*)((byte*)self + 8))) {
           jek(self, 1u);
         }
-        jfx((std.auo*)((byte*)self + 12), (boost.aui*)(*((int*)((byte*)self + 4))), (boost.aui*)((int)(_Idx * 8u) + *((int*)self)));
+        jfx((std.UpdaterAllocator*)((byte*)self + 12), (boost.UpdaterSharedPtr*)(*((int*)((byte*)self + 4))), (boost.UpdaterSharedPtr*)((int)(_Idx * 8u) + *((int*)self)));
         *((int*)((byte*)self + 4)) = *((int*)((byte*)self + 4)) + 8;
       } else {
         if ((int)__1_Mycap == *((int*)((byte*)self + 8))) {
           jek(self, 1u);
         }
-        jfy((std.auo*)((byte*)self + 12), (boost.aui*)(*((int*)((byte*)self + 4))), _Val);
+        jfy((std.UpdaterAllocator*)((byte*)self + 12), (boost.UpdaterSharedPtr*)(*((int*)((byte*)self + 4))), _Val);
         *((int*)((byte*)self + 4)) = *((int*)((byte*)self + 4)) + 8;
       }
     }
   }
-  internal static unsafe void jei(std.auh* self, std.auh* _Right) {
+  internal static unsafe void jei(std.UpdaterVector* self, std.UpdaterVector* _Right) {
     unsafe {
       // A move into itself is skipped, because jct would destroy the entries that were meant to be
       // kept.
@@ -996,17 +996,17 @@ internal partial class Module1 {
     }
   }
   [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-  internal static unsafe bool jej(std.auh* self, boost.aui* _Ptr) {
+  internal static unsafe bool jej(std.UpdaterVector* self, boost.UpdaterSharedPtr* _Ptr) {
     unsafe {
       uint __1_Mycap = (uint)(*((int*)((byte*)self + 4)));
       return (byte)(((uint)_Ptr < __1_Mycap && (uint)_Ptr >= (uint)(*((int*)self))) ? 1 : 0) != 0;
     }
   }
-  internal static unsafe void jel(std.auh* self, boost.aui* b, boost.aui* c) {
+  internal static unsafe void jel(std.UpdaterVector* self, boost.UpdaterSharedPtr* b, boost.UpdaterSharedPtr* c) {
     unsafe {
     }
   }
-  internal static unsafe std.aum* jem(std.aum* self, std.auo* _Al) {
+  internal static unsafe std.UpdaterVectorVal* jem(std.UpdaterVectorVal* self, std.UpdaterAllocator* _Al) {
     unsafe {
       *((int*)self) = 0;
       *((int*)((byte*)self + 4)) = 0;
@@ -1014,44 +1014,44 @@ internal partial class Module1 {
       return self;
     }
   }
-  internal static unsafe std.auo* jen(std.auo* self) {
+  internal static unsafe std.UpdaterAllocator* jen(std.UpdaterAllocator* self) {
     unsafe {
       return self;
     }
   }
-  [System.Runtime.CompilerServices.SpecialNameAttribute] internal static unsafe std.auo* jen(std.auo* self, std.auo* _Right) {
+  [System.Runtime.CompilerServices.SpecialNameAttribute] internal static unsafe std.UpdaterAllocator* jen(std.UpdaterAllocator* self, std.UpdaterAllocator* _Right) {
     unsafe {
       return self;
     }
   }
-  internal static unsafe uint jep(std.auh* self) {
+  internal static unsafe uint jep(std.UpdaterVector* self) {
     unsafe {
       return (uint)((*((int*)((byte*)self + 8)) - *((int*)self)) >> 3);
     }
   }
-  internal static unsafe std.auq* jeq(std.auh* self, std.auq* _Result) {
+  internal static unsafe std.UpdaterIterator* jeq(std.UpdaterVector* self, std.UpdaterIterator* _Result) {
     unsafe {
       *((int*)_Result) = *((int*)self);
       return _Result;
     }
   }
-  internal static unsafe std.auq* jer(std.auh* self, std.auq* _Result) {
+  internal static unsafe std.UpdaterIterator* jer(std.UpdaterVector* self, std.UpdaterIterator* _Result) {
     unsafe {
       *((int*)_Result) = *((int*)((byte*)self + 4));
       return _Result;
     }
   }
-  internal static unsafe uint jes(std.auh* __unnamed001) {
+  internal static unsafe uint jes(std.UpdaterVector* __unnamed001) {
     unsafe {
       return 536870911u;
     }
   }
-  internal static unsafe std.auo* jet(std.auh* self, std.auo* _Result) {
+  internal static unsafe std.UpdaterAllocator* jet(std.UpdaterVector* self, std.UpdaterAllocator* _Result) {
     unsafe {
       return _Result;
     }
   }
-  internal static unsafe uint jev(std.auh* self, uint _Count) {
+  internal static unsafe uint jev(std.UpdaterVector* self, uint _Count) {
     unsafe {
       uint _Ret;
       uint __1_Mycap = (uint)((*((int*)((byte*)self + 8)) - *((int*)self)) >> 3);
@@ -1068,45 +1068,45 @@ internal partial class Module1 {
       return _Size;
     }
   }
-  internal static unsafe boost.aui* jex(std.auq* self) {
+  internal static unsafe boost.UpdaterSharedPtr* jex(std.UpdaterIterator* self) {
     unsafe {
-      return (boost.aui*)(*((int*)self));
+      return (boost.UpdaterSharedPtr*)(*((int*)self));
     }
   }
-  internal static unsafe std.auq* jey(std.auq* self) {
+  internal static unsafe std.UpdaterIterator* jey(std.UpdaterIterator* self) {
     unsafe {
       *((int*)self) = *((int*)self) + 8;
       return self;
     }
   }
   [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-  internal static unsafe bool jez(std.aug* self, std.aug* _Right) {
+  internal static unsafe bool jez(std.UpdaterConstIterator* self, std.UpdaterConstIterator* _Right) {
     unsafe {
       return (byte)((byte)(*((int*)self) == *((int*)_Right) ? 1 : 0) == 0 ? 1 : 0) != 0;
     }
   }
-  internal static unsafe boost.aui* jfb(std.auo* self, uint _Count) {
+  internal static unsafe boost.UpdaterSharedPtr* jfb(std.UpdaterAllocator* self, uint _Count) {
     unsafe {
       return jgg(_Count, 0);
     }
   }
-  internal static unsafe uint jfc(std.auo* self) {
+  internal static unsafe uint jfc(std.UpdaterAllocator* self) {
     unsafe {
       return 536870911u;
     }
   }
-  internal static unsafe std.auq* jfd(std.auq* self, boost.aui* _Parg, std._Container_base0* _Pvector) {
+  internal static unsafe std.UpdaterIterator* jfd(std.UpdaterIterator* self, boost.UpdaterSharedPtr* _Parg, std._Container_base0* _Pvector) {
     unsafe {
       *((int*)self) = (int)_Parg;
       return self;
     }
   }
-  internal static unsafe boost.aui* jfe(std.aug* self) {
+  internal static unsafe boost.UpdaterSharedPtr* jfe(std.UpdaterConstIterator* self) {
     unsafe {
-      return (boost.aui*)(*((int*)self));
+      return (boost.UpdaterSharedPtr*)(*((int*)self));
     }
   }
-  internal static unsafe std.aug* jff(std.aug* self) {
+  internal static unsafe std.UpdaterConstIterator* jff(std.UpdaterConstIterator* self) {
     unsafe {
       *((int*)self) = *((int*)self) + 8;
       return self;

@@ -7,38 +7,38 @@ using System.Security;
 internal partial class Module1
 {
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool jfg(std.aug* self, std.aug* _Right)
+    internal unsafe static bool jfg(std.UpdaterConstIterator* self, std.UpdaterConstIterator* _Right)
     {
         return *(int*)self == *(int*)_Right;
     }
 
-    internal unsafe static std.aug* jfi(std.aug* self, boost.aui* _Parg, std._Container_base0* _Pvector)
+    internal unsafe static std.UpdaterConstIterator* jfi(std.UpdaterConstIterator* self, boost.UpdaterSharedPtr* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)self = (int)_Parg;
         return self;
     }
 
-    internal unsafe static void jfj(std.aug* self, std.aug* other)
+    internal unsafe static void jfj(std.UpdaterConstIterator* self, std.UpdaterConstIterator* other)
     {
     }
 
-    internal unsafe static boost.ls* jfo(std.sq _First, std.sq _Last, boost.ls* _Dest, std.up* _Al)
+    internal unsafe static boost.TLSharedPtr* jfo(std.TLConstIterator _First, std.TLConstIterator _Last, boost.TLSharedPtr* _Dest, std.TLAllocator* _Al)
     {
         std._Nonscalar_ptr_iterator_tag iteratorTag = new std._Nonscalar_ptr_iterator_tag();
         return Module1.jgm(_First, _Last, _Dest, _Al, iteratorTag);
     }
 
-    internal unsafe static boost.qg* jfp(boost.qg* _Arg)
+    internal unsafe static boost.GevInterfaceSharedPtr* jfp(boost.GevInterfaceSharedPtr* _Arg)
     {
         return _Arg;
     }
 
-    internal unsafe static boost.qg* jfr(boost.qg* _Arg)
+    internal unsafe static boost.GevInterfaceSharedPtr* jfr(boost.GevInterfaceSharedPtr* _Arg)
     {
         return _Arg;
     }
 
-    internal unsafe static std._Nonscalar_ptr_iterator_tag jfs(boost.aui* left, boost.aui* right)
+    internal unsafe static std._Nonscalar_ptr_iterator_tag jfs(boost.UpdaterSharedPtr* left, boost.UpdaterSharedPtr* right)
     {
         std._Nonscalar_ptr_iterator_tag objNonscalarptr = new std._Nonscalar_ptr_iterator_tag();
         return objNonscalarptr;
@@ -47,165 +47,165 @@ internal partial class Module1
     /// <summary>
     /// Destroys each 8-byte element in [_First, _Last). An empty range does nothing.
     /// </summary>
-    internal unsafe static void jdz(boost.aui* _First, boost.aui* _Last, std.auo* _Al, std._Nonscalar_ptr_iterator_tag iteratorTag)
+    internal unsafe static void jdz(boost.UpdaterSharedPtr* _First, boost.UpdaterSharedPtr* _Last, std.UpdaterAllocator* _Al, std._Nonscalar_ptr_iterator_tag iteratorTag)
     {
-        boost.aui* pObject = _First;
+        boost.UpdaterSharedPtr* pObject = _First;
         if (pObject != _Last)
         {
             do
             {
                 Module1.jbf(pObject);
-                pObject = (boost.aui*)((byte*)pObject + 8);
+                pObject = (boost.UpdaterSharedPtr*)((byte*)pObject + 8);
             }
             while (pObject != _Last);
         }
     }
 
-    internal unsafe static boost.qg* jft(boost.qg* _First, boost.qg* _Last, boost.qg* _Dest, std.auk* _Al)
+    internal unsafe static boost.GevInterfaceSharedPtr* jft(boost.GevInterfaceSharedPtr* _First, boost.GevInterfaceSharedPtr* _Last, boost.GevInterfaceSharedPtr* _Dest, std.GevInterfaceAllocator* _Al)
     {
         std._Nonscalar_ptr_iterator_tag iteratorTag = new std._Nonscalar_ptr_iterator_tag();
         return Module1.jgp(_First, _Last, _Dest, _Al, 0, iteratorTag);
     }
 
-    internal unsafe static std._Nonscalar_ptr_iterator_tag jfu(boost.qg* left, boost.qg* right)
+    internal unsafe static std._Nonscalar_ptr_iterator_tag jfu(boost.GevInterfaceSharedPtr* left, boost.GevInterfaceSharedPtr* right)
     {
         std._Nonscalar_ptr_iterator_tag objNonscalarptr = new std._Nonscalar_ptr_iterator_tag();
         return objNonscalarptr;
     }
 
-    internal unsafe static void jeb(boost.qg* _First, boost.qg* _Last, std.auk* _Al, std._Nonscalar_ptr_iterator_tag iteratorTag)
+    internal unsafe static void jeb(boost.GevInterfaceSharedPtr* _First, boost.GevInterfaceSharedPtr* _Last, std.GevInterfaceAllocator* _Al, std._Nonscalar_ptr_iterator_tag iteratorTag)
     {
-        boost.qg* p = _First;
+        boost.GevInterfaceSharedPtr* p = _First;
         if (p != _Last)
         {
             do
             {
                 Module1.edf(p);
-                p = (boost.qg*)((byte*)p + 8);
+                p = (boost.GevInterfaceSharedPtr*)((byte*)p + 8);
             }
             while (p != _Last);
         }
     }
 
-    internal unsafe static std.auh* jfv(std.auh* _Arg)
+    internal unsafe static std.UpdaterVector* jfv(std.UpdaterVector* _Arg)
     {
         return _Arg;
     }
 
-    internal unsafe static boost.aui* jfw(boost.aui* _Val)
+    internal unsafe static boost.UpdaterSharedPtr* jfw(boost.UpdaterSharedPtr* _Val)
     {
         return _Val;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool jga(std.auo* _Left, std.auo* _Right)
+    internal unsafe static bool jga(std.UpdaterAllocator* _Left, std.UpdaterAllocator* _Right)
     {
         return false;
     }
 
-    internal unsafe static boost.aui* jgb(boost.aui* _Arg)
+    internal unsafe static boost.UpdaterSharedPtr* jgb(boost.UpdaterSharedPtr* _Arg)
     {
         return _Arg;
     }
 
-    internal unsafe static boost.aui* jgc(boost.aui* _Val)
+    internal unsafe static boost.UpdaterSharedPtr* jgc(boost.UpdaterSharedPtr* _Val)
     {
         return _Val;
     }
 
-    internal unsafe static boost.aui* jge(std.auh* self, boost.aui* _First, boost.aui* _Last, boost.aui* _Ptr)
+    internal unsafe static boost.UpdaterSharedPtr* jge(std.UpdaterVector* self, boost.UpdaterSharedPtr* _First, boost.UpdaterSharedPtr* _Last, boost.UpdaterSharedPtr* _Ptr)
     {
         std._Nonscalar_ptr_iterator_tag iteratorTag = new std._Nonscalar_ptr_iterator_tag();
-        return Module1.jhi(_First, _Last, _Ptr, (std.auo*)((byte*)self + 12), 0, iteratorTag);
+        return Module1.jhi(_First, _Last, _Ptr, (std.UpdaterAllocator*)((byte*)self + 12), 0, iteratorTag);
     }
 
     /// <summary>
     /// Copy-constructs the elements of [_First, _Last) into _Dest one 8-byte step at a time, and
     /// returns the end of the destination. _Dest must have room for the whole range.
     /// </summary>
-    internal unsafe static boost.aui* jgf(boost.aui* _First, boost.aui* _Last, boost.aui* _Dest)
+    internal unsafe static boost.UpdaterSharedPtr* jgf(boost.UpdaterSharedPtr* _First, boost.UpdaterSharedPtr* _Last, boost.UpdaterSharedPtr* _Dest)
     {
-        boost.aui* pObject = _Dest;
-        boost.aui* _First2 = _First;
+        boost.UpdaterSharedPtr* pObject = _Dest;
+        boost.UpdaterSharedPtr* _First2 = _First;
         if (_First != _Last)
         {
             do
             {
                 Module1.jgy(pObject, _First2);
-                pObject = (boost.aui*)((byte*)pObject + 8);
-                _First2 = (boost.aui*)((byte*)_First2 + 8);
+                pObject = (boost.UpdaterSharedPtr*)((byte*)pObject + 8);
+                _First2 = (boost.UpdaterSharedPtr*)((byte*)_First2 + 8);
             }
             while (_First2 != _Last);
         }
         return pObject;
     }
 
-    internal unsafe static std._Nonscalar_ptr_iterator_tag jgl(std.sq* iterator, boost.ls** pointer)
+    internal unsafe static std._Nonscalar_ptr_iterator_tag jgl(std.TLConstIterator* iterator, boost.TLSharedPtr** pointer)
     {
         std._Nonscalar_ptr_iterator_tag objNonscalarptr = new std._Nonscalar_ptr_iterator_tag();
         return objNonscalarptr;
     }
 
-    internal unsafe static void jgn(std.auo* _Alval, boost.aui* _Pdest)
+    internal unsafe static void jgn(std.UpdaterAllocator* _Alval, boost.UpdaterSharedPtr* _Pdest)
     {
         Module1.jbf(_Pdest);
     }
 
-    internal unsafe static boost.qg* jgo(boost.qg* self)
+    internal unsafe static boost.GevInterfaceSharedPtr* jgo(boost.GevInterfaceSharedPtr* self)
     {
         return null;
     }
 
-    internal unsafe static void jgq(std.auk* _Alval, boost.qg* _Pdest)
+    internal unsafe static void jgq(std.GevInterfaceAllocator* _Alval, boost.GevInterfaceSharedPtr* _Pdest)
     {
         Module1.edf(_Pdest);
     }
 
-    internal unsafe static boost.aui* jgr(boost.aui* _Arg)
+    internal unsafe static boost.UpdaterSharedPtr* jgr(boost.UpdaterSharedPtr* _Arg)
     {
         return _Arg;
     }
 
-    internal unsafe static boost.aui* jgt(boost.aui* _Arg)
+    internal unsafe static boost.UpdaterSharedPtr* jgt(boost.UpdaterSharedPtr* _Arg)
     {
         return _Arg;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool jgu(std.auo* left, std.auo* right)
+    internal unsafe static bool jgu(std.UpdaterAllocator* left, std.UpdaterAllocator* right)
     {
         return true;
     }
 
-    internal unsafe static boost.aui* jgv(boost.aui* _First, boost.aui* _Last, boost.aui* _Dest, std.auo* _Al)
+    internal unsafe static boost.UpdaterSharedPtr* jgv(boost.UpdaterSharedPtr* _First, boost.UpdaterSharedPtr* _Last, boost.UpdaterSharedPtr* _Dest, std.UpdaterAllocator* _Al)
     {
         std._Nonscalar_ptr_iterator_tag iteratorTag = new std._Nonscalar_ptr_iterator_tag();
         return Module1.jhi(_First, _Last, _Dest, _Al, 0, iteratorTag);
     }
 
-    internal unsafe static boost.aui* jgf(boost.aui* _First, boost.aui* _Last, boost.aui* _Dest, std._Nonscalar_ptr_iterator_tag iteratorTag)
+    internal unsafe static boost.UpdaterSharedPtr* jgf(boost.UpdaterSharedPtr* _First, boost.UpdaterSharedPtr* _Last, boost.UpdaterSharedPtr* _Dest, std._Nonscalar_ptr_iterator_tag iteratorTag)
     {
-        boost.aui* pObject = _Dest;
-        boost.aui* _First2 = _First;
+        boost.UpdaterSharedPtr* pObject = _Dest;
+        boost.UpdaterSharedPtr* _First2 = _First;
         if (_First != _Last)
         {
             do
             {
                 Module1.jgy(pObject, _First2);
-                pObject = (boost.aui*)((byte*)pObject + 8);
-                _First2 = (boost.aui*)((byte*)_First2 + 8);
+                pObject = (boost.UpdaterSharedPtr*)((byte*)pObject + 8);
+                _First2 = (boost.UpdaterSharedPtr*)((byte*)_First2 + 8);
             }
             while (_First2 != _Last);
         }
         return pObject;
     }
 
-    internal unsafe static void jgx(std.auo* allocator, boost.aui* _Ptr)
+    internal unsafe static void jgx(std.UpdaterAllocator* allocator, boost.UpdaterSharedPtr* _Ptr)
     {
         Module1.jbf(_Ptr);
     }
 
-    internal unsafe static void jgz(std.auk* allocator, boost.qg* _Ptr)
+    internal unsafe static void jgz(std.GevInterfaceAllocator* allocator, boost.GevInterfaceSharedPtr* _Ptr)
     {
         Module1.edf(_Ptr);
     }
@@ -214,7 +214,7 @@ internal partial class Module1
     /// Swaps both 32-bit words of the two 8-byte objects: the pointee at offset 0 and the
     /// sp_counted_base count at offset 4. No reference count changes.
     /// </summary>
-    internal unsafe static void jha(boost.aui* self, boost.aui* _Other)
+    internal unsafe static void jha(boost.UpdaterSharedPtr* self, boost.UpdaterSharedPtr* _Other)
     {
         boost.detail.sp_counted_base* objSpcountedbase;
         IUpdater* v1 = (IUpdater*)*(int*)self;
@@ -225,7 +225,7 @@ internal partial class Module1
         *(int*)((byte*)self + 4) = (int)objSpcountedbase;
     }
 
-    internal unsafe static boost.detail.sp_any_pointer* jhc(boost.detail.sp_any_pointer* self, boost.aui* pointer)
+    internal unsafe static boost.detail.sp_any_pointer* jhc(boost.detail.sp_any_pointer* self, boost.UpdaterSharedPtr* pointer)
     {
         return self;
     }
@@ -240,22 +240,22 @@ internal partial class Module1
         return self;
     }
 
-    internal unsafe static boost.aui* jhh(boost.aui* self)
+    internal unsafe static boost.UpdaterSharedPtr* jhh(boost.UpdaterSharedPtr* self)
     {
         return null;
     }
 
-    internal unsafe static boost.aui* jhj(boost.aui* _Arg)
+    internal unsafe static boost.UpdaterSharedPtr* jhj(boost.UpdaterSharedPtr* _Arg)
     {
         return _Arg;
     }
 
-    internal unsafe static void jhk(boost.aui* _Ptr)
+    internal unsafe static void jhk(boost.UpdaterSharedPtr* _Ptr)
     {
         Module1.jbf(_Ptr);
     }
 
-    internal unsafe static void jhl(boost.qg* _Ptr)
+    internal unsafe static void jhl(boost.GevInterfaceSharedPtr* _Ptr)
     {
         Module1.edf(_Ptr);
     }
@@ -271,7 +271,7 @@ internal partial class Module1
     /// Runs the destructor jbf, and frees the memory only when bit 0 of the flags is set. The
     /// pointer is returned either way.
     /// </summary>
-    internal unsafe static void* jhn(boost.aui* self, uint uintFlags)
+    internal unsafe static void* jhn(boost.UpdaterSharedPtr* self, uint uintFlags)
     {
         Module1.jbf(self);
         if ((uintFlags & 1) != 0)
@@ -281,7 +281,7 @@ internal partial class Module1
         return (void*)self;
     }
 
-    internal unsafe static void* jho(boost.qg* self, uint uintFlags)
+    internal unsafe static void* jho(boost.GevInterfaceSharedPtr* self, uint uintFlags)
     {
         Module1.edf(self);
         if ((uintFlags & 1) != 0)
@@ -311,7 +311,7 @@ internal partial class Module1
         return null;
     }
 
-    internal unsafe static boost.qg* jid(boost.qg* _Arg)
+    internal unsafe static boost.GevInterfaceSharedPtr* jid(boost.GevInterfaceSharedPtr* _Arg)
     {
         return _Arg;
     }
@@ -353,29 +353,29 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static std.avm* jjf(std.avm* self, GenApi_3_0.CNodeMapRef* _Ptr)
+    internal unsafe static std.NodeMapRefPtr* jjf(std.NodeMapRefPtr* self, GenApi_3_0.CNodeMapRef* _Ptr)
     {
         *(int*)self = (int)_Ptr;
         return self;
     }
 
-    internal unsafe static GenApi_3_0.CNodeMapRef* jji(std.avm* self)
+    internal unsafe static GenApi_3_0.CNodeMapRef* jji(std.NodeMapRefPtr* self)
     {
         return (GenApi_3_0.CNodeMapRef*)*(int*)self;
     }
 
-    internal unsafe static GenApi_3_0.CNodeMapRef* jjj(std.avm* self)
+    internal unsafe static GenApi_3_0.CNodeMapRef* jjj(std.NodeMapRefPtr* self)
     {
         return (GenApi_3_0.CNodeMapRef*)*(int*)self;
     }
 
-    internal unsafe static std.avn* jjl(std.avn* self, CPort* _Ptr)
+    internal unsafe static std.PortPtr* jjl(std.PortPtr* self, CPort* _Ptr)
     {
         *(int*)self = (int)_Ptr;
         return self;
     }
 
-    internal unsafe static CPort* jjo(std.avn* self)
+    internal unsafe static CPort* jjo(std.PortPtr* self)
     {
         return (CPort*)*(int*)self;
     }
@@ -384,27 +384,27 @@ internal partial class Module1
     /// Hands over ownership: the pointer goes to _Right and the source is set to null, so only one
     /// holder will free it.
     /// </summary>
-    internal unsafe static std.avk* jjr(std.avn* self, std.avk* _Right)
+    internal unsafe static std.PortPtrRef* jjr(std.PortPtr* self, std.PortPtrRef* _Right)
     {
         *(int*)_Right = *(int*)self;
         *(int*)self = 0;
         return _Right;
     }
 
-    internal unsafe static std.avl* jjs(std.avm* self, std.avl* _Right)
+    internal unsafe static std.NodeMapRefPtrRef* jjs(std.NodeMapRefPtr* self, std.NodeMapRefPtrRef* _Right)
     {
         *(int*)_Right = *(int*)self;
         *(int*)self = 0;
         return _Right;
     }
 
-    internal unsafe static std.avk* jjt(std.avk* self, CPort* _Right)
+    internal unsafe static std.PortPtrRef* jjt(std.PortPtrRef* self, CPort* _Right)
     {
         *(int*)self = (int)_Right;
         return self;
     }
 
-    internal unsafe static std.avl* jju(std.avl* self, GenApi_3_0.CNodeMapRef* _Right)
+    internal unsafe static std.NodeMapRefPtrRef* jju(std.NodeMapRefPtrRef* self, GenApi_3_0.CNodeMapRef* _Right)
     {
         *(int*)self = (int)_Right;
         return self;
@@ -448,14 +448,14 @@ internal partial class Module1
 
     internal unsafe static CXMLLoader.URL_FILE_INFO* jkg(CXMLLoader.URL_FILE_INFO* self, CXMLLoader.URL_FILE_INFO* _Right)
     {
-        Module1.drk((std.bp*)self, (std.bp*)_Right, 0, unchecked((uint)(-1)));
+        Module1.drk((std.String*)self, (std.String*)_Right, 0, unchecked((uint)(-1)));
         return self;
     }
 
     internal unsafe static CXMLLoader.URL_LOCAL_INFO* jkh(CXMLLoader.URL_LOCAL_INFO* self, CXMLLoader.URL_LOCAL_INFO* _Right)
     {
         // Beyond the string, also copies the 8 bytes at offset 32 and the 4 bytes at offset 40.
-        Module1.drk((std.bp*)self, (std.bp*)_Right, 0, unchecked((uint)(-1)));
+        Module1.drk((std.String*)self, (std.String*)_Right, 0, unchecked((uint)(-1)));
         *(long*)((byte*)self + 32) = *(long*)((byte*)_Right + 32);
         *(int*)((byte*)self + 40) = *(int*)((byte*)_Right + 40);
         return self;
@@ -471,7 +471,7 @@ internal partial class Module1
         *(int*)((byte*)self + 20) = 15;
         *(int*)((byte*)self + 16) = 0;
         *(sbyte*)self = 0;
-        Module1.drk((std.bp*)self, (std.bp*)_Right, 0, unchecked((uint)(-1)));
+        Module1.drk((std.String*)self, (std.String*)_Right, 0, unchecked((uint)(-1)));
         return self;
     }
 
@@ -479,7 +479,7 @@ internal partial class Module1
     /// Finds the length of the zero-terminated _Ptr, then calls the overload that takes an explicit
     /// length. An empty string gives length 0.
     /// </summary>
-    internal unsafe static uint ffs(std.bp* self, sbyte* _Ptr, uint _Off)
+    internal unsafe static uint ffs(std.String* self, sbyte* _Ptr, uint _Off)
     {
         sbyte* pEnd = _Ptr;
         if (*_Ptr != 0)
@@ -495,12 +495,12 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool jkn(std.qj* self)
+    internal unsafe static bool jkn(std.InputFileStream* self)
     {
         return *(int*)((byte*)self + 100) != 0;
     }
 
-    internal unsafe static std.ace* jkq(std.ace* self)
+    internal unsafe static std.ByteVector* jkq(std.ByteVector* self)
     {
         *(int*)self = 0;
         *(int*)((byte*)self + 4) = 0;
@@ -512,7 +512,7 @@ internal partial class Module1
     /// Releases the buffer only when it was allocated. All three pointers are cleared afterwards,
     /// so calling this twice is harmless.
     /// </summary>
-    internal unsafe static void jkr(std.ace* self)
+    internal unsafe static void jkr(std.ByteVector* self)
     {
         if (*(int*)self != 0)
         {
@@ -525,12 +525,12 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool jks(std.qp* self)
+    internal unsafe static bool jks(std.FileBuffer* self)
     {
         return *(int*)((byte*)self + 84) != 0;
     }
 
-    internal unsafe static void jkt(std.ace* self)
+    internal unsafe static void jkt(std.ByteVector* self)
     {
         if (*(int*)self != 0)
         {
@@ -542,7 +542,7 @@ internal partial class Module1
         *(int*)((byte*)self + 8) = 0;
     }
 
-    internal unsafe static std.avv* jku(std.avv* self, std.acg* _Al)
+    internal unsafe static std.ByteVectorVal* jku(std.ByteVectorVal* self, std.ByteAllocator* _Al)
     {
         *(int*)self = 0;
         *(int*)((byte*)self + 4) = 0;
@@ -550,28 +550,28 @@ internal partial class Module1
         return self;
     }
 
-    internal unsafe static void jkv(std.avv* self)
+    internal unsafe static void jkv(std.ByteVectorVal* self)
     {
     }
 
-    internal unsafe static std.acg* jkw(std.acg* self)
+    internal unsafe static std.ByteAllocator* jkw(std.ByteAllocator* self)
     {
         return self;
     }
 
     [SpecialName]
-    internal unsafe static std.acg* jkw(std.acg* self, std.acg* _Right)
+    internal unsafe static std.ByteAllocator* jkw(std.ByteAllocator* self, std.ByteAllocator* _Right)
     {
         return self;
     }
 
-    internal unsafe static void jkx(std.ace* self, sbyte* _First, sbyte* _Last)
+    internal unsafe static void jkx(std.ByteVector* self, sbyte* _First, sbyte* _Last)
     {
         std.input_iterator_tag iteratorTag = new std.input_iterator_tag();
         Module1.jla(self, _First, _Last, iteratorTag);
     }
 
-    internal unsafe static std.bp* jky(std.bp* self, std.acf _First, std.acf _Last)
+    internal unsafe static std.String* jky(std.String* self, std.ByteVectorIterator _First, std.ByteVectorIterator _Last)
     {
         *(int*)((byte*)self + 20) = 15;
         *(int*)((byte*)self + 16) = 0;
@@ -586,29 +586,29 @@ internal partial class Module1
         return self;
     }
 
-    internal unsafe static std.random_access_iterator_tag* jlb(std.random_access_iterator_tag* self, std.acf* iterator)
+    internal unsafe static std.random_access_iterator_tag* jlb(std.random_access_iterator_tag* self, std.ByteVectorIterator* iterator)
     {
         return self;
     }
 
-    internal unsafe static byte* jld(std.acf* self)
+    internal unsafe static byte* jld(std.ByteVectorIterator* self)
     {
         return (byte*)*(int*)self;
     }
 
-    internal unsafe static std.acf* jle(std.acf* self)
+    internal unsafe static std.ByteVectorIterator* jle(std.ByteVectorIterator* self)
     {
         *(int*)self = *(int*)self + 1;
         return self;
     }
 
-    internal unsafe static void jlf(std.ace* self, std.acd _Where, sbyte* _First, sbyte* _Last)
+    internal unsafe static void jlf(std.ByteVector* self, std.ByteVectorConstIterator _Where, sbyte* _First, sbyte* _Last)
     {
         std.forward_iterator_tag iteratorTag = new std.forward_iterator_tag();
         Module1.jlh(self, _Where, _First, _Last, iteratorTag);
     }
 
-    internal unsafe static int jlj(std.acf* self, std.acd* _Right)
+    internal unsafe static int jlj(std.ByteVectorIterator* self, std.ByteVectorConstIterator* _Right)
     {
         return *(int*)self - *(int*)_Right;
     }
@@ -618,10 +618,10 @@ internal partial class Module1
         *(int*)_Off = (int)(*(int*)_Off + (_Last - _First));
     }
 
-    internal unsafe static byte* jll(std.ace* self, sbyte* _First, sbyte* _Last, byte* _Ptr)
+    internal unsafe static byte* jll(std.ByteVector* self, sbyte* _First, sbyte* _Last, byte* _Ptr)
     {
         std._Nonscalar_ptr_iterator_tag iteratorTag = new std._Nonscalar_ptr_iterator_tag();
-        return Module1.jlp(_First, _Last, _Ptr, (std.acg*)((byte*)self + 12), iteratorTag);
+        return Module1.jlp(_First, _Last, _Ptr, (std.ByteAllocator*)((byte*)self + 12), iteratorTag);
     }
 
     internal unsafe static void jlm(sbyte* _First, sbyte* _Last, uint* _Off, std.random_access_iterator_tag iteratorTag)
@@ -629,7 +629,7 @@ internal partial class Module1
         *(int*)_Off = (int)(*(int*)_Off + (_Last - _First));
     }
 
-    internal unsafe static byte* jln(sbyte* _First, sbyte* _Last, byte* _Dest, std.acg* _Al)
+    internal unsafe static byte* jln(sbyte* _First, sbyte* _Last, byte* _Dest, std.ByteAllocator* _Al)
     {
         std._Nonscalar_ptr_iterator_tag iteratorTag = new std._Nonscalar_ptr_iterator_tag();
         return Module1.jlp(_First, _Last, _Dest, _Al, iteratorTag);
@@ -1133,22 +1133,22 @@ internal partial class Module1
 
     internal static void jmv(Exception innerException, Exception nestedException)
     {
-        throw new e.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
+        throw new ModuleStartup.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
     }
 
     internal static void jmw(string errorMessage)
     {
-        throw new e.ModuleLoadException(errorMessage);
+        throw new ModuleStartup.ModuleLoadException(errorMessage);
     }
 
     internal static void jmw(string errorMessage, Exception innerException)
     {
-        throw new e.ModuleLoadException(errorMessage, innerException);
+        throw new ModuleStartup.ModuleLoadException(errorMessage, innerException);
     }
 
     internal static void jmx(EventHandler handler)
     {
-        e.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
+        ModuleStartup.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
     }
 
     [SecuritySafeCritical]

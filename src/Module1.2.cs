@@ -6,10 +6,10 @@ internal partial class Module1
 		/// Pointers in all these helpers are read and written as 4-byte ints, so the helpers hold
 		/// only in a 32-bit process.
 		/// </summary>
-		internal unsafe static std.bp* UninitializedCopy(std.bp* _First, std.bp* _Last, std.bp* _Dest)
+		internal unsafe static std.String* UninitializedCopy(std.String* _First, std.String* _Last, std.String* _Dest)
 		{
-			std.bp* ptr;
-			std.bp* ptr2 = _Dest;
+			std.String* ptr;
+			std.String* ptr2 = _Dest;
 			// Advances one 28-byte string per iteration. The result is one past the last
 			// constructed element.
 			for (ptr = _First; ptr != _Last; ptr += 1)
@@ -20,48 +20,48 @@ internal partial class Module1
 			return ptr2;
 		}
 
-		internal unsafe static boost.tj* UninitializedCopy(boost.tj* _First, boost.tj* _Last, boost.tj* _Dest)
+		internal unsafe static boost.GevTLSharedPtr* UninitializedCopy(boost.GevTLSharedPtr* _First, boost.GevTLSharedPtr* _Last, boost.GevTLSharedPtr* _Dest)
 		{
-			boost.tj* ptr;
-			boost.tj* ptr2 = _Dest;
-			// Steps 8 bytes per iteration, one two-word handle when sizeof(boost.tj) is 8. Returns
+			boost.GevTLSharedPtr* ptr;
+			boost.GevTLSharedPtr* ptr2 = _Dest;
+			// Steps 8 bytes per iteration, one two-word handle when sizeof(boost.GevTLSharedPtr) is 8. Returns
 			// the slot just past the last copied element. An empty range returns _Dest.
-			for (ptr = _First; ptr != _Last; ptr += 8 / sizeof(boost.tj))
+			for (ptr = _First; ptr != _Last; ptr += 8 / sizeof(boost.GevTLSharedPtr))
 			{
 				Module1.eyh(ptr2, ptr);
-				ptr2 += 8 / sizeof(boost.tj);
+				ptr2 += 8 / sizeof(boost.GevTLSharedPtr);
 			}
 			return ptr2;
 		}
 
-		internal unsafe static boost.ni* UninitializedCopy(boost.ni* _First, boost.ni* _Last, boost.ni* _Dest)
+		internal unsafe static boost.InterfaceSharedPtr* UninitializedCopy(boost.InterfaceSharedPtr* _First, boost.InterfaceSharedPtr* _Last, boost.InterfaceSharedPtr* _Dest)
 		{
-			boost.ni* ptr;
-			boost.ni* ptr2 = _Dest;
-			for (ptr = _First; ptr != _Last; ptr += 8 / sizeof(boost.ni))
+			boost.InterfaceSharedPtr* ptr;
+			boost.InterfaceSharedPtr* ptr2 = _Dest;
+			for (ptr = _First; ptr != _Last; ptr += 8 / sizeof(boost.InterfaceSharedPtr))
 			{
 				Module1.eye(ptr2, ptr);
-				ptr2 += 8 / sizeof(boost.ni);
+				ptr2 += 8 / sizeof(boost.InterfaceSharedPtr);
 			}
 			return ptr2;
 		}
 
-		internal unsafe static std.bp* VectorUmove(std.qq* vector, std.bp* _First, std.bp* _Last, std.bp* _Ptr)
+		internal unsafe static std.String* VectorUmove(std.StringVector* vector, std.String* _First, std.String* _Last, std.String* _Ptr)
 		{
 			std._Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
 			// The allocator handed on lives 12 bytes into the vector object.
-			return Module1.ezc(_First, _Last, _Ptr, (std.rj*)((byte*)vector + 12), null, nonscalar_ptr_iterator_tag);
+			return Module1.ezc(_First, _Last, _Ptr, (std.StringAllocator*)((byte*)vector + 12), null, nonscalar_ptr_iterator_tag);
 		}
 
-		internal unsafe static boost.ni* VectorUmove(std.uo* vector, boost.ni* _First, boost.ni* _Last, boost.ni* _Ptr)
+		internal unsafe static boost.InterfaceSharedPtr* VectorUmove(std.InterfaceVector* vector, boost.InterfaceSharedPtr* _First, boost.InterfaceSharedPtr* _Last, boost.InterfaceSharedPtr* _Ptr)
 		{
 			std._Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
-			return Module1.eze(_First, _Last, _Ptr, (std.ut*)((byte*)vector + 12), null, nonscalar_ptr_iterator_tag);
+			return Module1.eze(_First, _Last, _Ptr, (std.InterfaceAllocator*)((byte*)vector + 12), null, nonscalar_ptr_iterator_tag);
 		}
 
-		internal unsafe static void ConstructString(std.rj* allocator, std.bp* _Ptr, std.bp* _Val)
+		internal unsafe static void ConstructString(std.StringAllocator* allocator, std.String* _Ptr, std.String* _Val)
 		{
-			std.bp* ptr = _Ptr;
+			std.String* ptr = _Ptr;
 			bool flag = false;
 			try
 			{
@@ -92,22 +92,22 @@ internal partial class Module1
 		{
 		}
 
-		internal unsafe static boost.ls* Forward(boost.ls* _Arg)
+		internal unsafe static boost.TLSharedPtr* Forward(boost.TLSharedPtr* _Arg)
 		{
 			return _Arg;
 		}
 
-		internal unsafe static boost.ls* Move(boost.ls* _Arg)
+		internal unsafe static boost.TLSharedPtr* Move(boost.TLSharedPtr* _Arg)
 		{
 			return _Arg;
 		}
 
-		internal unsafe static boost.tj* Forward(boost.tj* _Arg)
+		internal unsafe static boost.GevTLSharedPtr* Forward(boost.GevTLSharedPtr* _Arg)
 		{
 			return _Arg;
 		}
 
-		internal unsafe static boost.tj* Move(boost.tj* _Arg)
+		internal unsafe static boost.GevTLSharedPtr* Move(boost.GevTLSharedPtr* _Arg)
 		{
 			return _Arg;
 		}
@@ -118,18 +118,18 @@ internal partial class Module1
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		internal unsafe static bool AllocatorsEqual(std.up* left, std.up* right)
+		internal unsafe static bool AllocatorsEqual(std.TLAllocator* left, std.TLAllocator* right)
 		{
 			return true;
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		internal unsafe static bool AllocatorsEqual(std.qv* left, std.qv* right)
+		internal unsafe static bool AllocatorsEqual(std.DeviceAllocator* left, std.DeviceAllocator* right)
 		{
 			return true;
 		}
 
-		internal unsafe static boost.mn* UninitializedCopy(boost.mn* _First, boost.mn* _Last, boost.mn* _Dest, std._Nonscalar_ptr_iterator_tag tag)
+		internal unsafe static boost.DeviceSharedPtr* UninitializedCopy(boost.DeviceSharedPtr* _First, boost.DeviceSharedPtr* _Last, boost.DeviceSharedPtr* _Dest, std._Nonscalar_ptr_iterator_tag tag)
 		{
 			// An empty range constructs nothing and returns _Dest unchanged.
 			if (_First != _Last)
@@ -137,8 +137,8 @@ internal partial class Module1
 				do
 				{
 					Module1.eok(_Dest, _First);
-					_Dest += 8 / sizeof(boost.mn);
-					_First += 8 / sizeof(boost.mn);
+					_Dest += 8 / sizeof(boost.DeviceSharedPtr);
+					_First += 8 / sizeof(boost.DeviceSharedPtr);
 				}
 				while (_First != _Last);
 			}
@@ -146,24 +146,24 @@ internal partial class Module1
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		internal unsafe static bool AllocatorsEqual(std.rj* left, std.rj* right)
+		internal unsafe static bool AllocatorsEqual(std.StringAllocator* left, std.StringAllocator* right)
 		{
 			return true;
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		internal unsafe static bool AllocatorsEqual(std.ur* left, std.ur* right)
+		internal unsafe static bool AllocatorsEqual(std.GevTLAllocator* left, std.GevTLAllocator* right)
 		{
 			return true;
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		internal unsafe static bool AllocatorsEqual(std.ut* left, std.ut* right)
+		internal unsafe static bool AllocatorsEqual(std.InterfaceAllocator* left, std.InterfaceAllocator* right)
 		{
 			return true;
 		}
 
-		internal unsafe static boost.ls* UninitializedMove(boost.ls* _First, boost.ls* _Last, boost.ls* _Dest, std.up* _Al)
+		internal unsafe static boost.TLSharedPtr* UninitializedMove(boost.TLSharedPtr* _First, boost.TLSharedPtr* _Last, boost.TLSharedPtr* _Dest, std.TLAllocator* _Al)
 		{
 			std._Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
 			return Module1.eyp(_First, _Last, _Dest, _Al, null, nonscalar_ptr_iterator_tag);
@@ -173,143 +173,143 @@ internal partial class Module1
 		/// The tag depends only on the pointer type, and both arguments are ignored. A nonscalar
 		/// tag routes callers to the element-by-element loops.
 		/// </summary>
-		internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(boost.ls* first, boost.ls* last)
+		internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(boost.TLSharedPtr* first, boost.TLSharedPtr* last)
 		{
 			std._Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
 			return nonscalar_ptr_iterator_tag;
 		}
 
-		internal unsafe static void DestroyRange(boost.ls* _First, boost.ls* _Last, std.up* _Al, std._Nonscalar_ptr_iterator_tag tag)
+		internal unsafe static void DestroyRange(boost.TLSharedPtr* _First, boost.TLSharedPtr* _Last, std.TLAllocator* _Al, std._Nonscalar_ptr_iterator_tag tag)
 		{
 			if (_First != _Last)
 			{
 				do
 				{
 					Module1.eny(_First);
-					_First += 8 / sizeof(boost.ls);
+					_First += 8 / sizeof(boost.TLSharedPtr);
 				}
 				while (_First != _Last);
 			}
 		}
 
-		internal unsafe static boost.mn* UninitializedMove(boost.mn* _First, boost.mn* _Last, boost.mn* _Dest, std.qv* _Al)
+		internal unsafe static boost.DeviceSharedPtr* UninitializedMove(boost.DeviceSharedPtr* _First, boost.DeviceSharedPtr* _Last, boost.DeviceSharedPtr* _Dest, std.DeviceAllocator* _Al)
 		{
 			std._Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
 			return Module1.eys(_First, _Last, _Dest, _Al, null, nonscalar_ptr_iterator_tag);
 		}
 
-		internal unsafe static boost.tj* UninitializedMove(boost.tj* _First, boost.tj* _Last, boost.tj* _Dest, std.ur* _Al)
+		internal unsafe static boost.GevTLSharedPtr* UninitializedMove(boost.GevTLSharedPtr* _First, boost.GevTLSharedPtr* _Last, boost.GevTLSharedPtr* _Dest, std.GevTLAllocator* _Al)
 		{
 			std._Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
 			return Module1.eyu(_First, _Last, _Dest, _Al, null, nonscalar_ptr_iterator_tag);
 		}
 
-		internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(boost.tj* first, boost.tj* last)
+		internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(boost.GevTLSharedPtr* first, boost.GevTLSharedPtr* last)
 		{
 			std._Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
 			return nonscalar_ptr_iterator_tag;
 		}
 
-		internal unsafe static void DestroyRange(boost.tj* _First, boost.tj* _Last, std.ur* _Al, std._Nonscalar_ptr_iterator_tag tag)
+		internal unsafe static void DestroyRange(boost.GevTLSharedPtr* _First, boost.GevTLSharedPtr* _Last, std.GevTLAllocator* _Al, std._Nonscalar_ptr_iterator_tag tag)
 		{
 			if (_First != _Last)
 			{
 				do
 				{
 					Module1.eoc(_First);
-					_First += 8 / sizeof(boost.tj);
+					_First += 8 / sizeof(boost.GevTLSharedPtr);
 				}
 				while (_First != _Last);
 			}
 		}
 
-		internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(boost.ni* first, boost.ni* last)
+		internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(boost.InterfaceSharedPtr* first, boost.InterfaceSharedPtr* last)
 		{
 			std._Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
 			return nonscalar_ptr_iterator_tag;
 		}
 
-		internal unsafe static void DestroyRange(boost.ni* _First, boost.ni* _Last, std.ut* _Al, std._Nonscalar_ptr_iterator_tag tag)
+		internal unsafe static void DestroyRange(boost.InterfaceSharedPtr* _First, boost.InterfaceSharedPtr* _Last, std.InterfaceAllocator* _Al, std._Nonscalar_ptr_iterator_tag tag)
 		{
 			if (_First != _Last)
 			{
 				do
 				{
 					Module1.ecn(_First);
-					_First += 8 / sizeof(boost.ni);
+					_First += 8 / sizeof(boost.InterfaceSharedPtr);
 				}
 				while (_First != _Last);
 			}
 		}
 
-		internal unsafe static boost.ls* UninitializedCopy(boost.ls* _First, boost.ls* _Last, boost.ls* _Dest, std._Nonscalar_ptr_iterator_tag tag)
+		internal unsafe static boost.TLSharedPtr* UninitializedCopy(boost.TLSharedPtr* _First, boost.TLSharedPtr* _Last, boost.TLSharedPtr* _Dest, std._Nonscalar_ptr_iterator_tag tag)
 		{
 			if (_First != _Last)
 			{
 				do
 				{
 					Module1.eyf(_Dest, _First);
-					_Dest += 8 / sizeof(boost.ls);
-					_First += 8 / sizeof(boost.ls);
+					_Dest += 8 / sizeof(boost.TLSharedPtr);
+					_First += 8 / sizeof(boost.TLSharedPtr);
 				}
 				while (_First != _Last);
 			}
 			return _Dest;
 		}
 
-		internal unsafe static std.bp* UninitializedCopy(std.bp* _First, std.bp* _Last, std.bp* _Dest, std._Nonscalar_ptr_iterator_tag tag)
+		internal unsafe static std.String* UninitializedCopy(std.String* _First, std.String* _Last, std.String* _Dest, std._Nonscalar_ptr_iterator_tag tag)
 		{
 			if (_First != _Last)
 			{
 				do
 				{
 					Module1.drk(_Dest, _First);
-					// 28 / sizeof(std.bp) is one element, since a string is 28 bytes.
-					_Dest += 28 / sizeof(std.bp);
-					_First += 28 / sizeof(std.bp);
+					// 28 / sizeof(std.String) is one element, since a string is 28 bytes.
+					_Dest += 28 / sizeof(std.String);
+					_First += 28 / sizeof(std.String);
 				}
 				while (_First != _Last);
 			}
 			return _Dest;
 		}
 
-		internal unsafe static boost.tj* UninitializedCopy(boost.tj* _First, boost.tj* _Last, boost.tj* _Dest, std._Nonscalar_ptr_iterator_tag tag)
+		internal unsafe static boost.GevTLSharedPtr* UninitializedCopy(boost.GevTLSharedPtr* _First, boost.GevTLSharedPtr* _Last, boost.GevTLSharedPtr* _Dest, std._Nonscalar_ptr_iterator_tag tag)
 		{
 			if (_First != _Last)
 			{
 				do
 				{
 					Module1.eyh(_Dest, _First);
-					_Dest += 8 / sizeof(boost.tj);
-					_First += 8 / sizeof(boost.tj);
+					_Dest += 8 / sizeof(boost.GevTLSharedPtr);
+					_First += 8 / sizeof(boost.GevTLSharedPtr);
 				}
 				while (_First != _Last);
 			}
 			return _Dest;
 		}
 
-		internal unsafe static boost.ni* UninitializedCopy(boost.ni* _First, boost.ni* _Last, boost.ni* _Dest, std._Nonscalar_ptr_iterator_tag tag)
+		internal unsafe static boost.InterfaceSharedPtr* UninitializedCopy(boost.InterfaceSharedPtr* _First, boost.InterfaceSharedPtr* _Last, boost.InterfaceSharedPtr* _Dest, std._Nonscalar_ptr_iterator_tag tag)
 		{
 			if (_First != _Last)
 			{
 				do
 				{
 					Module1.eye(_Dest, _First);
-					_Dest += 8 / sizeof(boost.ni);
-					_First += 8 / sizeof(boost.ni);
+					_Dest += 8 / sizeof(boost.InterfaceSharedPtr);
+					_First += 8 / sizeof(boost.InterfaceSharedPtr);
 				}
 				while (_First != _Last);
 			}
 			return _Dest;
 		}
 
-		internal unsafe static std.bp* UninitializedMove(std.bp* _First, std.bp* _Last, std.bp* _Dest, std.rj* _Al)
+		internal unsafe static std.String* UninitializedMove(std.String* _First, std.String* _Last, std.String* _Dest, std.StringAllocator* _Al)
 		{
 			std._Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
 			return Module1.ezc(_First, _Last, _Dest, _Al, null, nonscalar_ptr_iterator_tag);
 		}
 
-		internal unsafe static boost.ni* UninitializedMove(boost.ni* _First, boost.ni* _Last, boost.ni* _Dest, std.ut* _Al)
+		internal unsafe static boost.InterfaceSharedPtr* UninitializedMove(boost.InterfaceSharedPtr* _First, boost.InterfaceSharedPtr* _Last, boost.InterfaceSharedPtr* _Dest, std.InterfaceAllocator* _Al)
 		{
 			std._Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
 			return Module1.eze(_First, _Last, _Dest, _Al, null, nonscalar_ptr_iterator_tag);
@@ -318,7 +318,7 @@ internal partial class Module1
 		/// <summary>
 		/// Reads only the first word of the 8-byte handle.
 		/// </summary>
-		internal unsafe static ITL* GetPointer(boost.ls* _This)
+		internal unsafe static ITL* GetPointer(boost.TLSharedPtr* _This)
 		{
 			return (ITL*)*(int*)_This;
 		}
@@ -326,7 +326,7 @@ internal partial class Module1
 		/// <summary>
 		/// Both words zero mean an empty handle, and GetPointer then returns null.
 		/// </summary>
-		internal unsafe static boost.tj* ConstructEmpty(boost.tj* _This)
+		internal unsafe static boost.GevTLSharedPtr* ConstructEmpty(boost.GevTLSharedPtr* _This)
 		{
 			*(int*)_This = 0;
 			*(int*)((byte*)_This + 4) = 0;
@@ -338,7 +338,7 @@ internal partial class Module1
 		/// Both words are swapped as raw values, so each handle keeps a matching pair and no count
 		/// is changed here.
 		/// </summary>
-		internal unsafe static void SwapShared(boost.ni* _This, boost.ni* _Other)
+		internal unsafe static void SwapShared(boost.InterfaceSharedPtr* _This, boost.InterfaceSharedPtr* _Other)
 		{
 			IInterface* ptr = (IInterface*)*(int*)_This;
 			*(int*)_This = *(int*)_Other;
@@ -348,7 +348,7 @@ internal partial class Module1
 			*(int*)((byte*)_This + 4) = _Right;
 		}
 
-		internal unsafe static void SwapShared(boost.ls* _This, boost.ls* _Other)
+		internal unsafe static void SwapShared(boost.TLSharedPtr* _This, boost.TLSharedPtr* _Other)
 		{
 			ITL* ptr = (ITL*)*(int*)_This;
 			*(int*)_This = *(int*)_Other;
@@ -358,7 +358,7 @@ internal partial class Module1
 			*(int*)((byte*)_This + 4) = _Right;
 		}
 
-		internal unsafe static void SwapShared(boost.tj* _This, boost.tj* _Other)
+		internal unsafe static void SwapShared(boost.GevTLSharedPtr* _This, boost.GevTLSharedPtr* _Other)
 		{
 			CGevTL* ptr = (CGevTL*)*(int*)_This;
 			*(int*)_This = *(int*)_Other;
@@ -368,67 +368,67 @@ internal partial class Module1
 			*(int*)((byte*)_This + 4) = _Right;
 		}
 
-		internal unsafe static boost.mn* Move(boost.mn* _Arg)
+		internal unsafe static boost.DeviceSharedPtr* Move(boost.DeviceSharedPtr* _Arg)
 		{
 			return _Arg;
 		}
 
-		internal unsafe static boost.ls* NullOf(boost.ls* _Arg)
+		internal unsafe static boost.TLSharedPtr* NullOf(boost.TLSharedPtr* _Arg)
 		{
 			return null;
 		}
 
-		internal unsafe static void DestroyElement(std.up* _Alval, boost.ls* _Pdest)
+		internal unsafe static void DestroyElement(std.TLAllocator* _Alval, boost.TLSharedPtr* _Pdest)
 		{
 			Module1.eny(_Pdest);
 		}
 
-		internal unsafe static boost.mn* NullOf(boost.mn* _Arg)
+		internal unsafe static boost.DeviceSharedPtr* NullOf(boost.DeviceSharedPtr* _Arg)
 		{
 			return null;
 		}
 
-		internal unsafe static boost.tj* NullOf(boost.tj* _Arg)
+		internal unsafe static boost.GevTLSharedPtr* NullOf(boost.GevTLSharedPtr* _Arg)
 		{
 			return null;
 		}
 
-		internal unsafe static void DestroyElement(std.ur* _Alval, boost.tj* _Pdest)
+		internal unsafe static void DestroyElement(std.GevTLAllocator* _Alval, boost.GevTLSharedPtr* _Pdest)
 		{
 			Module1.eoc(_Pdest);
 		}
 
-		internal unsafe static void DestroyElement(std.ut* _Alval, boost.ni* _Pdest)
+		internal unsafe static void DestroyElement(std.InterfaceAllocator* _Alval, boost.InterfaceSharedPtr* _Pdest)
 		{
 			Module1.ecn(_Pdest);
 		}
 
-		internal unsafe static boost.ls* AddressOf(boost.ls* _Arg)
+		internal unsafe static boost.TLSharedPtr* AddressOf(boost.TLSharedPtr* _Arg)
 		{
 			return _Arg;
 		}
 
-		internal unsafe static std.bp* AddressOf(std.bp* _Arg)
+		internal unsafe static std.String* AddressOf(std.String* _Arg)
 		{
 			return _Arg;
 		}
 
-		internal unsafe static boost.tj* AddressOf(boost.tj* _Arg)
+		internal unsafe static boost.GevTLSharedPtr* AddressOf(boost.GevTLSharedPtr* _Arg)
 		{
 			return _Arg;
 		}
 
-		internal unsafe static boost.ni* AddressOf(boost.ni* _Arg)
+		internal unsafe static boost.InterfaceSharedPtr* AddressOf(boost.InterfaceSharedPtr* _Arg)
 		{
 			return _Arg;
 		}
 
-		internal unsafe static std.bp* NullOf(std.bp* _Arg)
+		internal unsafe static std.String* NullOf(std.String* _Arg)
 		{
 			return null;
 		}
 
-		internal unsafe static boost.ni* NullOf(boost.ni* _Arg)
+		internal unsafe static boost.InterfaceSharedPtr* NullOf(boost.InterfaceSharedPtr* _Arg)
 		{
 			return null;
 		}
@@ -454,17 +454,17 @@ internal partial class Module1
 			*(int*)_Right = (int)ptr;
 		}
 
-		internal unsafe static void Destroy(std.up* _Al, boost.ls* _Ptr)
+		internal unsafe static void Destroy(std.TLAllocator* _Al, boost.TLSharedPtr* _Ptr)
 		{
 			Module1.eny(_Ptr);
 		}
 
-		internal unsafe static void Destroy(std.ur* _Al, boost.tj* _Ptr)
+		internal unsafe static void Destroy(std.GevTLAllocator* _Al, boost.GevTLSharedPtr* _Ptr)
 		{
 			Module1.eoc(_Ptr);
 		}
 
-		internal unsafe static void Destroy(std.ut* _Al, boost.ni* _Ptr)
+		internal unsafe static void Destroy(std.InterfaceAllocator* _Al, boost.InterfaceSharedPtr* _Ptr)
 		{
 			Module1.ecn(_Ptr);
 		}
@@ -484,22 +484,22 @@ internal partial class Module1
 			return _Arg;
 		}
 
-		internal unsafe static void Destroy(boost.ls* _Ptr)
+		internal unsafe static void Destroy(boost.TLSharedPtr* _Ptr)
 		{
 			Module1.eny(_Ptr);
 		}
 
-		internal unsafe static void Destroy(boost.tj* _Ptr)
+		internal unsafe static void Destroy(boost.GevTLSharedPtr* _Ptr)
 		{
 			Module1.eoc(_Ptr);
 		}
 
-		internal unsafe static void Destroy(boost.ni* _Ptr)
+		internal unsafe static void Destroy(boost.InterfaceSharedPtr* _Ptr)
 		{
 			Module1.ecn(_Ptr);
 		}
 
-		internal unsafe static void* DeletingDestructor(boost.ls* _This, uint flags)
+		internal unsafe static void* DeletingDestructor(boost.TLSharedPtr* _This, uint flags)
 		{
 			Module1.eny(_This);
 			// Bit 0 of flags decides whether memory is freed after destruction. The same address
@@ -511,7 +511,7 @@ internal partial class Module1
 			return _This;
 		}
 
-		internal unsafe static void* DeletingDestructor(boost.tj* _This, uint flags)
+		internal unsafe static void* DeletingDestructor(boost.GevTLSharedPtr* _This, uint flags)
 		{
 			Module1.eoc(_This);
 			if ((flags & 1u) != 0u)
@@ -521,7 +521,7 @@ internal partial class Module1
 			return _This;
 		}
 
-		internal unsafe static void* DeletingDestructor(boost.ni* _This, uint flags)
+		internal unsafe static void* DeletingDestructor(boost.InterfaceSharedPtr* _This, uint flags)
 		{
 			Module1.ecn(_This);
 			if ((flags & 1u) != 0u)
@@ -572,19 +572,19 @@ internal partial class Module1
 			return result;
 		}
 
-		internal unsafe static boost.mr* ConstructEmpty(boost.mr* _This)
+		internal unsafe static boost.StreamSharedPtr* ConstructEmpty(boost.StreamSharedPtr* _This)
 		{
 			*(int*)_This = 0;
 			*(int*)((byte*)_This + 4) = 0;
 			return _This;
 		}
 
-		internal unsafe static IDataStream* GetPointer(boost.mr* _This)
+		internal unsafe static IDataStream* GetPointer(boost.StreamSharedPtr* _This)
 		{
 			return (IDataStream*)*(int*)_This;
 		}
 
-		internal unsafe static void SwapShared(boost.mr* _This, boost.mr* _Other)
+		internal unsafe static void SwapShared(boost.StreamSharedPtr* _This, boost.StreamSharedPtr* _Other)
 		{
 			IDataStream* ptr = (IDataStream*)*(int*)_This;
 			*(int*)_This = *(int*)_Other;
@@ -606,7 +606,7 @@ internal partial class Module1
 			return _Arg;
 		}
 
-		internal unsafe static CGcObject* GetPointer(boost.mq* _This)
+		internal unsafe static CGcObject* GetPointer(boost.GcObjectSharedPtr* _This)
 		{
 			return (CGcObject*)*(int*)_This;
 		}
@@ -714,7 +714,7 @@ internal partial class Module1
 			*(sbyte*)((byte*)_This + 32) = 0;
 		}
 
-		internal unsafe static std.qk* ConstructEmpty(std.qk* _This)
+		internal unsafe static std.IntVector* ConstructEmpty(std.IntVector* _This)
 		{
 			*(int*)_This = 0;
 			*(int*)((byte*)_This + 4) = 0;
@@ -727,7 +727,7 @@ internal partial class Module1
 		/// on the container before the buffer is freed. All three words are then zeroed, so a
 		/// second call finds 0 and does nothing.
 		/// </summary>
-		internal unsafe static void Tidy(std.qk* _This)
+		internal unsafe static void Tidy(std.IntVector* _This)
 		{
 			if (*(int*)_This != 0)
 			{
@@ -739,7 +739,7 @@ internal partial class Module1
 			*(int*)((byte*)_This + 8) = 0;
 		}
 
-		internal unsafe static std.ql* ConstructEmpty(std.ql* _This)
+		internal unsafe static std.CallbackVector* ConstructEmpty(std.CallbackVector* _This)
 		{
 			*(int*)_This = 0;
 			*(int*)((byte*)_This + 4) = 0;
@@ -747,7 +747,7 @@ internal partial class Module1
 			return _This;
 		}
 
-		internal unsafe static void Tidy(std.ql* _This)
+		internal unsafe static void Tidy(std.CallbackVector* _This)
 		{
 			if (*(int*)_This != 0)
 			{
@@ -762,7 +762,7 @@ internal partial class Module1
 		/// <summary>
 		/// Stores the raw pointer with no check. Null gives an empty owner that DestroyOwner skips.
 		/// </summary>
-		internal unsafe static std.zh* ConstructOwner(std.zh* _This, CRemoteDeviceTLParamsLockedAgency* _Ptr)
+		internal unsafe static std.RemoteDeviceParamsLockedAgencyPtr* ConstructOwner(std.RemoteDeviceParamsLockedAgencyPtr* _This, CRemoteDeviceTLParamsLockedAgency* _Ptr)
 		{
 			*(int*)_This = (int)((uint)_Ptr);
 			return _This;
@@ -771,7 +771,7 @@ internal partial class Module1
 		/// <summary>
 		/// ebg runs before the memory is released. An owner holding null does nothing.
 		/// </summary>
-		internal unsafe static void DestroyOwner(std.zh* _This)
+		internal unsafe static void DestroyOwner(std.RemoteDeviceParamsLockedAgencyPtr* _This)
 		{
 			CRemoteDeviceTLParamsLockedAgency* ptr = (CRemoteDeviceTLParamsLockedAgency*)*(int*)_This;
 			if (ptr != null)
@@ -781,18 +781,18 @@ internal partial class Module1
 			}
 		}
 
-		internal unsafe static CRemoteDeviceTLParamsLockedAgency* GetPointer(std.zh* _This)
+		internal unsafe static CRemoteDeviceTLParamsLockedAgency* GetPointer(std.RemoteDeviceParamsLockedAgencyPtr* _This)
 		{
 			return (CRemoteDeviceTLParamsLockedAgency*)*(int*)_This;
 		}
 
-		internal unsafe static std.zi* ConstructOwner(std.zi* _This, CStartDataStreamAcqusitionAgency* _Ptr)
+		internal unsafe static std.StartDataStreamAcquisitionAgencyPtr* ConstructOwner(std.StartDataStreamAcquisitionAgencyPtr* _This, CStartDataStreamAcqusitionAgency* _Ptr)
 		{
 			*(int*)_This = (int)((uint)_Ptr);
 			return _This;
 		}
 
-		internal unsafe static void DestroyOwner(std.zi* _This)
+		internal unsafe static void DestroyOwner(std.StartDataStreamAcquisitionAgencyPtr* _This)
 		{
 			CStartDataStreamAcqusitionAgency* ptr = (CStartDataStreamAcqusitionAgency*)*(int*)_This;
 			if (ptr != null)
@@ -802,7 +802,7 @@ internal partial class Module1
 			}
 		}
 
-		internal unsafe static CStartDataStreamAcqusitionAgency* GetPointer(std.zi* _This)
+		internal unsafe static CStartDataStreamAcqusitionAgency* GetPointer(std.StartDataStreamAcquisitionAgencyPtr* _This)
 		{
 			return (CStartDataStreamAcqusitionAgency*)*(int*)_This;
 		}
@@ -830,7 +830,7 @@ internal partial class Module1
 		/// <summary>
 		/// Same steps as Tidy, including being harmless when repeated.
 		/// </summary>
-		internal unsafe static void Release(std.qk* _This)
+		internal unsafe static void Release(std.IntVector* _This)
 		{
 			if (*(int*)_This != 0)
 			{
@@ -842,7 +842,7 @@ internal partial class Module1
 			*(int*)((byte*)_This + 8) = 0;
 		}
 
-		internal unsafe static std.rb* ConstructEmpty(std.rb* _This, std.qr* _Al)
+		internal unsafe static std.IntVectorVal* ConstructEmpty(std.IntVectorVal* _This, std.IntAllocator* _Al)
 		{
 			*(int*)_This = 0;
 			*(int*)((byte*)_This + 4) = 0;
@@ -850,16 +850,16 @@ internal partial class Module1
 			return _This;
 		}
 
-		internal unsafe static void Destruct(std.rb* _This)
+		internal unsafe static void Destruct(std.IntVectorVal* _This)
 		{
 		}
 
-		internal unsafe static std.qr* Forward(std.qr* _Arg)
+		internal unsafe static std.IntAllocator* Forward(std.IntAllocator* _Arg)
 		{
 			return _Arg;
 		}
 
-		internal unsafe static void Release(std.ql* _This)
+		internal unsafe static void Release(std.CallbackVector* _This)
 		{
 			if (*(int*)_This != 0)
 			{
@@ -871,7 +871,7 @@ internal partial class Module1
 			*(int*)((byte*)_This + 8) = 0;
 		}
 
-		internal unsafe static std.rc* ConstructEmpty(std.rc* _This, std.qt* _Al)
+		internal unsafe static std.CallbackVectorVal* ConstructEmpty(std.CallbackVectorVal* _This, std.CallbackAllocator* _Al)
 		{
 			*(int*)_This = 0;
 			*(int*)((byte*)_This + 4) = 0;
@@ -879,51 +879,51 @@ internal partial class Module1
 			return _This;
 		}
 
-		internal unsafe static void Destruct(std.rc* _This)
+		internal unsafe static void Destruct(std.CallbackVectorVal* _This)
 		{
 		}
 
-		internal unsafe static std.qt* Forward(std.qt* _Arg)
+		internal unsafe static std.CallbackAllocator* Forward(std.CallbackAllocator* _Arg)
 		{
 			return _Arg;
 		}
 
-		internal unsafe static CRemoteDeviceTLParamsLockedAgency* MemberAccess(std.zh* _This)
+		internal unsafe static CRemoteDeviceTLParamsLockedAgency* MemberAccess(std.RemoteDeviceParamsLockedAgencyPtr* _This)
 		{
 			return (CRemoteDeviceTLParamsLockedAgency*)*(int*)_This;
 		}
 
-		internal unsafe static CStartDataStreamAcqusitionAgency* MemberAccess(std.zi* _This)
+		internal unsafe static CStartDataStreamAcqusitionAgency* MemberAccess(std.StartDataStreamAcquisitionAgencyPtr* _This)
 		{
 			return (CStartDataStreamAcqusitionAgency*)*(int*)_This;
 		}
 
-		internal unsafe static void DestroyElements(std.qk* _This, int* _First, int* _Last)
+		internal unsafe static void DestroyElements(std.IntVector* _This, int* _First, int* _Last)
 		{
 		}
 
 		/// <summary>
 		/// count is ignored, and the whole block goes to delete at once.
 		/// </summary>
-		internal unsafe static void Deallocate(std.qr* _Al, int* _Ptr, uint count)
+		internal unsafe static void Deallocate(std.IntAllocator* _Al, int* _Ptr, uint count)
 		{
 			Module1.delete(_Ptr);
 		}
 
-		internal unsafe static void DestroyElements(std.ql* _This, CFeatureControl.IFeatureCallbackHandle** _First, CFeatureControl.IFeatureCallbackHandle** _Last)
+		internal unsafe static void DestroyElements(std.CallbackVector* _This, CFeatureControl.IFeatureCallbackHandle** _First, CFeatureControl.IFeatureCallbackHandle** _Last)
 		{
 		}
 
-		internal unsafe static void Deallocate(std.qt* _Al, CFeatureControl.IFeatureCallbackHandle** _Ptr, uint count)
+		internal unsafe static void Deallocate(std.CallbackAllocator* _Al, CFeatureControl.IFeatureCallbackHandle** _Ptr, uint count)
 		{
 			Module1.delete(_Ptr);
 		}
 
-		internal unsafe static void DestroyRange(int* _First, int* _Last, std.qr* _Al)
+		internal unsafe static void DestroyRange(int* _First, int* _Last, std.IntAllocator* _Al)
 		{
 		}
 
-		internal unsafe static void DestroyRange(CFeatureControl.IFeatureCallbackHandle** _First, CFeatureControl.IFeatureCallbackHandle** _Last, std.qt* _Al)
+		internal unsafe static void DestroyRange(CFeatureControl.IFeatureCallbackHandle** _First, CFeatureControl.IFeatureCallbackHandle** _Last, std.CallbackAllocator* _Al)
 		{
 		}
 
@@ -945,7 +945,7 @@ internal partial class Module1
 			return scalar_ptr_iterator_tag;
 		}
 
-		internal unsafe static void DestroyRange(int* _First, int* _Last, std.qr* _Al, std._Scalar_ptr_iterator_tag tag)
+		internal unsafe static void DestroyRange(int* _First, int* _Last, std.IntAllocator* _Al, std._Scalar_ptr_iterator_tag tag)
 		{
 		}
 
@@ -955,7 +955,7 @@ internal partial class Module1
 			return scalar_ptr_iterator_tag;
 		}
 
-		internal unsafe static void DestroyRange(CFeatureControl.IFeatureCallbackHandle** _First, CFeatureControl.IFeatureCallbackHandle** _Last, std.qt* _Al, std._Scalar_ptr_iterator_tag tag)
+		internal unsafe static void DestroyRange(CFeatureControl.IFeatureCallbackHandle** _First, CFeatureControl.IFeatureCallbackHandle** _Last, std.CallbackAllocator* _Al, std._Scalar_ptr_iterator_tag tag)
 		{
 		}
 
@@ -979,25 +979,25 @@ internal partial class Module1
 			*(sbyte*)((byte*)_This + 28) = 0;
 		}
 
-		internal unsafe static void SetLogFilePath(CGxLog* _This, std.bp* strFilePathName)
+		internal unsafe static void SetLogFilePath(CGxLog* _This, std.String* strFilePathName)
 		{
-			// The CGxLog object itself is passed as a std.bp, so the path string fills bytes 0–27.
+			// The CGxLog object itself is passed as a std.String, so the path string fills bytes 0–27.
 			// The enable flag at offset 28 sits right after it.
-			Module1.drk((std.bp*)_This, strFilePathName, 0u, uint.MaxValue);
+			Module1.drk((std.String*)_This, strFilePathName, 0u, uint.MaxValue);
 		}
 
-		internal unsafe static std.abk* Begin(std.abj* _This, std.abk* _Dest)
+		internal unsafe static std.StringListIterator* Begin(std.StringList* _This, std.StringListIterator* _Dest)
 		{
 			*(int*)_Dest = *(int*)*(int*)_This;
 			return _Dest;
 		}
 
-		internal unsafe static uint Size(std.abj* _This)
+		internal unsafe static uint Size(std.StringList* _This)
 		{
 			return (uint)(*(int*)((byte*)_This + 4));
 		}
 
-		internal unsafe static std.abk* ConstructIterator(std.abk* _This)
+		internal unsafe static std.StringListIterator* ConstructIterator(std.StringListIterator* _This)
 		{
 			*(int*)_This = 0;
 			return _This;
@@ -1006,23 +1006,23 @@ internal partial class Module1
 		/// <summary>
 		/// The element is the string 8 bytes into the node.
 		/// </summary>
-		internal unsafe static std.bp* Dereference(std.abk* _This)
+		internal unsafe static std.String* Dereference(std.StringListIterator* _This)
 		{
-			return (std.bp*)(*(int*)_This + 8);
+			return (std.String*)(*(int*)_This + 8);
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		internal unsafe static bool NotEqual(std.abi* _This, std.abi* _Right)
+		internal unsafe static bool NotEqual(std.StringListConstIterator* _This, std.StringListConstIterator* _Right)
 		{
 			return (*(int*)_This == *(int*)_Right ? 1 : 0) == 0;
 		}
 
-		internal unsafe static void DestroyList(std.abj* _This)
+		internal unsafe static void DestroyList(std.StringList* _This)
 		{
 			Module1.fec(_This);
 		}
 
-		internal unsafe static void FreeHead(std.abl* _This)
+		internal unsafe static void FreeHead(std.StringListVal* _This)
 		{
 			Module1.delete((void*)*(int*)_This);
 		}
@@ -1030,17 +1030,17 @@ internal partial class Module1
 		/// <summary>
 		/// List node layout: next pointer at 0, previous pointer at 4, stored string at 8.
 		/// </summary>
-		internal unsafe static std.abm._Node** NextNode(std.abm._Node* _Pnode)
+		internal unsafe static std.StringListNodeBase._Node** NextNode(std.StringListNodeBase._Node* _Pnode)
 		{
-			return (std.abm._Node**)_Pnode;
+			return (std.StringListNodeBase._Node**)_Pnode;
 		}
 
-		internal unsafe static std.abm._Node** PrevNode(std.abm._Node* _Pnode)
+		internal unsafe static std.StringListNodeBase._Node** PrevNode(std.StringListNodeBase._Node* _Pnode)
 		{
-			return (std.abm._Node**)((byte*)_Pnode + 4);
+			return (std.StringListNodeBase._Node**)((byte*)_Pnode + 4);
 		}
 
-		internal unsafe static void Deallocate(std.abn* _Al, std.abm._Node* _Ptr, uint count)
+		internal unsafe static void Deallocate(std.StringListNodeAllocator* _Al, std.StringListNodeBase._Node* _Ptr, uint count)
 		{
 			Module1.delete(_Ptr);
 		}
@@ -1049,75 +1049,75 @@ internal partial class Module1
 		/// Only the node address is stored, and _Plist is not recorded. Equal and NotEqual
 		/// therefore compare node addresses alone.
 		/// </summary>
-		internal unsafe static std.abk* ConstructIterator(std.abk* _This, std.abm._Node* _Pnode, std.abl* _Plist)
+		internal unsafe static std.StringListIterator* ConstructIterator(std.StringListIterator* _This, std.StringListNodeBase._Node* _Pnode, std.StringListVal* _Plist)
 		{
 			*(int*)_This = (int)((uint)_Pnode);
 			return _This;
 		}
 
-		internal unsafe static std.bp* MemberAccess(std.abk* _This)
+		internal unsafe static std.String* MemberAccess(std.StringListIterator* _This)
 		{
-			return (std.bp*)(*(int*)_This + 8);
+			return (std.String*)(*(int*)_This + 8);
 		}
 
-		internal unsafe static std.abi* ConstructIterator(std.abi* _This)
+		internal unsafe static std.StringListConstIterator* ConstructIterator(std.StringListConstIterator* _This)
 		{
 			*(int*)_This = 0;
 			return _This;
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		internal unsafe static bool Equal(std.abi* _This, std.abi* _Right)
+		internal unsafe static bool Equal(std.StringListConstIterator* _This, std.StringListConstIterator* _Right)
 		{
 			return *(int*)_This == *(int*)_Right;
 		}
 
-		internal unsafe static std.abm* ConstructList(std.abm* _This, std.rj* _Al)
+		internal unsafe static std.StringListNodeBase* ConstructList(std.StringListNodeBase* _This, std.StringAllocator* _Al)
 		{
 			return _This;
 		}
 
-		internal unsafe static std.abm._Node* Allocate(std.abn* _This, uint _Count)
+		internal unsafe static std.StringListNodeBase._Node* Allocate(std.StringListNodeAllocator* _This, uint _Count)
 		{
 			return Module1.ffe(_Count, null);
 		}
 
-		internal unsafe static std.abi* ConstructIterator(std.abi* _This, std.abm._Node* _Pnode, std.abl* _Plist)
+		internal unsafe static std.StringListConstIterator* ConstructIterator(std.StringListConstIterator* _This, std.StringListNodeBase._Node* _Pnode, std.StringListVal* _Plist)
 		{
 			*(int*)_This = (int)((uint)_Pnode);
 			return _This;
 		}
 
-		internal unsafe static std.bp* Dereference(std.abi* _This)
+		internal unsafe static std.String* Dereference(std.StringListConstIterator* _This)
 		{
-			return (std.bp*)(*(int*)_This + 8);
+			return (std.String*)(*(int*)_This + 8);
 		}
 
-		internal unsafe static std.abo* ConstructIterator(std.abo* _This)
+		internal unsafe static std.StringListIteratorBase* ConstructIterator(std.StringListIteratorBase* _This)
 		{
 			*(int*)_This = 0;
 			return _This;
 		}
 
-		internal unsafe static std.abm._Node* GetNode(std.abo* _This)
+		internal unsafe static std.StringListNodeBase._Node* GetNode(std.StringListIteratorBase* _This)
 		{
-			return (std.abm._Node*)*(int*)_This;
+			return (std.StringListNodeBase._Node*)*(int*)_This;
 		}
 
 		/// <summary>
 		/// A fixed value, independent of the list's contents.
 		/// </summary>
-		internal unsafe static uint MaxSize(std.abj* _This)
+		internal unsafe static uint MaxSize(std.StringList* _This)
 		{
 			return 153391689u;
 		}
 
-		internal unsafe static std.bp* NodeValue(std.abm._Node* _Pnode)
+		internal unsafe static std.String* NodeValue(std.StringListNodeBase._Node* _Pnode)
 		{
-			return (std.bp*)((byte*)_Pnode + 8);
+			return (std.String*)((byte*)_Pnode + 8);
 		}
 
-		internal unsafe static std.abo* ConstructIterator(std.abo* _This, std.abm._Node* _Pnode, std.abl* _Plist)
+		internal unsafe static std.StringListIteratorBase* ConstructIterator(std.StringListIteratorBase* _This, std.StringListNodeBase._Node* _Pnode, std.StringListVal* _Plist)
 		{
 			*(int*)_This = (int)((uint)_Pnode);
 			return _This;
@@ -1128,10 +1128,10 @@ internal partial class Module1
 		/// (capacity 15, length 0, first byte 0). A second destroy of the same node then finds
 		/// capacity 15 and frees nothing.
 		/// </summary>
-		internal unsafe static void DestroyNodeValue(std.abn* _Alval, std.abm._Node* _Pdest)
+		internal unsafe static void DestroyNodeValue(std.StringListNodeAllocator* _Alval, std.StringListNodeBase._Node* _Pdest)
 		{
-			std.bp* ptr = (std.bp*)((byte*)_Pdest + 8);
-			// A std.bp is 28 bytes: a 16-byte inline buffer at offset 0, the length at 16 and the
+			std.String* ptr = (std.String*)((byte*)_Pdest + 8);
+			// A std.String is 28 bytes: a 16-byte inline buffer at offset 0, the length at 16 and the
 			// capacity at 20. A capacity of 16 or more means the first word is a heap pointer to
 			// free. A capacity of 15 or less means the text is inline and nothing is freed.
 			if (16u <= (uint)(*(int*)((byte*)ptr + 20)))
@@ -1147,10 +1147,10 @@ internal partial class Module1
 		/// Same setup and failure handling as ConstructString, with drk given start 0 and count
 		/// uint.MaxValue. ptr and ptr2 hold the same address.
 		/// </summary>
-		internal unsafe static void ConstructStringCopy(std.rj* _Alval, std.bp* _Pdest, std.bp* _Src)
+		internal unsafe static void ConstructStringCopy(std.StringAllocator* _Alval, std.String* _Pdest, std.String* _Src)
 		{
 			void* ptr = _Pdest;
-			std.bp* ptr2 = _Pdest;
+			std.String* ptr2 = _Pdest;
 			bool flag = false;
 			try
 			{
@@ -1172,12 +1172,12 @@ internal partial class Module1
 			}
 		}
 
-		internal unsafe static std.abn* ConstructAllocator(std.abn* _This, std.rj* _Al)
+		internal unsafe static std.StringListNodeAllocator* ConstructAllocator(std.StringListNodeAllocator* _This, std.StringAllocator* _Al)
 		{
 			return _This;
 		}
 
-		internal unsafe static std.bp* Insert(std.bp* _This, uint _Off, std.bp* _Right)
+		internal unsafe static std.String* Insert(std.String* _This, uint _Off, std.String* _Right)
 		{
 			return Module1.fff(_This, _Off, _Right, 0u, uint.MaxValue);
 		}
@@ -1185,10 +1185,10 @@ internal partial class Module1
 		/// <summary>
 		/// Same setup and failure handling as ConstructStringCopy.
 		/// </summary>
-		internal unsafe static void ConstructStringValue(std.rj* _Alval, std.bp* _Ptr, std.bp* _Val)
+		internal unsafe static void ConstructStringValue(std.StringAllocator* _Alval, std.String* _Ptr, std.String* _Val)
 		{
 			void* ptr = _Ptr;
-			std.bp* ptr2 = _Ptr;
+			std.String* ptr2 = _Ptr;
 			bool flag = false;
 			try
 			{
@@ -1213,9 +1213,9 @@ internal partial class Module1
 		/// <summary>
 		/// Same steps as DestroyNodeValue. The node's own memory is not released here.
 		/// </summary>
-		internal unsafe static void DestroyNode(std.abn* _Alval, std.abm._Node* _Ptr)
+		internal unsafe static void DestroyNode(std.StringListNodeAllocator* _Alval, std.StringListNodeBase._Node* _Ptr)
 		{
-			std.bp* ptr = (std.bp*)((byte*)_Ptr + 8);
+			std.String* ptr = (std.String*)((byte*)_Ptr + 8);
 			if (16u <= (uint)(*(int*)((byte*)ptr + 20)))
 			{
 				Module1.delete((void*)*(int*)ptr);
@@ -1225,7 +1225,7 @@ internal partial class Module1
 			*(sbyte*)ptr = 0;
 		}
 
-		internal unsafe static std.bp* Forward(std.bp* _Arg)
+		internal unsafe static std.String* Forward(std.String* _Arg)
 		{
 			return _Arg;
 		}
@@ -1233,10 +1233,10 @@ internal partial class Module1
 		/// <summary>
 		/// Same setup and failure handling as ConstructStringCopy, without an allocator argument.
 		/// </summary>
-		internal unsafe static void ConstructString(std.bp* _Ptr, std.bp* _Val)
+		internal unsafe static void ConstructString(std.String* _Ptr, std.String* _Val)
 		{
 			void* ptr = _Ptr;
-			std.bp* ptr2 = _Ptr;
+			std.String* ptr2 = _Ptr;
 			bool flag = false;
 			try
 			{

@@ -7,9 +7,9 @@ unsafe partial class Module1
     /// Releases the string held at offset 8 of the node and leaves it empty and inline; the node
     /// itself is kept.
     /// </summary>
-    internal static void _Tidy_deallocate(std.abm._Node* _Rep)
+    internal static void _Tidy_deallocate(std.StringListNodeBase._Node* _Rep)
     {
-        std.bp* _Val = (std.bp*)((nint)_Rep + 8);
+        std.String* _Val = (std.String*)((nint)_Rep + 8);
         // A buffer field of 16 or more means the text lives on the heap at the pointer stored
         // first; below 16 it sits inline in the object, so only the heap case is freed.
         if (16u <= (uint)(*(int*)((nint)_Val + 20)))
@@ -25,9 +25,9 @@ unsafe partial class Module1
     /// Same string release as the single-argument form; bit 0 of _Newres also frees the node
     /// itself, and the pointer returned is then no longer valid to use.
     /// </summary>
-    internal static void* _Tidy_deallocate(std.abm._Node* _String, uint _Newres)
+    internal static void* _Tidy_deallocate(std.StringListNodeBase._Node* _String, uint _Newres)
     {
-        std.bp* _Val = (std.bp*)((nint)_String + 8);
+        std.String* _Val = (std.String*)((nint)_String + 8);
         if (16u <= (uint)(*(int*)((nint)_Val + 20)))
         {
             delete(*(void**)_Val);
@@ -47,9 +47,9 @@ unsafe partial class Module1
     /// Leaves the string at offset 8 empty, inline and reusable, freeing its heap buffer only when
     /// the buffer field is 16 or more.
     /// </summary>
-    internal static void _Tidy(std.abm._Node* _String)
+    internal static void _Tidy(std.StringListNodeBase._Node* _String)
     {
-        std.bp* _Val = (std.bp*)((nint)_String + 8);
+        std.String* _Val = (std.String*)((nint)_String + 8);
         if (16u <= (uint)(*(int*)((nint)_Val + 20)))
         {
             delete(*(void**)_Val);
@@ -68,7 +68,7 @@ unsafe partial class Module1
     /// Writes to _Result a pointer to the first byte of the text: the heap pointer, or the object
     /// itself for an inline string.
     /// </summary>
-    internal static std.dc* cbegin(std.bp* _This, std.dc* _Result)
+    internal static std.StringConstIterator* cbegin(std.String* _This, std.StringConstIterator* _Result)
     {
         sbyte* _Ptr;
         // Same threshold as in _Tidy: 16 or more means the first field is a heap pointer,
@@ -86,7 +86,7 @@ unsafe partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool empty(std.bp* _This)
+    internal static bool empty(std.String* _This)
     {
         return (byte)(*(int*)((nint)_This + 16) == 0 ? 1 : 0) != 0;
     }
@@ -95,7 +95,7 @@ unsafe partial class Module1
     /// Chooses where _Right's text is stored with the same 16 rule, then searches using its length
     /// from offset 16.
     /// </summary>
-    internal static uint find(std.bp* _This, std.bp* _Right, uint _Off)
+    internal static uint find(std.String* _This, std.String* _Right, uint _Off)
     {
         sbyte* _Right0;
         uint _Num1 = (uint)(*(int*)((nint)_Right + 16));
@@ -114,7 +114,7 @@ unsafe partial class Module1
     /// Takes over _Right's three pointers and leaves _Right empty; when both are the same object it
     /// only zeroes the fields, so that object ends up empty.
     /// </summary>
-    internal static std.qq* vector(std.qq* _This, std.qq* _Right)
+    internal static std.StringVector* vector(std.StringVector* _This, std.StringVector* _Right)
     {
         *(void**)_This = (void*)0;
         *(int*)((nint)_This + 4) = 0;
@@ -138,11 +138,11 @@ unsafe partial class Module1
     /// <summary>
     /// Appends a copy of a 28-byte string element; _Val may point inside this same array.
     /// </summary>
-    internal static void push_back(std.qq* _This, std.bp* _Val)
+    internal static void push_back(std.StringVector* _This, std.String* _Val)
     {
-        std.bp* _Prev_4;
-        std.bp* a;
-        std.bp* b;
+        std.String* _Prev_4;
+        std.String* a;
+        std.String* b;
         uint _Oldsize;
         _Oldsize = (uint)(*(int*)((nint)_This + 4));
         int _Adl_verify_range1;
@@ -169,8 +169,8 @@ unsafe partial class Module1
             }
             // The address is rebuilt from the index after any reallocation, so the copy reads from
             // the new storage.
-            std.bp* _Dest = (std.bp*)(_Idx * 28 + *(int*)_This);
-            a = *(std.bp**)((nint)_This + 4);
+            std.String* _Dest = (std.String*)(_Idx * 28 + *(int*)_This);
+            a = *(std.String**)((nint)_This + 4);
             _Prev_4 = a;
             if (a != null)
             {
@@ -205,7 +205,7 @@ unsafe partial class Module1
             {
                 _Reserve(_This, 1);
             }
-            b = *(std.bp**)((nint)_This + 4);
+            b = *(std.String**)((nint)_This + 4);
             _Prev_4 = b;
             if (b != null)
             {
@@ -234,7 +234,7 @@ unsafe partial class Module1
     /// Sets the target to an empty inline string first so that the assign has a valid state to work
     /// on; _Al is not read.
     /// </summary>
-    internal static std.bp* _Char_Assign(std.bp* _This, std.bp* _Right, uint _Roff, uint _Count, std.cy* _Al)
+    internal static std.String* _Char_Assign(std.String* _This, std.String* _Right, uint _Roff, uint _Count, std.CharAllocator* _Al)
     {
         *(int*)((nint)_This + 20) = 15;
         *(int*)((nint)_This + 16) = 0;
@@ -243,11 +243,11 @@ unsafe partial class Module1
         return _This;
     }
 
-    internal static void _Compat(std.an* _This, std.an* _Right)
+    internal static void _Compat(std.StringIterator* _This, std.StringIterator* _Right)
     {
     }
 
-    internal static std.bp* _Error_object(std.bp* _This)
+    internal static std.String* _Error_object(std.String* _This)
     {
         return _This;
     }
@@ -256,9 +256,9 @@ unsafe partial class Module1
     /// Copy-constructs a string at _Pdest; a null destination does nothing, and when the copy fails
     /// the slot is released.
     /// </summary>
-    internal static void construct(std.rj* _Alval, std.bp* _Pdest, std.bp* _Src)
+    internal static void construct(std.StringAllocator* _Alval, std.String* _Pdest, std.String* _Src)
     {
-        std.bp* a = _Pdest;
+        std.String* a = _Pdest;
         if (_Pdest != null)
         {
             bool _Cleanup = false;
@@ -281,18 +281,18 @@ unsafe partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool _Iter_not_equal(std.an* _Left, std.an* _Right)
+    internal static bool _Iter_not_equal(std.StringIterator* _Left, std.StringIterator* _Right)
     {
         return (byte)((byte)(*(int*)_Left == *(int*)_Right ? 1 : 0) == 0 ? 1 : 0) != 0;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool _Iter_equal(std.an* _Left, std.an* _Right)
+    internal static bool _Iter_equal(std.StringIterator* _Left, std.StringIterator* _Right)
     {
         return (byte)(*(int*)_Left == *(int*)_Right ? 1 : 0) != 0;
     }
 
-    internal static std.bp* addressof(std.bp* _Arg)
+    internal static std.String* addressof(std.String* _Arg)
     {
         return _Arg;
     }
@@ -300,9 +300,9 @@ unsafe partial class Module1
     /// <summary>
     /// Same placement copy as construct; a null _Ptr is skipped.
     /// </summary>
-    internal static void _Construct_in_place(std.rj* _Alval, std.bp* _Ptr, std.bp* _Val)
+    internal static void _Construct_in_place(std.StringAllocator* _Alval, std.String* _Ptr, std.String* _Val)
     {
-        std.bp* a = _Ptr;
+        std.String* a = _Ptr;
         if (_Ptr != null)
         {
             bool _Cleanup0 = false;
@@ -324,18 +324,18 @@ unsafe partial class Module1
         }
     }
 
-    internal static sbyte* _Get_ptr(std.dc* _This)
+    internal static sbyte* _Get_ptr(std.StringConstIterator* _This)
     {
         return *(sbyte**)_This;
     }
 
-    internal static std.dc* _Increment(std.dc* _This)
+    internal static std.StringConstIterator* _Increment(std.StringConstIterator* _This)
     {
         *(sbyte**)_This = *(sbyte**)_This + 1;
         return _This;
     }
 
-    internal static std.an* _Increment(std.an* _This)
+    internal static std.StringIterator* _Increment(std.StringIterator* _This)
     {
         *(uint*)_This = *(uint*)_This + 1;
         return _This;
@@ -571,25 +571,25 @@ unsafe partial class Module1
         return (byte)(0 == WaitForSingleObject((void*)*(void**)_This, (uint)nMilliseconds) ? 1 : 0) != 0;
     }
 
-    internal static std.acd* begin(std.ace* _This, std.acd* _Result)
+    internal static std.ByteVectorConstIterator* begin(std.ByteVector* _This, std.ByteVectorConstIterator* _Result)
     {
         *(void**)_Result = *(void**)_This;
         return _Result;
     }
 
-    internal static std.acd* end(std.ace* _This, std.acd* _Result)
+    internal static std.ByteVectorConstIterator* end(std.ByteVector* _This, std.ByteVectorConstIterator* _Result)
     {
         *(void**)_Result = *(void**)((nint)_This + 4);
         return _Result;
     }
 
-    internal static std.acf* begin(std.ace* _This, std.acf* _Result)
+    internal static std.ByteVectorIterator* begin(std.ByteVector* _This, std.ByteVectorIterator* _Result)
     {
         *(void**)_Result = *(void**)_This;
         return _Result;
     }
 
-    internal static std.acf* end(std.ace* _This, std.acf* _Result)
+    internal static std.ByteVectorIterator* end(std.ByteVector* _This, std.ByteVectorIterator* _Result)
     {
         *(void**)_Result = *(void**)((nint)_This + 4);
         return _Result;
@@ -598,28 +598,28 @@ unsafe partial class Module1
     /// <summary>
     /// Byte count between the start and end pointers; these elements are one byte each.
     /// </summary>
-    internal static uint size(std.ace* _This)
+    internal static uint size(std.ByteVector* _This)
     {
         return (uint)(*(int*)((nint)_This + 4) - *(int*)_This);
     }
 
-    internal static std.acd* _Unchecked(std.acd* _Iter, byte* _Arg, std._Container_base0* _Container)
+    internal static std.ByteVectorConstIterator* _Unchecked(std.ByteVectorConstIterator* _Iter, byte* _Arg, std._Container_base0* _Container)
     {
         *(void**)_Iter = (void*)_Arg;
         return _Iter;
     }
 
-    internal static uint capacity(std.ace* _This)
+    internal static uint capacity(std.ByteVector* _This)
     {
         return (uint)(*(int*)((nint)_This + 8) - *(int*)_This);
     }
 
-    internal static uint max_size(std.ace* _This)
+    internal static uint max_size(std.ByteVector* _This)
     {
         return uint.MaxValue;
     }
 
-    internal static void _Construct_lv(std.ace* _This, byte* _First, byte* _Last)
+    internal static void _Construct_lv(std.ByteVector* _This, byte* _First, byte* _Last)
     {
     }
 
@@ -627,7 +627,7 @@ unsafe partial class Module1
     /// Proposed capacity grows by half; from 10 it goes to 15. If that would overflow, the result
     /// becomes 0 and _Count wins; a larger _Count is always returned as given.
     /// </summary>
-    internal static uint _Grow_to(std.ace* _This, uint _Count)
+    internal static uint _Grow_to(std.ByteVector* _This, uint _Count)
     {
         uint _Capacity;
         uint _Old_capacity;
@@ -650,55 +650,55 @@ unsafe partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool _Iter_not_equal(std.acd* _Left, std.acd* _Right)
+    internal static bool _Iter_not_equal(std.ByteVectorConstIterator* _Left, std.ByteVectorConstIterator* _Right)
     {
         return (byte)((byte)(*(void**)_Left == *(void**)_Right ? 1 : 0) == 0 ? 1 : 0) != 0;
     }
 
-    internal static std.acf* _Unchecked(std.acf* _Iter, byte* _Arg, std._Container_base0* _Container)
+    internal static std.ByteVectorIterator* _Unchecked(std.ByteVectorIterator* _Iter, byte* _Arg, std._Container_base0* _Container)
     {
         *(void**)_Iter = (void*)_Arg;
         return _Iter;
     }
 
-    internal static std.acf* _Add_offset(std.acf* _Left, int _Off)
+    internal static std.ByteVectorIterator* _Add_offset(std.ByteVectorIterator* _Left, int _Off)
     {
         *(byte**)_Left = *(byte**)_Left + _Off;
         return _Left;
     }
 
-    internal static void deallocate(std.acg* _This, byte* _Ptr, uint __unnamed001)
+    internal static void deallocate(std.ByteAllocator* _This, byte* _Ptr, uint __unnamed001)
     {
         delete(_Ptr);
     }
 
-    internal static uint max_size(std.acg* _This)
+    internal static uint max_size(std.ByteAllocator* _This)
     {
         return uint.MaxValue;
     }
 
-    internal static std.acd* _Add_offset(std.acd* _Left, int _Off)
+    internal static std.ByteVectorConstIterator* _Add_offset(std.ByteVectorConstIterator* _Left, int _Off)
     {
         *(byte**)_Left = *(byte**)_Left + _Off;
         return _Left;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool _Iter_equal(std.acd* _Left, std.acd* _Right)
+    internal static bool _Iter_equal(std.ByteVectorConstIterator* _Left, std.ByteVectorConstIterator* _Right)
     {
         return (byte)(*(void**)_Left == *(void**)_Right ? 1 : 0) != 0;
     }
 
-    internal static int _Compare(std.an* _This, std.an* _Right)
+    internal static int _Compare(std.StringIterator* _This, std.StringIterator* _Right)
     {
         return *(int*)_This - *(int*)_Right;
     }
 
-    internal static void _Compat(std.acd* _This, std.acd* _Right)
+    internal static void _Compat(std.ByteVectorConstIterator* _This, std.ByteVectorConstIterator* _Right)
     {
     }
 
-    internal static std.bp* basic_string(std.bp* _This, std.acd _First, std.acd _Last)
+    internal static std.String* basic_string(std.String* _This, std.ByteVectorConstIterator _First, std.ByteVectorConstIterator _Last)
     {
         *(int*)((nint)_This + 20) = 15;
         *(int*)((nint)_This + 16) = 0;
@@ -710,7 +710,7 @@ unsafe partial class Module1
         return _This;
     }
 
-    internal static void _Construct_lv(std.ace* _This, std.dc _First, std.dc _Last)
+    internal static void _Construct_lv(std.ByteVector* _This, std.StringConstIterator _First, std.StringConstIterator _Last)
     {
         std.input_iterator_tag _Iter_cat = default(std.input_iterator_tag);
         _Construct_input(_This, _First, _Last, _Iter_cat);
@@ -727,22 +727,22 @@ unsafe partial class Module1
         return (byte*)(_Count + (nint)_Dest);
     }
 
-    internal static byte* _Uninit_move(std.ace* _This, byte* _First, byte* _Last, byte* _Dest)
+    internal static byte* _Uninit_move(std.ByteVector* _This, byte* _First, byte* _Last, byte* _Dest)
     {
         uint _Count0 = (uint)(int)((nint)_Last - (nint)_First);
         return (byte*)((nint)memmove(_Dest, _First, (uint)_Count0) + (int)_Count0);
     }
 
-    internal static void _Destroy_range(byte* _First, byte* _Last, std.acg* _Al)
+    internal static void _Destroy_range(byte* _First, byte* _Last, std.ByteAllocator* _Al)
     {
     }
 
-    internal static std.random_access_iterator_tag* _Iter_cat_(std.random_access_iterator_tag* _Iter0, std.acd* _Iter1)
+    internal static std.random_access_iterator_tag* _Iter_cat_(std.random_access_iterator_tag* _Iter0, std.ByteVectorConstIterator* _Iter1)
     {
         return _Iter0;
     }
 
-    internal static std.random_access_iterator_tag* _Iter_cat_(std.random_access_iterator_tag* _Iter0, std.dc* _Iter1)
+    internal static std.random_access_iterator_tag* _Iter_cat_(std.random_access_iterator_tag* _Iter0, std.StringConstIterator* _Iter1)
     {
         return _Iter0;
     }
@@ -765,28 +765,28 @@ unsafe partial class Module1
         return (byte*)(_Count + (nint)_Dest);
     }
 
-    internal static byte* _Uninit_copy(byte* _First, byte* _Last, byte* _Dest, std.acg* _Al)
+    internal static byte* _Uninit_copy(byte* _First, byte* _Last, byte* _Dest, std.ByteAllocator* _Al)
     {
         uint _Count1 = (uint)(int)((nint)_Last - (nint)_First);
         return (byte*)((nint)memmove(_Dest, _First, (uint)_Count1) + (int)_Count1);
     }
 
-    internal static void _Destroy_range(byte* _First, byte* _Last, std.acg* _Al, std._Scalar_ptr_iterator_tag _Scalar_ptr_iterator_tag___unnamed003)
+    internal static void _Destroy_range(byte* _First, byte* _Last, std.ByteAllocator* _Al, std._Scalar_ptr_iterator_tag _Scalar_ptr_iterator_tag___unnamed003)
     {
     }
 
-    internal static byte* _Unwrapped(std.acd* _Iter)
+    internal static byte* _Unwrapped(std.ByteVectorConstIterator* _Iter)
     {
         return *(byte**)_Iter;
     }
 
-    internal static std.acd* _Next_iter(std.acd* _Iter)
+    internal static std.ByteVectorConstIterator* _Next_iter(std.ByteVectorConstIterator* _Iter)
     {
         *(byte**)_Iter = *(byte**)_Iter + 1;
         return _Iter;
     }
 
-    internal static void _Construct(std.ace* _This, std.acd _Where, std.dc _First, std.dc _Last)
+    internal static void _Construct(std.ByteVector* _This, std.ByteVectorConstIterator _Where, std.StringConstIterator _First, std.StringConstIterator _Last)
     {
         std.forward_iterator_tag _Iter_cat;
         std.random_access_iterator_tag a = default(std.random_access_iterator_tag);
@@ -811,29 +811,29 @@ unsafe partial class Module1
         }
     }
 
-    internal static byte* _Copy_impl(byte* _First, byte* _Last, byte* _Dest, std.acg* _Param1, byte* _Param2, std._Scalar_ptr_iterator_tag __unnamed005)
+    internal static byte* _Copy_impl(byte* _First, byte* _Last, byte* _Dest, std.ByteAllocator* _Param1, byte* _Param2, std._Scalar_ptr_iterator_tag __unnamed005)
     {
         uint _Count = (uint)(int)((nint)_Last - (nint)_First);
         return (byte*)((nint)memmove(_Dest, _First, (uint)_Count) + (int)_Count);
     }
 
-    internal static void _Move_backward_memmove(std.ace* _This, byte* b, byte* c)
+    internal static void _Move_backward_memmove(std.ByteVector* _This, byte* b, byte* c)
     {
     }
 
-    internal static int _Compare(std.acd* _This, std.acd* _R)
+    internal static int _Compare(std.ByteVectorConstIterator* _This, std.ByteVectorConstIterator* _R)
     {
         return *(int*)_This - *(int*)_R;
     }
 
-    internal static byte* _Ucopy(std.ace* _This, std.dc _First, std.dc _Last, byte* _Ptr)
+    internal static byte* _Ucopy(std.ByteVector* _This, std.StringConstIterator _First, std.StringConstIterator _Last, byte* _Ptr)
     {
         std._Nonscalar_ptr_iterator_tag a;
-        std.dc b = _Last;
-        std.dc c = _First;
+        std.StringConstIterator b = _Last;
+        std.StringConstIterator c = _First;
         std._Nonscalar_ptr_iterator_tag __unnamed005 = default(std._Nonscalar_ptr_iterator_tag);
         a = __unnamed005;
-        return _Copy_impl(c, b, _Ptr, (std.acg*)((nint)_This + 12), a);
+        return _Copy_impl(c, b, _Ptr, (std.ByteAllocator*)((nint)_This + 12), a);
     }
 
     /// <summary>
@@ -850,7 +850,7 @@ unsafe partial class Module1
         return _First;
     }
 
-    internal static byte* _Uninit_copy(std.dc _First, std.dc _Last, byte* _Dest, std.acg* _Al)
+    internal static byte* _Uninit_copy(std.StringConstIterator _First, std.StringConstIterator _Last, byte* _Dest, std.ByteAllocator* _Al)
     {
         std._Nonscalar_ptr_iterator_tag a, __unnamed005 = default(std._Nonscalar_ptr_iterator_tag);
         a = __unnamed005;
@@ -882,7 +882,7 @@ unsafe partial class Module1
         *(byte**)_Where = *(byte**)_Where + _Off;
     }
 
-    internal static std._Nonscalar_ptr_iterator_tag _Ptr_cat(std.dc* _Param, byte** _Iter)
+    internal static std._Nonscalar_ptr_iterator_tag _Ptr_cat(std.StringConstIterator* _Param, byte** _Iter)
     {
         std._Nonscalar_ptr_iterator_tag _Dest = default(std._Nonscalar_ptr_iterator_tag);
         return _Dest;
@@ -903,7 +903,7 @@ unsafe partial class Module1
         *(byte**)_Where = *(byte**)_Where + _Off;
     }
 
-    internal static void construct(std.acg* _Alval, byte* _Pdest, sbyte* _Src)
+    internal static void construct(std.ByteAllocator* _Alval, byte* _Pdest, sbyte* _Src)
     {
         byte* a = _Pdest;
         if (_Pdest != null)
@@ -924,7 +924,7 @@ unsafe partial class Module1
         }
     }
 
-    internal static void _Destroy_at(std.acg* _Alval, byte* _Ptr)
+    internal static void _Destroy_at(std.ByteAllocator* _Alval, byte* _Ptr)
     {
     }
 
@@ -935,7 +935,7 @@ unsafe partial class Module1
         *_Right = _Tmp;
     }
 
-    internal static void destroy(std.acg* _Alval, byte* _Ptr)
+    internal static void destroy(std.ByteAllocator* _Alval, byte* _Ptr)
     {
     }
 
@@ -944,7 +944,7 @@ unsafe partial class Module1
         return _Arg;
     }
 
-    internal static void _Construct_in_place(std.acg* _Alval, byte* _Ptr, sbyte* _Val)
+    internal static void _Construct_in_place(std.ByteAllocator* _Alval, byte* _Ptr, sbyte* _Val)
     {
         byte* a = _Ptr;
         if (_Ptr != null)
@@ -1026,7 +1026,7 @@ unsafe partial class Module1
         }
     }
 
-    internal static std.acm* vector(std.acm* _This)
+    internal static std.OfflineCallbackVector* vector(std.OfflineCallbackVector* _This)
     {
         *(void**)_This = (void*)0;
         *(int*)((nint)_This + 4) = 0;
@@ -1038,7 +1038,7 @@ unsafe partial class Module1
     /// Frees the storage and zeroes all three pointers, so repeated calls and later empty checks
     /// work.
     /// </summary>
-    internal static void _Destroy_vector(std.acm* _This)
+    internal static void _Destroy_vector(std.OfflineCallbackVector* _This)
     {
         if (*(void**)_This != null)
         {
@@ -1050,13 +1050,13 @@ unsafe partial class Module1
         *(int*)((nint)_This + 8) = 0;
     }
 
-    internal static std.ack* begin(std.acm* _This, std.ack* _Result)
+    internal static std.OfflineCallbackIterator* begin(std.OfflineCallbackVector* _This, std.OfflineCallbackIterator* _Result)
     {
         *(void**)_Result = *(void**)_This;
         return _Result;
     }
 
-    internal static std.ack* end(std.acm* _This, std.ack* _Result)
+    internal static std.OfflineCallbackIterator* end(std.OfflineCallbackVector* _This, std.OfflineCallbackIterator* _Result)
     {
         *(void**)_Result = *(void**)((nint)_This + 4);
         return _Result;
@@ -1065,13 +1065,13 @@ unsafe partial class Module1
     /// <summary>
     /// Byte span divided by 4, the size of one pointer: a span of 12 bytes means 3 callbacks.
     /// </summary>
-    internal static uint size(std.acm* _This)
+    internal static uint size(std.OfflineCallbackVector* _This)
     {
         return (uint)((uint)((*(int*)((nint)_This + 4) - *(int*)_This) >> 2));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool empty(std.acm* _This)
+    internal static bool empty(std.OfflineCallbackVector* _This)
     {
         return (byte)(*(void**)_This == *(void**)((nint)_This + 4) ? 1 : 0) != 0;
     }
@@ -1080,7 +1080,7 @@ unsafe partial class Module1
     /// Appends a callback pointer; a value inside this same array is found by index before any
     /// reserve, as in the string push_back.
     /// </summary>
-    internal static void push_back(std.acm* _This, IDeviceOfflineCallback** _Val)
+    internal static void push_back(std.OfflineCallbackVector* _This, IDeviceOfflineCallback** _Val)
     {
         IDeviceOfflineCallback** _Prev_4;
         IDeviceOfflineCallback** a;
@@ -1153,7 +1153,7 @@ unsafe partial class Module1
         }
     }
 
-    internal static std.acn* _Ptr_base(std.acn* _This, TLClass.CVxEvent* _Ptr)
+    internal static std.VxEventPtr* _Ptr_base(std.VxEventPtr* _This, TLClass.CVxEvent* _Ptr)
     {
         *(void**)_This = _Ptr;
         return _This;
@@ -1162,7 +1162,7 @@ unsafe partial class Module1
     /// <summary>
     /// Destroys and frees the owned event; a null pointer is skipped.
     /// </summary>
-    internal static void _Destroy(std.acn* _This)
+    internal static void _Destroy(std.VxEventPtr* _This)
     {
         TLClass.CVxEvent* a = *(TLClass.CVxEvent**)_This;
         if (a != null)
@@ -1172,13 +1172,13 @@ unsafe partial class Module1
         }
     }
 
-    internal static std.kg* _Ptr_base(std.kg* _This, TLClass.CVxThread* _Ptr)
+    internal static std.VxThreadPtr* _Ptr_base(std.VxThreadPtr* _This, TLClass.CVxThread* _Ptr)
     {
         *(void**)_This = _Ptr;
         return _This;
     }
 
-    internal static void _Destroy(std.kg* _This)
+    internal static void _Destroy(std.VxThreadPtr* _This)
     {
         TLClass.CVxThread* a = *(TLClass.CVxThread**)_This;
         if (a != null)
@@ -1188,19 +1188,19 @@ unsafe partial class Module1
         }
     }
 
-    internal static std.ack* _Unchecked(std.ack* _Iter)
+    internal static std.OfflineCallbackIterator* _Unchecked(std.OfflineCallbackIterator* _Iter)
     {
         *(void**)_Iter = (void*)0;
         return _Iter;
     }
 
-    internal static IDeviceOfflineCallback** _Unwrapped(std.ack* _Iter)
+    internal static IDeviceOfflineCallback** _Unwrapped(std.OfflineCallbackIterator* _Iter)
     {
         return *(IDeviceOfflineCallback***)_Iter;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool _Iter_not_equal(std.acl* _Left, std.acl* _Right)
+    internal static bool _Iter_not_equal(std.OfflineCallbackConstIterator* _Left, std.OfflineCallbackConstIterator* _Right)
     {
         return (byte)((byte)(*(void**)_Left == *(void**)_Right ? 1 : 0) == 0 ? 1 : 0) != 0;
     }
@@ -1228,12 +1228,12 @@ unsafe partial class Module1
         return _This;
     }
 
-    internal static void _Destroy_range(std.acm* _This, IDeviceOfflineCallback** _First, IDeviceOfflineCallback** _Last)
+    internal static void _Destroy_range(std.OfflineCallbackVector* _This, IDeviceOfflineCallback** _First, IDeviceOfflineCallback** _Last)
     {
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool _Inside(std.acm* _This, IDeviceOfflineCallback** _Ptr)
+    internal static bool _Inside(std.OfflineCallbackVector* _This, IDeviceOfflineCallback** _Ptr)
     {
         int _Pos;
         // Half-open range test: start is at or below _Ptr, and _Ptr is below the end.
@@ -1248,7 +1248,7 @@ unsafe partial class Module1
         return (byte)_Pos != 0;
     }
 
-    internal static void _Tidy(std.acm* _This)
+    internal static void _Tidy(std.OfflineCallbackVector* _This)
     {
         if (*(void**)_This != null)
         {
@@ -1260,11 +1260,11 @@ unsafe partial class Module1
         *(int*)((nint)_This + 8) = 0;
     }
 
-    internal static void _Fake_ctor_alloc_proxy(std.acm* _This, IDeviceOfflineCallback** b, IDeviceOfflineCallback** c)
+    internal static void _Fake_ctor_alloc_proxy(std.OfflineCallbackVector* _This, IDeviceOfflineCallback** b, IDeviceOfflineCallback** c)
     {
     }
 
-    internal static std.acq* _Tidy_blocks(std.acq* _This, std.aco* _Al)
+    internal static std.OfflineCallbackVectorVal* _Tidy_blocks(std.OfflineCallbackVectorVal* _This, std.OfflineCallbackAllocator* _Al)
     {
         *(void**)_This = (void*)0;
         *(int*)((nint)_This + 4) = 0;
@@ -1272,16 +1272,16 @@ unsafe partial class Module1
         return _This;
     }
 
-    internal static void _Clear_all(std.acq* _This)
+    internal static void _Clear_all(std.OfflineCallbackVectorVal* _This)
     {
     }
 
-    internal static std.aco* _Get_second(std.aco* _This)
+    internal static std.OfflineCallbackAllocator* _Get_second(std.OfflineCallbackAllocator* _This)
     {
         return _This;
     }
 
-    internal static std.aco* _Get_second(std.aco* _This, std.aco* _Val)
+    internal static std.OfflineCallbackAllocator* _Get_second(std.OfflineCallbackAllocator* _This, std.OfflineCallbackAllocator* _Val)
     {
         return _This;
     }
@@ -1290,7 +1290,7 @@ unsafe partial class Module1
     /// The old object is destroyed only when it differs from the new one; resetting to the same
     /// pointer must not free it while it is being kept.
     /// </summary>
-    internal static void reset(std.acn* _This, TLClass.CVxEvent* _Ptr)
+    internal static void reset(std.VxEventPtr* _This, TLClass.CVxEvent* _Ptr)
     {
         TLClass.CVxEvent* a;
         TLClass.CVxEvent* _Ptr1 = *(TLClass.CVxEvent**)_This;
@@ -1310,7 +1310,7 @@ unsafe partial class Module1
     /// Same ownership rule as the event reset: a different old thread is joined, closed and freed
     /// before the new one is stored.
     /// </summary>
-    internal static void reset(std.kg* _This, TLClass.CVxThread* _Ptr)
+    internal static void reset(std.VxThreadPtr* _This, TLClass.CVxThread* _Ptr)
     {
         TLClass.CVxThread* a;
         TLClass.CVxThread* _Ptr1 = *(TLClass.CVxThread**)_This;
@@ -1326,19 +1326,19 @@ unsafe partial class Module1
         *(void**)_This = _Ptr;
     }
 
-    internal static std.ack* _Unchecked(std.ack* _Iter, IDeviceOfflineCallback** _Arg, std._Container_base0* _Container)
+    internal static std.OfflineCallbackIterator* _Unchecked(std.OfflineCallbackIterator* _Iter, IDeviceOfflineCallback** _Arg, std._Container_base0* _Container)
     {
         *(void**)_Iter = (void*)_Arg;
         return _Iter;
     }
 
-    internal static std.acl* const_iterator(std.acl* _This)
+    internal static std.OfflineCallbackConstIterator* const_iterator(std.OfflineCallbackConstIterator* _This)
     {
         *(void**)_This = null;
         return _This;
     }
 
-    internal static IDeviceOfflineCallback** _Unwrapped(std.acl* _Iter)
+    internal static IDeviceOfflineCallback** _Unwrapped(std.OfflineCallbackConstIterator* _Iter)
     {
         return *(IDeviceOfflineCallback***)_Iter;
     }

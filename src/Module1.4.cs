@@ -5,14 +5,14 @@ internal partial class Module1
 {
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool fmf(
-        std.acl* a,
-        std.acl* _Right)
+        std.OfflineCallbackConstIterator* a,
+        std.OfflineCallbackConstIterator* _Right)
     {
         return *(int*)a == (int)(*(int*)_Right) ? true : false;
     }
 
     internal static unsafe uint fmh(
-        std.acm* a)
+        std.OfflineCallbackVector* a)
     {
         // Capacity counts 4-byte slots between the storage start at +0 and the capacity end at +8.
         // The shift by 2 divides the byte span by 4.
@@ -20,13 +20,13 @@ internal partial class Module1
     }
 
     internal static unsafe uint fmi(
-        std.acm* a)
+        std.OfflineCallbackVector* a)
     {
         return 0x3FFFFFFFu;
     }
 
     internal static unsafe uint fmj(
-        std.acm* a,
+        std.OfflineCallbackVector* a,
         uint _Count)
     {
         uint num;
@@ -54,7 +54,7 @@ internal partial class Module1
     }
 
     internal static unsafe void fml(
-        std.aco* a,
+        std.OfflineCallbackAllocator* a,
         IDeviceOfflineCallback** _Ptr,
         uint __unnamed001)
     {
@@ -64,16 +64,16 @@ internal partial class Module1
     /// <summary>
     /// This moves the iterator back by _Off pointer slots, 4 bytes each.
     /// </summary>
-    internal static unsafe std.ack* fmm(
-        std.ack* a,
+    internal static unsafe std.OfflineCallbackIterator* fmm(
+        std.OfflineCallbackIterator* a,
         int _Off)
     {
         *(int*)(IntPtr)a = (int)(*(int*)(IntPtr)a) + _Off * -4;
         return a;
     }
 
-    internal static unsafe std.acl* fmd(
-        std.acl* a,
+    internal static unsafe std.OfflineCallbackConstIterator* fmd(
+        std.OfflineCallbackConstIterator* a,
         IDeviceOfflineCallback** _Parg,
         std._Container_base0* _Pvector)
     {
@@ -82,34 +82,34 @@ internal partial class Module1
     }
 
     internal static unsafe void fmn(
-        std.acl* a,
-        std.acl* b)
+        std.OfflineCallbackConstIterator* a,
+        std.OfflineCallbackConstIterator* b)
     {
     }
 
     internal static unsafe IDeviceOfflineCallback** fmo(
-        std.aco* a,
+        std.OfflineCallbackAllocator* a,
         uint _Count)
     {
         return fnd(_Count, (uint)(0));
     }
 
     internal static unsafe uint fmp(
-        std.aco* a)
+        std.OfflineCallbackAllocator* a)
     {
         return 0x3FFFFFFFu;
     }
 
-    internal static unsafe std.ack* fmq(
-        std.ack* a,
+    internal static unsafe std.OfflineCallbackIterator* fmq(
+        std.OfflineCallbackIterator* a,
         int _Off)
     {
         *(int*)(IntPtr)a = (int)(*(int*)(IntPtr)a) + (_Off << 2);
         return a;
     }
 
-    internal static unsafe std.acl* fmr(
-        std.acl* a,
+    internal static unsafe std.OfflineCallbackConstIterator* fmr(
+        std.OfflineCallbackConstIterator* a,
         int _Off)
     {
         *(int*)(IntPtr)a = (int)(*(int*)(IntPtr)a) + (_Off << 2);
@@ -120,18 +120,18 @@ internal partial class Module1
     /// This moves ownership out: the pointer goes to b and the source is nulled, so only one holder
     /// frees it.
     /// </summary>
-    internal static unsafe std.aci* fms(
-        std.acn* a,
-        std.aci* b)
+    internal static unsafe std.VxEventPtrRef* fms(
+        std.VxEventPtr* a,
+        std.VxEventPtrRef* b)
     {
         *(int*)b = *(int*)a;
         *(int*)a = (int)(IntPtr)(0);
         return b;
     }
 
-    internal static unsafe std.acj* fmt(
-        std.kg* a,
-        std.acj* b)
+    internal static unsafe std.VxThreadPtrRef* fmt(
+        std.VxThreadPtr* a,
+        std.VxThreadPtrRef* b)
     {
         *(int*)b = *(int*)a;
         *(int*)a = (int)(IntPtr)(0);
@@ -145,7 +145,7 @@ internal partial class Module1
     }
 
     internal static unsafe void fmy(
-        std.aco* _Alval,
+        std.OfflineCallbackAllocator* _Alval,
         IDeviceOfflineCallback** _Pdest,
         IDeviceOfflineCallback** _Src)
     {
@@ -175,7 +175,7 @@ internal partial class Module1
     }
 
     internal static unsafe void fmz(
-        std.aco* _Alval,
+        std.OfflineCallbackAllocator* _Alval,
         IDeviceOfflineCallback** _Pdest,
         IDeviceOfflineCallback** _Src)
     {
@@ -218,12 +218,12 @@ internal partial class Module1
     internal static unsafe void fnb(
         IDeviceOfflineCallback** _First,
         IDeviceOfflineCallback** _Last,
-        std.aco* _Al)
+        std.OfflineCallbackAllocator* _Al)
     {
     }
 
     internal static unsafe IDeviceOfflineCallback** fnc(
-        std.acm* a,
+        std.OfflineCallbackVector* a,
         IDeviceOfflineCallback** _First,
         IDeviceOfflineCallback** _Last,
         IDeviceOfflineCallback** _Ptr)
@@ -235,7 +235,7 @@ internal partial class Module1
     }
 
     internal static unsafe void fne(
-        std.aco* a,
+        std.OfflineCallbackAllocator* a,
         IDeviceOfflineCallback** _Ptr,
         IDeviceOfflineCallback** _Val)
     {
@@ -263,16 +263,16 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.aci* fnf(
-        std.aci* a,
+    internal static unsafe std.VxEventPtrRef* fnf(
+        std.VxEventPtrRef* a,
         TLClass.CVxEvent* _Right)
     {
         *(int*)a = (int)_Right;
         return a;
     }
 
-    internal static unsafe std.acj* fng(
-        std.acj* a,
+    internal static unsafe std.VxThreadPtrRef* fng(
+        std.VxThreadPtrRef* a,
         TLClass.CVxThread* _Right)
     {
         *(int*)a = (int)_Right;
@@ -302,8 +302,8 @@ internal partial class Module1
         return _First;
     }
 
-    internal static unsafe std.ack* fnj(
-        std.ack* _Iter,
+    internal static unsafe std.OfflineCallbackIterator* fnj(
+        std.OfflineCallbackIterator* _Iter,
         IDeviceOfflineCallback** _Right)
     {
         *(int*)_Iter = (int)_Right;
@@ -374,7 +374,7 @@ internal partial class Module1
     }
 
     internal static unsafe void fno(
-        std.aco* a,
+        std.OfflineCallbackAllocator* a,
         IDeviceOfflineCallback** _Ptr,
         IDeviceOfflineCallback** _Val)
     {
@@ -428,7 +428,7 @@ internal partial class Module1
     internal static unsafe void fnb(
         IDeviceOfflineCallback** _First,
         IDeviceOfflineCallback** _Last,
-        std.aco* _Al,
+        std.OfflineCallbackAllocator* _Al,
         std._Scalar_ptr_iterator_tag __unnamed003)
     {
     }
@@ -437,7 +437,7 @@ internal partial class Module1
         IDeviceOfflineCallback** _First,
         IDeviceOfflineCallback** _Last,
         IDeviceOfflineCallback** _Dest,
-        std.aco* _Al)
+        std.OfflineCallbackAllocator* _Al)
     {
         int num = ((int)(_Last) - (int)(_First) >> 2) * 4;
         return (IDeviceOfflineCallback**)((IntPtr)(void*)((IntPtr)(memmove((void*)_Dest, (void*)_First, (uint)num))) + (int)num);
@@ -471,8 +471,8 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.ack* fnt(
-        std.ack* a,
+    internal static unsafe std.OfflineCallbackIterator* fnt(
+        std.OfflineCallbackIterator* a,
         IDeviceOfflineCallback** _Right)
     {
         *(int*)a = (int)_Right;
@@ -480,7 +480,7 @@ internal partial class Module1
     }
 
     internal static unsafe IDeviceOfflineCallback** fnu(
-        std.ack* a)
+        std.OfflineCallbackIterator* a)
     {
         return (IDeviceOfflineCallback**)(*(int*)a);
     }
@@ -522,7 +522,7 @@ internal partial class Module1
         IDeviceOfflineCallback** _First,
         IDeviceOfflineCallback** _Last,
         IDeviceOfflineCallback** _Dest,
-        std.aco* __unnamed003,
+        std.OfflineCallbackAllocator* __unnamed003,
         IDeviceOfflineCallback** __unnamed004,
         std._Scalar_ptr_iterator_tag __unnamed005)
     {
@@ -558,8 +558,8 @@ internal partial class Module1
         return !(0 == *(int*)((IntPtr)a + 8)) ? true : false;
     }
 
-    internal static unsafe std.ada* fok(
-        std.ada* a,
+    internal static unsafe std.NativeOfflineRegisterEventAgencyPtr* fok(
+        std.NativeOfflineRegisterEventAgencyPtr* a,
         CNativeDeviceOfflineEvent.CNativeGCRegisterEventAgency* _Ptr)
     {
         *(int*)a = (int)_Ptr;
@@ -567,28 +567,28 @@ internal partial class Module1
     }
 
     internal static unsafe CNativeDeviceOfflineEvent.CNativeGCRegisterEventAgency* fon(
-        std.ada* a)
+        std.NativeOfflineRegisterEventAgencyPtr* a)
     {
         return (CNativeDeviceOfflineEvent.CNativeGCRegisterEventAgency*)(*(int*)a);
     }
 
     internal static unsafe CNativeDeviceOfflineEvent.CNativeGCRegisterEventAgency* fop(
-        std.ada* a)
+        std.NativeOfflineRegisterEventAgencyPtr* a)
     {
         return (CNativeDeviceOfflineEvent.CNativeGCRegisterEventAgency*)(*(int*)a);
     }
 
-    internal static unsafe std.acy* fos(
-        std.ada* a,
-        std.acy* b)
+    internal static unsafe std.NativeOfflineRegisterEventAgencyPtrRef* fos(
+        std.NativeOfflineRegisterEventAgencyPtr* a,
+        std.NativeOfflineRegisterEventAgencyPtrRef* b)
     {
         *(int*)b = *(int*)a;
         *(int*)a = (int)(IntPtr)(0);
         return b;
     }
 
-    internal static unsafe std.acy* fot(
-        std.acy* a,
+    internal static unsafe std.NativeOfflineRegisterEventAgencyPtrRef* fot(
+        std.NativeOfflineRegisterEventAgencyPtrRef* a,
         CNativeDeviceOfflineEvent.CNativeGCRegisterEventAgency* _Right)
     {
         *(int*)a = (int)_Right;
@@ -607,7 +607,7 @@ internal partial class Module1
         {
             fou((TLClass.CBufferInitInfo*)((IntPtr)a + 16), objBufferInitInfo);
             *(int*)((IntPtr)a + 56) = (int)objChunkAdapter;
-            fpo((std.adl*)((IntPtr)a + 60));
+            fpo((std.ChunkVector*)((IntPtr)a + 60));
             *(sbyte*)((IntPtr)a + 12) = 1;
         }
     }
@@ -637,8 +637,8 @@ internal partial class Module1
         return (void*)(*(int*)((IntPtr)a + 12));
     }
 
-    internal static unsafe std.adl* fpj(
-        std.adl* a)
+    internal static unsafe std.ChunkVector* fpj(
+        std.ChunkVector* a)
     {
         *(int*)a = (int)(IntPtr)(0);
         *(int*)((IntPtr)a + 4) = (int)(IntPtr)(0);
@@ -647,7 +647,7 @@ internal partial class Module1
     }
 
     internal static unsafe void fpk(
-        std.adl* a)
+        std.ChunkVector* a)
     {
         // The storage is freed only when it was allocated. The three words are always zeroed
         // afterward, so a second call is harmless.
@@ -662,9 +662,9 @@ internal partial class Module1
         *(int*)((IntPtr)a + 8) = (int)(IntPtr)(0);
     }
 
-    internal static unsafe std.adl* fpl(
-        std.adl* a,
-        std.adl* _Right)
+    internal static unsafe std.ChunkVector* fpl(
+        std.ChunkVector* a,
+        std.ChunkVector* _Right)
     {
         int num;
         int num2;
@@ -724,21 +724,21 @@ internal partial class Module1
     }
 
     internal static unsafe uint fpm(
-        std.adl* a)
+        std.ChunkVector* a)
     {
         return (uint)(*(int*)((IntPtr)a + 4) - *(int*)a >> 4);
     }
 
     internal static unsafe GenTL.Client.S_SINGLE_CHUNK_DATA* fpn(
-        std.adl* a,
+        std.ChunkVector* a,
         uint _Pos)
     {
         // This indexes a record at 16 bytes a slot. _Pos is not checked against the size.
         return (GenTL.Client.S_SINGLE_CHUNK_DATA*)((int)(_Pos * 16u) + *(int*)a);
     }
 
-    internal static unsafe std.adm* fpp(
-        std.adm* a,
+    internal static unsafe std.NativeNewBufferRegisterEventAgencyPtr* fpp(
+        std.NativeNewBufferRegisterEventAgencyPtr* a,
         CNativeNewBufferEvent.CGCRegisterEventAgency* _Ptr)
     {
         *(int*)a = (int)_Ptr;
@@ -746,43 +746,43 @@ internal partial class Module1
     }
 
     internal static unsafe CNativeNewBufferEvent.CGCRegisterEventAgency* fpr(
-        std.adm* a)
+        std.NativeNewBufferRegisterEventAgencyPtr* a)
     {
         return (CNativeNewBufferEvent.CGCRegisterEventAgency*)(*(int*)a);
     }
 
     internal static unsafe uint fpt(
-        std.adl* a)
+        std.ChunkVector* a)
     {
         // Capacity in 16-byte records, taken from the start at +0 to the capacity end at +8.
         return (uint)(*(int*)((IntPtr)a + 8) - *(int*)a >> 4);
     }
 
-    internal static unsafe std.adp* fpu(
-        std.adl* a,
-        std.adp* b)
+    internal static unsafe std.ChunkIterator* fpu(
+        std.ChunkVector* a,
+        std.ChunkIterator* b)
     {
         *(int*)b = *(int*)a;
         return b;
     }
 
-    internal static unsafe std.adp* fpv(
-        std.adl* a,
-        std.adp* b)
+    internal static unsafe std.ChunkIterator* fpv(
+        std.ChunkVector* a,
+        std.ChunkIterator* b)
     {
         *(int*)b = *(int*)((IntPtr)a + 4);
         return b;
     }
 
     internal static unsafe void fpy(
-        std.adl* a,
+        std.ChunkVector* a,
         GenTL.Client.S_SINGLE_CHUNK_DATA* _First,
         GenTL.Client.S_SINGLE_CHUNK_DATA* _Last)
     {
     }
 
     internal static unsafe void fpz(
-        std.adl* a)
+        std.ChunkVector* a)
     {
         if (*(int*)a != (int)(IntPtr)(0))
         {
@@ -795,9 +795,9 @@ internal partial class Module1
         *(int*)((IntPtr)a + 8) = (int)(IntPtr)(0);
     }
 
-    internal static unsafe std.adq* fqa(
-        std.adq* a,
-        std.adn* _Al)
+    internal static unsafe std.ChunkVectorVal* fqa(
+        std.ChunkVectorVal* a,
+        std.ChunkAllocator* _Al)
     {
         *(int*)a = (int)(IntPtr)(0);
         *(int*)((IntPtr)a + 4) = (int)(IntPtr)(0);
@@ -806,25 +806,25 @@ internal partial class Module1
     }
 
     internal static unsafe void fqb(
-        std.adq* a)
+        std.ChunkVectorVal* a)
     {
     }
 
-    internal static unsafe std.adn* fqc(
-        std.adn* a)
+    internal static unsafe std.ChunkAllocator* fqc(
+        std.ChunkAllocator* a)
     {
         return a;
     }
 
-    internal static unsafe std.adn* fqc(
-        std.adn* a,
-        std.adn* b)
+    internal static unsafe std.ChunkAllocator* fqc(
+        std.ChunkAllocator* a,
+        std.ChunkAllocator* b)
     {
         return a;
     }
 
     internal static unsafe void fqd(
-        std.adn* a,
+        std.ChunkAllocator* a,
         GenTL.Client.S_SINGLE_CHUNK_DATA* _Ptr,
         uint __unnamed001)
     {
@@ -832,26 +832,26 @@ internal partial class Module1
     }
 
     internal static unsafe CNativeNewBufferEvent.CGCRegisterEventAgency* fqe(
-        std.adm* a)
+        std.NativeNewBufferRegisterEventAgencyPtr* a)
     {
         return (CNativeNewBufferEvent.CGCRegisterEventAgency*)(*(int*)a);
     }
 
     internal static unsafe uint fqg(
-        std.adl* a)
+        std.ChunkVector* a)
     {
         return 0x0FFFFFFFu;
     }
 
     internal static unsafe GenTL.Client.S_SINGLE_CHUNK_DATA* fqi(
-        std.adn* a,
+        std.ChunkAllocator* a,
         uint _Count)
     {
         return fqt(_Count, (uint)(0));
     }
 
-    internal static unsafe std.adp* fqj(
-        std.adp* a,
+    internal static unsafe std.ChunkIterator* fqj(
+        std.ChunkIterator* a,
         GenTL.Client.S_SINGLE_CHUNK_DATA* _Parg,
         std._Container_base0* _Pvector)
     {
@@ -861,20 +861,20 @@ internal partial class Module1
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool fqk(
-        std.adk* a,
-        std.adk* _Right)
+        std.ChunkConstIterator* a,
+        std.ChunkConstIterator* _Right)
     {
         return !(*(int*)a == (int)(*(int*)_Right)) ? true : false;
     }
 
     internal static unsafe uint fql(
-        std.adn* a)
+        std.ChunkAllocator* a)
     {
         return 0x0FFFFFFFu;
     }
 
-    internal static unsafe std.adk* fqm(
-        std.adk* a,
+    internal static unsafe std.ChunkConstIterator* fqm(
+        std.ChunkConstIterator* a,
         GenTL.Client.S_SINGLE_CHUNK_DATA* _Parg,
         std._Container_base0* _Pvector)
     {
@@ -884,32 +884,32 @@ internal partial class Module1
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool fqn(
-        std.adk* a,
-        std.adk* _Right)
+        std.ChunkConstIterator* a,
+        std.ChunkConstIterator* _Right)
     {
         return *(int*)a == (int)(*(int*)_Right) ? true : false;
     }
 
     internal static unsafe void fqo(
-        std.adk* a,
-        std.adk* b)
+        std.ChunkConstIterator* a,
+        std.ChunkConstIterator* b)
     {
     }
 
     internal static unsafe GenTL.Client.S_SINGLE_CHUNK_DATA* fqq(
-        std.adl* a,
+        std.ChunkVector* a,
         GenTL.Client.S_SINGLE_CHUNK_DATA* _First,
         GenTL.Client.S_SINGLE_CHUNK_DATA* _Last,
         GenTL.Client.S_SINGLE_CHUNK_DATA* _Ptr)
     {
         std._Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
-        return fqw(_First, _Last, _Ptr, (std.adn*)((IntPtr)a + 12), nonscalar_ptr_iterator_tag);
+        return fqw(_First, _Last, _Ptr, (std.ChunkAllocator*)((IntPtr)a + 12), nonscalar_ptr_iterator_tag);
     }
 
     internal static unsafe void fqs(
         GenTL.Client.S_SINGLE_CHUNK_DATA* _First,
         GenTL.Client.S_SINGLE_CHUNK_DATA* _Last,
-        std.adn* _Al)
+        std.ChunkAllocator* _Al)
     {
     }
 
@@ -925,7 +925,7 @@ internal partial class Module1
         GenTL.Client.S_SINGLE_CHUNK_DATA* _First,
         GenTL.Client.S_SINGLE_CHUNK_DATA* _Last,
         GenTL.Client.S_SINGLE_CHUNK_DATA* _Dest,
-        std.adn* _Al)
+        std.ChunkAllocator* _Al)
     {
         std._Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
         return fqw(_First, _Last, _Dest, _Al, nonscalar_ptr_iterator_tag);
@@ -934,7 +934,7 @@ internal partial class Module1
     internal static unsafe void fqs(
         GenTL.Client.S_SINGLE_CHUNK_DATA* _First,
         GenTL.Client.S_SINGLE_CHUNK_DATA* _Last,
-        std.adn* _Al,
+        std.ChunkAllocator* _Al,
         std._Nonscalar_ptr_iterator_tag __unnamed003)
     {
     }
@@ -946,13 +946,13 @@ internal partial class Module1
     }
 
     internal static unsafe void fqy(
-        std.adn* _Alval,
+        std.ChunkAllocator* _Alval,
         GenTL.Client.S_SINGLE_CHUNK_DATA* _Pdest)
     {
     }
 
     internal static unsafe void fqz(
-        std.adn* a,
+        std.ChunkAllocator* a,
         GenTL.Client.S_SINGLE_CHUNK_DATA* _Ptr)
     {
     }
@@ -1031,13 +1031,13 @@ internal partial class Module1
     }
 
     internal static unsafe TLClass.CVxEvent* frs(
-        std.acn* a)
+        std.VxEventPtr* a)
     {
         return (TLClass.CVxEvent*)(*(int*)a);
     }
 
     internal static unsafe TLClass.CVxEvent* frt(
-        std.acn* a)
+        std.VxEventPtr* a)
     {
         return (TLClass.CVxEvent*)(*(int*)a);
     }
@@ -1048,8 +1048,8 @@ internal partial class Module1
         return fgp(*(int*)((IntPtr)a + 12));
     }
 
-    internal static unsafe std.aej* fsg(
-        std.aej* a,
+    internal static unsafe std.RemoteEventAttachNodeMapAgencyPtr* fsg(
+        std.RemoteEventAttachNodeMapAgencyPtr* a,
         CRemoteDeviceEvent.CAttachNodeMapAgency* _Ptr)
     {
         *(int*)a = (int)_Ptr;
@@ -1057,7 +1057,7 @@ internal partial class Module1
     }
 
     internal static unsafe void fsh(
-        std.aej* a)
+        std.RemoteEventAttachNodeMapAgencyPtr* a)
     {
         CRemoteDeviceEvent.CAttachNodeMapAgency* ptr = (CRemoteDeviceEvent.CAttachNodeMapAgency*)(*(int*)a);
         if (ptr != null)
@@ -1069,13 +1069,13 @@ internal partial class Module1
     }
 
     internal static unsafe CRemoteDeviceEvent.CAttachNodeMapAgency* fsi(
-        std.aej* a)
+        std.RemoteEventAttachNodeMapAgencyPtr* a)
     {
         return (CRemoteDeviceEvent.CAttachNodeMapAgency*)(*(int*)a);
     }
 
-    internal static unsafe std.aek* fsj(
-        std.aek* a,
+    internal static unsafe std.RemoteEventRegisterEventAgencyPtr* fsj(
+        std.RemoteEventRegisterEventAgencyPtr* a,
         CRemoteDeviceEvent.CGCRegisterEventAgency* _Ptr)
     {
         *(int*)a = (int)_Ptr;
@@ -1083,7 +1083,7 @@ internal partial class Module1
     }
 
     internal static unsafe CRemoteDeviceEvent.CGCRegisterEventAgency* fsm(
-        std.aek* a)
+        std.RemoteEventRegisterEventAgencyPtr* a)
     {
         return (CRemoteDeviceEvent.CGCRegisterEventAgency*)(*(int*)a);
     }
@@ -1104,28 +1104,28 @@ internal partial class Module1
     }
 
     internal static unsafe CRemoteDeviceEvent.CAttachNodeMapAgency* fsp(
-        std.aej* a)
+        std.RemoteEventAttachNodeMapAgencyPtr* a)
     {
         return (CRemoteDeviceEvent.CAttachNodeMapAgency*)(*(int*)a);
     }
 
     internal static unsafe CRemoteDeviceEvent.CGCRegisterEventAgency* fsq(
-        std.aek* a)
+        std.RemoteEventRegisterEventAgencyPtr* a)
     {
         return (CRemoteDeviceEvent.CGCRegisterEventAgency*)(*(int*)a);
     }
 
-    internal static unsafe std.aef* fss(
-        std.aek* a,
-        std.aef* b)
+    internal static unsafe std.RemoteEventRegisterEventAgencyPtrRef* fss(
+        std.RemoteEventRegisterEventAgencyPtr* a,
+        std.RemoteEventRegisterEventAgencyPtrRef* b)
     {
         *(int*)b = *(int*)a;
         *(int*)a = (int)(IntPtr)(0);
         return b;
     }
 
-    internal static unsafe std.aef* fst(
-        std.aef* a,
+    internal static unsafe std.RemoteEventRegisterEventAgencyPtrRef* fst(
+        std.RemoteEventRegisterEventAgencyPtrRef* a,
         CRemoteDeviceEvent.CGCRegisterEventAgency* _Right)
     {
         *(int*)a = (int)_Right;
@@ -1147,9 +1147,9 @@ internal partial class Module1
         // Each drk call assigns the whole string at that offset, from position 0 with count
         // uint.MaxValue, so no part of the source is cut off. The three single strings sit at
         // offsets 4, 32 and 60, which are 28 bytes apart.
-        drk((std.bp*)((IntPtr)a + 4), (std.bp*)((IntPtr)b + 4), (uint)(0), uint.MaxValue);
-        drk((std.bp*)((IntPtr)a + 32), (std.bp*)((IntPtr)b + 32), (uint)(0), uint.MaxValue);
-        drk((std.bp*)((IntPtr)a + 60), (std.bp*)((IntPtr)b + 60), (uint)(0), uint.MaxValue);
+        drk((std.String*)((IntPtr)a + 4), (std.String*)((IntPtr)b + 4), (uint)(0), uint.MaxValue);
+        drk((std.String*)((IntPtr)a + 32), (std.String*)((IntPtr)b + 32), (uint)(0), uint.MaxValue);
+        drk((std.String*)((IntPtr)a + 60), (std.String*)((IntPtr)b + 60), (uint)(0), uint.MaxValue);
         COMMON_DEVICE_INFO* ptr = (COMMON_DEVICE_INFO*)((IntPtr)a + 88);
         // The loop walks a but reads through b at the same relative offset, so a and b must be the
         // same record type with the same layout. The offset may be negative when b lies below a.
@@ -1159,7 +1159,7 @@ internal partial class Module1
         uint num = 3u;
         do
         {
-            drk((std.bp*)ptr, (std.bp*)((byte*)ptr + offset),
+            drk((std.String*)ptr, (std.String*)((byte*)ptr + offset),
                 (uint)(0), uint.MaxValue);
             ptr = (COMMON_DEVICE_INFO*)((IntPtr)(void*)ptr + 28);
             num--;
@@ -1185,7 +1185,7 @@ internal partial class Module1
         COMMON_INTERFACE_INFO* a,
         COMMON_INTERFACE_INFO* b)
     {
-        drk((std.bp*)((IntPtr)a + 4), (std.bp*)((IntPtr)b + 4), (uint)(0), uint.MaxValue);
+        drk((std.String*)((IntPtr)a + 4), (std.String*)((IntPtr)b + 4), (uint)(0), uint.MaxValue);
         COMMON_INTERFACE_INFO* ptr = (COMMON_INTERFACE_INFO*)((IntPtr)a + 32);
         // The same paired-offset walk as in the device-info copy. Only one string sits at offset 4
         // here. The three slots from offset 32 end at 32 + 3 * 28 = 116, where four single bytes
@@ -1194,7 +1194,7 @@ internal partial class Module1
         uint num = 3u;
         do
         {
-            drk((std.bp*)ptr, (std.bp*)((byte*)ptr + offset),
+            drk((std.String*)ptr, (std.String*)((byte*)ptr + offset),
                 (uint)(0), uint.MaxValue);
             ptr = (COMMON_INTERFACE_INFO*)((IntPtr)(void*)ptr + 28);
             num--;
@@ -1207,8 +1207,8 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe std.afa* fte(
-        std.afa* a)
+    internal static unsafe std.CommonDeviceInfoVector* fte(
+        std.CommonDeviceInfoVector* a)
     {
         *(int*)a = (int)(IntPtr)(0);
         *(int*)((IntPtr)a + 4) = (int)(IntPtr)(0);
@@ -1216,9 +1216,9 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe std.afa* fte(
-        std.afa* a,
-        std.afa* _Right)
+    internal static unsafe std.CommonDeviceInfoVector* fte(
+        std.CommonDeviceInfoVector* a,
+        std.CommonDeviceInfoVector* _Right)
     {
         *(int*)a = (int)(IntPtr)(0);
         *(int*)((IntPtr)a + 4) = (int)(IntPtr)(0);
@@ -1242,7 +1242,7 @@ internal partial class Module1
     }
 
     internal static unsafe void ftf(
-        std.afa* a)
+        std.CommonDeviceInfoVector* a)
     {
         ftk(a);
     }

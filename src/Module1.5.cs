@@ -26,9 +26,9 @@ unsafe internal partial class Module1
     [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "?clear@_Root_node@std@@QAEXXZ")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern void jqm(global::std.cn* self);
+    internal static extern void jqm(global::std.BasicIos* self);
 
-    internal static global::CFeatureControl.IFeatureCallbackHandle** fzy(global::std.ql* self, global::CFeatureControl.IFeatureCallbackHandle** _First, global::CFeatureControl.IFeatureCallbackHandle** _Last, global::CFeatureControl.IFeatureCallbackHandle** _Ptr)
+    internal static global::CFeatureControl.IFeatureCallbackHandle** fzy(global::std.CallbackVector* self, global::CFeatureControl.IFeatureCallbackHandle** _First, global::CFeatureControl.IFeatureCallbackHandle** _Last, global::CFeatureControl.IFeatureCallbackHandle** _Ptr)
     {
         uint _Count;
         // Byte count for the move. The pointer distance is turned into an element count (>> 2) and
@@ -40,20 +40,20 @@ unsafe internal partial class Module1
         return (global::CFeatureControl.IFeatureCallbackHandle**)((IntPtr)Module1.memmove((void*)_Ptr, (void*)_First, _Count) + (int)_Count);
     }
 
-    internal static global::FEATURE_ENUM_ENTRY_INFORMATION* fzz(global::std.ry* self, global::FEATURE_ENUM_ENTRY_INFORMATION* _First, global::FEATURE_ENUM_ENTRY_INFORMATION* _Last, global::FEATURE_ENUM_ENTRY_INFORMATION* _Ptr)
+    internal static global::FEATURE_ENUM_ENTRY_INFORMATION* fzz(global::std.EnumEntryVector* self, global::FEATURE_ENUM_ENTRY_INFORMATION* _First, global::FEATURE_ENUM_ENTRY_INFORMATION* _Last, global::FEATURE_ENUM_ENTRY_INFORMATION* _Ptr)
     {
         global::std._Nonscalar_ptr_iterator_tag tag = default(global::std._Nonscalar_ptr_iterator_tag);
         // The allocator lives at offset 12 of the container.
-        return Module1.gbk(_First, _Last, _Ptr, (global::std.afp*)((IntPtr)self + 12), 0, tag);
+        return Module1.gbk(_First, _Last, _Ptr, (global::std.EnumEntryAllocator*)((IntPtr)self + 12), 0, tag);
     }
 
-    internal static void gab(global::FEATURE_ENUM_ENTRY_INFORMATION* _First, global::FEATURE_ENUM_ENTRY_INFORMATION* _Last, global::std.afp* _Al)
+    internal static void gab(global::FEATURE_ENUM_ENTRY_INFORMATION* _First, global::FEATURE_ENUM_ENTRY_INFORMATION* _Last, global::std.EnumEntryAllocator* _Al)
     {
         global::std._Nonscalar_ptr_iterator_tag tag = default(global::std._Nonscalar_ptr_iterator_tag);
         Module1.gab(_First, _Last, _Al, tag);
     }
 
-    internal static uint gad(global::std.bp* self)
+    internal static uint gad(global::std.String* self)
     {
         // Returns the capacity field at offset 20 of the string. Values of 16 and above mean the
         // characters are on the heap.
@@ -64,7 +64,7 @@ unsafe internal partial class Module1
     /// Copies the 32-bit handle into the slot only when the slot pointer is non-null. The finally
     /// branch runs delete only if the copy did not complete.
     /// </summary>
-    internal static void gae(global::std.qt* self, global::CFeatureControl.IFeatureCallbackHandle** _Ptr, global::CFeatureControl.IFeatureCallbackHandle** _Val)
+    internal static void gae(global::std.CallbackAllocator* self, global::CFeatureControl.IFeatureCallbackHandle** _Ptr, global::CFeatureControl.IFeatureCallbackHandle** _Val)
     {
         global::CFeatureControl.IFeatureCallbackHandle** target;
         void* memory = (void*)_Ptr;
@@ -87,7 +87,7 @@ unsafe internal partial class Module1
         }
     }
 
-    internal static void gaf(global::std.afp* self, global::FEATURE_ENUM_ENTRY_INFORMATION* _Ptr, global::FEATURE_ENUM_ENTRY_INFORMATION* _Val)
+    internal static void gaf(global::std.EnumEntryAllocator* self, global::FEATURE_ENUM_ENTRY_INFORMATION* _Ptr, global::FEATURE_ENUM_ENTRY_INFORMATION* _Val)
     {
         Module1.gax(_Ptr, _Val);
     }
@@ -114,7 +114,7 @@ unsafe internal partial class Module1
         return _First;
     }
 
-    internal static global::std.afn* gaj(global::std.afn* _Iter, global::CFeatureControl.IFeatureCallbackHandle** _Right)
+    internal static global::std.CallbackIterator* gaj(global::std.CallbackIterator* _Iter, global::CFeatureControl.IFeatureCallbackHandle** _Right)
     {
         *(int*)_Iter = (int)_Right;
         return _Iter;
@@ -178,7 +178,7 @@ unsafe internal partial class Module1
         return _Arg;
     }
 
-    internal static void gao(global::std.qt* self, global::CFeatureControl.IFeatureCallbackHandle** _Ptr, global::CFeatureControl.IFeatureCallbackHandle** _Val)
+    internal static void gao(global::std.CallbackAllocator* self, global::CFeatureControl.IFeatureCallbackHandle** _Ptr, global::CFeatureControl.IFeatureCallbackHandle** _Val)
     {
         global::CFeatureControl.IFeatureCallbackHandle** target = _Ptr;
         bool constructed = false;
@@ -222,14 +222,14 @@ unsafe internal partial class Module1
         return _Arg;
     }
 
-    internal static global::CFeatureControl.IFeatureCallbackHandle** gat(global::CFeatureControl.IFeatureCallbackHandle** _First, global::CFeatureControl.IFeatureCallbackHandle** _Last, global::CFeatureControl.IFeatureCallbackHandle** _Dest, global::std.qt* _Al)
+    internal static global::CFeatureControl.IFeatureCallbackHandle** gat(global::CFeatureControl.IFeatureCallbackHandle** _First, global::CFeatureControl.IFeatureCallbackHandle** _Last, global::CFeatureControl.IFeatureCallbackHandle** _Dest, global::std.CallbackAllocator* _Al)
     {
         uint _Count;
         _Count = (uint)((int)((((long)_Last - (long)_First) >> 2) * 4));
         return (global::CFeatureControl.IFeatureCallbackHandle**)((IntPtr)Module1.memmove((void*)_Dest, (void*)_First, _Count) + (int)_Count);
     }
 
-    internal static global::FEATURE_ENUM_ENTRY_INFORMATION* gau(global::FEATURE_ENUM_ENTRY_INFORMATION* _First, global::FEATURE_ENUM_ENTRY_INFORMATION* _Last, global::FEATURE_ENUM_ENTRY_INFORMATION* _Dest, global::std.afp* _Al)
+    internal static global::FEATURE_ENUM_ENTRY_INFORMATION* gau(global::FEATURE_ENUM_ENTRY_INFORMATION* _First, global::FEATURE_ENUM_ENTRY_INFORMATION* _Last, global::FEATURE_ENUM_ENTRY_INFORMATION* _Dest, global::std.EnumEntryAllocator* _Al)
     {
         global::std._Nonscalar_ptr_iterator_tag tag = default(global::std._Nonscalar_ptr_iterator_tag);
         return Module1.gbk(_First, _Last, _Dest, _Al, 0, tag);
@@ -245,14 +245,14 @@ unsafe internal partial class Module1
     /// entry. After each reset the string is empty: capacity 15, length 0, first char 0. An empty
     /// range does nothing.
     /// </summary>
-    internal static void gab(global::FEATURE_ENUM_ENTRY_INFORMATION* _First, global::FEATURE_ENUM_ENTRY_INFORMATION* _Last, global::std.afp* _Al, global::std._Nonscalar_ptr_iterator_tag tag)
+    internal static void gab(global::FEATURE_ENUM_ENTRY_INFORMATION* _First, global::FEATURE_ENUM_ENTRY_INFORMATION* _Last, global::std.EnumEntryAllocator* _Al, global::std._Nonscalar_ptr_iterator_tag tag)
     {
         if (_First != _Last)
         {
             do
             {
-                global::std.bp* _Pval;
-                _Pval = (global::std.bp*)((IntPtr)_First + 8);
+                global::std.String* _Pval;
+                _Pval = (global::std.String*)((IntPtr)_First + 8);
                 // A capacity field of 16 or more means the characters live in a separate heap
                 // block, so that block must be freed. Below 16 the text sits inline in the record
                 // and there is nothing to free.
@@ -293,13 +293,13 @@ unsafe internal partial class Module1
         }
     }
 
-    internal static global::std.afn* gay(global::std.afn* _Pnext, global::CFeatureControl.IFeatureCallbackHandle** _Right)
+    internal static global::std.CallbackIterator* gay(global::std.CallbackIterator* _Pnext, global::CFeatureControl.IFeatureCallbackHandle** _Right)
     {
         *(int*)_Pnext = (int)_Right;
         return _Pnext;
     }
 
-    internal static global::CFeatureControl.IFeatureCallbackHandle** gaz(global::std.afn* self)
+    internal static global::CFeatureControl.IFeatureCallbackHandle** gaz(global::std.CallbackIterator* self)
     {
         return (global::CFeatureControl.IFeatureCallbackHandle**)*(int*)self;
     }
@@ -332,7 +332,7 @@ unsafe internal partial class Module1
         return null;
     }
 
-    internal static global::CFeatureControl.IFeatureCallbackHandle** gbi(global::CFeatureControl.IFeatureCallbackHandle** _First, global::CFeatureControl.IFeatureCallbackHandle** _Last, global::CFeatureControl.IFeatureCallbackHandle** _Dest, global::std.qt* _Al, global::CFeatureControl.IFeatureCallbackHandle** valueType, global::std._Scalar_ptr_iterator_tag tag)
+    internal static global::CFeatureControl.IFeatureCallbackHandle** gbi(global::CFeatureControl.IFeatureCallbackHandle** _First, global::CFeatureControl.IFeatureCallbackHandle** _Last, global::CFeatureControl.IFeatureCallbackHandle** _Dest, global::std.CallbackAllocator* _Al, global::CFeatureControl.IFeatureCallbackHandle** valueType, global::std._Scalar_ptr_iterator_tag tag)
     {
         uint _Count;
         _Count = (uint)((int)((((long)_Last - (long)_First) >> 2) * 4));
@@ -348,10 +348,10 @@ unsafe internal partial class Module1
     /// Resets a single entry's string at offset 8 to the empty inline state. gbm and gbo do the
     /// same.
     /// </summary>
-    internal static void gbl(global::std.afp* _Alval, global::FEATURE_ENUM_ENTRY_INFORMATION* _Pdest)
+    internal static void gbl(global::std.EnumEntryAllocator* _Alval, global::FEATURE_ENUM_ENTRY_INFORMATION* _Pdest)
     {
-        global::std.bp* _Pval;
-        _Pval = (global::std.bp*)((IntPtr)_Pdest + 8);
+        global::std.String* _Pval;
+        _Pval = (global::std.String*)((IntPtr)_Pdest + 8);
         if (16 <= (uint)(*(int*)((IntPtr)_Pval + 20)))
         {
             Module1.delete((void*)*(int*)_Pval);
@@ -361,10 +361,10 @@ unsafe internal partial class Module1
         *(sbyte*)_Pval = 0;
     }
 
-    internal static void gbm(global::std.afp* self, global::FEATURE_ENUM_ENTRY_INFORMATION* _Ptr)
+    internal static void gbm(global::std.EnumEntryAllocator* self, global::FEATURE_ENUM_ENTRY_INFORMATION* _Ptr)
     {
-        global::std.bp* _Pval;
-        _Pval = (global::std.bp*)((IntPtr)_Ptr + 8);
+        global::std.String* _Pval;
+        _Pval = (global::std.String*)((IntPtr)_Ptr + 8);
         if (16 <= (uint)(*(int*)((IntPtr)_Pval + 20)))
         {
             Module1.delete((void*)*(int*)_Pval);
@@ -374,15 +374,15 @@ unsafe internal partial class Module1
         *(sbyte*)_Pval = 0;
     }
 
-    internal static void gbn(global::std.afp* _Alval, global::FEATURE_ENUM_ENTRY_INFORMATION* _Pdest, global::FEATURE_ENUM_ENTRY_INFORMATION* _Src)
+    internal static void gbn(global::std.EnumEntryAllocator* _Alval, global::FEATURE_ENUM_ENTRY_INFORMATION* _Pdest, global::FEATURE_ENUM_ENTRY_INFORMATION* _Src)
     {
         Module1.jzl(_Alval, _Pdest, _Src);
     }
 
     internal static void gbo(global::FEATURE_ENUM_ENTRY_INFORMATION* _Ptr)
     {
-        global::std.bp* _Pval;
-        _Pval = (global::std.bp*)((IntPtr)_Ptr + 8);
+        global::std.String* _Pval;
+        _Pval = (global::std.String*)((IntPtr)_Ptr + 8);
         if (16 <= (uint)(*(int*)((IntPtr)_Pval + 20)))
         {
             Module1.delete((void*)*(int*)_Pval);
@@ -399,8 +399,8 @@ unsafe internal partial class Module1
     /// </summary>
     internal static void* gbp(global::FEATURE_ENUM_ENTRY_INFORMATION* self, uint flags)
     {
-        global::std.bp* _Pval;
-        _Pval = (global::std.bp*)((IntPtr)self + 8);
+        global::std.String* _Pval;
+        _Pval = (global::std.String*)((IntPtr)self + 8);
         if (16 <= (uint)(*(int*)((IntPtr)_Pval + 20)))
         {
             Module1.delete((void*)*(int*)_Pval);
@@ -433,19 +433,19 @@ unsafe internal partial class Module1
     /// <summary>
     /// Clears the tree rooted at offset 96. gcw runs before the root node itself is cleared.
     /// </summary>
-    internal static void gcg(global::std.kd* self)
+    internal static void gcg(global::std.StringStream* self)
     {
-        global::std.kd* _Myroot;
-        _Myroot = (global::std.kd*)((IntPtr)self + 96);
+        global::std.StringStream* _Myroot;
+        _Myroot = (global::std.StringStream*)((IntPtr)self + 96);
         Module1.gcw(_Myroot);
-        Module1.jqm((global::std.cn*)_Myroot);
+        Module1.jqm((global::std.BasicIos*)_Myroot);
     }
 
     /// <summary>
     /// Finds the length of the null-terminated _Ptr by scanning to its terminator, then forwards to
     /// the overload of gcp that takes an explicit length. An empty string gives length 0.
     /// </summary>
-    internal static uint gcp(global::std.bp* self, sbyte* _Ptr, uint _Off)
+    internal static uint gcp(global::std.String* self, sbyte* _Ptr, uint _Off)
     {
         sbyte* _End = _Ptr;
         if (*_Ptr != 0)
@@ -459,7 +459,7 @@ unsafe internal partial class Module1
         return Module1.gcp(self, _Ptr, _Off, (uint)_Length);
     }
 
-    internal static uint gcq(global::std.bp* self, sbyte* _Ptr, uint _Off)
+    internal static uint gcq(global::std.String* self, sbyte* _Ptr, uint _Off)
     {
         sbyte* _End = _Ptr;
         if (*_Ptr != 0)
@@ -478,12 +478,12 @@ unsafe internal partial class Module1
     /// first, then the characters are copied using _Newstr's length at offset 16. The data pointer
     /// is the inline storage when the capacity is below 16, and the heap pointer otherwise.
     /// </summary>
-    internal static void jzm(global::std.kd* self, global::std.bp* _Newstr)
+    internal static void jzm(global::std.StringStream* self, global::std.String* _Newstr)
     {
-        global::std.ke* _Stringbuf;
+        global::std.StringBuffer* _Stringbuf;
         uint _Size;
         sbyte* _Ptr;
-        _Stringbuf = (global::std.ke*)((IntPtr)self + 24);
+        _Stringbuf = (global::std.StringBuffer*)((IntPtr)self + 24);
         Module1.efi(_Stringbuf);
         _Size = (uint)(*(int*)((IntPtr)_Newstr + 16));
         if (16 <= (uint)(*(int*)((IntPtr)_Newstr + 20)))
@@ -497,7 +497,7 @@ unsafe internal partial class Module1
         Module1.egy(_Stringbuf, _Ptr, _Size, *(int*)((IntPtr)_Stringbuf + 64));
     }
 
-    internal static global::std.agd* gcy(global::std.agd* self)
+    internal static global::std.NodeMapVector* gcy(global::std.NodeMapVector* self)
     {
         *(int*)self = 0;
         *(int*)((IntPtr)self + 4) = 0;
@@ -509,7 +509,7 @@ unsafe internal partial class Module1
     /// Frees the storage when first is non-null, orphaning iterators beforehand. All three pointers
     /// are then set to null, so calling this twice is harmless.
     /// </summary>
-    internal static void gcz(global::std.agd* self)
+    internal static void gcz(global::std.NodeMapVector* self)
     {
         if (*(int*)self != 0)
         {
@@ -521,13 +521,13 @@ unsafe internal partial class Module1
         *(int*)((IntPtr)self + 8) = 0;
     }
 
-    internal static global::std.age* gda(global::std.agd* self, global::std.age* result)
+    internal static global::std.NodeMapIterator* gda(global::std.NodeMapVector* self, global::std.NodeMapIterator* result)
     {
         *(int*)result = *(int*)self;
         return result;
     }
 
-    internal static global::std.age* gdb(global::std.agd* self, global::std.age* result)
+    internal static global::std.NodeMapIterator* gdb(global::std.NodeMapVector* self, global::std.NodeMapIterator* result)
     {
         *(int*)result = *(int*)((IntPtr)self + 4);
         return result;
@@ -538,7 +538,7 @@ unsafe internal partial class Module1
     /// If _Val points into the vector's own storage, its index is saved before any growth, because
     /// gdn can reallocate and leave _Val pointing at freed memory.
     /// </summary>
-    internal static void gdc(global::std.agd* self, global::GenApi_3_0.INodeMap** _Val)
+    internal static void gdc(global::std.NodeMapVector* self, global::GenApi_3_0.INodeMap** _Val)
     {
         void* _Tmp;
         global::GenApi_3_0.INodeMap** _Tmp0;
@@ -606,24 +606,24 @@ unsafe internal partial class Module1
         }
     }
 
-    internal static global::std.bp* gdd(global::std.qq* self)
+    internal static global::std.String* gdd(global::std.StringVector* self)
     {
-        return (global::std.bp*)*(int*)self;
+        return (global::std.String*)*(int*)self;
     }
 
-    internal static global::std.age* gde(global::std.age* self)
+    internal static global::std.NodeMapIterator* gde(global::std.NodeMapIterator* self)
     {
         *(int*)self = 0;
         return self;
     }
 
-    internal static global::GenApi_3_0.INodeMap** gdf(global::std.age* self)
+    internal static global::GenApi_3_0.INodeMap** gdf(global::std.NodeMapIterator* self)
     {
         return (global::GenApi_3_0.INodeMap**)*(int*)self;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool gdh(global::std.agf* self, global::std.agf* _Right)
+    internal static bool gdh(global::std.NodeMapConstIterator* self, global::std.NodeMapConstIterator* _Right)
     {
         // Inequality of the two iterators, comparing only the stored pointers.
         return (((byte)(*(int*)self == *(int*)_Right ? 1 : 0) == 0) ? 1 : 0) != 0;
@@ -641,14 +641,14 @@ unsafe internal partial class Module1
         return self;
     }
 
-    internal static i64 gdj(global::std.cw* self)
+    internal static i64 gdj(global::std.StreamPos* self)
     {
         // Adds the low 32 bits of the value at offset 8, sign-extended, to the 64-bit value at
         // offset 0. Any high bits of the offset-8 value are dropped.
         return (int)(*(i64*)((IntPtr)self + 8)) + *(i64*)self;
     }
 
-    internal static global::std.bp* dty(global::std.bp* self, sbyte _Ch)
+    internal static global::std.String* dty(global::std.String* self, sbyte _Ch)
     {
         return Module1.due(self, 1u, _Ch);
     }
@@ -656,7 +656,7 @@ unsafe internal partial class Module1
     /// <summary>
     /// Same as jzm, acting on the stream buffer directly.
     /// </summary>
-    internal static void jyn(global::std.ke* self, global::std.bp* _Newstr)
+    internal static void jyn(global::std.StringBuffer* self, global::std.String* _Newstr)
     {
         uint _Size;
         sbyte* _Ptr;
@@ -674,7 +674,7 @@ unsafe internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool gdm(global::std.agd* self, global::GenApi_3_0.INodeMap** _Ptr)
+    internal static bool gdm(global::std.NodeMapVector* self, global::GenApi_3_0.INodeMap** _Ptr)
     {
         int _Inside;
         if (((uint)_Ptr < (uint)(*(int*)((IntPtr)self + 4))) && ((uint)(*(int*)self) <= (uint)_Ptr))
@@ -688,7 +688,7 @@ unsafe internal partial class Module1
         return (byte)_Inside != 0;
     }
 
-    internal static void gdo(global::std.agd* self)
+    internal static void gdo(global::std.NodeMapVector* self)
     {
         if (*(int*)self != 0)
         {
@@ -700,11 +700,11 @@ unsafe internal partial class Module1
         *(int*)((IntPtr)self + 8) = 0;
     }
 
-    internal static void gdp(global::std.agd* self, global::GenApi_3_0.INodeMap** first, global::GenApi_3_0.INodeMap** last)
+    internal static void gdp(global::std.NodeMapVector* self, global::GenApi_3_0.INodeMap** first, global::GenApi_3_0.INodeMap** last)
     {
     }
 
-    internal static global::std.agi* gdq(global::std.agi* self, global::std.agg* _Al)
+    internal static global::std.NodeMapVectorVal* gdq(global::std.NodeMapVectorVal* self, global::std.NodeMapAllocator* _Al)
     {
         *(int*)self = 0;
         *(int*)((IntPtr)self + 4) = 0;
@@ -712,46 +712,46 @@ unsafe internal partial class Module1
         return self;
     }
 
-    internal static void gdr(global::std.agi* self)
+    internal static void gdr(global::std.NodeMapVectorVal* self)
     {
     }
 
-    internal static global::std.agg* gds(global::std.agg* self)
+    internal static global::std.NodeMapAllocator* gds(global::std.NodeMapAllocator* self)
     {
         return self;
     }
 
     [SpecialName]
-    internal static global::std.agg* gds(global::std.agg* self, global::std.agg* other)
+    internal static global::std.NodeMapAllocator* gds(global::std.NodeMapAllocator* self, global::std.NodeMapAllocator* other)
     {
         return self;
     }
 
-    internal static global::std.age* gde(global::std.age* self, global::GenApi_3_0.INodeMap** _Parg, global::std._Container_base0* _Pvector)
+    internal static global::std.NodeMapIterator* gde(global::std.NodeMapIterator* self, global::GenApi_3_0.INodeMap** _Parg, global::std._Container_base0* _Pvector)
     {
         *(int*)self = (int)_Parg;
         return self;
     }
 
-    internal static global::std.age* gdg(global::std.age* self)
+    internal static global::std.NodeMapIterator* gdg(global::std.NodeMapIterator* self)
     {
         *(int*)self = *(int*)self + 4;
         return self;
     }
 
-    internal static global::std.agf* gdt(global::std.agf* self)
+    internal static global::std.NodeMapConstIterator* gdt(global::std.NodeMapConstIterator* self)
     {
         *(int*)self = 0;
         return self;
     }
 
-    internal static global::GenApi_3_0.INodeMap** gdu(global::std.agf* self)
+    internal static global::GenApi_3_0.INodeMap** gdu(global::std.NodeMapConstIterator* self)
     {
         return (global::GenApi_3_0.INodeMap**)*(int*)self;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool gdv(global::std.agf* self, global::std.agf* _Right)
+    internal static bool gdv(global::std.NodeMapConstIterator* self, global::std.NodeMapConstIterator* _Right)
     {
         return (byte)(*(int*)self == *(int*)_Right ? 1 : 0) != 0;
     }
@@ -762,26 +762,26 @@ unsafe internal partial class Module1
         return self;
     }
 
-    internal static uint gdy(global::std.agd* self)
+    internal static uint gdy(global::std.NodeMapVector* self)
     {
         // Capacity in elements: end minus first, divided by 4.
         return (uint)(*(int*)((IntPtr)self + 8) - *(int*)self >> 2);
     }
 
-    internal static uint gdz(global::std.agd* self)
+    internal static uint gdz(global::std.NodeMapVector* self)
     {
         // Size in elements: last minus first, divided by 4.
         return (uint)(*(int*)((IntPtr)self + 4) - *(int*)self >> 2);
     }
 
-    internal static uint gea(global::std.agd* self)
+    internal static uint gea(global::std.NodeMapVector* self)
     {
         // Largest element count for 4-byte slots, which is 0x3FFFFFFF. A larger count would
         // overflow a 32-bit byte size when multiplied by 4.
         return 1073741823u;
     }
 
-    internal static void geb(global::std.agd* self, global::GenApi_3_0.INodeMap** _First, global::GenApi_3_0.INodeMap** _Last)
+    internal static void geb(global::std.NodeMapVector* self, global::GenApi_3_0.INodeMap** _First, global::GenApi_3_0.INodeMap** _Last)
     {
     }
 
@@ -790,7 +790,7 @@ unsafe internal partial class Module1
     /// For example, capacity 10 gives 15, and a request of 20 gives 20. If adding half would pass
     /// the 1073741823 limit, the grown value becomes 0, so the result falls back to _Count.
     /// </summary>
-    internal static uint gec(global::std.agd* self, uint _Count)
+    internal static uint gec(global::std.NodeMapVector* self, uint _Count)
     {
         uint _Grown;
         uint _Half;
@@ -814,24 +814,24 @@ unsafe internal partial class Module1
         return _Newsize;
     }
 
-    internal static void gee(global::std.agg* self, global::GenApi_3_0.INodeMap** _Ptr, uint count)
+    internal static void gee(global::std.NodeMapAllocator* self, global::GenApi_3_0.INodeMap** _Ptr, uint count)
     {
         Module1.delete((void*)_Ptr);
     }
 
-    internal static global::std.agf* gdt(global::std.agf* self, global::GenApi_3_0.INodeMap** _Parg, global::std._Container_base0* _Pvector)
+    internal static global::std.NodeMapConstIterator* gdt(global::std.NodeMapConstIterator* self, global::GenApi_3_0.INodeMap** _Parg, global::std._Container_base0* _Pvector)
     {
         *(int*)self = (int)_Parg;
         return self;
     }
 
-    internal static global::std.agf* gef(global::std.agf* self)
+    internal static global::std.NodeMapConstIterator* gef(global::std.NodeMapConstIterator* self)
     {
         *(int*)self = *(int*)self + 4;
         return self;
     }
 
-    internal static void geg(global::std.agf* self, global::std.agf* other)
+    internal static void geg(global::std.NodeMapConstIterator* self, global::std.NodeMapConstIterator* other)
     {
     }
 
@@ -844,12 +844,12 @@ unsafe internal partial class Module1
         return self;
     }
 
-    internal static global::GenApi_3_0.INodeMap** gei(global::std.agg* self, uint _Count)
+    internal static global::GenApi_3_0.INodeMap** gei(global::std.NodeMapAllocator* self, uint _Count)
     {
         return Module1.ger(_Count, 0);
     }
 
-    internal static uint gej(global::std.agg* self)
+    internal static uint gej(global::std.NodeMapAllocator* self)
     {
         return 1073741823u;
     }
@@ -860,7 +860,7 @@ unsafe internal partial class Module1
     /// differ.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool eva(global::std.bp* _Left, global::std.bp* _Right)
+    internal static bool eva(global::std.String* _Left, global::std.String* _Right)
     {
         sbyte* _Rptr;
         uint _Rsize;
@@ -885,7 +885,7 @@ unsafe internal partial class Module1
     /// Stores *_Src into the slot only when _Pdest is non-null. gen, geo, ges, gew and gfa all
     /// share this pattern.
     /// </summary>
-    internal static void gen(global::std.agg* _Alval, global::GenApi_3_0.INodeMap** _Pdest, global::GenApi_3_0.INodeMap** _Src)
+    internal static void gen(global::std.NodeMapAllocator* _Alval, global::GenApi_3_0.INodeMap** _Pdest, global::GenApi_3_0.INodeMap** _Src)
     {
         global::GenApi_3_0.INodeMap** target = _Pdest;
         bool constructed = false;
@@ -906,7 +906,7 @@ unsafe internal partial class Module1
         }
     }
 
-    internal static void geo(global::std.agg* _Alval, global::GenApi_3_0.INodeMap** _Pdest, global::GenApi_3_0.INodeMap** _Src)
+    internal static void geo(global::std.NodeMapAllocator* _Alval, global::GenApi_3_0.INodeMap** _Pdest, global::GenApi_3_0.INodeMap** _Src)
     {
         global::GenApi_3_0.INodeMap** target;
         void* memory = (void*)_Pdest;
@@ -933,18 +933,18 @@ unsafe internal partial class Module1
     /// Moves [_First, _Last) to _Ptr, with overlap allowed, and returns the new end. The byte count
     /// is the element count times 4.
     /// </summary>
-    internal static global::GenApi_3_0.INodeMap** gep(global::std.agd* self, global::GenApi_3_0.INodeMap** _First, global::GenApi_3_0.INodeMap** _Last, global::GenApi_3_0.INodeMap** _Ptr)
+    internal static global::GenApi_3_0.INodeMap** gep(global::std.NodeMapVector* self, global::GenApi_3_0.INodeMap** _First, global::GenApi_3_0.INodeMap** _Last, global::GenApi_3_0.INodeMap** _Ptr)
     {
         uint _Count;
         _Count = (uint)((int)((((long)_Last - (long)_First) >> 2) * 4));
         return (global::GenApi_3_0.INodeMap**)((IntPtr)Module1.memmove((void*)_Ptr, (void*)_First, _Count) + (int)_Count);
     }
 
-    internal static void geq(global::GenApi_3_0.INodeMap** _First, global::GenApi_3_0.INodeMap** _Last, global::std.agg* _Al)
+    internal static void geq(global::GenApi_3_0.INodeMap** _First, global::GenApi_3_0.INodeMap** _Last, global::std.NodeMapAllocator* _Al)
     {
     }
 
-    internal static void ges(global::std.agg* self, global::GenApi_3_0.INodeMap** _Ptr, global::GenApi_3_0.INodeMap** _Val)
+    internal static void ges(global::std.NodeMapAllocator* self, global::GenApi_3_0.INodeMap** _Ptr, global::GenApi_3_0.INodeMap** _Val)
     {
         global::GenApi_3_0.INodeMap** target;
         void* memory = (void*)_Ptr;
@@ -977,7 +977,7 @@ unsafe internal partial class Module1
         return _Arg;
     }
 
-    internal static void gew(global::std.agg* self, global::GenApi_3_0.INodeMap** _Ptr, global::GenApi_3_0.INodeMap** _Val)
+    internal static void gew(global::std.NodeMapAllocator* self, global::GenApi_3_0.INodeMap** _Ptr, global::GenApi_3_0.INodeMap** _Val)
     {
         global::GenApi_3_0.INodeMap** target = _Ptr;
         bool constructed = false;
@@ -1003,7 +1003,7 @@ unsafe internal partial class Module1
         return _Arg;
     }
 
-    internal static global::GenApi_3_0.INodeMap** gey(global::GenApi_3_0.INodeMap** _First, global::GenApi_3_0.INodeMap** _Last, global::GenApi_3_0.INodeMap** _Dest, global::std.agg* _Al)
+    internal static global::GenApi_3_0.INodeMap** gey(global::GenApi_3_0.INodeMap** _First, global::GenApi_3_0.INodeMap** _Last, global::GenApi_3_0.INodeMap** _Dest, global::std.NodeMapAllocator* _Al)
     {
         uint _Count;
         _Count = (uint)((int)((((long)_Last - (long)_First) >> 2) * 4));
@@ -1015,7 +1015,7 @@ unsafe internal partial class Module1
         return default(global::std._Scalar_ptr_iterator_tag);
     }
 
-    internal static void geq(global::GenApi_3_0.INodeMap** _First, global::GenApi_3_0.INodeMap** _Last, global::std.agg* _Al, global::std._Scalar_ptr_iterator_tag tag)
+    internal static void geq(global::GenApi_3_0.INodeMap** _First, global::GenApi_3_0.INodeMap** _Last, global::std.NodeMapAllocator* _Al, global::std._Scalar_ptr_iterator_tag tag)
     {
     }
 
@@ -1047,7 +1047,7 @@ unsafe internal partial class Module1
         return null;
     }
 
-    internal static global::GenApi_3_0.INodeMap** gfc(global::GenApi_3_0.INodeMap** _First, global::GenApi_3_0.INodeMap** _Last, global::GenApi_3_0.INodeMap** _Dest, global::std.agg* _Al, global::GenApi_3_0.INodeMap** valueType, global::std._Scalar_ptr_iterator_tag tag)
+    internal static global::GenApi_3_0.INodeMap** gfc(global::GenApi_3_0.INodeMap** _First, global::GenApi_3_0.INodeMap** _Last, global::GenApi_3_0.INodeMap** _Dest, global::std.NodeMapAllocator* _Al, global::GenApi_3_0.INodeMap** valueType, global::std._Scalar_ptr_iterator_tag tag)
     {
         uint _Count;
         _Count = (uint)((int)((((long)_Last - (long)_First) >> 2) * 4));
@@ -1120,7 +1120,7 @@ unsafe internal partial class Module1
         return self;
     }
 
-    internal static global::std.agy* gfr(global::std.agy* self)
+    internal static global::std.IfInfoVector* gfr(global::std.IfInfoVector* self)
     {
         *(int*)self = 0;
         *(int*)((IntPtr)self + 4) = 0;

@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 
 internal partial class Module1
 {
-    internal static unsafe std.agy* IfInfoVectorMoveConstruct(std.agy* vector, std.agy* other)
+    internal static unsafe std.IfInfoVector* IfInfoVectorMoveConstruct(std.IfInfoVector* vector, std.IfInfoVector* other)
     {
         GEV_IF_INFO** fields = (GEV_IF_INFO**)vector;
         GEV_IF_INFO** otherFields = (GEV_IF_INFO**)other;
@@ -24,12 +24,12 @@ internal partial class Module1
         return vector;
     }
 
-    internal static unsafe void IfInfoVectorDestroy(std.agy* vector)
+    internal static unsafe void IfInfoVectorDestroy(std.IfInfoVector* vector)
     {
         ggf(vector);
     }
 
-    internal static unsafe void IfInfoVectorPushBack(std.agy* vector, GEV_IF_INFO* value)
+    internal static unsafe void IfInfoVectorPushBack(std.IfInfoVector* vector, GEV_IF_INFO* value)
     {
         GEV_IF_INFO** fields = (GEV_IF_INFO**)vector;
         GEV_IF_INFO* oldLast = fields[1];
@@ -69,7 +69,7 @@ internal partial class Module1
         fields[1] = (GEV_IF_INFO*)((byte*)fields[1] + 48);
     }
 
-    internal static unsafe std.qo* DevInfoVectorConstruct(std.qo* vector)
+    internal static unsafe std.DevInfoVector* DevInfoVectorConstruct(std.DevInfoVector* vector)
     {
         GEV_DEV_INFO** fields = (GEV_DEV_INFO**)vector;
         fields[0] = null;
@@ -78,7 +78,7 @@ internal partial class Module1
         return vector;
     }
 
-    internal static unsafe std.qo* DevInfoVectorMoveConstruct(std.qo* vector, std.qo* other)
+    internal static unsafe std.DevInfoVector* DevInfoVectorMoveConstruct(std.DevInfoVector* vector, std.DevInfoVector* other)
     {
         GEV_DEV_INFO** fields = (GEV_DEV_INFO**)vector;
         GEV_DEV_INFO** otherFields = (GEV_DEV_INFO**)other;
@@ -99,12 +99,12 @@ internal partial class Module1
         return vector;
     }
 
-    internal static unsafe void DevInfoVectorDestroy(std.qo* vector)
+    internal static unsafe void DevInfoVectorDestroy(std.DevInfoVector* vector)
     {
         ega(vector);
     }
 
-    internal static unsafe void DevInfoVectorPushBack(std.qo* vector, GEV_DEV_INFO* value)
+    internal static unsafe void DevInfoVectorPushBack(std.DevInfoVector* vector, GEV_DEV_INFO* value)
     {
         GEV_DEV_INFO** fields = (GEV_DEV_INFO**)vector;
         GEV_DEV_INFO* oldLast = fields[1];
@@ -144,7 +144,7 @@ internal partial class Module1
         fields[1] = (GEV_DEV_INFO*)((byte*)fields[1] + 48);
     }
 
-    internal static unsafe void IfInfoVectorMoveAssign(std.agy* vector, std.agy* other)
+    internal static unsafe void IfInfoVectorMoveAssign(std.IfInfoVector* vector, std.IfInfoVector* other)
     {
         if (vector != other)
         {
@@ -161,35 +161,35 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe uint IfInfoVectorCapacity(std.agy* vector)
+    internal static unsafe uint IfInfoVectorCapacity(std.IfInfoVector* vector)
     {
         GEV_IF_INFO** fields = (GEV_IF_INFO**)vector;
         return (uint)(((byte*)fields[2] - (byte*)fields[0]) / 48);
     }
 
-    internal static unsafe uint IfInfoVectorSize(std.agy* vector)
+    internal static unsafe uint IfInfoVectorSize(std.IfInfoVector* vector)
     {
         GEV_IF_INFO** fields = (GEV_IF_INFO**)vector;
         return (uint)(((byte*)fields[1] - (byte*)fields[0]) / 48);
     }
 
-    internal static unsafe uint IfInfoVectorMaxSize(std.agy* vector)
+    internal static unsafe uint IfInfoVectorMaxSize(std.IfInfoVector* vector)
     {
         return 89478485u;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IfInfoVectorContains(std.agy* vector, GEV_IF_INFO* pointer)
+    internal static unsafe bool IfInfoVectorContains(std.IfInfoVector* vector, GEV_IF_INFO* pointer)
     {
         GEV_IF_INFO** fields = (GEV_IF_INFO**)vector;
         return pointer < fields[1] && fields[0] <= pointer;
     }
 
-    internal static unsafe void IfInfoVectorOrphanRange(std.agy* vector, GEV_IF_INFO* first, GEV_IF_INFO* last)
+    internal static unsafe void IfInfoVectorOrphanRange(std.IfInfoVector* vector, GEV_IF_INFO* first, GEV_IF_INFO* last)
     {
     }
 
-    internal static unsafe std.ahb* IfInfoVectorValConstruct(std.ahb* storage, std.agz* allocator)
+    internal static unsafe std.IfInfoVectorVal* IfInfoVectorValConstruct(std.IfInfoVectorVal* storage, std.IfInfoAllocator* allocator)
     {
         GEV_IF_INFO** fields = (GEV_IF_INFO**)storage;
         fields[0] = null;
@@ -198,32 +198,32 @@ internal partial class Module1
         return storage;
     }
 
-    internal static unsafe void IfInfoVectorValDestroy(std.ahb* storage)
+    internal static unsafe void IfInfoVectorValDestroy(std.IfInfoVectorVal* storage)
     {
     }
 
-    internal static unsafe std.agz* IfInfoAllocatorConstruct(std.agz* allocator)
+    internal static unsafe std.IfInfoAllocator* IfInfoAllocatorConstruct(std.IfInfoAllocator* allocator)
     {
         return allocator;
     }
 
     [SpecialName]
-    internal static unsafe std.agz* IfInfoAllocatorConstruct(std.agz* allocator, std.agz* other)
+    internal static unsafe std.IfInfoAllocator* IfInfoAllocatorConstruct(std.IfInfoAllocator* allocator, std.IfInfoAllocator* other)
     {
         return allocator;
     }
 
-    internal static unsafe void IfInfoAllocatorDeallocate(std.agz* allocator, GEV_IF_INFO* pointer, uint count)
+    internal static unsafe void IfInfoAllocatorDeallocate(std.IfInfoAllocator* allocator, GEV_IF_INFO* pointer, uint count)
     {
         delete(pointer);
     }
 
-    internal static unsafe GEV_IF_INFO* IfInfoAllocatorAllocate(std.agz* allocator, uint count)
+    internal static unsafe GEV_IF_INFO* IfInfoAllocatorAllocate(std.IfInfoAllocator* allocator, uint count)
     {
         return gid(count, null);
     }
 
-    internal static unsafe void DevInfoVectorMoveAssign(std.qo* vector, std.qo* other)
+    internal static unsafe void DevInfoVectorMoveAssign(std.DevInfoVector* vector, std.DevInfoVector* other)
     {
         if (vector != other)
         {
@@ -240,29 +240,29 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe uint DevInfoVectorCapacity(std.qo* vector)
+    internal static unsafe uint DevInfoVectorCapacity(std.DevInfoVector* vector)
     {
         GEV_DEV_INFO** fields = (GEV_DEV_INFO**)vector;
         return (uint)(((byte*)fields[2] - (byte*)fields[0]) / 48);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool DevInfoVectorContains(std.qo* vector, GEV_DEV_INFO* pointer)
+    internal static unsafe bool DevInfoVectorContains(std.DevInfoVector* vector, GEV_DEV_INFO* pointer)
     {
         GEV_DEV_INFO** fields = (GEV_DEV_INFO**)vector;
         return pointer < fields[1] && fields[0] <= pointer;
     }
 
-    internal static unsafe void DevInfoVectorOrphanRange(std.qo* vector, GEV_DEV_INFO* first, GEV_DEV_INFO* last)
+    internal static unsafe void DevInfoVectorOrphanRange(std.DevInfoVector* vector, GEV_DEV_INFO* first, GEV_DEV_INFO* last)
     {
     }
 
-    internal static unsafe std.qz* DevInfoAllocatorConstruct(std.qz* allocator)
+    internal static unsafe std.DevInfoAllocator* DevInfoAllocatorConstruct(std.DevInfoAllocator* allocator)
     {
         return allocator;
     }
 
-    internal static unsafe void IfInfoVectorPushBackMoved(std.agy* vector, GEV_IF_INFO* value)
+    internal static unsafe void IfInfoVectorPushBackMoved(std.IfInfoVector* vector, GEV_IF_INFO* value)
     {
         GEV_IF_INFO** fields = (GEV_IF_INFO**)vector;
         GEV_IF_INFO* oldLast = fields[1];
@@ -301,24 +301,24 @@ internal partial class Module1
         fields[1] = (GEV_IF_INFO*)((byte*)fields[1] + 48);
     }
 
-    internal static unsafe std.ahc* IfInfoVectorBegin(std.agy* vector, std.ahc* iterator)
+    internal static unsafe std.IfInfoIterator* IfInfoVectorBegin(std.IfInfoVector* vector, std.IfInfoIterator* iterator)
     {
         *(GEV_IF_INFO**)iterator = ((GEV_IF_INFO**)vector)[0];
         return iterator;
     }
 
-    internal static unsafe std.ahc* IfInfoVectorEnd(std.agy* vector, std.ahc* iterator)
+    internal static unsafe std.IfInfoIterator* IfInfoVectorEnd(std.IfInfoVector* vector, std.IfInfoIterator* iterator)
     {
         *(GEV_IF_INFO**)iterator = ((GEV_IF_INFO**)vector)[1];
         return iterator;
     }
 
-    internal static unsafe std.agz* IfInfoVectorGetAllocator(std.agy* vector, std.agz* allocator)
+    internal static unsafe std.IfInfoAllocator* IfInfoVectorGetAllocator(std.IfInfoVector* vector, std.IfInfoAllocator* allocator)
     {
         return allocator;
     }
 
-    internal static unsafe uint IfInfoVectorGrowTo(std.agy* vector, uint count)
+    internal static unsafe uint IfInfoVectorGrowTo(std.IfInfoVector* vector, uint count)
     {
         GEV_IF_INFO** fields = (GEV_IF_INFO**)vector;
         uint capacity = (uint)(((byte*)fields[2] - (byte*)fields[0]) / 48);
@@ -327,12 +327,12 @@ internal partial class Module1
         return grown < count ? count : grown;
     }
 
-    internal static unsafe uint IfInfoAllocatorMaxSize(std.agz* allocator)
+    internal static unsafe uint IfInfoAllocatorMaxSize(std.IfInfoAllocator* allocator)
     {
         return 89478485u;
     }
 
-    internal static unsafe void DevInfoVectorPushBackMoved(std.qo* vector, GEV_DEV_INFO* value)
+    internal static unsafe void DevInfoVectorPushBackMoved(std.DevInfoVector* vector, GEV_DEV_INFO* value)
     {
         GEV_DEV_INFO** fields = (GEV_DEV_INFO**)vector;
         GEV_DEV_INFO* oldLast = fields[1];
@@ -371,24 +371,24 @@ internal partial class Module1
         fields[1] = (GEV_DEV_INFO*)((byte*)fields[1] + 48);
     }
 
-    internal static unsafe std.ahd* DevInfoVectorBegin(std.qo* vector, std.ahd* iterator)
+    internal static unsafe std.DevInfoIterator* DevInfoVectorBegin(std.DevInfoVector* vector, std.DevInfoIterator* iterator)
     {
         *(GEV_DEV_INFO**)iterator = ((GEV_DEV_INFO**)vector)[0];
         return iterator;
     }
 
-    internal static unsafe std.ahd* DevInfoVectorEnd(std.qo* vector, std.ahd* iterator)
+    internal static unsafe std.DevInfoIterator* DevInfoVectorEnd(std.DevInfoVector* vector, std.DevInfoIterator* iterator)
     {
         *(GEV_DEV_INFO**)iterator = ((GEV_DEV_INFO**)vector)[1];
         return iterator;
     }
 
-    internal static unsafe std.qz* DevInfoVectorGetAllocator(std.qo* vector, std.qz* allocator)
+    internal static unsafe std.DevInfoAllocator* DevInfoVectorGetAllocator(std.DevInfoVector* vector, std.DevInfoAllocator* allocator)
     {
         return allocator;
     }
 
-    internal static unsafe uint DevInfoVectorGrowTo(std.qo* vector, uint count)
+    internal static unsafe uint DevInfoVectorGrowTo(std.DevInfoVector* vector, uint count)
     {
         GEV_DEV_INFO** fields = (GEV_DEV_INFO**)vector;
         uint capacity = (uint)(((byte*)fields[2] - (byte*)fields[0]) / 48);
@@ -397,82 +397,82 @@ internal partial class Module1
         return grown < count ? count : grown;
     }
 
-    internal static unsafe GEV_IF_INFO* IfInfoIteratorDereference(std.ahc* iterator)
+    internal static unsafe GEV_IF_INFO* IfInfoIteratorDereference(std.IfInfoIterator* iterator)
     {
         return *(GEV_IF_INFO**)iterator;
     }
 
-    internal static unsafe std.ahc* IfInfoIteratorIncrement(std.ahc* iterator)
+    internal static unsafe std.IfInfoIterator* IfInfoIteratorIncrement(std.IfInfoIterator* iterator)
     {
         *(GEV_IF_INFO**)iterator = (GEV_IF_INFO*)((byte*)*(GEV_IF_INFO**)iterator + 48);
         return iterator;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IfInfoConstIteratorNotEquals(std.agx* iterator, std.agx* other)
+    internal static unsafe bool IfInfoConstIteratorNotEquals(std.IfInfoConstIterator* iterator, std.IfInfoConstIterator* other)
     {
         return *(GEV_IF_INFO**)iterator != *(GEV_IF_INFO**)other;
     }
 
-    internal static unsafe GEV_DEV_INFO* DevInfoIteratorDereference(std.ahd* iterator)
+    internal static unsafe GEV_DEV_INFO* DevInfoIteratorDereference(std.DevInfoIterator* iterator)
     {
         return *(GEV_DEV_INFO**)iterator;
     }
 
-    internal static unsafe std.ahd* DevInfoIteratorIncrement(std.ahd* iterator)
+    internal static unsafe std.DevInfoIterator* DevInfoIteratorIncrement(std.DevInfoIterator* iterator)
     {
         *(GEV_DEV_INFO**)iterator = (GEV_DEV_INFO*)((byte*)*(GEV_DEV_INFO**)iterator + 48);
         return iterator;
     }
 
-    internal static unsafe std.ahc* IfInfoIteratorConstruct(std.ahc* iterator, GEV_IF_INFO* pointer, std._Container_base0* container)
+    internal static unsafe std.IfInfoIterator* IfInfoIteratorConstruct(std.IfInfoIterator* iterator, GEV_IF_INFO* pointer, std._Container_base0* container)
     {
         *(GEV_IF_INFO**)iterator = pointer;
         return iterator;
     }
 
-    internal static unsafe GEV_IF_INFO* IfInfoConstIteratorDereference(std.agx* iterator)
+    internal static unsafe GEV_IF_INFO* IfInfoConstIteratorDereference(std.IfInfoConstIterator* iterator)
     {
         return *(GEV_IF_INFO**)iterator;
     }
 
-    internal static unsafe std.agx* IfInfoConstIteratorIncrement(std.agx* iterator)
+    internal static unsafe std.IfInfoConstIterator* IfInfoConstIteratorIncrement(std.IfInfoConstIterator* iterator)
     {
         *(GEV_IF_INFO**)iterator = (GEV_IF_INFO*)((byte*)*(GEV_IF_INFO**)iterator + 48);
         return iterator;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IfInfoConstIteratorEquals(std.agx* iterator, std.agx* other)
+    internal static unsafe bool IfInfoConstIteratorEquals(std.IfInfoConstIterator* iterator, std.IfInfoConstIterator* other)
     {
         return *(GEV_IF_INFO**)iterator == *(GEV_IF_INFO**)other;
     }
 
-    internal static unsafe std.ahd* DevInfoIteratorConstruct(std.ahd* iterator, GEV_DEV_INFO* pointer, std._Container_base0* container)
+    internal static unsafe std.DevInfoIterator* DevInfoIteratorConstruct(std.DevInfoIterator* iterator, GEV_DEV_INFO* pointer, std._Container_base0* container)
     {
         *(GEV_DEV_INFO**)iterator = pointer;
         return iterator;
     }
 
-    internal static unsafe std.agx* IfInfoConstIteratorConstruct(std.agx* iterator, GEV_IF_INFO* pointer, std._Container_base0* container)
+    internal static unsafe std.IfInfoConstIterator* IfInfoConstIteratorConstruct(std.IfInfoConstIterator* iterator, GEV_IF_INFO* pointer, std._Container_base0* container)
     {
         *(GEV_IF_INFO**)iterator = pointer;
         return iterator;
     }
 
-    internal static unsafe void IfInfoConstIteratorCompat(std.agx* iterator, std.agx* other)
+    internal static unsafe void IfInfoConstIteratorCompat(std.IfInfoConstIterator* iterator, std.IfInfoConstIterator* other)
     {
     }
 
-    internal static unsafe std.agy* MoveIfInfoVector(std.agy* vector)
+    internal static unsafe std.IfInfoVector* MoveIfInfoVector(std.IfInfoVector* vector)
     {
         return vector;
     }
 
-    internal static unsafe GEV_IF_INFO* IfInfoVectorUninitializedMove(std.agy* vector, GEV_IF_INFO* first, GEV_IF_INFO* last, GEV_IF_INFO* destination)
+    internal static unsafe GEV_IF_INFO* IfInfoVectorUninitializedMove(std.IfInfoVector* vector, GEV_IF_INFO* first, GEV_IF_INFO* last, GEV_IF_INFO* destination)
     {
         std._Nonscalar_ptr_iterator_tag category = default(std._Nonscalar_ptr_iterator_tag);
-        return giz(first, last, destination, (std.agz*)((byte*)vector + 12), null, category);
+        return giz(first, last, destination, (std.IfInfoAllocator*)((byte*)vector + 12), null, category);
     }
 
     internal static unsafe GEV_IF_INFO* ForwardIfInfo(GEV_IF_INFO* value)
@@ -480,7 +480,7 @@ internal partial class Module1
         return value;
     }
 
-    internal static unsafe void IfInfoConstructCopy(std.agz* allocator, GEV_IF_INFO* destination, GEV_IF_INFO* source)
+    internal static unsafe void IfInfoConstructCopy(std.IfInfoAllocator* allocator, GEV_IF_INFO* destination, GEV_IF_INFO* source)
     {
         bool constructed = false;
         try
@@ -500,7 +500,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void IfInfoConstructMove(std.agz* allocator, GEV_IF_INFO* destination, GEV_IF_INFO* source)
+    internal static unsafe void IfInfoConstructMove(std.IfInfoAllocator* allocator, GEV_IF_INFO* destination, GEV_IF_INFO* source)
     {
         bool constructed = false;
         try
@@ -520,15 +520,15 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.qo* MoveDevInfoVector(std.qo* vector)
+    internal static unsafe std.DevInfoVector* MoveDevInfoVector(std.DevInfoVector* vector)
     {
         return vector;
     }
 
-    internal static unsafe GEV_DEV_INFO* DevInfoVectorUninitializedMove(std.qo* vector, GEV_DEV_INFO* first, GEV_DEV_INFO* last, GEV_DEV_INFO* destination)
+    internal static unsafe GEV_DEV_INFO* DevInfoVectorUninitializedMove(std.DevInfoVector* vector, GEV_DEV_INFO* first, GEV_DEV_INFO* last, GEV_DEV_INFO* destination)
     {
         std._Nonscalar_ptr_iterator_tag category = default(std._Nonscalar_ptr_iterator_tag);
-        return gjb(first, last, destination, (std.qz*)((byte*)vector + 12), null, category);
+        return gjb(first, last, destination, (std.DevInfoAllocator*)((byte*)vector + 12), null, category);
     }
 
     internal static unsafe GEV_DEV_INFO* ForwardDevInfo(GEV_DEV_INFO* value)
@@ -536,7 +536,7 @@ internal partial class Module1
         return value;
     }
 
-    internal static unsafe void DevInfoConstructCopy(std.qz* allocator, GEV_DEV_INFO* destination, GEV_DEV_INFO* source)
+    internal static unsafe void DevInfoConstructCopy(std.DevInfoAllocator* allocator, GEV_DEV_INFO* destination, GEV_DEV_INFO* source)
     {
         bool constructed = false;
         try
@@ -557,7 +557,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IfInfoAllocatorsDiffer(std.agz* left, std.agz* right)
+    internal static unsafe bool IfInfoAllocatorsDiffer(std.IfInfoAllocator* left, std.IfInfoAllocator* right)
     {
         return false;
     }
@@ -568,7 +568,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool DevInfoAllocatorsDiffer(std.qz* left, std.qz* right)
+    internal static unsafe bool DevInfoAllocatorsDiffer(std.DevInfoAllocator* left, std.DevInfoAllocator* right)
     {
         return false;
     }
@@ -583,7 +583,7 @@ internal partial class Module1
         return value;
     }
 
-    internal static unsafe void IfInfoConstructForwarded(std.agz* allocator, GEV_IF_INFO* destination, GEV_IF_INFO* source)
+    internal static unsafe void IfInfoConstructForwarded(std.IfInfoAllocator* allocator, GEV_IF_INFO* destination, GEV_IF_INFO* source)
     {
         bool constructed = false;
         try
@@ -608,7 +608,7 @@ internal partial class Module1
         return value;
     }
 
-    internal static unsafe void DevInfoConstructForwarded(std.qz* allocator, GEV_DEV_INFO* destination, GEV_DEV_INFO* source)
+    internal static unsafe void DevInfoConstructForwarded(std.DevInfoAllocator* allocator, GEV_DEV_INFO* destination, GEV_DEV_INFO* source)
     {
         bool constructed = false;
         try
@@ -640,7 +640,7 @@ internal partial class Module1
         return DevInfoCopy(first, last, destination, category);
     }
 
-    internal static unsafe void IfInfoAllocatorConstructElement(std.agz* allocator, GEV_IF_INFO* pointer, GEV_IF_INFO* value)
+    internal static unsafe void IfInfoAllocatorConstructElement(std.IfInfoAllocator* allocator, GEV_IF_INFO* pointer, GEV_IF_INFO* value)
     {
         bool constructed = false;
         try
@@ -660,7 +660,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void IfInfoAllocatorConstructElementMove(std.agz* allocator, GEV_IF_INFO* pointer, GEV_IF_INFO* value)
+    internal static unsafe void IfInfoAllocatorConstructElementMove(std.IfInfoAllocator* allocator, GEV_IF_INFO* pointer, GEV_IF_INFO* value)
     {
         bool constructed = false;
         try
@@ -680,7 +680,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void DevInfoAllocatorConstructElementMove(std.qz* allocator, GEV_DEV_INFO* pointer, GEV_DEV_INFO* value)
+    internal static unsafe void DevInfoAllocatorConstructElementMove(std.DevInfoAllocator* allocator, GEV_DEV_INFO* pointer, GEV_DEV_INFO* value)
     {
         bool constructed = false;
         try
@@ -700,7 +700,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe GEV_IF_INFO* IfInfoUninitializedMove(GEV_IF_INFO* first, GEV_IF_INFO* last, GEV_IF_INFO* destination, std.agz* allocator)
+    internal static unsafe GEV_IF_INFO* IfInfoUninitializedMove(GEV_IF_INFO* first, GEV_IF_INFO* last, GEV_IF_INFO* destination, std.IfInfoAllocator* allocator)
     {
         std._Nonscalar_ptr_iterator_tag category = default(std._Nonscalar_ptr_iterator_tag);
         return giz(first, last, destination, allocator, null, category);
@@ -711,7 +711,7 @@ internal partial class Module1
         return pointer;
     }
 
-    internal static unsafe void IfInfoAllocatorConstructElementForwarded(std.agz* allocator, GEV_IF_INFO* pointer, GEV_IF_INFO* value)
+    internal static unsafe void IfInfoAllocatorConstructElementForwarded(std.IfInfoAllocator* allocator, GEV_IF_INFO* pointer, GEV_IF_INFO* value)
     {
         bool constructed = false;
         try
@@ -736,7 +736,7 @@ internal partial class Module1
         return pointer;
     }
 
-    internal static unsafe GEV_DEV_INFO* DevInfoUninitializedMove(GEV_DEV_INFO* first, GEV_DEV_INFO* last, GEV_DEV_INFO* destination, std.qz* allocator)
+    internal static unsafe GEV_DEV_INFO* DevInfoUninitializedMove(GEV_DEV_INFO* first, GEV_DEV_INFO* last, GEV_DEV_INFO* destination, std.DevInfoAllocator* allocator)
     {
         std._Nonscalar_ptr_iterator_tag category = default(std._Nonscalar_ptr_iterator_tag);
         return gjb(first, last, destination, allocator, null, category);
@@ -747,7 +747,7 @@ internal partial class Module1
         return pointer;
     }
 
-    internal static unsafe void DevInfoAllocatorConstructElementForwarded(std.qz* allocator, GEV_DEV_INFO* pointer, GEV_DEV_INFO* value)
+    internal static unsafe void DevInfoAllocatorConstructElementForwarded(std.DevInfoAllocator* allocator, GEV_DEV_INFO* pointer, GEV_DEV_INFO* value)
     {
         bool constructed = false;
         try
@@ -768,7 +768,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IfInfoAllocatorsEqual(std.agz* left, std.agz* right)
+    internal static unsafe bool IfInfoAllocatorsEqual(std.IfInfoAllocator* left, std.IfInfoAllocator* right)
     {
         return true;
     }
@@ -779,7 +779,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool DevInfoAllocatorsEqual(std.qz* left, std.qz* right)
+    internal static unsafe bool DevInfoAllocatorsEqual(std.DevInfoAllocator* left, std.DevInfoAllocator* right)
     {
         return true;
     }
@@ -887,7 +887,7 @@ internal partial class Module1
         // Five text fields of 28 bytes each.
         for (int offset = 0; offset <= 112; offset += 28)
         {
-            drk((std.bp*)(to + offset), (std.bp*)(from + offset), 0u, uint.MaxValue);
+            drk((std.String*)(to + offset), (std.String*)(from + offset), 0u, uint.MaxValue);
         }
         for (int offset = 140; offset <= 160; offset += 4)
         {
@@ -900,7 +900,7 @@ internal partial class Module1
         return target;
     }
 
-    internal static unsafe std.ahw* DeviceInfoVectorConstruct(std.ahw* vector)
+    internal static unsafe std.DeviceInfoVector* DeviceInfoVectorConstruct(std.DeviceInfoVector* vector)
     {
         void** fields = (void**)vector;
         fields[0] = null;
@@ -909,7 +909,7 @@ internal partial class Module1
         return vector;
     }
 
-    internal static unsafe std.ahw* DeviceInfoVectorConstruct(std.ahw* vector, std.ahw* other)
+    internal static unsafe std.DeviceInfoVector* DeviceInfoVectorConstruct(std.DeviceInfoVector* vector, std.DeviceInfoVector* other)
     {
         void** fields = (void**)vector;
         void** otherFields = (void**)other;
@@ -930,7 +930,7 @@ internal partial class Module1
         return vector;
     }
 
-    internal static unsafe void DeviceInfoVectorDestroy(std.ahw* vector)
+    internal static unsafe void DeviceInfoVectorDestroy(std.DeviceInfoVector* vector)
     {
         gjz(vector);
     }

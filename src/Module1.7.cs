@@ -10,7 +10,7 @@ using Microsoft.VisualC;
 
 internal partial class Module1
 {
-    internal static unsafe bool** gti(bool** first, bool** last, bool** destination, std.ajc* allocator)
+    internal static unsafe bool** gti(bool** first, bool** last, bool** destination, std.BoolPtrAllocator* allocator)
     {
         // Elements are 4-byte pointers, so the byte count is the element count times 4; three
         // elements move 12 bytes. Memmove allows overlapping ranges, and the returned pointer is
@@ -24,11 +24,11 @@ internal partial class Module1
         return default(std._Scalar_ptr_iterator_tag);
     }
 
-    internal static unsafe void gsu(bool** first, bool** last, std.ajc* allocator, std._Scalar_ptr_iterator_tag category)
+    internal static unsafe void gsu(bool** first, bool** last, std.BoolPtrAllocator* allocator, std._Scalar_ptr_iterator_tag category)
     {
     }
 
-    internal static unsafe uint** gtk(uint** first, uint** last, uint** destination, std.aje* allocator)
+    internal static unsafe uint** gtk(uint** first, uint** last, uint** destination, std.UIntPtrAllocator* allocator)
     {
         uint byteCount = (uint)(last - first) * 4u;
         return (uint**)((byte*)memmove(destination, first, byteCount) + byteCount);
@@ -39,7 +39,7 @@ internal partial class Module1
         return default(std._Scalar_ptr_iterator_tag);
     }
 
-    internal static unsafe void gsw(uint** first, uint** last, std.aje* allocator, std._Scalar_ptr_iterator_tag category)
+    internal static unsafe void gsw(uint** first, uint** last, std.UIntPtrAllocator* allocator, std._Scalar_ptr_iterator_tag category)
     {
     }
 
@@ -48,21 +48,21 @@ internal partial class Module1
         return null;
     }
 
-    internal static unsafe int* gtn(int* first, int* last, int* destination, std.qr* allocator, int* valueType, std._Scalar_ptr_iterator_tag category)
+    internal static unsafe int* gtn(int* first, int* last, int* destination, std.IntAllocator* allocator, int* valueType, std._Scalar_ptr_iterator_tag category)
     {
         uint byteCount = (uint)(last - first) * 4u;
         return (int*)((byte*)memmove(destination, first, byteCount) + byteCount);
     }
 
-    internal static unsafe std.bp** gto(std.bp** pointer)
+    internal static unsafe std.String** gto(std.String** pointer)
     {
         return null;
     }
 
-    internal static unsafe std.bp** gtp(std.bp** first, std.bp** last, std.bp** destination, std.aja* allocator, std.bp** valueType, std._Scalar_ptr_iterator_tag category)
+    internal static unsafe std.String** gtp(std.String** first, std.String** last, std.String** destination, std.StringPtrAllocator* allocator, std.String** valueType, std._Scalar_ptr_iterator_tag category)
     {
         uint byteCount = (uint)(last - first) * 4u;
-        return (std.bp**)((byte*)memmove(destination, first, byteCount) + byteCount);
+        return (std.String**)((byte*)memmove(destination, first, byteCount) + byteCount);
     }
 
     internal static unsafe bool** gtq(bool** pointer)
@@ -70,7 +70,7 @@ internal partial class Module1
         return null;
     }
 
-    internal static unsafe bool** gtr(bool** first, bool** last, bool** destination, std.ajc* allocator, bool** valueType, std._Scalar_ptr_iterator_tag category)
+    internal static unsafe bool** gtr(bool** first, bool** last, bool** destination, std.BoolPtrAllocator* allocator, bool** valueType, std._Scalar_ptr_iterator_tag category)
     {
         uint byteCount = (uint)(last - first) * 4u;
         return (bool**)((byte*)memmove(destination, first, byteCount) + byteCount);
@@ -81,7 +81,7 @@ internal partial class Module1
         return null;
     }
 
-    internal static unsafe uint** gtt(uint** first, uint** last, uint** destination, std.aje* allocator, uint** valueType, std._Scalar_ptr_iterator_tag category)
+    internal static unsafe uint** gtt(uint** first, uint** last, uint** destination, std.UIntPtrAllocator* allocator, uint** valueType, std._Scalar_ptr_iterator_tag category)
     {
         uint byteCount = (uint)(last - first) * 4u;
         return (uint**)((byte*)memmove(destination, first, byteCount) + byteCount);
@@ -104,7 +104,7 @@ internal partial class Module1
         return gzl(*(int*)((byte*)self + 8), *(int*)((byte*)self + 4), nInfoCmd, pType, pBuffer, pSize);
     }
 
-    internal static unsafe std.ajk* gub(std.ajk* self)
+    internal static unsafe std.IntPtrVector* gub(std.IntPtrVector* self)
     {
         *(int*)self = 0;
         *(int*)((byte*)self + 4) = 0;
@@ -116,7 +116,7 @@ internal partial class Module1
     /// Appends one element to the vector of int pointers, laid out as first, last and
     /// end-of-capacity at offsets 0, 4 and 8.
     /// </summary>
-    internal static unsafe void guc(std.ajk* self, int** value)
+    internal static unsafe void guc(std.IntPtrVector* self, int** value)
     {
         int** first = *(int***)self;
         int** last = *(int***)((byte*)self + 4);
@@ -160,7 +160,7 @@ internal partial class Module1
     /// Releases the storage and resets all three pointers to null, leaving an empty vector; an
     /// already empty vector only has its pointers zeroed.
     /// </summary>
-    internal static unsafe void gud(std.ajk* self)
+    internal static unsafe void gud(std.IntPtrVector* self)
     {
         if (*(void**)self != null)
         {
@@ -173,13 +173,13 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool gue(std.ajk* self, int** pointer)
+    internal static unsafe bool gue(std.IntPtrVector* self, int** pointer)
     {
         // True only when the pointer lies in the range from first up to but not including last.
         return pointer < *(int***)((byte*)self + 4) && *(int***)self <= pointer;
     }
 
-    internal static unsafe void gug(std.ajk* self)
+    internal static unsafe void gug(std.IntPtrVector* self)
     {
         if (*(void**)self != null)
         {
@@ -191,11 +191,11 @@ internal partial class Module1
         *(int*)((byte*)self + 8) = 0;
     }
 
-    internal static unsafe void guh(std.ajk* self, int** first, int** last)
+    internal static unsafe void guh(std.IntPtrVector* self, int** first, int** last)
     {
     }
 
-    internal static unsafe std.ajn* gui(std.ajn* self, std.ajl* allocator)
+    internal static unsafe std.IntPtrVectorVal* gui(std.IntPtrVectorVal* self, std.IntPtrAllocator* allocator)
     {
         *(int*)self = 0;
         *(int*)((byte*)self + 4) = 0;
@@ -203,39 +203,39 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void guj(std.ajn* self)
+    internal static unsafe void guj(std.IntPtrVectorVal* self)
     {
     }
 
-    internal static unsafe std.ajl* guk(std.ajl* self)
+    internal static unsafe std.IntPtrAllocator* guk(std.IntPtrAllocator* self)
     {
         return self;
     }
 
     [SpecialName]
-    internal static unsafe std.ajl* guk(std.ajl* self, std.ajl* other)
+    internal static unsafe std.IntPtrAllocator* guk(std.IntPtrAllocator* self, std.IntPtrAllocator* other)
     {
         return self;
     }
 
-    internal static unsafe uint gum(std.ajk* self)
+    internal static unsafe uint gum(std.IntPtrVector* self)
     {
         // Capacity in elements, taken from end-of-capacity minus first.
         return (uint)(*(int***)((byte*)self + 8) - *(int***)self);
     }
 
-    internal static unsafe uint gun(std.ajk* self)
+    internal static unsafe uint gun(std.IntPtrVector* self)
     {
         // Number of stored elements, taken from last minus first.
         return (uint)(*(int***)((byte*)self + 4) - *(int***)self);
     }
 
-    internal static unsafe uint guo(std.ajk* self)
+    internal static unsafe uint guo(std.IntPtrVector* self)
     {
         return 1073741823u;
     }
 
-    internal static unsafe void gup(std.ajk* self, int** first, int** last)
+    internal static unsafe void gup(std.IntPtrVector* self, int** first, int** last)
     {
     }
 
@@ -244,7 +244,7 @@ internal partial class Module1
     /// requested count. With capacity 10 and count 11, half is 5 and the result is 15; with
     /// capacity 0 and count 1 the result is 1.
     /// </summary>
-    internal static unsafe uint guq(std.ajk* self, uint count)
+    internal static unsafe uint guq(std.IntPtrVector* self, uint count)
     {
         uint capacity = (uint)(*(int***)((byte*)self + 8) - *(int***)self);
         uint half = capacity >> 1;
@@ -266,17 +266,17 @@ internal partial class Module1
         return newCapacity;
     }
 
-    internal static unsafe void gus(std.ajl* self, int** pointer, uint count)
+    internal static unsafe void gus(std.IntPtrAllocator* self, int** pointer, uint count)
     {
         delete(pointer);
     }
 
-    internal static unsafe int** gut(std.ajl* self, uint count)
+    internal static unsafe int** gut(std.IntPtrAllocator* self, uint count)
     {
         return gva(count, 0);
     }
 
-    internal static unsafe uint guu(std.ajl* self)
+    internal static unsafe uint guu(std.IntPtrAllocator* self)
     {
         return 1073741823u;
     }
@@ -291,7 +291,7 @@ internal partial class Module1
         return argument;
     }
 
-    internal static unsafe void gux(std.ajl* allocator, int** destination, int** source)
+    internal static unsafe void gux(std.IntPtrAllocator* allocator, int** destination, int** source)
     {
         if (destination != null)
         {
@@ -299,17 +299,17 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe int** guy(std.ajk* self, int** first, int** last, int** destination)
+    internal static unsafe int** guy(std.IntPtrVector* self, int** first, int** last, int** destination)
     {
         uint byteCount = (uint)(last - first) * 4u;
         return (int**)((byte*)memmove(destination, first, byteCount) + byteCount);
     }
 
-    internal static unsafe void guz(int** first, int** last, std.ajl* allocator)
+    internal static unsafe void guz(int** first, int** last, std.IntPtrAllocator* allocator)
     {
     }
 
-    internal static unsafe void gvb(std.ajl* self, int** destination, int** value)
+    internal static unsafe void gvb(std.IntPtrAllocator* self, int** destination, int** value)
     {
         if (destination != null)
         {
@@ -317,7 +317,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe int** gvc(int** first, int** last, int** destination, std.ajl* allocator)
+    internal static unsafe int** gvc(int** first, int** last, int** destination, std.IntPtrAllocator* allocator)
     {
         uint byteCount = (uint)(last - first) * 4u;
         return (int**)((byte*)memmove(destination, first, byteCount) + byteCount);
@@ -328,7 +328,7 @@ internal partial class Module1
         return default(std._Scalar_ptr_iterator_tag);
     }
 
-    internal static unsafe void guz(int** first, int** last, std.ajl* allocator, std._Scalar_ptr_iterator_tag category)
+    internal static unsafe void guz(int** first, int** last, std.IntPtrAllocator* allocator, std._Scalar_ptr_iterator_tag category)
     {
     }
 
@@ -337,7 +337,7 @@ internal partial class Module1
         return null;
     }
 
-    internal static unsafe int** gvf(int** first, int** last, int** destination, std.ajl* allocator, int** valueType, std._Scalar_ptr_iterator_tag category)
+    internal static unsafe int** gvf(int** first, int** last, int** destination, std.IntPtrAllocator* allocator, int** valueType, std._Scalar_ptr_iterator_tag category)
     {
         uint byteCount = (uint)(last - first) * 4u;
         return (int**)((byte*)memmove(destination, first, byteCount) + byteCount);
@@ -347,7 +347,7 @@ internal partial class Module1
     {
         // The ID string sits inline at offset 8. A capacity of 16 or more at offset 20 means the
         // text is on the heap behind the pointer; smaller strings are stored in place.
-        std.bp* id = (std.bp*)((byte*)self + 8);
+        std.String* id = (std.String*)((byte*)self + 8);
         sbyte* text;
         if (16u <= *(uint*)((byte*)id + 20))
         {
@@ -361,54 +361,54 @@ internal partial class Module1
         return gzf(*(int*)((byte*)self + 36), *(int*)((byte*)self + 4), text, nInfoCmd, pType, pBuffer, pSize);
     }
 
-    internal static unsafe int* gvt(std.qk* self, uint position)
+    internal static unsafe int* gvt(std.IntVector* self, uint position)
     {
         return *(int**)self + position;
     }
 
-    internal static unsafe uint** gvu(std.aiz* self, uint position)
+    internal static unsafe uint** gvu(std.UIntPtrVector* self, uint position)
     {
         return *(uint***)self + position;
     }
 
-    internal static unsafe bool** gvv(std.aiy* self, uint position)
+    internal static unsafe bool** gvv(std.BoolPtrVector* self, uint position)
     {
         return *(bool***)self + position;
     }
 
-    internal static unsafe bool** jzv(std.aiy* self, uint position)
+    internal static unsafe bool** jzv(std.BoolPtrVector* self, uint position)
     {
         return *(bool***)self + position;
     }
 
-    internal static unsafe int** gvw(std.ajk* self, uint position)
+    internal static unsafe int** gvw(std.IntPtrVector* self, uint position)
     {
         return *(int***)self + position;
     }
 
-    internal static unsafe uint gvx(std.ajo* self)
+    internal static unsafe uint gvx(std.UInt64PtrVector* self)
     {
         return (uint)(*(ulong***)((byte*)self + 4) - *(ulong***)self);
     }
 
-    internal static unsafe ulong** gvy(std.ajo* self, uint position)
+    internal static unsafe ulong** gvy(std.UInt64PtrVector* self, uint position)
     {
         return *(ulong***)self + position;
     }
 
-    internal static unsafe uint gvz(std.ajp* self)
+    internal static unsafe uint gvz(std.VoidPtrPtrVector* self)
     {
         return (uint)(*(void****)((byte*)self + 4) - *(void****)self);
     }
 
-    internal static unsafe void*** gwa(std.ajp* self, uint position)
+    internal static unsafe void*** gwa(std.VoidPtrPtrVector* self, uint position)
     {
         return *(void****)self + position;
     }
 
-    internal static unsafe std.bp** gwb(std.aix* self, uint position)
+    internal static unsafe std.String** gwb(std.StringPtrVector* self, uint position)
     {
-        return *(std.bp***)self + position;
+        return *(std.String***)self + position;
     }
 
     internal static unsafe void gwd(CTLInfomationFromEmpty* self)
@@ -443,7 +443,7 @@ internal partial class Module1
 
     internal static unsafe int gwz(CInterfaceInformationFromID* self, int nInfoCmd, int* pType, void* pBuffer, uint* pSize)
     {
-        std.bp* id = (std.bp*)((byte*)self + 8);
+        std.String* id = (std.String*)((byte*)self + 8);
         sbyte* text;
         if (16u <= *(uint*)((byte*)id + 20))
         {
@@ -476,51 +476,51 @@ internal partial class Module1
         dvw((CGxException*)self);
     }
 
-    internal static unsafe std.bp* jym(std.qq* self, uint position)
+    internal static unsafe std.String* jym(std.StringVector* self, uint position)
     {
         // String elements are 28 bytes apiece, so element 2 starts 56 bytes in.
-        return (std.bp*)(*(byte**)self + position * 28u);
+        return (std.String*)(*(byte**)self + position * 28u);
     }
 
-    internal static unsafe void gya(std.aki* self)
+    internal static unsafe void gya(std.StringBoolMap* self)
     {
-        hal((std.akk*)self);
+        hal((std.StringBoolTree*)self);
     }
 
-    internal static unsafe std.akj* hag(std.akj* self, CGxLibrary* pointer)
+    internal static unsafe std.GxLibraryPtr* hag(std.GxLibraryPtr* self, CGxLibrary* pointer)
     {
         *(CGxLibrary**)self = pointer;
         return self;
     }
 
-    internal static unsafe void hai(std.akj* self)
+    internal static unsafe void hai(std.GxLibraryPtr* self)
     {
         delete(*(void**)self);
     }
 
-    internal static unsafe CGxLibrary* haj(std.akj* self)
+    internal static unsafe CGxLibrary* haj(std.GxLibraryPtr* self)
     {
         return *(CGxLibrary**)self;
     }
 
-    internal static unsafe std.akg* ham(std.akk* self, std.akg* result)
+    internal static unsafe std.StringBoolMapIterator* ham(std.StringBoolTree* self, std.StringBoolMapIterator* result)
     {
         *(void**)result = *(void**)((byte*)self + 4);
         return result;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool hao(std.akg* self, std.akg* right)
+    internal static unsafe bool hao(std.StringBoolMapIterator* self, std.StringBoolMapIterator* right)
     {
         return *(void**)self != *(void**)right;
     }
 
-    internal static unsafe std.akm* hap(std.akl* self)
+    internal static unsafe std.StringBoolPair* hap(std.StringBoolMapIteratorBase* self)
     {
-        return (std.akm*)(*(byte**)self + 12);
+        return (std.StringBoolPair*)(*(byte**)self + 12);
     }
 
-    internal static unsafe CGxLibrary* haq(std.akj* self)
+    internal static unsafe CGxLibrary* haq(std.GxLibraryPtr* self)
     {
         return *(CGxLibrary**)self;
     }
@@ -529,7 +529,7 @@ internal partial class Module1
     /// Replaces the owned library object; the old one is deleted only when it differs from the new
     /// one, so resetting to the same pointer does not free it.
     /// </summary>
-    internal static unsafe void har(std.akj* self, CGxLibrary* pointer)
+    internal static unsafe void har(std.GxLibraryPtr* self, CGxLibrary* pointer)
     {
         CGxLibrary* current = *(CGxLibrary**)self;
         if (pointer != current)
@@ -539,29 +539,29 @@ internal partial class Module1
         *(CGxLibrary**)self = pointer;
     }
 
-    internal static unsafe std.akg* hat(std.akk* self, std.akg* result, std.bp* key)
+    internal static unsafe std.StringBoolMapIterator* hat(std.StringBoolTree* self, std.StringBoolMapIterator* result, std.String* key)
     {
-        *(std.akr._Node**)result = hbf(self, key);
+        *(std.StringBoolMapNodeBase._Node**)result = hbf(self, key);
         return result;
     }
 
-    internal static unsafe void hav(std.akq* self)
+    internal static unsafe void hav(std.StringBoolMapVal* self)
     {
         delete(*(void**)((byte*)self + 4));
     }
 
-    internal static unsafe std.bp* haw(std.akr._Node* node)
+    internal static unsafe std.String* haw(std.StringBoolMapNodeBase._Node* node)
     {
-        return (std.bp*)((byte*)node + 12);
+        return (std.String*)((byte*)node + 12);
     }
 
-    internal static unsafe std.akn* hax(std.akn* self)
+    internal static unsafe std.StringBoolPairAllocator* hax(std.StringBoolPairAllocator* self)
     {
         return self;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool hay(std.akh* self, std.bp* left, std.bp* right)
+    internal static unsafe bool hay(std.StringLess* self, std.String* left, std.String* right)
     {
         // Orders map keys as strings: true when left sorts before right. Both size and text
         // pointer follow the inline-or-heap rule at offsets 16 and 20.
@@ -578,75 +578,75 @@ internal partial class Module1
         return eoi(left, 0u, *(uint*)((byte*)left + 16), rightText, rightSize) < 0;
     }
 
-    internal static unsafe std.akg* haz(std.akg* self, std.akr._Node* node, std.akq* list)
+    internal static unsafe std.StringBoolMapIterator* haz(std.StringBoolMapIterator* self, std.StringBoolMapNodeBase._Node* node, std.StringBoolMapVal* list)
     {
-        *(std.akr._Node**)self = node;
+        *(std.StringBoolMapNodeBase._Node**)self = node;
         return self;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool hba(std.akg* self, std.akg* right)
+    internal static unsafe bool hba(std.StringBoolMapIterator* self, std.StringBoolMapIterator* right)
     {
         return *(void**)self == *(void**)right;
     }
 
-    internal static unsafe std.akm* hbb(std.akl* self)
+    internal static unsafe std.StringBoolPair* hbb(std.StringBoolMapIteratorBase* self)
     {
-        return (std.akm*)(*(byte**)self + 12);
+        return (std.StringBoolPair*)(*(byte**)self + 12);
     }
 
-    internal static unsafe std.akr._Node* hbc(std.akl* self)
+    internal static unsafe std.StringBoolMapNodeBase._Node* hbc(std.StringBoolMapIteratorBase* self)
     {
-        return *(std.akr._Node**)self;
+        return *(std.StringBoolMapNodeBase._Node**)self;
     }
 
-    internal static unsafe std.aks* ham(std.akk* self, std.aks* result)
+    internal static unsafe std.StringBoolMapConstIterator* ham(std.StringBoolTree* self, std.StringBoolMapConstIterator* result)
     {
         *(void**)result = *(void**)((byte*)self + 4);
         return result;
     }
 
-    internal static unsafe std.akm* hbh(std.akr._Node* node)
+    internal static unsafe std.StringBoolPair* hbh(std.StringBoolMapNodeBase._Node* node)
     {
-        return (std.akm*)((byte*)node + 12);
+        return (std.StringBoolPair*)((byte*)node + 12);
     }
 
     [SpecialName]
-    internal static unsafe std.akn* hax(std.akn* self, std.akn* other)
+    internal static unsafe std.StringBoolPairAllocator* hax(std.StringBoolPairAllocator* self, std.StringBoolPairAllocator* other)
     {
         return self;
     }
 
-    internal static unsafe void hbi(std.akt* self, std.akr._Node* pointer, uint count)
+    internal static unsafe void hbi(std.StringBoolMapNodeAllocator* self, std.StringBoolMapNodeBase._Node* pointer, uint count)
     {
         delete(pointer);
     }
 
-    internal static unsafe std.akl* hbj(std.akl* self, std.akr._Node* node, std.akq* list)
+    internal static unsafe std.StringBoolMapIteratorBase* hbj(std.StringBoolMapIteratorBase* self, std.StringBoolMapNodeBase._Node* node, std.StringBoolMapVal* list)
     {
-        *(std.akr._Node**)self = node;
+        *(std.StringBoolMapNodeBase._Node**)self = node;
         return self;
     }
 
-    internal static unsafe std.akr._Node** hbl(std.akk* self)
+    internal static unsafe std.StringBoolMapNodeBase._Node** hbl(std.StringBoolTree* self)
     {
-        return (std.akr._Node**)*(byte**)((byte*)self + 4);
+        return (std.StringBoolMapNodeBase._Node**)*(byte**)((byte*)self + 4);
     }
 
-    internal static unsafe std.akr._Node** hbm(std.akk* self)
+    internal static unsafe std.StringBoolMapNodeBase._Node** hbm(std.StringBoolTree* self)
     {
-        return (std.akr._Node**)(*(byte**)((byte*)self + 4) + 4);
+        return (std.StringBoolMapNodeBase._Node**)(*(byte**)((byte*)self + 4) + 4);
     }
 
     /// <summary>
     /// Byte at offset 44 of the node; offset 45 holds the sentinel flag.
     /// </summary>
-    internal static unsafe sbyte* hbn(std.akr._Node* node)
+    internal static unsafe sbyte* hbn(std.StringBoolMapNodeBase._Node* node)
     {
         return (sbyte*)((byte*)node + 44);
     }
 
-    internal static unsafe sbyte* hbo(std.akr._Node* node)
+    internal static unsafe sbyte* hbo(std.StringBoolMapNodeBase._Node* node)
     {
         return (sbyte*)((byte*)node + 45);
     }
@@ -654,34 +654,34 @@ internal partial class Module1
     /// <summary>
     /// Node links sit at offsets 0, 4 and 8, and the stored value starts at offset 12.
     /// </summary>
-    internal static unsafe std.akr._Node** hbp(std.akr._Node* node)
+    internal static unsafe std.StringBoolMapNodeBase._Node** hbp(std.StringBoolMapNodeBase._Node* node)
     {
-        return (std.akr._Node**)node;
+        return (std.StringBoolMapNodeBase._Node**)node;
     }
 
-    internal static unsafe std.akr._Node** hbq(std.akr._Node* node)
+    internal static unsafe std.StringBoolMapNodeBase._Node** hbq(std.StringBoolMapNodeBase._Node* node)
     {
-        return (std.akr._Node**)((byte*)node + 4);
+        return (std.StringBoolMapNodeBase._Node**)((byte*)node + 4);
     }
 
-    internal static unsafe std.akr._Node** hbr(std.akr._Node* node)
+    internal static unsafe std.StringBoolMapNodeBase._Node** hbr(std.StringBoolMapNodeBase._Node* node)
     {
-        return (std.akr._Node**)((byte*)node + 8);
+        return (std.StringBoolMapNodeBase._Node**)((byte*)node + 8);
     }
 
-    internal static unsafe std.akr* hbs(std.akr* self, std.akh* comparer, std.akn* allocator)
+    internal static unsafe std.StringBoolMapNodeBase* hbs(std.StringBoolMapNodeBase* self, std.StringLess* comparer, std.StringBoolPairAllocator* allocator)
     {
         return self;
     }
 
-    internal static unsafe std.akr._Node* hbt(std.akt* self, uint count)
+    internal static unsafe std.StringBoolMapNodeBase._Node* hbt(std.StringBoolMapNodeAllocator* self, uint count)
     {
         return hcu(count, 0);
     }
 
-    internal static unsafe std.aks* hbu(std.aks* self, std.akr._Node* node, std.akq* list)
+    internal static unsafe std.StringBoolMapConstIterator* hbu(std.StringBoolMapConstIterator* self, std.StringBoolMapNodeBase._Node* node, std.StringBoolMapVal* list)
     {
-        *(std.akr._Node**)self = node;
+        *(std.StringBoolMapNodeBase._Node**)self = node;
         return self;
     }
 
@@ -690,14 +690,14 @@ internal partial class Module1
     /// so recursion depth tracks only right links. A nonzero byte at offset 45 marks the sentinel
     /// node where the walk stops.
     /// </summary>
-    internal static unsafe void hbw(std.akk* self, std.akr._Node* rootNode)
+    internal static unsafe void hbw(std.StringBoolTree* self, std.StringBoolMapNodeBase._Node* rootNode)
     {
-        std.akr._Node* node = rootNode;
+        std.StringBoolMapNodeBase._Node* node = rootNode;
         while (*((sbyte*)node + 45) == 0)
         {
-            hbw(self, *(std.akr._Node**)((byte*)node + 8));
-            std.akr._Node* next = *(std.akr._Node**)node;
-            std.akm* value = (std.akm*)((byte*)node + 12);
+            hbw(self, *(std.StringBoolMapNodeBase._Node**)((byte*)node + 8));
+            std.StringBoolMapNodeBase._Node* next = *(std.StringBoolMapNodeBase._Node**)node;
+            std.StringBoolPair* value = (std.StringBoolPair*)((byte*)node + 12);
             // Heap text is freed only when capacity is 16 or more; the string is then reset to the
             // empty inline state, capacity 15 and size 0.
             uint* capacity = (uint*)((byte*)value + 20);
@@ -713,19 +713,19 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.akr._Node** hby(std.akk* self)
+    internal static unsafe std.StringBoolMapNodeBase._Node** hby(std.StringBoolTree* self)
     {
-        return (std.akr._Node**)(*(byte**)((byte*)self + 4) + 8);
+        return (std.StringBoolMapNodeBase._Node**)(*(byte**)((byte*)self + 4) + 8);
     }
 
-    internal static unsafe std.aku* hcc(std.aku* self, std.akh comparer)
+    internal static unsafe std.StringBoolMapTraits* hcc(std.StringBoolMapTraits* self, std.StringLess comparer)
     {
         return self;
     }
 
-    internal static unsafe std.akg* hbv(std.akg* self)
+    internal static unsafe std.StringBoolMapIterator* hbv(std.StringBoolMapIterator* self)
     {
-        hcd((std.akl*)self);
+        hcd((std.StringBoolMapIteratorBase*)self);
         return self;
     }
 
@@ -733,44 +733,44 @@ internal partial class Module1
     /// Hands ownership over to the result and clears the source, so only one holder deletes the
     /// object.
     /// </summary>
-    internal static unsafe std.akf* hce(std.akj* self, std.akf* result)
+    internal static unsafe std.GxLibraryPtrRef* hce(std.GxLibraryPtr* self, std.GxLibraryPtrRef* result)
     {
         *(void**)result = *(void**)self;
         *(void**)self = null;
         return result;
     }
 
-    internal static unsafe std.akw* hcg(std.akk* self, std.akw* result, std.akv* value)
+    internal static unsafe std.StringBoolMapInsertResult* hcg(std.StringBoolTree* self, std.StringBoolMapInsertResult* result, std.akv* value)
     {
-        hcv(self, result, hdj((std.akq*)self, value), false);
+        hcv(self, result, hdj((std.StringBoolMapVal*)self, value), false);
         return result;
     }
 
-    internal static unsafe std.akw* hci(std.akk* self, std.akw* result, std.akx* value)
+    internal static unsafe std.StringBoolMapInsertResult* hci(std.StringBoolTree* self, std.StringBoolMapInsertResult* result, std.akx* value)
     {
-        hcv(self, result, hdn((std.akq*)self, value), false);
+        hcv(self, result, hdn((std.StringBoolMapVal*)self, value), false);
         return result;
     }
 
-    internal static unsafe std.akw* hck(std.akk* self, std.akw* result, std.aky* value)
+    internal static unsafe std.StringBoolMapInsertResult* hck(std.StringBoolTree* self, std.StringBoolMapInsertResult* result, std.aky* value)
     {
-        hcv(self, result, hdr((std.akq*)self, value), false);
+        hcv(self, result, hdr((std.StringBoolMapVal*)self, value), false);
         return result;
     }
 
-    internal static unsafe std.akw* hcn(std.akk* self, std.akw* result, std.akz* value)
+    internal static unsafe std.StringBoolMapInsertResult* hcn(std.StringBoolTree* self, std.StringBoolMapInsertResult* result, std.akz* value)
     {
-        hcv(self, result, hdv((std.akq*)self, value), false);
+        hcv(self, result, hdv((std.StringBoolMapVal*)self, value), false);
         return result;
     }
 
-    internal static unsafe std.bp* hco(std.akm* value)
+    internal static unsafe std.String* hco(std.StringBoolPair* value)
     {
-        return (std.bp*)value;
+        return (std.String*)value;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool hcp(std.bp* left, std.bp* right)
+    internal static unsafe bool hcp(std.String* left, std.String* right)
     {
         sbyte* rightText;
         uint rightSize = *(uint*)((byte*)right + 16);
@@ -792,12 +792,12 @@ internal partial class Module1
         *right = temporary;
     }
 
-    internal static unsafe std.akm* hcr(std.akm* value)
+    internal static unsafe std.StringBoolPair* hcr(std.StringBoolPair* value)
     {
         return value;
     }
 
-    internal static unsafe void hcs(std.akn* allocator, std.akm* destination)
+    internal static unsafe void hcs(std.StringBoolPairAllocator* allocator, std.StringBoolPair* destination)
     {
         uint* capacity = (uint*)((byte*)destination + 20);
         if (16u <= *capacity)
@@ -809,12 +809,12 @@ internal partial class Module1
         *(sbyte*)destination = 0;
     }
 
-    internal static unsafe std.akt* hct(std.akt* self, std.akn* allocator)
+    internal static unsafe std.StringBoolMapNodeAllocator* hct(std.StringBoolMapNodeAllocator* self, std.StringBoolPairAllocator* allocator)
     {
         return self;
     }
 
-    internal static unsafe void hcw(std.akn* self, std.akm* pointer)
+    internal static unsafe void hcw(std.StringBoolPairAllocator* self, std.StringBoolPair* pointer)
     {
         uint* capacity = (uint*)((byte*)pointer + 20);
         if (16u <= *capacity)
@@ -826,30 +826,30 @@ internal partial class Module1
         *(sbyte*)pointer = 0;
     }
 
-    internal static unsafe std.akf* hcx(std.akf* self, CGxLibrary* right)
+    internal static unsafe std.GxLibraryPtrRef* hcx(std.GxLibraryPtrRef* self, CGxLibrary* right)
     {
         *(CGxLibrary**)self = right;
         return self;
     }
 
-    internal static unsafe std.aks* hda(std.aks* self)
+    internal static unsafe std.StringBoolMapConstIterator* hda(std.StringBoolMapConstIterator* self)
     {
-        hdf((std.akl*)self);
+        hdf((std.StringBoolMapIteratorBase*)self);
         return self;
     }
 
-    internal static unsafe uint hdb(std.akk* self)
+    internal static unsafe uint hdb(std.StringBoolTree* self)
     {
         return 134217727u;
     }
 
-    internal static unsafe std.akg* hdd(std.akg* self)
+    internal static unsafe std.StringBoolMapIterator* hdd(std.StringBoolMapIterator* self)
     {
-        hdf((std.akl*)self);
+        hdf((std.StringBoolMapIteratorBase*)self);
         return self;
     }
 
-    internal static unsafe uint hde(std.akn* self)
+    internal static unsafe uint hde(std.StringBoolPairAllocator* self)
     {
         return 134217727u;
     }
@@ -879,7 +879,7 @@ internal partial class Module1
         return argument;
     }
 
-    internal static unsafe void hdy(std.akm* pointer)
+    internal static unsafe void hdy(std.StringBoolPair* pointer)
     {
         uint* capacity = (uint*)((byte*)pointer + 20);
         if (16u <= *capacity)
@@ -891,7 +891,7 @@ internal partial class Module1
         *(sbyte*)pointer = 0;
     }
 
-    internal static unsafe std.aks* hdz(std.aks* argument)
+    internal static unsafe std.StringBoolMapConstIterator* hdz(std.StringBoolMapConstIterator* argument)
     {
         return argument;
     }
@@ -901,7 +901,7 @@ internal partial class Module1
         return argument;
     }
 
-    internal static unsafe void* heb(std.akm* self, uint flags)
+    internal static unsafe void* heb(std.StringBoolPair* self, uint flags)
     {
         uint* capacity = (uint*)((byte*)self + 20);
         if (16u <= *capacity)
@@ -919,7 +919,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void hec(std.akm* self)
+    internal static unsafe void hec(std.StringBoolPair* self)
     {
         uint* capacity = (uint*)((byte*)self + 20);
         if (16u <= *capacity)
@@ -948,7 +948,7 @@ internal partial class Module1
         return argument;
     }
 
-    internal static unsafe std.aks* heo(std.aks* argument)
+    internal static unsafe std.StringBoolMapConstIterator* heo(std.StringBoolMapConstIterator* argument)
     {
         return argument;
     }
@@ -985,42 +985,42 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool hfq(std.nt* self)
+    internal static unsafe bool hfq(std.DataStreamVector* self)
     {
         // Empty when the first and last pointers are equal.
         return *(void**)self == *(void**)((byte*)self + 4);
     }
 
-    internal static unsafe boost.mr* hfr(std.nt* self)
+    internal static unsafe boost.StreamSharedPtr* hfr(std.DataStreamVector* self)
     {
-        return *(boost.mr**)self;
+        return *(boost.StreamSharedPtr**)self;
     }
 
-    internal static unsafe std.amd* hfs(std.nt* self, std.amd* result)
+    internal static unsafe std.DataStreamIterator* hfs(std.DataStreamVector* self, std.DataStreamIterator* result)
     {
         *(void**)result = *(void**)self;
         return result;
     }
 
-    internal static unsafe boost.mr* hft(std.amd* self)
+    internal static unsafe boost.StreamSharedPtr* hft(std.DataStreamIterator* self)
     {
-        return *(boost.mr**)self;
+        return *(boost.StreamSharedPtr**)self;
     }
 
-    internal static unsafe std.amd* hfu(std.amd* self, boost.mr* pointer, std._Container_base0* vector)
+    internal static unsafe std.DataStreamIterator* hfu(std.DataStreamIterator* self, boost.StreamSharedPtr* pointer, std._Container_base0* vector)
     {
-        *(boost.mr**)self = pointer;
+        *(boost.StreamSharedPtr**)self = pointer;
         return self;
     }
 
-    internal static unsafe boost.mr* hfv(std.ame* self)
+    internal static unsafe boost.StreamSharedPtr* hfv(std.DataStreamConstIterator* self)
     {
-        return *(boost.mr**)self;
+        return *(boost.StreamSharedPtr**)self;
     }
 
-    internal static unsafe std.ame* hfw(std.ame* self, boost.mr* pointer, std._Container_base0* vector)
+    internal static unsafe std.DataStreamConstIterator* hfw(std.DataStreamConstIterator* self, boost.StreamSharedPtr* pointer, std._Container_base0* vector)
     {
-        *(boost.mr**)self = pointer;
+        *(boost.StreamSharedPtr**)self = pointer;
         return self;
     }
 
@@ -1072,7 +1072,7 @@ internal partial class Module1
     /// <summary>
     /// The vector is set to empty before copying, so the copy starts from a known state.
     /// </summary>
-    internal static unsafe std.adl* fpj(std.adl* self, std.adl* right)
+    internal static unsafe std.ChunkVector* fpj(std.ChunkVector* self, std.ChunkVector* right)
     {
         *(int*)self = 0;
         *(int*)((byte*)self + 4) = 0;
@@ -1081,25 +1081,25 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.adk* fpu(std.adl* self, std.adk* result)
+    internal static unsafe std.ChunkConstIterator* fpu(std.ChunkVector* self, std.ChunkConstIterator* result)
     {
         *(void**)result = *(void**)self;
         return result;
     }
 
-    internal static unsafe std.adk* fpv(std.adl* self, std.adk* result)
+    internal static unsafe std.ChunkConstIterator* fpv(std.ChunkVector* self, std.ChunkConstIterator* result)
     {
         *(void**)result = *(void**)((byte*)self + 4);
         return result;
     }
 
-    internal static unsafe GenTL.Client.S_SINGLE_CHUNK_DATA* jzi(std.adl* self, uint position)
+    internal static unsafe GenTL.Client.S_SINGLE_CHUNK_DATA* jzi(std.ChunkVector* self, uint position)
     {
         // Chunk entries are 16 bytes apiece; entry 3 starts 48 bytes in.
         return (GenTL.Client.S_SINGLE_CHUNK_DATA*)(*(byte**)self + position * 16u);
     }
 
-    internal static unsafe GenTL.Client.S_SINGLE_CHUNK_DATA* hgm(std.adk* self)
+    internal static unsafe GenTL.Client.S_SINGLE_CHUNK_DATA* hgm(std.ChunkConstIterator* self)
     {
         return *(GenTL.Client.S_SINGLE_CHUNK_DATA**)self;
     }

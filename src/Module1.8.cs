@@ -6,7 +6,7 @@ unsafe internal partial class Module1
     /// Move assignment: frees this vector's own storage, takes over the three words of _Right and
     /// leaves _Right empty. Assigning a vector to itself does nothing.
     /// </summary>
-    internal static void ChunkVectorMoveAssign(std.adl* self, std.adl* _Right)
+    internal static void ChunkVectorMoveAssign(std.ChunkVector* self, std.ChunkVector* _Right)
     {
         if ((nint)self != (nint)_Right)
         {
@@ -31,7 +31,7 @@ unsafe internal partial class Module1
         }
     }
 
-    internal static GenTL.Client.S_SINGLE_CHUNK_DATA* ChunkConstIteratorDereference(std.adk* iterator)
+    internal static GenTL.Client.S_SINGLE_CHUNK_DATA* ChunkConstIteratorDereference(std.ChunkConstIterator* iterator)
     {
         return (GenTL.Client.S_SINGLE_CHUNK_DATA*)(*(int*)(iterator));
     }
@@ -39,13 +39,13 @@ unsafe internal partial class Module1
     /// <summary>
     /// Each chunk entry is 16 bytes, so one step adds 16 to the address.
     /// </summary>
-    internal static std.adk* ChunkConstIteratorIncrement(std.adk* iterator)
+    internal static std.ChunkConstIterator* ChunkConstIteratorIncrement(std.ChunkConstIterator* iterator)
     {
         *(int*)(iterator) = *(int*)(iterator) + 16;
         return iterator;
     }
 
-    internal static std.adn* ChunkVectorGetAllocator(std.adl* self, std.adn* result)
+    internal static std.ChunkAllocator* ChunkVectorGetAllocator(std.ChunkVector* self, std.ChunkAllocator* result)
     {
         return result;
     }
@@ -55,7 +55,7 @@ unsafe internal partial class Module1
     /// Example: capacity 10 grows to 15. If _Count is 20, the result is 20. Capacity is (end -
     /// first) / 16, since each chunk entry is 16 bytes.
     /// </summary>
-    internal static uint ChunkVectorGrowTo(std.adl* self, uint _Count)
+    internal static uint ChunkVectorGrowTo(std.ChunkVector* self, uint _Count)
     {
         uint grownCapacity;
         uint capacity = (uint)((*(int*)((nint)self + 8) - (int)(*(int*)self)) >> 4);
@@ -78,12 +78,12 @@ unsafe internal partial class Module1
         return newCapacity;
     }
 
-    internal static GenTL.Client.S_SINGLE_CHUNK_DATA* ChunkIteratorDereference(std.adp* iterator)
+    internal static GenTL.Client.S_SINGLE_CHUNK_DATA* ChunkIteratorDereference(std.ChunkIterator* iterator)
     {
         return (GenTL.Client.S_SINGLE_CHUNK_DATA*)(*(int*)(iterator));
     }
 
-    internal static std.adp* ChunkIteratorIncrement(std.adp* iterator)
+    internal static std.ChunkIterator* ChunkIteratorIncrement(std.ChunkIterator* iterator)
     {
         *(int*)(iterator) = *(int*)(iterator) + 16;
         return iterator;
@@ -92,7 +92,7 @@ unsafe internal partial class Module1
     /// <summary>
     /// _Off counts entries, not bytes: an offset of 3 moves 48 bytes.
     /// </summary>
-    internal static std.adp* ChunkIteratorAdvance(std.adp* iterator, int _Off)
+    internal static std.ChunkIterator* ChunkIteratorAdvance(std.ChunkIterator* iterator, int _Off)
     {
         *(int*)(iterator) = *(int*)(iterator) + _Off * 16;
         return iterator;
@@ -101,7 +101,7 @@ unsafe internal partial class Module1
     /// <summary>
     /// True only for addresses in [first, last). The end of capacity is not counted as inside.
     /// </summary>
-    internal static bool ChunkVectorInside(std.adl* self, GenTL.Client.S_SINGLE_CHUNK_DATA* _Ptr)
+    internal static bool ChunkVectorInside(std.ChunkVector* self, GenTL.Client.S_SINGLE_CHUNK_DATA* _Ptr)
     {
         int inside;
         if ((uint)_Ptr >= (uint)(*(int*)((nint)self + 4)) || (uint)(*(int*)(self)) > (uint)_Ptr)
@@ -115,29 +115,29 @@ unsafe internal partial class Module1
         return inside != 0;
     }
 
-    internal static void ChunkVectorOrphanRange(std.adl* self, GenTL.Client.S_SINGLE_CHUNK_DATA* first, GenTL.Client.S_SINGLE_CHUNK_DATA* last)
+    internal static void ChunkVectorOrphanRange(std.ChunkVector* self, GenTL.Client.S_SINGLE_CHUNK_DATA* first, GenTL.Client.S_SINGLE_CHUNK_DATA* last)
     {
     }
 
-    internal static std.adk* ChunkConstIteratorAdvance(std.adk* iterator, int _Off)
+    internal static std.ChunkConstIterator* ChunkConstIteratorAdvance(std.ChunkConstIterator* iterator, int _Off)
     {
         *(int*)(iterator) = *(int*)(iterator) + _Off * 16;
         return iterator;
     }
 
-    internal static std.adl* ChunkVectorMove(std.adl* _Arg)
+    internal static std.ChunkVector* ChunkVectorMove(std.ChunkVector* _Arg)
     {
         return _Arg;
     }
 
-    internal static void ChunkUninitializedFill(GenTL.Client.S_SINGLE_CHUNK_DATA* _First, uint _Count, GenTL.Client.S_SINGLE_CHUNK_DATA* _Pval, std.adn* _Al)
+    internal static void ChunkUninitializedFill(GenTL.Client.S_SINGLE_CHUNK_DATA* _First, uint _Count, GenTL.Client.S_SINGLE_CHUNK_DATA* _Pval, std.ChunkAllocator* _Al)
     {
         std._Nonscalar_ptr_iterator_tag iteratorCategory = default(std._Nonscalar_ptr_iterator_tag);
 
         hhl(_First, _Count, _Pval, _Al, 0U, iteratorCategory);
     }
 
-    internal static bool ChunkAllocatorNotEqual(std.adn* _Left, std.adn* _Right)
+    internal static bool ChunkAllocatorNotEqual(std.ChunkAllocator* _Left, std.ChunkAllocator* _Right)
     {
         return false;
     }
@@ -152,11 +152,11 @@ unsafe internal partial class Module1
         return _Val;
     }
 
-    internal static GenTL.Client.S_SINGLE_CHUNK_DATA* ChunkVectorUninitializedMove(std.adl* self, GenTL.Client.S_SINGLE_CHUNK_DATA* _First, GenTL.Client.S_SINGLE_CHUNK_DATA* _Last, GenTL.Client.S_SINGLE_CHUNK_DATA* _Ptr)
+    internal static GenTL.Client.S_SINGLE_CHUNK_DATA* ChunkVectorUninitializedMove(std.ChunkVector* self, GenTL.Client.S_SINGLE_CHUNK_DATA* _First, GenTL.Client.S_SINGLE_CHUNK_DATA* _Last, GenTL.Client.S_SINGLE_CHUNK_DATA* _Ptr)
     {
         std._Nonscalar_ptr_iterator_tag iteratorCategory = default(std._Nonscalar_ptr_iterator_tag);
 
-        return hho(_First, _Last, _Ptr, (std.adn*)((nint)self + 12), 0U, iteratorCategory);
+        return hho(_First, _Last, _Ptr, (std.ChunkAllocator*)((nint)self + 12), 0U, iteratorCategory);
     }
 
     internal static GenTL.Client.S_SINGLE_CHUNK_DATA* ChunkNullPointer(GenTL.Client.S_SINGLE_CHUNK_DATA* pointer)
@@ -164,12 +164,12 @@ unsafe internal partial class Module1
         return null;
     }
 
-    internal static bool ChunkAllocatorEqual(std.adn* left, std.adn* right)
+    internal static bool ChunkAllocatorEqual(std.ChunkAllocator* left, std.ChunkAllocator* right)
     {
         return true;
     }
 
-    internal static GenTL.Client.S_SINGLE_CHUNK_DATA* ChunkUninitializedCopy(GenTL.Client.S_SINGLE_CHUNK_DATA* _First, GenTL.Client.S_SINGLE_CHUNK_DATA* _Last, GenTL.Client.S_SINGLE_CHUNK_DATA* _Dest, std.adn* _Al)
+    internal static GenTL.Client.S_SINGLE_CHUNK_DATA* ChunkUninitializedCopy(GenTL.Client.S_SINGLE_CHUNK_DATA* _First, GenTL.Client.S_SINGLE_CHUNK_DATA* _Last, GenTL.Client.S_SINGLE_CHUNK_DATA* _Dest, std.ChunkAllocator* _Al)
     {
         std._Nonscalar_ptr_iterator_tag iteratorCategory = default(std._Nonscalar_ptr_iterator_tag);
 
@@ -439,23 +439,23 @@ unsafe internal partial class Module1
         return (void*)newBufferEvent;
     }
 
-    internal static std.nj* FeatureControlPtrConstruct(std.nj* pointer, IFeatureControl* _Ptr)
+    internal static std.FeatureControlPtr* FeatureControlPtrConstruct(std.FeatureControlPtr* pointer, IFeatureControl* _Ptr)
     {
         *(int*)(pointer) = (int)_Ptr;
         return pointer;
     }
 
-    internal static IFeatureControl* FeatureControlPtrGet(std.nj* pointer)
+    internal static IFeatureControl* FeatureControlPtrGet(std.FeatureControlPtr* pointer)
     {
         return (IFeatureControl*)(*(int*)(pointer));
     }
 
-    internal static IFeatureControl* FeatureControlPtrArrow(std.nj* pointer)
+    internal static IFeatureControl* FeatureControlPtrArrow(std.FeatureControlPtr* pointer)
     {
         return (IFeatureControl*)(*(int*)(pointer));
     }
 
-    internal static std.amz* BufferVectorConstruct(std.amz* vector)
+    internal static std.BufferVector* BufferVectorConstruct(std.BufferVector* vector)
     {
         *(int*)(vector) = 0;
         *(int*)((nint)vector + 4) = 0;
@@ -466,7 +466,7 @@ unsafe internal partial class Module1
     /// <summary>
     /// Leaves all three words at zero, so a second destruct call finds nothing to free.
     /// </summary>
-    internal static void BufferVectorDestruct(std.amz* vector)
+    internal static void BufferVectorDestruct(std.BufferVector* vector)
     {
         if (*(int*)(vector) != 0)
         {
@@ -478,7 +478,7 @@ unsafe internal partial class Module1
         *(int*)((nint)vector + 8) = 0;
     }
 
-    internal static std.ana* BufferVectorEnd(std.amz* vector, std.ana* result)
+    internal static std.BufferIterator* BufferVectorEnd(std.BufferVector* vector, std.BufferIterator* result)
     {
         *(int*)(result) = *(int*)((nint)vector + 4);
         return result;
@@ -487,12 +487,12 @@ unsafe internal partial class Module1
     /// <summary>
     /// Count of pointers: (last - first) / 4 bytes each.
     /// </summary>
-    internal static uint BufferVectorSize(std.amz* vector)
+    internal static uint BufferVectorSize(std.BufferVector* vector)
     {
         return (uint)((*(int*)((nint)vector + 4) - (int)(*(int*)(vector))) >> 2);
     }
 
-    internal static bool BufferVectorEmpty(std.amz* vector)
+    internal static bool BufferVectorEmpty(std.BufferVector* vector)
     {
         // An empty vector has first equal to last, including when both are zero.
         return (int)(*(int*)(vector)) == *(int*)((nint)vector + 4);
@@ -502,7 +502,7 @@ unsafe internal partial class Module1
     /// Appends one buffer pointer. Storage is three words: first at offset 0, last at offset 4, end
     /// of capacity at offset 8.
     /// </summary>
-    internal static void BufferVectorPushBack(std.amz* vector, CBuffer** _Val)
+    internal static void BufferVectorPushBack(std.BufferVector* vector, CBuffer** _Val)
     {
         int last = *(int*)((nint)vector + 4);
         int inside;
@@ -555,7 +555,7 @@ unsafe internal partial class Module1
         *(int*)((nint)vector + 4) = *(int*)((nint)vector + 4) + 4;
     }
 
-    internal static std.mv* NewBufferEventPtrConstruct(std.mv* pointer, CNewBufferEvent* _Ptr)
+    internal static std.NewBufferEventPtr* NewBufferEventPtrConstruct(std.NewBufferEventPtr* pointer, CNewBufferEvent* _Ptr)
     {
         *(int*)(pointer) = (int)_Ptr;
         return pointer;
@@ -564,7 +564,7 @@ unsafe internal partial class Module1
     /// <summary>
     /// The owning pointer destroys and frees a non-null event. A null pointer is left as is.
     /// </summary>
-    internal static void NewBufferEventPtrDestruct(std.mv* pointer)
+    internal static void NewBufferEventPtrDestruct(std.NewBufferEventPtr* pointer)
     {
         CNewBufferEvent* newBufferEvent = (CNewBufferEvent*)(*(int*)(pointer));
         if (newBufferEvent != null)
@@ -574,12 +574,12 @@ unsafe internal partial class Module1
         }
     }
 
-    internal static CNewBufferEvent* NewBufferEventPtrGet(std.mv* pointer)
+    internal static CNewBufferEvent* NewBufferEventPtrGet(std.NewBufferEventPtr* pointer)
     {
         return (CNewBufferEvent*)(*(int*)(pointer));
     }
 
-    internal static CNewBufferEvent* NewBufferEventPtrArrow(std.mv* pointer)
+    internal static CNewBufferEvent* NewBufferEventPtrArrow(std.NewBufferEventPtr* pointer)
     {
         return (CNewBufferEvent*)(*(int*)(pointer));
     }
@@ -587,7 +587,7 @@ unsafe internal partial class Module1
     /// <summary>
     /// Ownership passes to the caller. The holder is nulled, so it will not free the event later.
     /// </summary>
-    internal static CNewBufferEvent* NewBufferEventPtrRelease(std.mv* pointer)
+    internal static CNewBufferEvent* NewBufferEventPtrRelease(std.NewBufferEventPtr* pointer)
     {
         int released = *(int*)(pointer);
         *(int*)(pointer) = 0;
@@ -598,7 +598,7 @@ unsafe internal partial class Module1
     /// The old event is destroyed unless it is the one being installed, so resetting to the same
     /// pointer keeps it alive.
     /// </summary>
-    internal static void NewBufferEventPtrReset(std.mv* pointer, CNewBufferEvent* _Ptr)
+    internal static void NewBufferEventPtrReset(std.NewBufferEventPtr* pointer, CNewBufferEvent* _Ptr)
     {
         CNewBufferEvent* current;
         if (_Ptr != (CNewBufferEvent*)(*(int*)(pointer)))
@@ -613,29 +613,29 @@ unsafe internal partial class Module1
         *(int*)(pointer) = (int)_Ptr;
     }
 
-    internal static std.anb* ChunkAdapterPtrConstruct(std.anb* pointer, GenApi_3_0.CChunkAdapterGeneric* _Ptr)
+    internal static std.ChunkAdapterPtr* ChunkAdapterPtrConstruct(std.ChunkAdapterPtr* pointer, GenApi_3_0.CChunkAdapterGeneric* _Ptr)
     {
         *(int*)(pointer) = (int)_Ptr;
         return pointer;
     }
 
-    internal static GenApi_3_0.CChunkAdapterGeneric* ChunkAdapterPtrGet(std.anb* pointer)
+    internal static GenApi_3_0.CChunkAdapterGeneric* ChunkAdapterPtrGet(std.ChunkAdapterPtr* pointer)
     {
         return (GenApi_3_0.CChunkAdapterGeneric*)(*(int*)(pointer));
     }
 
-    internal static GenApi_3_0.CChunkAdapterGeneric* ChunkAdapterPtrArrow(std.anb* pointer)
+    internal static GenApi_3_0.CChunkAdapterGeneric* ChunkAdapterPtrArrow(std.ChunkAdapterPtr* pointer)
     {
         return (GenApi_3_0.CChunkAdapterGeneric*)(*(int*)(pointer));
     }
 
-    internal static std.anc* NewBufferEventVectorBegin(std.kh* vector, std.anc* result)
+    internal static std.NewBufferEventIterator* NewBufferEventVectorBegin(std.NewBufferEventVector* vector, std.NewBufferEventIterator* result)
     {
         *(int*)(result) = *(int*)(vector);
         return result;
     }
 
-    internal static std.anc* NewBufferEventVectorEnd(std.kh* vector, std.anc* result)
+    internal static std.NewBufferEventIterator* NewBufferEventVectorEnd(std.NewBufferEventVector* vector, std.NewBufferEventIterator* result)
     {
         *(int*)(result) = *(int*)((nint)vector + 4);
         return result;
@@ -645,7 +645,7 @@ unsafe internal partial class Module1
     /// Same in-place-value handling as the buffer vector: the index of a value held inside the
     /// storage survives a reallocation.
     /// </summary>
-    internal static void NewBufferEventVectorPushBack(std.kh* vector, CNewBufferEvent** _Val)
+    internal static void NewBufferEventVectorPushBack(std.NewBufferEventVector* vector, CNewBufferEvent** _Val)
     {
         int last = *(int*)((nint)vector + 4);
         int inside;
@@ -695,24 +695,24 @@ unsafe internal partial class Module1
         *(int*)((nint)vector + 4) = *(int*)((nint)vector + 4) + 4;
     }
 
-    internal static std.ane* DevOpenDataStreamAgencyPtrConstruct(std.ane* pointer, CDataStream.CDevOpenDataStreamAgency* _Ptr)
+    internal static std.DevOpenDataStreamAgencyPtr* DevOpenDataStreamAgencyPtrConstruct(std.DevOpenDataStreamAgencyPtr* pointer, CDataStream.CDevOpenDataStreamAgency* _Ptr)
     {
         *(int*)(pointer) = (int)_Ptr;
         return pointer;
     }
 
-    internal static CDataStream.CDevOpenDataStreamAgency* DevOpenDataStreamAgencyPtrGet(std.ane* pointer)
+    internal static CDataStream.CDevOpenDataStreamAgency* DevOpenDataStreamAgencyPtrGet(std.DevOpenDataStreamAgencyPtr* pointer)
     {
         return (CDataStream.CDevOpenDataStreamAgency*)(*(int*)(pointer));
     }
 
-    internal static std.anf* XmlLoadAgencyPtrConstruct(std.anf* pointer, MainModule.CXMLLoadAgency* _Ptr)
+    internal static std.XmlLoadAgencyPtr* XmlLoadAgencyPtrConstruct(std.XmlLoadAgencyPtr* pointer, MainModule.CXMLLoadAgency* _Ptr)
     {
         *(int*)(pointer) = (int)_Ptr;
         return pointer;
     }
 
-    internal static void XmlLoadAgencyPtrDestruct(std.anf* pointer)
+    internal static void XmlLoadAgencyPtrDestruct(std.XmlLoadAgencyPtr* pointer)
     {
         MainModule.CXMLLoadAgency* agency = (MainModule.CXMLLoadAgency*)(*(int*)(pointer));
         if (agency != null)
@@ -722,12 +722,12 @@ unsafe internal partial class Module1
         }
     }
 
-    internal static MainModule.CXMLLoadAgency* XmlLoadAgencyPtrGet(std.anf* pointer)
+    internal static MainModule.CXMLLoadAgency* XmlLoadAgencyPtrGet(std.XmlLoadAgencyPtr* pointer)
     {
         return (MainModule.CXMLLoadAgency*)(*(int*)(pointer));
     }
 
-    internal static std.ang* RegisterEventAgencyPtrConstruct(std.ang* pointer, CDataStream.CGCRegisterEventAgencyHandle* _Ptr)
+    internal static std.RegisterEventAgencyPtr* RegisterEventAgencyPtrConstruct(std.RegisterEventAgencyPtr* pointer, CDataStream.CGCRegisterEventAgencyHandle* _Ptr)
     {
         *(int*)(pointer) = (int)_Ptr;
         return pointer;
@@ -736,7 +736,7 @@ unsafe internal partial class Module1
     /// <summary>
     /// The armed flag is checked before undoing the registration, then the agency memory is freed.
     /// </summary>
-    internal static void RegisterEventAgencyPtrDestruct(std.ang* pointer)
+    internal static void RegisterEventAgencyPtrDestruct(std.RegisterEventAgencyPtr* pointer)
     {
         CDataStream.CGCRegisterEventAgencyHandle* agency = (CDataStream.CGCRegisterEventAgencyHandle*)(*(int*)(pointer));
         if (agency != null)
@@ -749,18 +749,18 @@ unsafe internal partial class Module1
         }
     }
 
-    internal static CDataStream.CGCRegisterEventAgencyHandle* RegisterEventAgencyPtrGet(std.ang* pointer)
+    internal static CDataStream.CGCRegisterEventAgencyHandle* RegisterEventAgencyPtrGet(std.RegisterEventAgencyPtr* pointer)
     {
         return (CDataStream.CGCRegisterEventAgencyHandle*)(*(int*)(pointer));
     }
 
-    internal static std.anh* StreamParamsLockedAgencyPtrConstruct(std.anh* pointer, CDataStream.CStreamTLParamsLockedAgency* _Ptr)
+    internal static std.StreamParamsLockedAgencyPtr* StreamParamsLockedAgencyPtrConstruct(std.StreamParamsLockedAgencyPtr* pointer, CDataStream.CStreamTLParamsLockedAgency* _Ptr)
     {
         *(int*)(pointer) = (int)_Ptr;
         return pointer;
     }
 
-    internal static void StreamParamsLockedAgencyPtrDestruct(std.anh* pointer)
+    internal static void StreamParamsLockedAgencyPtrDestruct(std.StreamParamsLockedAgencyPtr* pointer)
     {
         CDataStream.CStreamTLParamsLockedAgency* agency = (CDataStream.CStreamTLParamsLockedAgency*)(*(int*)(pointer));
         if (agency != null)
@@ -770,12 +770,12 @@ unsafe internal partial class Module1
         }
     }
 
-    internal static CDataStream.CStreamTLParamsLockedAgency* StreamParamsLockedAgencyPtrGet(std.anh* pointer)
+    internal static CDataStream.CStreamTLParamsLockedAgency* StreamParamsLockedAgencyPtrGet(std.StreamParamsLockedAgencyPtr* pointer)
     {
         return (CDataStream.CStreamTLParamsLockedAgency*)(*(int*)(pointer));
     }
 
-    internal static std.ani* StartGetNewBufferAgencyPtrConstruct(std.ani* pointer, CDataStream.CStartGetNewBufferAgency* _Ptr)
+    internal static std.StartGetNewBufferAgencyPtr* StartGetNewBufferAgencyPtrConstruct(std.StartGetNewBufferAgencyPtr* pointer, CDataStream.CStartGetNewBufferAgency* _Ptr)
     {
         *(int*)(pointer) = (int)_Ptr;
         return pointer;
@@ -784,7 +784,7 @@ unsafe internal partial class Module1
     /// <summary>
     /// A disarmed agency is freed without being undone.
     /// </summary>
-    internal static void StartGetNewBufferAgencyPtrDestruct(std.ani* pointer)
+    internal static void StartGetNewBufferAgencyPtrDestruct(std.StartGetNewBufferAgencyPtr* pointer)
     {
         CDataStream.CStartGetNewBufferAgency* agency = (CDataStream.CStartGetNewBufferAgency*)(*(int*)(pointer));
         if (agency != null)
@@ -797,12 +797,12 @@ unsafe internal partial class Module1
         }
     }
 
-    internal static CDataStream.CStartGetNewBufferAgency* StartGetNewBufferAgencyPtrGet(std.ani* pointer)
+    internal static CDataStream.CStartGetNewBufferAgency* StartGetNewBufferAgencyPtrGet(std.StartGetNewBufferAgencyPtr* pointer)
     {
         return (CDataStream.CStartGetNewBufferAgency*)(*(int*)(pointer));
     }
 
-    internal static std.anj* AnnounceBuffersAgencyPtrConstruct(std.anj* pointer, CDataStream.CAnnouceBuffersAgency* _Ptr)
+    internal static std.AnnounceBuffersAgencyPtr* AnnounceBuffersAgencyPtrConstruct(std.AnnounceBuffersAgencyPtr* pointer, CDataStream.CAnnouceBuffersAgency* _Ptr)
     {
         *(int*)(pointer) = (int)_Ptr;
         return pointer;
@@ -811,7 +811,7 @@ unsafe internal partial class Module1
     /// <summary>
     /// Same armed-flag rule as the registration agency.
     /// </summary>
-    internal static void AnnounceBuffersAgencyPtrDestruct(std.anj* pointer)
+    internal static void AnnounceBuffersAgencyPtrDestruct(std.AnnounceBuffersAgencyPtr* pointer)
     {
         CDataStream.CAnnouceBuffersAgency* agency = (CDataStream.CAnnouceBuffersAgency*)(*(int*)(pointer));
         if (agency != null)
@@ -824,45 +824,45 @@ unsafe internal partial class Module1
         }
     }
 
-    internal static CDataStream.CAnnouceBuffersAgency* AnnounceBuffersAgencyPtrGet(std.anj* pointer)
+    internal static CDataStream.CAnnouceBuffersAgency* AnnounceBuffersAgencyPtrGet(std.AnnounceBuffersAgencyPtr* pointer)
     {
         return (CDataStream.CAnnouceBuffersAgency*)(*(int*)(pointer));
     }
 
-    internal static std.ank* FlushQueueAgencyPtrConstruct(std.ank* pointer, CDataStream.CDSFlushQueueAgency* _Ptr)
+    internal static std.FlushQueueAgencyPtr* FlushQueueAgencyPtrConstruct(std.FlushQueueAgencyPtr* pointer, CDataStream.CDSFlushQueueAgency* _Ptr)
     {
         *(int*)(pointer) = (int)_Ptr;
         return pointer;
     }
 
-    internal static CDataStream.CDSFlushQueueAgency* FlushQueueAgencyPtrGet(std.ank* pointer)
+    internal static CDataStream.CDSFlushQueueAgency* FlushQueueAgencyPtrGet(std.FlushQueueAgencyPtr* pointer)
     {
         return (CDataStream.CDSFlushQueueAgency*)(*(int*)(pointer));
     }
 
-    internal static std.anl* StartAcquisitionAgencyPtrConstruct(std.anl* pointer, CDataStream.CDSStartAcquisitionAgency* _Ptr)
+    internal static std.StartAcquisitionAgencyPtr* StartAcquisitionAgencyPtrConstruct(std.StartAcquisitionAgencyPtr* pointer, CDataStream.CDSStartAcquisitionAgency* _Ptr)
     {
         *(int*)(pointer) = (int)_Ptr;
         return pointer;
     }
 
-    internal static CDataStream.CDSStartAcquisitionAgency* StartAcquisitionAgencyPtrGet(std.anl* pointer)
+    internal static CDataStream.CDSStartAcquisitionAgency* StartAcquisitionAgencyPtrGet(std.StartAcquisitionAgencyPtr* pointer)
     {
         return (CDataStream.CDSStartAcquisitionAgency*)(*(int*)(pointer));
     }
 
-    internal static CBuffer** BufferConstIteratorDereference(std.amv* iterator)
+    internal static CBuffer** BufferConstIteratorDereference(std.BufferConstIterator* iterator)
     {
         return (CBuffer**)(*(int*)(iterator));
     }
 
-    internal static std.anc* NewBufferEventIteratorConstruct(std.anc* iterator)
+    internal static std.NewBufferEventIterator* NewBufferEventIteratorConstruct(std.NewBufferEventIterator* iterator)
     {
         *(int*)(iterator) = 0;
         return iterator;
     }
 
-    internal static CNewBufferEvent** NewBufferEventIteratorDereference(std.anc* iterator)
+    internal static CNewBufferEvent** NewBufferEventIteratorDereference(std.NewBufferEventIterator* iterator)
     {
         return (CNewBufferEvent**)(*(int*)(iterator));
     }
@@ -870,7 +870,7 @@ unsafe internal partial class Module1
     /// <summary>
     /// Compares only the stored addresses.
     /// </summary>
-    internal static bool NewBufferEventConstIteratorNotEqual(std.amy* iterator, std.amy* _Right)
+    internal static bool NewBufferEventConstIteratorNotEqual(std.NewBufferEventConstIterator* iterator, std.NewBufferEventConstIterator* _Right)
     {
         int equal;
         int notEqual;
@@ -959,18 +959,18 @@ unsafe internal partial class Module1
     /// <summary>
     /// Hands ownership out and nulls the holder.
     /// </summary>
-    internal static IFeatureControl* FeatureControlPtrRelease(std.nj* pointer)
+    internal static IFeatureControl* FeatureControlPtrRelease(std.FeatureControlPtr* pointer)
     {
         int released = *(int*)(pointer);
         *(int*)(pointer) = 0;
         return (IFeatureControl*)released;
     }
 
-    internal static void BufferVectorOrphanRange(std.amz* vector, CBuffer** _First, CBuffer** _Last)
+    internal static void BufferVectorOrphanRange(std.BufferVector* vector, CBuffer** _First, CBuffer** _Last)
     {
     }
 
-    internal static bool BufferVectorInside(std.amz* vector, CBuffer** _Ptr)
+    internal static bool BufferVectorInside(std.BufferVector* vector, CBuffer** _Ptr)
     {
         int inside;
         if ((uint)_Ptr >= (uint)(*(int*)((nint)vector + 4)) || (uint)(*(int*)(vector)) > (uint)_Ptr)
@@ -987,7 +987,7 @@ unsafe internal partial class Module1
     /// <summary>
     /// Same release as the destructor: the vector stays usable and empty afterwards.
     /// </summary>
-    internal static void BufferVectorTidy(std.amz* vector)
+    internal static void BufferVectorTidy(std.BufferVector* vector)
     {
         if (*(int*)(vector) != 0)
         {
@@ -999,11 +999,11 @@ unsafe internal partial class Module1
         *(int*)((nint)vector + 8) = 0;
     }
 
-    internal static void BufferVectorDestroyRange(std.amz* vector, CBuffer** first, CBuffer** last)
+    internal static void BufferVectorDestroyRange(std.BufferVector* vector, CBuffer** first, CBuffer** last)
     {
     }
 
-    internal static std.ano* BufferVectorValueConstruct(std.ano* value, std.anm* _Al)
+    internal static std.BufferVectorVal* BufferVectorValueConstruct(std.BufferVectorVal* value, std.BufferAllocator* _Al)
     {
         *(int*)(value) = 0;
         *(int*)((nint)value + 4) = 0;
@@ -1011,26 +1011,26 @@ unsafe internal partial class Module1
         return value;
     }
 
-    internal static void BufferVectorValueDestruct(std.ano* value)
+    internal static void BufferVectorValueDestruct(std.BufferVectorVal* value)
     {
     }
 
-    internal static std.anm* BufferAllocatorConstruct(std.anm* allocator)
-    {
-        return allocator;
-    }
-
-    internal static std.anm* BufferAllocatorAssign(std.anm* allocator, std.anm* other)
+    internal static std.BufferAllocator* BufferAllocatorConstruct(std.BufferAllocator* allocator)
     {
         return allocator;
     }
 
-    internal static GenApi_3_0.CChunkAdapterGeneric* ChunkAdapterPtrRaw(std.anb* pointer)
+    internal static std.BufferAllocator* BufferAllocatorAssign(std.BufferAllocator* allocator, std.BufferAllocator* other)
+    {
+        return allocator;
+    }
+
+    internal static GenApi_3_0.CChunkAdapterGeneric* ChunkAdapterPtrRaw(std.ChunkAdapterPtr* pointer)
     {
         return (GenApi_3_0.CChunkAdapterGeneric*)(*(int*)(pointer));
     }
 
-    internal static bool NewBufferEventVectorInside(std.kh* vector, CNewBufferEvent** _Ptr)
+    internal static bool NewBufferEventVectorInside(std.NewBufferEventVector* vector, CNewBufferEvent** _Ptr)
     {
         int inside;
         if ((uint)_Ptr >= (uint)(*(int*)((nint)vector + 4)) || (uint)(*(int*)(vector)) > (uint)_Ptr)
@@ -1044,51 +1044,51 @@ unsafe internal partial class Module1
         return inside != 0;
     }
 
-    internal static void NewBufferEventVectorOrphanRange(std.kh* vector, CNewBufferEvent** first, CNewBufferEvent** last)
+    internal static void NewBufferEventVectorOrphanRange(std.NewBufferEventVector* vector, CNewBufferEvent** first, CNewBufferEvent** last)
     {
     }
 
-    internal static CDataStream.CDevOpenDataStreamAgency* DevOpenDataStreamAgencyPtrRaw(std.ane* pointer)
+    internal static CDataStream.CDevOpenDataStreamAgency* DevOpenDataStreamAgencyPtrRaw(std.DevOpenDataStreamAgencyPtr* pointer)
     {
         return (CDataStream.CDevOpenDataStreamAgency*)(*(int*)(pointer));
     }
 
-    internal static MainModule.CXMLLoadAgency* XmlLoadAgencyPtrRaw(std.anf* pointer)
+    internal static MainModule.CXMLLoadAgency* XmlLoadAgencyPtrRaw(std.XmlLoadAgencyPtr* pointer)
     {
         return (MainModule.CXMLLoadAgency*)(*(int*)(pointer));
     }
 
-    internal static CDataStream.CGCRegisterEventAgencyHandle* RegisterEventAgencyPtrRaw(std.ang* pointer)
+    internal static CDataStream.CGCRegisterEventAgencyHandle* RegisterEventAgencyPtrRaw(std.RegisterEventAgencyPtr* pointer)
     {
         return (CDataStream.CGCRegisterEventAgencyHandle*)(*(int*)(pointer));
     }
 
-    internal static CDataStream.CStreamTLParamsLockedAgency* StreamParamsLockedAgencyPtrRaw(std.anh* pointer)
+    internal static CDataStream.CStreamTLParamsLockedAgency* StreamParamsLockedAgencyPtrRaw(std.StreamParamsLockedAgencyPtr* pointer)
     {
         return (CDataStream.CStreamTLParamsLockedAgency*)(*(int*)(pointer));
     }
 
-    internal static CDataStream.CStartGetNewBufferAgency* StartGetNewBufferAgencyPtrRaw(std.ani* pointer)
+    internal static CDataStream.CStartGetNewBufferAgency* StartGetNewBufferAgencyPtrRaw(std.StartGetNewBufferAgencyPtr* pointer)
     {
         return (CDataStream.CStartGetNewBufferAgency*)(*(int*)(pointer));
     }
 
-    internal static CDataStream.CAnnouceBuffersAgency* AnnounceBuffersAgencyPtrRaw(std.anj* pointer)
+    internal static CDataStream.CAnnouceBuffersAgency* AnnounceBuffersAgencyPtrRaw(std.AnnounceBuffersAgencyPtr* pointer)
     {
         return (CDataStream.CAnnouceBuffersAgency*)(*(int*)(pointer));
     }
 
-    internal static CDataStream.CDSFlushQueueAgency* FlushQueueAgencyPtrRaw(std.ank* pointer)
+    internal static CDataStream.CDSFlushQueueAgency* FlushQueueAgencyPtrRaw(std.FlushQueueAgencyPtr* pointer)
     {
         return (CDataStream.CDSFlushQueueAgency*)(*(int*)(pointer));
     }
 
-    internal static CDataStream.CDSStartAcquisitionAgency* StartAcquisitionAgencyPtrRaw(std.anl* pointer)
+    internal static CDataStream.CDSStartAcquisitionAgency* StartAcquisitionAgencyPtrRaw(std.StartAcquisitionAgencyPtr* pointer)
     {
         return (CDataStream.CDSStartAcquisitionAgency*)(*(int*)(pointer));
     }
 
-    internal static std.ana* BufferIteratorConstruct(std.ana* iterator, CBuffer** _Parg, std._Container_base0* _Pvector)
+    internal static std.BufferIterator* BufferIteratorConstruct(std.BufferIterator* iterator, CBuffer** _Parg, std._Container_base0* _Pvector)
     {
         *(int*)(iterator) = (int)_Parg;
         return iterator;
@@ -1097,46 +1097,46 @@ unsafe internal partial class Module1
     /// <summary>
     /// Moves back _Off pointer entries of 4 bytes each.
     /// </summary>
-    internal static std.ana* BufferIteratorSubtractAssign(std.ana* iterator, int _Off)
+    internal static std.BufferIterator* BufferIteratorSubtractAssign(std.BufferIterator* iterator, int _Off)
     {
         *(int*)(iterator) = *(int*)(iterator) + _Off * -4;
         return iterator;
     }
 
-    internal static std.anc* NewBufferEventIteratorConstruct(std.anc* iterator, CNewBufferEvent** _Parg, std._Container_base0* _Pvector)
+    internal static std.NewBufferEventIterator* NewBufferEventIteratorConstruct(std.NewBufferEventIterator* iterator, CNewBufferEvent** _Parg, std._Container_base0* _Pvector)
     {
         *(int*)(iterator) = (int)_Parg;
         return iterator;
     }
 
-    internal static std.anc* NewBufferEventIteratorIncrement(std.anc* iterator)
+    internal static std.NewBufferEventIterator* NewBufferEventIteratorIncrement(std.NewBufferEventIterator* iterator)
     {
         *(int*)(iterator) = *(int*)(iterator) + 4;
         return iterator;
     }
 
-    internal static std.amy* NewBufferEventConstIteratorConstruct(std.amy* iterator)
+    internal static std.NewBufferEventConstIterator* NewBufferEventConstIteratorConstruct(std.NewBufferEventConstIterator* iterator)
     {
         *(int*)(iterator) = 0;
         return iterator;
     }
 
-    internal static CNewBufferEvent** NewBufferEventConstIteratorDereference(std.amy* iterator)
+    internal static CNewBufferEvent** NewBufferEventConstIteratorDereference(std.NewBufferEventConstIterator* iterator)
     {
         return (CNewBufferEvent**)(*(int*)(iterator));
     }
 
-    internal static bool NewBufferEventConstIteratorEqual(std.amy* iterator, std.amy* _Right)
+    internal static bool NewBufferEventConstIteratorEqual(std.NewBufferEventConstIterator* iterator, std.NewBufferEventConstIterator* _Right)
     {
         return (int)(*(int*)(iterator)) == *(int*)(_Right);
     }
 
-    internal static uint BufferVectorCapacity(std.amz* vector)
+    internal static uint BufferVectorCapacity(std.BufferVector* vector)
     {
         return (uint)((*(int*)((nint)vector + 8) - (int)(*(int*)(vector))) >> 2);
     }
 
-    internal static uint BufferVectorMaxSize(std.amz* vector)
+    internal static uint BufferVectorMaxSize(std.BufferVector* vector)
     {
         return 1073741823U;
     }
@@ -1145,7 +1145,7 @@ unsafe internal partial class Module1
     /// Same 1.5× growth rule for 4 byte pointer entries. Example: capacity 4 grows to 6. The
     /// ceiling is 1073741823 entries.
     /// </summary>
-    internal static uint BufferVectorGrowTo(std.amz* vector, uint _Count)
+    internal static uint BufferVectorGrowTo(std.BufferVector* vector, uint _Count)
     {
         uint grownCapacity;
         uint capacity = (uint)((*(int*)((nint)vector + 8) - (int)(*(int*)(vector))) >> 2);
@@ -1169,22 +1169,22 @@ unsafe internal partial class Module1
     /// <summary>
     /// The count is not used for freeing: the whole block is released.
     /// </summary>
-    internal static void BufferAllocatorDeallocate(std.anm* allocator, CBuffer** _Ptr, uint count)
+    internal static void BufferAllocatorDeallocate(std.BufferAllocator* allocator, CBuffer** _Ptr, uint count)
     {
         delete((void*)_Ptr);
     }
 
-    internal static uint NewBufferEventVectorCapacity(std.kh* vector)
+    internal static uint NewBufferEventVectorCapacity(std.NewBufferEventVector* vector)
     {
         return (uint)((*(int*)((nint)vector + 8) - (int)(*(int*)(vector))) >> 2);
     }
 
-    internal static uint NewBufferEventVectorSize(std.kh* vector)
+    internal static uint NewBufferEventVectorSize(std.NewBufferEventVector* vector)
     {
         return (uint)((*(int*)((nint)vector + 4) - (int)(*(int*)(vector))) >> 2);
     }
 
-    internal static uint NewBufferEventVectorMaxSize(std.kh* vector)
+    internal static uint NewBufferEventVectorMaxSize(std.NewBufferEventVector* vector)
     {
         return 1073741823U;
     }
@@ -1192,7 +1192,7 @@ unsafe internal partial class Module1
     /// <summary>
     /// Same 1.5× growth rule as the buffer vector, with the same 1073741823 ceiling.
     /// </summary>
-    internal static uint NewBufferEventVectorGrowTo(std.kh* vector, uint _Count)
+    internal static uint NewBufferEventVectorGrowTo(std.NewBufferEventVector* vector, uint _Count)
     {
         uint grownCapacity;
         uint capacity = (uint)((*(int*)((nint)vector + 8) - (int)(*(int*)(vector))) >> 2);
@@ -1213,55 +1213,55 @@ unsafe internal partial class Module1
         return newCapacity;
     }
 
-    internal static std.amv* BufferConstIteratorConstruct(std.amv* iterator, CBuffer** _Parg, std._Container_base0* _Pvector)
+    internal static std.BufferConstIterator* BufferConstIteratorConstruct(std.BufferConstIterator* iterator, CBuffer** _Parg, std._Container_base0* _Pvector)
     {
         *(int*)(iterator) = (int)_Parg;
         return iterator;
     }
 
-    internal static std.ana* BufferIteratorAddAssign(std.ana* iterator, int _Off)
+    internal static std.BufferIterator* BufferIteratorAddAssign(std.BufferIterator* iterator, int _Off)
     {
         *(int*)(iterator) = *(int*)(iterator) + (_Off << 2);
         return iterator;
     }
 
-    internal static std.amy* NewBufferEventConstIteratorConstruct(std.amy* iterator, CNewBufferEvent** _Parg, std._Container_base0* _Pvector)
+    internal static std.NewBufferEventConstIterator* NewBufferEventConstIteratorConstruct(std.NewBufferEventConstIterator* iterator, CNewBufferEvent** _Parg, std._Container_base0* _Pvector)
     {
         *(int*)(iterator) = (int)_Parg;
         return iterator;
     }
 
-    internal static std.amy* NewBufferEventConstIteratorIncrement(std.amy* iterator)
+    internal static std.NewBufferEventConstIterator* NewBufferEventConstIteratorIncrement(std.NewBufferEventConstIterator* iterator)
     {
         *(int*)(iterator) = *(int*)(iterator) + 4;
         return iterator;
     }
 
-    internal static void NewBufferEventConstIteratorCompatible(std.amy* iterator, std.amy* other)
+    internal static void NewBufferEventConstIteratorCompatible(std.NewBufferEventConstIterator* iterator, std.NewBufferEventConstIterator* other)
     {
     }
 
-    internal static CBuffer** BufferAllocatorAllocate(std.anm* allocator, uint _Count)
+    internal static CBuffer** BufferAllocatorAllocate(std.BufferAllocator* allocator, uint _Count)
     {
         return hox(_Count, 0U);
     }
 
-    internal static uint BufferAllocatorMaxSize(std.anm* allocator)
+    internal static uint BufferAllocatorMaxSize(std.BufferAllocator* allocator)
     {
         return 1073741823U;
     }
 
-    internal static CNewBufferEvent** NewBufferEventAllocatorAllocate(std.kl* allocator, uint _Count)
+    internal static CNewBufferEvent** NewBufferEventAllocatorAllocate(std.NewBufferEventAllocator* allocator, uint _Count)
     {
         return hoy(_Count, 0U);
     }
 
-    internal static uint NewBufferEventAllocatorMaxSize(std.kl* allocator)
+    internal static uint NewBufferEventAllocatorMaxSize(std.NewBufferEventAllocator* allocator)
     {
         return 1073741823U;
     }
 
-    internal static std.amv* BufferConstIteratorAddAssign(std.amv* iterator, int _Off)
+    internal static std.BufferConstIterator* BufferConstIteratorAddAssign(std.BufferConstIterator* iterator, int _Off)
     {
         *(int*)(iterator) = *(int*)(iterator) + (_Off << 2);
         return iterator;
@@ -1270,7 +1270,7 @@ unsafe internal partial class Module1
     /// <summary>
     /// The adapter moves into result, leaving the source empty.
     /// </summary>
-    internal static std.amu* ChunkAdapterPtrReleaseToRef(std.anb* pointer, std.amu* result)
+    internal static std.ChunkAdapterPtrRef* ChunkAdapterPtrReleaseToRef(std.ChunkAdapterPtr* pointer, std.ChunkAdapterPtrRef* result)
     {
         *(int*)(result) = *(int*)(pointer);
         *(int*)(pointer) = 0;
@@ -1280,7 +1280,7 @@ unsafe internal partial class Module1
     /// <summary>
     /// The event moves into result, leaving the source empty.
     /// </summary>
-    internal static std.amw* NewBufferEventPtrReleaseToRef(std.mv* pointer, std.amw* result)
+    internal static std.NewBufferEventPtrRef* NewBufferEventPtrReleaseToRef(std.NewBufferEventPtr* pointer, std.NewBufferEventPtrRef* result)
     {
         *(int*)(result) = *(int*)(pointer);
         *(int*)(pointer) = 0;

@@ -3,30 +3,30 @@ using System.Runtime.InteropServices;
 
 internal partial class Module1
 {
-    internal static unsafe std.qc* SetDeviceIterator(std.qc* iterator, boost.mn* target)
+    internal static unsafe std.DeviceConstIterator* SetDeviceIterator(std.DeviceConstIterator* iterator, boost.DeviceSharedPtr* target)
     {
-        *(boost.mn**)iterator = target;
+        *(boost.DeviceSharedPtr**)iterator = target;
         return iterator;
     }
 
-    internal static unsafe boost.mn* ForwardDevice(boost.mn* device)
+    internal static unsafe boost.DeviceSharedPtr* ForwardDevice(boost.DeviceSharedPtr* device)
     {
         return device;
     }
 
-    internal static unsafe std.qc* InitDeviceIterator(std.qc* iterator, boost.mn* target)
+    internal static unsafe std.DeviceConstIterator* InitDeviceIterator(std.DeviceConstIterator* iterator, boost.DeviceSharedPtr* target)
     {
-        *(boost.mn**)iterator = target;
+        *(boost.DeviceSharedPtr**)iterator = target;
         return iterator;
     }
 
-    internal static unsafe boost.mn* DereferenceDeviceIterator(std.qc* iterator)
+    internal static unsafe boost.DeviceSharedPtr* DereferenceDeviceIterator(std.DeviceConstIterator* iterator)
     {
-        return *(boost.mn**)iterator;
+        return *(boost.DeviceSharedPtr**)iterator;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool DevicePointersEqual(boost.mn* left, boost.mn* right)
+    internal static unsafe bool DevicePointersEqual(boost.DeviceSharedPtr* left, boost.DeviceSharedPtr* right)
     {
         // Equality compares only the pointed-to object pointers, ignoring the counter half.
         return *(void**)left == *(void**)right;
@@ -53,7 +53,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe CDataStream* CreateDataStream(CGenTLLib* objTLLib, boost.mn* objParent, void* hDevice, std.bp* stID)
+    internal static unsafe CDataStream* CreateDataStream(CGenTLLib* objTLLib, boost.DeviceSharedPtr* objParent, void* hDevice, std.String* stID)
     {
         // Storage is allocated first and only freed here if construction throws. If the allocation
         // returns null, the result is null and nothing is constructed.
@@ -93,7 +93,7 @@ internal partial class Module1
         return jjb((CXMLAnalyzer*)((byte*)gcObject + 8));
     }
 
-    internal static unsafe std.aoe* InitObjectVector(std.aoe* vector)
+    internal static unsafe std.ObjectVector* InitObjectVector(std.ObjectVector* vector)
     {
         *(void**)vector = null;
         *(void**)((byte*)vector + 4) = null;
@@ -101,29 +101,29 @@ internal partial class Module1
         return vector;
     }
 
-    internal static unsafe void DestroyObjectVector(std.aoe* vector)
+    internal static unsafe void DestroyObjectVector(std.ObjectVector* vector)
     {
         ObjectVectorTidy(vector);
     }
 
-    internal static unsafe std.apk* ObjectVectorBegin(std.aoe* vector, std.apk* iterator)
+    internal static unsafe std.ObjectIterator* ObjectVectorBegin(std.ObjectVector* vector, std.ObjectIterator* iterator)
     {
         *(void**)iterator = *(void**)vector;
         return iterator;
     }
 
-    internal static unsafe std.apk* ObjectVectorEnd(std.aoe* vector, std.apk* iterator)
+    internal static unsafe std.ObjectIterator* ObjectVectorEnd(std.ObjectVector* vector, std.ObjectIterator* iterator)
     {
         *(void**)iterator = *(void**)((byte*)vector + 4);
         return iterator;
     }
 
-    internal static unsafe void ObjectVectorPushBack(std.aoe* vector, boost.mq* value)
+    internal static unsafe void ObjectVectorPushBack(std.ObjectVector* vector, boost.GcObjectSharedPtr* value)
     {
-        boost.mq* last = *(boost.mq**)((byte*)vector + 4);
+        boost.GcObjectSharedPtr* last = *(boost.GcObjectSharedPtr**)((byte*)vector + 4);
         // Checks whether value points inside [begin, end) of this vector, which decides if it must
         // survive a reallocation.
-        if (value < last && *(boost.mq**)vector <= value)
+        if (value < last && *(boost.GcObjectSharedPtr**)vector <= value)
         {
             // Value aliases an element of this vector: remember it as an index, because growing
             // may move the storage and leave the pointer dangling. Elements are 8 bytes, so a byte
@@ -131,88 +131,88 @@ internal partial class Module1
             uint index = (uint)(((byte*)value - *(byte**)vector) >> 3);
             // A full vector (end equal to capacity end) is grown by at least one slot before
             // constructing the new element at end.
-            if (last == *(boost.mq**)((byte*)vector + 8))
+            if (last == *(boost.GcObjectSharedPtr**)((byte*)vector + 8))
             {
                 hxi(vector, 1u);
             }
             // The source is re-derived from the possibly new base pointer after growth, never
             // taken from the original value pointer.
-            hyf((std.apm*)((byte*)vector + 12), *(boost.mq**)((byte*)vector + 4), (boost.mq*)(*(byte**)vector + index * 8u));
+            hyf((std.ObjectAllocator*)((byte*)vector + 12), *(boost.GcObjectSharedPtr**)((byte*)vector + 4), (boost.GcObjectSharedPtr*)(*(byte**)vector + index * 8u));
             *(byte**)((byte*)vector + 4) += 8;
         }
         else
         {
-            if (last == *(boost.mq**)((byte*)vector + 8))
+            if (last == *(boost.GcObjectSharedPtr**)((byte*)vector + 8))
             {
                 hxi(vector, 1u);
             }
             // Value lies outside the vector, so it stays valid across growth and is copied
             // straight into the slot at end.
-            hyg((std.apm*)((byte*)vector + 12), *(boost.mq**)((byte*)vector + 4), value);
+            hyg((std.ObjectAllocator*)((byte*)vector + 12), *(boost.GcObjectSharedPtr**)((byte*)vector + 4), value);
             *(byte**)((byte*)vector + 4) += 8;
         }
     }
 
-    internal static unsafe boost.mq* DereferenceObjectIterator(std.apk* iterator)
+    internal static unsafe boost.GcObjectSharedPtr* DereferenceObjectIterator(std.ObjectIterator* iterator)
     {
-        return *(boost.mq**)iterator;
+        return *(boost.GcObjectSharedPtr**)iterator;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool ObjectConstIteratorsDiffer(std.apl* iterator, std.apl* right)
+    internal static unsafe bool ObjectConstIteratorsDiffer(std.ObjectConstIterator* iterator, std.ObjectConstIterator* right)
     {
         return *(void**)iterator != *(void**)right;
     }
 
-    internal static unsafe boost.mq* InitObjectPointer(boost.mq* pointer)
+    internal static unsafe boost.GcObjectSharedPtr* InitObjectPointer(boost.GcObjectSharedPtr* pointer)
     {
         *(void**)pointer = null;
         *(void**)((byte*)pointer + 4) = null;
         return pointer;
     }
 
-    internal static unsafe uint ObjectVectorCapacity(std.aoe* vector)
+    internal static unsafe uint ObjectVectorCapacity(std.ObjectVector* vector)
     {
         // Capacity counts 8-byte elements between begin and the capacity end at offset 8.
         return (uint)((*(byte**)((byte*)vector + 8) - *(byte**)vector) >> 3);
     }
 
-    internal static unsafe void ObjectVectorDestroyRange(std.aoe* vector, boost.mq* first, boost.mq* last)
+    internal static unsafe void ObjectVectorDestroyRange(std.ObjectVector* vector, boost.GcObjectSharedPtr* first, boost.GcObjectSharedPtr* last)
     {
-        boost.mq* current = first;
+        boost.GcObjectSharedPtr* current = first;
         if (first != last)
         {
             do
             {
                 edb(current);
-                current = (boost.mq*)((byte*)current + 8);
+                current = (boost.GcObjectSharedPtr*)((byte*)current + 8);
             } while (current != last);
         }
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool ObjectVectorOwns(std.aoe* vector, boost.mq* pointer)
+    internal static unsafe bool ObjectVectorOwns(std.ObjectVector* vector, boost.GcObjectSharedPtr* pointer)
     {
-        return pointer < *(boost.mq**)((byte*)vector + 4) && *(boost.mq**)vector <= pointer;
+        return pointer < *(boost.GcObjectSharedPtr**)((byte*)vector + 4) && *(boost.GcObjectSharedPtr**)vector <= pointer;
     }
 
     /// <summary>
     /// Destroys every element in [begin, end), frees the block, then nulls all three pointers so a
     /// second tidy is a no-op.
     /// </summary>
-    internal static unsafe void ObjectVectorTidy(std.aoe* vector)
+    internal static unsafe void ObjectVectorTidy(std.ObjectVector* vector)
     {
         if (*(void**)vector != null)
         {
             jps((std._Container_base0*)vector);
-            boost.mq* end = *(boost.mq**)((byte*)vector + 4);
-            boost.mq* current = *(boost.mq**)vector;
+            boost.GcObjectSharedPtr* end = *(boost.GcObjectSharedPtr**)((byte*)vector + 4);
+            boost.GcObjectSharedPtr* current = *(boost.GcObjectSharedPtr**)vector;
             if (current != end)
             {
                 do
                 {
                     edb(current);
-                    current = (boost.mq*)((byte*)current + 8);
+                    current = (boost.GcObjectSharedPtr*)((byte*)current + 8);
                 } while (current != end);
             }
             delete(*(void**)vector);
@@ -222,11 +222,11 @@ internal partial class Module1
         *(void**)((byte*)vector + 8) = null;
     }
 
-    internal static unsafe void ObjectVectorOrphanRange(std.aoe* vector, boost.mq* first, boost.mq* last)
+    internal static unsafe void ObjectVectorOrphanRange(std.ObjectVector* vector, boost.GcObjectSharedPtr* first, boost.GcObjectSharedPtr* last)
     {
     }
 
-    internal static unsafe std.apo* InitObjectVectorValue(std.apo* value, std.apm* allocator)
+    internal static unsafe std.ObjectVectorVal* InitObjectVectorValue(std.ObjectVectorVal* value, std.ObjectAllocator* allocator)
     {
         *(void**)value = null;
         *(void**)((byte*)value + 4) = null;
@@ -234,56 +234,56 @@ internal partial class Module1
         return value;
     }
 
-    internal static unsafe void DestroyObjectVectorValue(std.apo* value)
+    internal static unsafe void DestroyObjectVectorValue(std.ObjectVectorVal* value)
     {
     }
 
-    internal static unsafe std.apm* InitObjectAllocator(std.apm* allocator)
-    {
-        return allocator;
-    }
-
-    internal static unsafe std.apm* CopyObjectAllocator(std.apm* allocator, std.apm* other)
+    internal static unsafe std.ObjectAllocator* InitObjectAllocator(std.ObjectAllocator* allocator)
     {
         return allocator;
     }
 
-    internal static unsafe void DeallocateObjects(std.apm* allocator, boost.mq* pointer, uint count)
+    internal static unsafe std.ObjectAllocator* CopyObjectAllocator(std.ObjectAllocator* allocator, std.ObjectAllocator* other)
+    {
+        return allocator;
+    }
+
+    internal static unsafe void DeallocateObjects(std.ObjectAllocator* allocator, boost.GcObjectSharedPtr* pointer, uint count)
     {
         delete((void*)pointer);
     }
 
-    internal static unsafe std.apk* InitObjectIterator(std.apk* iterator, boost.mq* target, std._Container_base0* container)
+    internal static unsafe std.ObjectIterator* InitObjectIterator(std.ObjectIterator* iterator, boost.GcObjectSharedPtr* target, std._Container_base0* container)
     {
-        *(boost.mq**)iterator = target;
+        *(boost.GcObjectSharedPtr**)iterator = target;
         return iterator;
     }
 
-    internal static unsafe std.apk* IncrementObjectIterator(std.apk* iterator)
+    internal static unsafe std.ObjectIterator* IncrementObjectIterator(std.ObjectIterator* iterator)
     {
         *(byte**)iterator += 8;
         return iterator;
     }
 
-    internal static unsafe boost.mq* DereferenceObjectConstIterator(std.apl* iterator)
+    internal static unsafe boost.GcObjectSharedPtr* DereferenceObjectConstIterator(std.ObjectConstIterator* iterator)
     {
-        return *(boost.mq**)iterator;
+        return *(boost.GcObjectSharedPtr**)iterator;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool ObjectConstIteratorsEqual(std.apl* iterator, std.apl* right)
+    internal static unsafe bool ObjectConstIteratorsEqual(std.ObjectConstIterator* iterator, std.ObjectConstIterator* right)
     {
         return *(void**)iterator == *(void**)right;
     }
 
-    internal static unsafe uint ObjectVectorMaxSize(std.aoe* vector)
+    internal static unsafe uint ObjectVectorMaxSize(std.ObjectVector* vector)
     {
         // The largest element count with 8-byte elements that fits a 32-bit byte size: 536870911 *
         // 8 stays below 2^32.
         return 536870911u;
     }
 
-    internal static unsafe uint ObjectVectorGrowTo(std.aoe* vector, uint count)
+    internal static unsafe uint ObjectVectorGrowTo(std.ObjectVector* vector, uint count)
     {
         uint grown;
         uint capacity = (uint)((*(byte**)((byte*)vector + 8) - *(byte**)vector) >> 3);
@@ -309,102 +309,102 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe boost.mq* AllocateObjects(std.apm* allocator, uint count)
+    internal static unsafe boost.GcObjectSharedPtr* AllocateObjects(std.ObjectAllocator* allocator, uint count)
     {
         return hyk(count, null);
     }
 
-    internal static unsafe std.apl* InitObjectConstIterator(std.apl* iterator, boost.mq* target, std._Container_base0* container)
+    internal static unsafe std.ObjectConstIterator* InitObjectConstIterator(std.ObjectConstIterator* iterator, boost.GcObjectSharedPtr* target, std._Container_base0* container)
     {
-        *(boost.mq**)iterator = target;
+        *(boost.GcObjectSharedPtr**)iterator = target;
         return iterator;
     }
 
-    internal static unsafe std.apl* IncrementObjectConstIterator(std.apl* iterator)
+    internal static unsafe std.ObjectConstIterator* IncrementObjectConstIterator(std.ObjectConstIterator* iterator)
     {
         *(byte**)iterator += 8;
         return iterator;
     }
 
-    internal static unsafe void CompareObjectIterators(std.apl* iterator, std.apl* right)
+    internal static unsafe void CompareObjectIterators(std.ObjectConstIterator* iterator, std.ObjectConstIterator* right)
     {
     }
 
-    internal static unsafe uint ObjectAllocatorMaxSize(std.apm* allocator)
+    internal static unsafe uint ObjectAllocatorMaxSize(std.ObjectAllocator* allocator)
     {
         return 536870911u;
     }
 
-    internal static unsafe boost.mq* ConstructObjects(boost.mq* first, boost.mq* last, boost.mq* destination)
+    internal static unsafe boost.GcObjectSharedPtr* ConstructObjects(boost.GcObjectSharedPtr* first, boost.GcObjectSharedPtr* last, boost.GcObjectSharedPtr* destination)
     {
-        boost.mq* source;
-        boost.mq* target = destination;
+        boost.GcObjectSharedPtr* source;
+        boost.GcObjectSharedPtr* target = destination;
         source = first;
         if (first != last)
         {
             do
             {
                 hyz(target, source);
-                target = (boost.mq*)((byte*)target + 8);
-                source = (boost.mq*)((byte*)source + 8);
+                target = (boost.GcObjectSharedPtr*)((byte*)target + 8);
+                source = (boost.GcObjectSharedPtr*)((byte*)source + 8);
             } while (source != last);
         }
         return target;
     }
 
-    internal static unsafe boost.mq* ObjectVectorMoveInto(std.aoe* vector, boost.mq* first, boost.mq* last, boost.mq* destination)
+    internal static unsafe boost.GcObjectSharedPtr* ObjectVectorMoveInto(std.ObjectVector* vector, boost.GcObjectSharedPtr* first, boost.GcObjectSharedPtr* last, boost.GcObjectSharedPtr* destination)
     {
-        return hze(first, last, destination, (std.apm*)((byte*)vector + 12), default(std._Nonscalar_ptr_iterator_tag));
+        return hze(first, last, destination, (std.ObjectAllocator*)((byte*)vector + 12), default(std._Nonscalar_ptr_iterator_tag));
     }
 
-    internal static unsafe boost.mq* UnwrapObject(boost.mq* value)
+    internal static unsafe boost.GcObjectSharedPtr* UnwrapObject(boost.GcObjectSharedPtr* value)
     {
         return value;
     }
 
-    internal static unsafe boost.mq* AssignObjects(boost.mq* first, boost.mq* last, boost.mq* destination)
+    internal static unsafe boost.GcObjectSharedPtr* AssignObjects(boost.GcObjectSharedPtr* first, boost.GcObjectSharedPtr* last, boost.GcObjectSharedPtr* destination)
     {
-        boost.mq* source;
-        boost.mq* target = destination;
+        boost.GcObjectSharedPtr* source;
+        boost.GcObjectSharedPtr* target = destination;
         source = first;
         if (first != last)
         {
             do
             {
                 kac(target, source);
-                target = (boost.mq*)((byte*)target + 8);
-                source = (boost.mq*)((byte*)source + 8);
+                target = (boost.GcObjectSharedPtr*)((byte*)target + 8);
+                source = (boost.GcObjectSharedPtr*)((byte*)source + 8);
             } while (source != last);
         }
         return target;
     }
 
-    internal static unsafe void DestroyObjects(boost.mq* first, boost.mq* last, std.apm* allocator)
+    internal static unsafe void DestroyObjects(boost.GcObjectSharedPtr* first, boost.GcObjectSharedPtr* last, std.ObjectAllocator* allocator)
     {
-        boost.mq* current = first;
+        boost.GcObjectSharedPtr* current = first;
         if (first != last)
         {
             do
             {
                 edb(current);
-                current = (boost.mq*)((byte*)current + 8);
+                current = (boost.GcObjectSharedPtr*)((byte*)current + 8);
             } while (current != last);
         }
     }
 
-    internal static unsafe boost.mq* ObjectVectorCopyInto(std.aoe* vector, boost.mq* first, boost.mq* last, boost.mq* destination)
+    internal static unsafe boost.GcObjectSharedPtr* ObjectVectorCopyInto(std.ObjectVector* vector, boost.GcObjectSharedPtr* first, boost.GcObjectSharedPtr* last, boost.GcObjectSharedPtr* destination)
     {
-        return hzi(first, last, destination, (std.apm*)((byte*)vector + 12), 0, default(std._Nonscalar_ptr_iterator_tag));
+        return hzi(first, last, destination, (std.ObjectAllocator*)((byte*)vector + 12), 0, default(std._Nonscalar_ptr_iterator_tag));
     }
 
     /// <summary>
     /// Compacts every element whose object pointer differs from value's toward the front, starting
     /// after first, and returns the new logical end. The caller must destroy the tail.
     /// </summary>
-    internal static unsafe boost.mq* RemoveObject(boost.mq* first, boost.mq* last, boost.mq* value)
+    internal static unsafe boost.GcObjectSharedPtr* RemoveObject(boost.GcObjectSharedPtr* first, boost.GcObjectSharedPtr* last, boost.GcObjectSharedPtr* value)
     {
-        boost.mq* next = first;
-        first = (boost.mq*)((byte*)first + 8);
+        boost.GcObjectSharedPtr* next = first;
+        first = (boost.GcObjectSharedPtr*)((byte*)first + 8);
         if (first != last)
         {
             do
@@ -412,99 +412,99 @@ internal partial class Module1
                 // Matching compares only the object pointer, not the counter half.
                 if (*(void**)first != *(void**)value)
                 {
-                    boost.mq* target = next;
-                    next = (boost.mq*)((byte*)next + 8);
+                    boost.GcObjectSharedPtr* target = next;
+                    next = (boost.GcObjectSharedPtr*)((byte*)next + 8);
                     kac(target, first);
                 }
-                first = (boost.mq*)((byte*)first + 8);
+                first = (boost.GcObjectSharedPtr*)((byte*)first + 8);
             } while (first != last);
         }
         return next;
     }
 
-    internal static unsafe std.apk* SetObjectIterator(std.apk* iterator, boost.mq* target)
+    internal static unsafe std.ObjectIterator* SetObjectIterator(std.ObjectIterator* iterator, boost.GcObjectSharedPtr* target)
     {
-        *(boost.mq**)iterator = target;
+        *(boost.GcObjectSharedPtr**)iterator = target;
         return iterator;
     }
 
-    internal static unsafe std._Nonscalar_ptr_iterator_tag GetObjectPointerCategory(boost.mq* first, boost.mq* second)
+    internal static unsafe std._Nonscalar_ptr_iterator_tag GetObjectPointerCategory(boost.GcObjectSharedPtr* first, boost.GcObjectSharedPtr* second)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    internal static unsafe boost.mq* ConstructObjects(boost.mq* first, boost.mq* last, boost.mq* destination, std._Nonscalar_ptr_iterator_tag category)
+    internal static unsafe boost.GcObjectSharedPtr* ConstructObjects(boost.GcObjectSharedPtr* first, boost.GcObjectSharedPtr* last, boost.GcObjectSharedPtr* destination, std._Nonscalar_ptr_iterator_tag category)
     {
         if (first != last)
         {
             do
             {
                 hyz(destination, first);
-                destination = (boost.mq*)((byte*)destination + 8);
-                first = (boost.mq*)((byte*)first + 8);
+                destination = (boost.GcObjectSharedPtr*)((byte*)destination + 8);
+                first = (boost.GcObjectSharedPtr*)((byte*)first + 8);
             } while (first != last);
         }
         return destination;
     }
 
-    internal static unsafe boost.mq* UninitializedMoveObjects(boost.mq* first, boost.mq* last, boost.mq* destination, std.apm* allocator)
+    internal static unsafe boost.GcObjectSharedPtr* UninitializedMoveObjects(boost.GcObjectSharedPtr* first, boost.GcObjectSharedPtr* last, boost.GcObjectSharedPtr* destination, std.ObjectAllocator* allocator)
     {
         return hze(first, last, destination, allocator, default(std._Nonscalar_ptr_iterator_tag));
     }
 
-    internal static unsafe boost.mq* MoveObject(boost.mq* value)
+    internal static unsafe boost.GcObjectSharedPtr* MoveObject(boost.GcObjectSharedPtr* value)
     {
         return value;
     }
 
-    internal static unsafe boost.mq* ForwardObject(boost.mq* value)
+    internal static unsafe boost.GcObjectSharedPtr* ForwardObject(boost.GcObjectSharedPtr* value)
     {
         return value;
     }
 
-    internal static unsafe boost.mq* AssignObjects(boost.mq* first, boost.mq* last, boost.mq* destination, std._Nonscalar_ptr_iterator_tag category)
+    internal static unsafe boost.GcObjectSharedPtr* AssignObjects(boost.GcObjectSharedPtr* first, boost.GcObjectSharedPtr* last, boost.GcObjectSharedPtr* destination, std._Nonscalar_ptr_iterator_tag category)
     {
         if (first != last)
         {
             do
             {
                 kac(destination, first);
-                destination = (boost.mq*)((byte*)destination + 8);
-                first = (boost.mq*)((byte*)first + 8);
+                destination = (boost.GcObjectSharedPtr*)((byte*)destination + 8);
+                first = (boost.GcObjectSharedPtr*)((byte*)first + 8);
             } while (first != last);
         }
         return destination;
     }
 
-    internal static unsafe void DestroyObjects(boost.mq* first, boost.mq* last, std.apm* allocator, std._Nonscalar_ptr_iterator_tag category)
+    internal static unsafe void DestroyObjects(boost.GcObjectSharedPtr* first, boost.GcObjectSharedPtr* last, std.ObjectAllocator* allocator, std._Nonscalar_ptr_iterator_tag category)
     {
         if (first != last)
         {
             do
             {
                 edb(first);
-                first = (boost.mq*)((byte*)first + 8);
+                first = (boost.GcObjectSharedPtr*)((byte*)first + 8);
             } while (first != last);
         }
     }
 
-    internal static unsafe boost.mq* UninitializedCopyObjects(boost.mq* first, boost.mq* last, boost.mq* destination, std.apm* allocator)
+    internal static unsafe boost.GcObjectSharedPtr* UninitializedCopyObjects(boost.GcObjectSharedPtr* first, boost.GcObjectSharedPtr* last, boost.GcObjectSharedPtr* destination, std.ObjectAllocator* allocator)
     {
         return hzi(first, last, destination, allocator, 0, default(std._Nonscalar_ptr_iterator_tag));
     }
 
-    internal static unsafe std.apk* InitObjectIteratorAt(std.apk* iterator, boost.mq* target)
+    internal static unsafe std.ObjectIterator* InitObjectIteratorAt(std.ObjectIterator* iterator, boost.GcObjectSharedPtr* target)
     {
-        *(boost.mq**)iterator = target;
+        *(boost.GcObjectSharedPtr**)iterator = target;
         return iterator;
     }
 
-    internal static unsafe boost.mq* ObjectIteratorValue(std.apk* iterator)
+    internal static unsafe boost.GcObjectSharedPtr* ObjectIteratorValue(std.ObjectIterator* iterator)
     {
-        return *(boost.mq**)iterator;
+        return *(boost.GcObjectSharedPtr**)iterator;
     }
 
-    internal static unsafe void SwapObjectPointers(boost.mq* pointer, boost.mq* other)
+    internal static unsafe void SwapObjectPointers(boost.GcObjectSharedPtr* pointer, boost.GcObjectSharedPtr* other)
     {
         boost.detail.sp_counted_base* counter;
         CGcObject* target = *(CGcObject**)pointer;
@@ -518,14 +518,14 @@ internal partial class Module1
     /// <summary>
     /// Returns last when no element's object pointer matches, including on an empty range.
     /// </summary>
-    internal static unsafe boost.mq* FindObject(boost.mq* first, boost.mq* last, boost.mq* value)
+    internal static unsafe boost.GcObjectSharedPtr* FindObject(boost.GcObjectSharedPtr* first, boost.GcObjectSharedPtr* last, boost.GcObjectSharedPtr* value)
     {
         if (first != last)
         {
             void* target = *(void**)value;
             while (*(void**)first != target)
             {
-                first = (boost.mq*)((byte*)first + 8);
+                first = (boost.GcObjectSharedPtr*)((byte*)first + 8);
                 if (first == last)
                 {
                     break;
@@ -536,27 +536,27 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool ObjectPointersEqual(boost.mq* left, boost.mq* right)
+    internal static unsafe bool ObjectPointersEqual(boost.GcObjectSharedPtr* left, boost.GcObjectSharedPtr* right)
     {
         return *(void**)left == *(void**)right;
     }
 
-    internal static unsafe boost.mq* ObjectAddress(boost.mq* value)
+    internal static unsafe boost.GcObjectSharedPtr* ObjectAddress(boost.GcObjectSharedPtr* value)
     {
         return value;
     }
 
-    internal static unsafe boost.mq* ForwardObjectValue(boost.mq* value)
+    internal static unsafe boost.GcObjectSharedPtr* ForwardObjectValue(boost.GcObjectSharedPtr* value)
     {
         return value;
     }
 
-    internal static unsafe void DestroyObjectAt(std.apm* allocator, boost.mq* destination)
+    internal static unsafe void DestroyObjectAt(std.ObjectAllocator* allocator, boost.GcObjectSharedPtr* destination)
     {
         edb(destination);
     }
 
-    internal static unsafe boost.mq* NullObjectPointer(boost.mq* pointer)
+    internal static unsafe boost.GcObjectSharedPtr* NullObjectPointer(boost.GcObjectSharedPtr* pointer)
     {
         return null;
     }
@@ -568,7 +568,7 @@ internal partial class Module1
         *right = temp;
     }
 
-    internal static unsafe void DestroyAllocatedObject(std.apm* allocator, boost.mq* pointer)
+    internal static unsafe void DestroyAllocatedObject(std.ObjectAllocator* allocator, boost.GcObjectSharedPtr* pointer)
     {
         edb(pointer);
     }
@@ -578,7 +578,7 @@ internal partial class Module1
         return handle;
     }
 
-    internal static unsafe void DestroyObjectPointer(boost.mq* pointer)
+    internal static unsafe void DestroyObjectPointer(boost.GcObjectSharedPtr* pointer)
     {
         edb(pointer);
     }
@@ -587,7 +587,7 @@ internal partial class Module1
     /// Destroys the element in place. Bit 0 of flags also frees its storage, so a caller that owns
     /// the memory must set it.
     /// </summary>
-    internal static unsafe void* DeleteObjectPointer(boost.mq* pointer, uint flags)
+    internal static unsafe void* DeleteObjectPointer(boost.GcObjectSharedPtr* pointer, uint flags)
     {
         edb(pointer);
         if ((flags & 1u) != 0u)
@@ -597,18 +597,18 @@ internal partial class Module1
         return (void*)pointer;
     }
 
-    internal static unsafe boost.mq* MoveObjectValue(boost.mq* value)
+    internal static unsafe boost.GcObjectSharedPtr* MoveObjectValue(boost.GcObjectSharedPtr* value)
     {
         return value;
     }
 
-    internal static unsafe std.sq* SequenceBegin(std.mp* sequence, std.sq* iterator)
+    internal static unsafe std.TLConstIterator* SequenceBegin(std.TLVector* sequence, std.TLConstIterator* iterator)
     {
         *(void**)iterator = *(void**)sequence;
         return iterator;
     }
 
-    internal static unsafe std.sq* SequenceEnd(std.mp* sequence, std.sq* iterator)
+    internal static unsafe std.TLConstIterator* SequenceEnd(std.TLVector* sequence, std.TLConstIterator* iterator)
     {
         *(void**)iterator = *(void**)((byte*)sequence + 4);
         return iterator;
@@ -618,7 +618,7 @@ internal partial class Module1
     /// The target is zeroed before the check, so moving from itself leaves an empty vector.
     /// Otherwise it takes right's three pointers and empties right, which now owns nothing.
     /// </summary>
-    internal static unsafe std.uo* MoveInterfaceVector(std.uo* vector, std.uo* right)
+    internal static unsafe std.InterfaceVector* MoveInterfaceVector(std.InterfaceVector* vector, std.InterfaceVector* right)
     {
         *(void**)vector = null;
         *(void**)((byte*)vector + 4) = null;
@@ -637,151 +637,151 @@ internal partial class Module1
         return vector;
     }
 
-    internal static unsafe void InterfaceVectorInsertRange(std.uo* vector, std.st where, std.va first, std.va last)
+    internal static unsafe void InterfaceVectorInsertRange(std.InterfaceVector* vector, std.InterfaceConstIterator where, std.InterfaceIterator first, std.InterfaceIterator last)
     {
         iac(vector, where, first, last, default(std.forward_iterator_tag));
     }
 
-    internal static unsafe void DeviceVectorInsertRange(std.qm* vector, std.qc where, std.rd first, std.rd last)
+    internal static unsafe void DeviceVectorInsertRange(std.DeviceVector* vector, std.DeviceConstIterator where, std.DeviceIterator first, std.DeviceIterator last)
     {
         iae(vector, where, first, last, default(std.forward_iterator_tag));
     }
 
-    internal static unsafe std.random_access_iterator_tag* GetInterfaceIteratorCategory(std.random_access_iterator_tag* category, std.va* iterator)
+    internal static unsafe std.random_access_iterator_tag* GetInterfaceIteratorCategory(std.random_access_iterator_tag* category, std.InterfaceIterator* iterator)
     {
         return category;
     }
 
-    internal static unsafe std.random_access_iterator_tag* GetDeviceIteratorCategory(std.random_access_iterator_tag* category, std.rd* iterator)
+    internal static unsafe std.random_access_iterator_tag* GetDeviceIteratorCategory(std.random_access_iterator_tag* category, std.DeviceIterator* iterator)
     {
         return category;
     }
 
-    internal static unsafe boost.ni* InterfaceVectorCopyInto(std.uo* vector, std.va first, std.va last, boost.ni* destination)
+    internal static unsafe boost.InterfaceSharedPtr* InterfaceVectorCopyInto(std.InterfaceVector* vector, std.InterfaceIterator first, std.InterfaceIterator last, boost.InterfaceSharedPtr* destination)
     {
-        return ibe(first, last, destination, (std.ut*)((byte*)vector + 12), default(std._Nonscalar_ptr_iterator_tag));
+        return ibe(first, last, destination, (std.InterfaceAllocator*)((byte*)vector + 12), default(std._Nonscalar_ptr_iterator_tag));
     }
 
-    internal static unsafe boost.ni* RotateInterfaces(boost.ni* first, boost.ni* mid, boost.ni* last)
+    internal static unsafe boost.InterfaceSharedPtr* RotateInterfaces(boost.InterfaceSharedPtr* first, boost.InterfaceSharedPtr* mid, boost.InterfaceSharedPtr* last)
     {
         if (first != mid && mid != last)
         {
             RotateInterfaces(first, mid, last, null, null);
             // Returns where the old first element ends up: first advanced by the length of [mid,
             // last).
-            first = (boost.ni*)((byte*)first + (((byte*)last - (byte*)mid) >> 3) * 8);
+            first = (boost.InterfaceSharedPtr*)((byte*)first + (((byte*)last - (byte*)mid) >> 3) * 8);
         }
         return first;
     }
 
-    internal static unsafe boost.mn* DeviceVectorCopyInto(std.qm* vector, std.rd first, std.rd last, boost.mn* destination)
+    internal static unsafe boost.DeviceSharedPtr* DeviceVectorCopyInto(std.DeviceVector* vector, std.DeviceIterator first, std.DeviceIterator last, boost.DeviceSharedPtr* destination)
     {
-        return ibk(first, last, destination, (std.qv*)((byte*)vector + 12), default(std._Nonscalar_ptr_iterator_tag));
+        return ibk(first, last, destination, (std.DeviceAllocator*)((byte*)vector + 12), default(std._Nonscalar_ptr_iterator_tag));
     }
 
-    internal static unsafe boost.mn* RotateDevices(boost.mn* first, boost.mn* mid, boost.mn* last)
+    internal static unsafe boost.DeviceSharedPtr* RotateDevices(boost.DeviceSharedPtr* first, boost.DeviceSharedPtr* mid, boost.DeviceSharedPtr* last)
     {
         if (first != mid && mid != last)
         {
             RotateDevices(first, mid, last, null, null);
             // Returns the new position of the original first element, first plus the element count
             // of [mid, last).
-            first = (boost.mn*)((byte*)first + (((byte*)last - (byte*)mid) >> 3) * 8);
+            first = (boost.DeviceSharedPtr*)((byte*)first + (((byte*)last - (byte*)mid) >> 3) * 8);
         }
         return first;
     }
 
-    internal static unsafe boost.ni* UninitializedCopyInterfaces(std.va first, std.va last, boost.ni* destination, std.ut* allocator)
+    internal static unsafe boost.InterfaceSharedPtr* UninitializedCopyInterfaces(std.InterfaceIterator first, std.InterfaceIterator last, boost.InterfaceSharedPtr* destination, std.InterfaceAllocator* allocator)
     {
         return ibe(first, last, destination, allocator, default(std._Nonscalar_ptr_iterator_tag));
     }
 
-    internal static unsafe boost.ni* InterfaceAddress(boost.ni* source)
+    internal static unsafe boost.InterfaceSharedPtr* InterfaceAddress(boost.InterfaceSharedPtr* source)
     {
         return source;
     }
 
-    internal static unsafe std.random_access_iterator_tag* GetInterfacePointerCategory(std.random_access_iterator_tag* category, boost.ni** pointer)
+    internal static unsafe std.random_access_iterator_tag* GetInterfacePointerCategory(std.random_access_iterator_tag* category, boost.InterfaceSharedPtr** pointer)
     {
         return category;
     }
 
-    internal static unsafe void RotateInterfaces(boost.ni* first, boost.ni* mid, boost.ni* last, std.random_access_iterator_tag category)
+    internal static unsafe void RotateInterfaces(boost.InterfaceSharedPtr* first, boost.InterfaceSharedPtr* mid, boost.InterfaceSharedPtr* last, std.random_access_iterator_tag category)
     {
         RotateInterfaces(first, mid, last, null, null);
     }
 
-    internal static unsafe int InterfaceDistance(boost.ni* first, boost.ni* last)
+    internal static unsafe int InterfaceDistance(boost.InterfaceSharedPtr* first, boost.InterfaceSharedPtr* last)
     {
         return (int)(((byte*)last - (byte*)first) >> 3);
     }
 
-    internal static unsafe void AdvanceInterface(boost.ni** where, int offset)
+    internal static unsafe void AdvanceInterface(boost.InterfaceSharedPtr** where, int offset)
     {
         *(byte**)where += offset << 3;
     }
 
-    internal static unsafe boost.mn* UninitializedCopyDevices(std.rd first, std.rd last, boost.mn* destination, std.qv* allocator)
+    internal static unsafe boost.DeviceSharedPtr* UninitializedCopyDevices(std.DeviceIterator first, std.DeviceIterator last, boost.DeviceSharedPtr* destination, std.DeviceAllocator* allocator)
     {
         return ibk(first, last, destination, allocator, default(std._Nonscalar_ptr_iterator_tag));
     }
 
-    internal static unsafe boost.mn* DeviceAddress(boost.mn* source)
+    internal static unsafe boost.DeviceSharedPtr* DeviceAddress(boost.DeviceSharedPtr* source)
     {
         return source;
     }
 
-    internal static unsafe std.random_access_iterator_tag* GetDevicePointerCategory(std.random_access_iterator_tag* category, boost.mn** pointer)
+    internal static unsafe std.random_access_iterator_tag* GetDevicePointerCategory(std.random_access_iterator_tag* category, boost.DeviceSharedPtr** pointer)
     {
         return category;
     }
 
-    internal static unsafe void RotateDevices(boost.mn* first, boost.mn* mid, boost.mn* last, std.random_access_iterator_tag category)
+    internal static unsafe void RotateDevices(boost.DeviceSharedPtr* first, boost.DeviceSharedPtr* mid, boost.DeviceSharedPtr* last, std.random_access_iterator_tag category)
     {
         RotateDevices(first, mid, last, null, null);
     }
 
-    internal static unsafe int DeviceDistance(boost.mn* first, boost.mn* last)
+    internal static unsafe int DeviceDistance(boost.DeviceSharedPtr* first, boost.DeviceSharedPtr* last)
     {
         return (int)(((byte*)last - (byte*)first) >> 3);
     }
 
-    internal static unsafe void AdvanceDevice(boost.mn** where, int offset)
+    internal static unsafe void AdvanceDevice(boost.DeviceSharedPtr** where, int offset)
     {
         *(byte**)where += offset << 3;
     }
 
-    internal static unsafe int InterfaceIteratorDifference(std.va* iterator, std.st* right)
+    internal static unsafe int InterfaceIteratorDifference(std.InterfaceIterator* iterator, std.InterfaceConstIterator* right)
     {
         return (int)((*(byte**)iterator - *(byte**)right) >> 3);
     }
 
-    internal static unsafe int DeviceIteratorDifference(std.rd* iterator, std.qc* right)
+    internal static unsafe int DeviceIteratorDifference(std.DeviceIterator* iterator, std.DeviceConstIterator* right)
     {
         return (int)((*(byte**)iterator - *(byte**)right) >> 3);
     }
 
-    internal static unsafe int InterfaceIteratorDifference(std.st* iterator, std.st* right)
+    internal static unsafe int InterfaceIteratorDifference(std.InterfaceConstIterator* iterator, std.InterfaceConstIterator* right)
     {
         return (int)((*(byte**)iterator - *(byte**)right) >> 3);
     }
 
-    internal static unsafe int DeviceIteratorDifference(std.qc* iterator, std.qc* right)
+    internal static unsafe int DeviceIteratorDifference(std.DeviceConstIterator* iterator, std.DeviceConstIterator* right)
     {
         return (int)((*(byte**)iterator - *(byte**)right) >> 3);
     }
 
-    internal static unsafe std._Nonscalar_ptr_iterator_tag GetInterfaceCopyCategory(std.va* iterator, boost.ni** pointer)
+    internal static unsafe std._Nonscalar_ptr_iterator_tag GetInterfaceCopyCategory(std.InterfaceIterator* iterator, boost.InterfaceSharedPtr** pointer)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    internal static unsafe int* InterfaceDifferenceType(boost.ni* pointer)
+    internal static unsafe int* InterfaceDifferenceType(boost.InterfaceSharedPtr* pointer)
     {
         return null;
     }
 
-    internal static unsafe void RotateInterfaces(boost.ni* first, boost.ni* mid, boost.ni* last, int* differenceType, boost.ni* valueType)
+    internal static unsafe void RotateInterfaces(boost.InterfaceSharedPtr* first, boost.InterfaceSharedPtr* mid, boost.InterfaceSharedPtr* last, int* differenceType, boost.InterfaceSharedPtr* valueType)
     {
         // Rotation by cycles: shift is the element count of [first, mid), count the total. The
         // loop below computes their greatest common divisor, which is the number of independent
@@ -803,12 +803,12 @@ internal partial class Module1
         // A gcd equal to count (shift 0) or of 0 means nothing to rotate.
         if (factor < count && 0 < factor)
         {
-            boost.ni* hole = (boost.ni*)((byte*)first + factor * 8);
+            boost.InterfaceSharedPtr* hole = (boost.InterfaceSharedPtr*)((byte*)first + factor * 8);
             do
             {
-                boost.ni* current = hole;
-                boost.ni* shifted = (boost.ni*)((byte*)hole + shift * 8);
-                boost.ni* next;
+                boost.InterfaceSharedPtr* current = hole;
+                boost.InterfaceSharedPtr* shifted = (boost.InterfaceSharedPtr*)((byte*)hole + shift * 8);
+                boost.InterfaceSharedPtr* next;
                 if (shifted == last)
                 {
                     next = first;
@@ -817,7 +817,7 @@ internal partial class Module1
                 {
                     next = shifted;
                 }
-                boost.ni* following;
+                boost.InterfaceSharedPtr* following;
                 do
                 {
                     // Swaps both halves of the 8-byte element, the object pointer and the counter
@@ -834,42 +834,42 @@ internal partial class Module1
                     // 4 and next at index 3: remaining is 3, so following is index 1.
                     if (shift < remaining)
                     {
-                        following = (boost.ni*)((byte*)next + shift * 8);
+                        following = (boost.InterfaceSharedPtr*)((byte*)next + shift * 8);
                     }
                     else
                     {
-                        following = (boost.ni*)((byte*)first + (shift - remaining) * 8);
+                        following = (boost.InterfaceSharedPtr*)((byte*)first + (shift - remaining) * 8);
                     }
                     next = following;
                 } while (following != hole);
                 factor = factor - 1;
                 // Each cycle starts one slot lower, from first + gcd - 1 down to first.
-                hole = (boost.ni*)((byte*)hole - 8);
+                hole = (boost.InterfaceSharedPtr*)((byte*)hole - 8);
             } while (factor > 0);
         }
     }
 
-    internal static unsafe void AddInterfaceDistance(boost.ni* first, boost.ni* last, int* offset, std.random_access_iterator_tag category)
+    internal static unsafe void AddInterfaceDistance(boost.InterfaceSharedPtr* first, boost.InterfaceSharedPtr* last, int* offset, std.random_access_iterator_tag category)
     {
         *offset = (int)(*offset + (((byte*)last - (byte*)first) >> 3));
     }
 
-    internal static unsafe void AdvanceInterface(boost.ni** where, int offset, std.random_access_iterator_tag category)
+    internal static unsafe void AdvanceInterface(boost.InterfaceSharedPtr** where, int offset, std.random_access_iterator_tag category)
     {
         *(byte**)where += offset << 3;
     }
 
-    internal static unsafe std._Nonscalar_ptr_iterator_tag GetDeviceCopyCategory(std.rd* iterator, boost.mn** pointer)
+    internal static unsafe std._Nonscalar_ptr_iterator_tag GetDeviceCopyCategory(std.DeviceIterator* iterator, boost.DeviceSharedPtr** pointer)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    internal static unsafe int* DeviceDifferenceType(boost.mn* pointer)
+    internal static unsafe int* DeviceDifferenceType(boost.DeviceSharedPtr* pointer)
     {
         return null;
     }
 
-    internal static unsafe void RotateDevices(boost.mn* first, boost.mn* mid, boost.mn* last, int* differenceType, boost.mn* valueType)
+    internal static unsafe void RotateDevices(boost.DeviceSharedPtr* first, boost.DeviceSharedPtr* mid, boost.DeviceSharedPtr* last, int* differenceType, boost.DeviceSharedPtr* valueType)
     {
         // Same cycle rotation as RotateInterfaces, for device elements. Shift is the length of
         // [first, mid) and the gcd of count and shift gives the number of cycles.
@@ -889,12 +889,12 @@ internal partial class Module1
         }
         if (factor < count && 0 < factor)
         {
-            boost.mn* hole = (boost.mn*)((byte*)first + factor * 8);
+            boost.DeviceSharedPtr* hole = (boost.DeviceSharedPtr*)((byte*)first + factor * 8);
             do
             {
-                boost.mn* current = hole;
-                boost.mn* shifted = (boost.mn*)((byte*)hole + shift * 8);
-                boost.mn* next;
+                boost.DeviceSharedPtr* current = hole;
+                boost.DeviceSharedPtr* shifted = (boost.DeviceSharedPtr*)((byte*)hole + shift * 8);
+                boost.DeviceSharedPtr* next;
                 if (shifted == last)
                 {
                     next = first;
@@ -903,7 +903,7 @@ internal partial class Module1
                 {
                     next = shifted;
                 }
-                boost.mn* following;
+                boost.DeviceSharedPtr* following;
                 do
                 {
                     IDevice* target = *(IDevice**)current;
@@ -918,31 +918,31 @@ internal partial class Module1
                     int remaining = (int)(((byte*)last - (byte*)next) >> 3);
                     if (shift < remaining)
                     {
-                        following = (boost.mn*)((byte*)next + shift * 8);
+                        following = (boost.DeviceSharedPtr*)((byte*)next + shift * 8);
                     }
                     else
                     {
-                        following = (boost.mn*)((byte*)first + (shift - remaining) * 8);
+                        following = (boost.DeviceSharedPtr*)((byte*)first + (shift - remaining) * 8);
                     }
                     next = following;
                 } while (following != hole);
                 factor = factor - 1;
-                hole = (boost.mn*)((byte*)hole - 8);
+                hole = (boost.DeviceSharedPtr*)((byte*)hole - 8);
             } while (factor > 0);
         }
     }
 
-    internal static unsafe void AddDeviceDistance(boost.mn* first, boost.mn* last, int* offset, std.random_access_iterator_tag category)
+    internal static unsafe void AddDeviceDistance(boost.DeviceSharedPtr* first, boost.DeviceSharedPtr* last, int* offset, std.random_access_iterator_tag category)
     {
         *offset = (int)(*offset + (((byte*)last - (byte*)first) >> 3));
     }
 
-    internal static unsafe void AdvanceDevice(boost.mn** where, int offset, std.random_access_iterator_tag category)
+    internal static unsafe void AdvanceDevice(boost.DeviceSharedPtr** where, int offset, std.random_access_iterator_tag category)
     {
         *(byte**)where += offset << 3;
     }
 
-    internal static unsafe void SwapInterfaces(boost.ni* left, boost.ni* right)
+    internal static unsafe void SwapInterfaces(boost.InterfaceSharedPtr* left, boost.InterfaceSharedPtr* right)
     {
         boost.detail.sp_counted_base* counter;
         IInterface* target = *(IInterface**)left;
@@ -953,7 +953,7 @@ internal partial class Module1
         *(boost.detail.sp_counted_base**)((byte*)left + 4) = counter;
     }
 
-    internal static unsafe void SwapDevices(boost.mn* left, boost.mn* right)
+    internal static unsafe void SwapDevices(boost.DeviceSharedPtr* left, boost.DeviceSharedPtr* right)
     {
         boost.detail.sp_counted_base* counter;
         IDevice* target = *(IDevice**)left;
@@ -964,12 +964,12 @@ internal partial class Module1
         *(boost.detail.sp_counted_base**)((byte*)left + 4) = counter;
     }
 
-    internal static unsafe boost.ni* MoveInterface(boost.ni* value)
+    internal static unsafe boost.InterfaceSharedPtr* MoveInterface(boost.InterfaceSharedPtr* value)
     {
         return value;
     }
 
-    internal static unsafe void SwapInterfacePointers(boost.ni* left, boost.ni* right)
+    internal static unsafe void SwapInterfacePointers(boost.InterfaceSharedPtr* left, boost.InterfaceSharedPtr* right)
     {
         boost.detail.sp_counted_base* counter;
         IInterface* target = *(IInterface**)left;
@@ -980,7 +980,7 @@ internal partial class Module1
         *(boost.detail.sp_counted_base**)((byte*)left + 4) = counter;
     }
 
-    internal static unsafe void SwapDevicePointers(boost.mn* left, boost.mn* right)
+    internal static unsafe void SwapDevicePointers(boost.DeviceSharedPtr* left, boost.DeviceSharedPtr* right)
     {
         boost.detail.sp_counted_base* counter;
         IDevice* target = *(IDevice**)left;
@@ -999,7 +999,7 @@ internal partial class Module1
         *(long*)((byte*)device + 616) = nGevDeviceIPAddress;
     }
 
-    internal static unsafe std.qn* InitSpecialInfoVector(std.qn* vector)
+    internal static unsafe std.SpecialInfoVector* InitSpecialInfoVector(std.SpecialInfoVector* vector)
     {
         *(void**)vector = null;
         *(void**)((byte*)vector + 4) = null;
@@ -1007,7 +1007,7 @@ internal partial class Module1
         return vector;
     }
 
-    internal static unsafe std.qn* CopySpecialInfoVector(std.qn* vector, std.qn* right)
+    internal static unsafe std.SpecialInfoVector* CopySpecialInfoVector(std.SpecialInfoVector* vector, std.SpecialInfoVector* right)
     {
         *(void**)vector = null;
         *(void**)((byte*)vector + 4) = null;
@@ -1016,7 +1016,7 @@ internal partial class Module1
         return vector;
     }
 
-    internal static unsafe void SpecialInfoVectorPushBack(std.qn* vector, SPECIAL_INFO** value)
+    internal static unsafe void SpecialInfoVectorPushBack(std.SpecialInfoVector* vector, SPECIAL_INFO** value)
     {
         SPECIAL_INFO** last = *(SPECIAL_INFO***)((byte*)vector + 4);
         if (value < last && *(SPECIAL_INFO***)vector <= value)
@@ -1083,7 +1083,7 @@ internal partial class Module1
     /// Elements are raw pointers and are not destroyed, only the block is freed. All three pointers
     /// are then nulled.
     /// </summary>
-    internal static unsafe void SpecialInfoVectorTidy(std.qn* vector)
+    internal static unsafe void SpecialInfoVectorTidy(std.SpecialInfoVector* vector)
     {
         if (*(void**)vector != null)
         {
@@ -1095,7 +1095,7 @@ internal partial class Module1
         *(void**)((byte*)vector + 8) = null;
     }
 
-    internal static unsafe std.qo* MoveAssignVector(std.qo* vector, std.qo* right)
+    internal static unsafe std.DevInfoVector* MoveAssignVector(std.DevInfoVector* vector, std.DevInfoVector* right)
     {
         // Self-assignment is skipped, and the existing contents are released before taking over
         // right's buffer.
@@ -1113,12 +1113,12 @@ internal partial class Module1
         return vector;
     }
 
-    internal static unsafe void DestroyEntryVector(std.aqm* vector)
+    internal static unsafe void DestroyEntryVector(std.GevDeviceVector* vector)
     {
         idh(vector);
     }
 
-    internal static unsafe uint EntryVectorSize(std.aqm* vector)
+    internal static unsafe uint EntryVectorSize(std.GevDeviceVector* vector)
     {
         // Size counts 8-byte elements between begin and end.
         return (uint)((*(byte**)((byte*)vector + 4) - *(byte**)vector) >> 3);

@@ -84,128 +84,128 @@ internal unsafe partial class Module1
     /// <summary>
     /// Copy construction, the same as hyz: every shared pointer here has the same two words.
     /// </summary>
-    internal static unsafe void irx(boost.aoa* self, boost.aoa* _Right)
+    internal static unsafe void irx(boost.InterfaceImplSharedPtr* self, boost.InterfaceImplSharedPtr* _Right)
     {
-        hyz((boost.mq*)self, (boost.mq*)_Right);
+        hyz((boost.GcObjectSharedPtr*)self, (boost.GcObjectSharedPtr*)_Right);
     }
 
     /// <summary>
     /// Release, the same as edb.
     /// </summary>
-    internal static unsafe void hqs(boost.aoa* self)
+    internal static unsafe void hqs(boost.InterfaceImplSharedPtr* self)
     {
-        edb((boost.mq*)self);
+        edb((boost.GcObjectSharedPtr*)self);
     }
 
     /// <summary>
     /// Copy assignment, the same as kac.
     /// </summary>
-    internal static unsafe void iyi(boost.asc* self, boost.asc* _Right)
+    internal static unsafe void iyi(boost.TLImplSharedPtr* self, boost.TLImplSharedPtr* _Right)
     {
-        kac((boost.mq*)self, (boost.mq*)_Right);
+        kac((boost.GcObjectSharedPtr*)self, (boost.GcObjectSharedPtr*)_Right);
     }
 
-    internal static unsafe void iyj(boost.asd* self, boost.asd* _Right)
+    internal static unsafe void iyj(boost.GenTLLibSharedPtr* self, boost.GenTLLibSharedPtr* _Right)
     {
-        iyi((boost.asc*)self, (boost.asc*)_Right);
+        iyi((boost.TLImplSharedPtr*)self, (boost.TLImplSharedPtr*)_Right);
     }
 
-    internal static unsafe void kai(boost.aoa* self, boost.aoa* _Right)
+    internal static unsafe void kai(boost.InterfaceImplSharedPtr* self, boost.InterfaceImplSharedPtr* _Right)
     {
         irx(self, _Right);
     }
 
-    internal static unsafe void iqt(std.asz* _Alval, boost.aoa* _Pdest, boost.aoa* _Src)
+    internal static unsafe void iqt(std.CInterfaceAllocator* _Alval, boost.InterfaceImplSharedPtr* _Pdest, boost.InterfaceImplSharedPtr* _Src)
     {
         irx(_Pdest, _Src);
     }
 
-    internal static unsafe void iqu(std.asz* _Alval, boost.aoa* _Pdest, boost.aoa* _Src)
+    internal static unsafe void iqu(std.CInterfaceAllocator* _Alval, boost.InterfaceImplSharedPtr* _Pdest, boost.InterfaceImplSharedPtr* _Src)
     {
         irx(_Pdest, _Src);
     }
 
-    internal static unsafe void ibp(std.ut* _Alval, boost.ni* _Pdest, boost.ni* _Src)
+    internal static unsafe void ibp(std.InterfaceAllocator* _Alval, boost.InterfaceSharedPtr* _Pdest, boost.InterfaceSharedPtr* _Src)
     {
-        irx((boost.aoa*)_Pdest, (boost.aoa*)_Src);
+        irx((boost.InterfaceImplSharedPtr*)_Pdest, (boost.InterfaceImplSharedPtr*)_Src);
     }
 
-    internal static unsafe void irw(std.ut* _Alval, boost.ni* _Pdest, boost.ni* _Src)
+    internal static unsafe void irw(std.InterfaceAllocator* _Alval, boost.InterfaceSharedPtr* _Pdest, boost.InterfaceSharedPtr* _Src)
     {
-        irx((boost.aoa*)_Pdest, (boost.aoa*)_Src);
+        irx((boost.InterfaceImplSharedPtr*)_Pdest, (boost.InterfaceImplSharedPtr*)_Src);
     }
 
-    internal static unsafe void jdx(std.auk* _Alval, boost.qg* _Pdest, boost.qg* _Src)
+    internal static unsafe void jdx(std.GevInterfaceAllocator* _Alval, boost.GevInterfaceSharedPtr* _Pdest, boost.GevInterfaceSharedPtr* _Src)
     {
-        irx((boost.aoa*)_Pdest, (boost.aoa*)_Src);
+        irx((boost.InterfaceImplSharedPtr*)_Pdest, (boost.InterfaceImplSharedPtr*)_Src);
     }
 
-    internal static unsafe void jdy(std.auk* _Alval, boost.qg* _Pdest, boost.qg* _Src)
+    internal static unsafe void jdy(std.GevInterfaceAllocator* _Alval, boost.GevInterfaceSharedPtr* _Pdest, boost.GevInterfaceSharedPtr* _Src)
     {
-        irx((boost.aoa*)_Pdest, (boost.aoa*)_Src);
+        irx((boost.InterfaceImplSharedPtr*)_Pdest, (boost.InterfaceImplSharedPtr*)_Src);
     }
 
-    internal static unsafe void jfx(std.auo* _Alval, boost.aui* _Pdest, boost.aui* _Src)
+    internal static unsafe void jfx(std.UpdaterAllocator* _Alval, boost.UpdaterSharedPtr* _Pdest, boost.UpdaterSharedPtr* _Src)
     {
-        irx((boost.aoa*)_Pdest, (boost.aoa*)_Src);
+        irx((boost.InterfaceImplSharedPtr*)_Pdest, (boost.InterfaceImplSharedPtr*)_Src);
     }
 
-    internal static unsafe void jfy(std.auo* _Alval, boost.aui* _Pdest, boost.aui* _Src)
+    internal static unsafe void jfy(std.UpdaterAllocator* _Alval, boost.UpdaterSharedPtr* _Pdest, boost.UpdaterSharedPtr* _Src)
     {
-        irx((boost.aoa*)_Pdest, (boost.aoa*)_Src);
+        irx((boost.InterfaceImplSharedPtr*)_Pdest, (boost.InterfaceImplSharedPtr*)_Src);
     }
 
-    internal static unsafe void jgy(boost.aui* self, boost.aui* _Right)
+    internal static unsafe void jgy(boost.UpdaterSharedPtr* self, boost.UpdaterSharedPtr* _Right)
     {
-        irx((boost.aoa*)self, (boost.aoa*)_Right);
+        irx((boost.InterfaceImplSharedPtr*)self, (boost.InterfaceImplSharedPtr*)_Right);
     }
 
-    internal static unsafe void hus(std.rm* _Alval, boost.mr* _Pdest, boost.mr* _Src)
+    internal static unsafe void hus(std.DataStreamAllocator* _Alval, boost.StreamSharedPtr* _Pdest, boost.StreamSharedPtr* _Src)
     {
-        irx((boost.aoa*)_Pdest, (boost.aoa*)_Src);
+        irx((boost.InterfaceImplSharedPtr*)_Pdest, (boost.InterfaceImplSharedPtr*)_Src);
     }
 
-    internal static unsafe void hut(std.rm* _Alval, boost.mr* _Pdest, boost.mr* _Src)
+    internal static unsafe void hut(std.DataStreamAllocator* _Alval, boost.StreamSharedPtr* _Pdest, boost.StreamSharedPtr* _Src)
     {
-        irx((boost.aoa*)_Pdest, (boost.aoa*)_Src);
+        irx((boost.InterfaceImplSharedPtr*)_Pdest, (boost.InterfaceImplSharedPtr*)_Src);
     }
 
-    internal static unsafe void fac(boost.mr* self, boost.mr* _Right)
+    internal static unsafe void fac(boost.StreamSharedPtr* self, boost.StreamSharedPtr* _Right)
     {
-        irx((boost.aoa*)self, (boost.aoa*)_Right);
+        irx((boost.InterfaceImplSharedPtr*)self, (boost.InterfaceImplSharedPtr*)_Right);
     }
 
-    internal static unsafe void hvr(std.qv* _Alval, boost.mn* _Pdest, boost.mn* _Src)
+    internal static unsafe void hvr(std.DeviceAllocator* _Alval, boost.DeviceSharedPtr* _Pdest, boost.DeviceSharedPtr* _Src)
     {
-        irx((boost.aoa*)_Pdest, (boost.aoa*)_Src);
+        irx((boost.InterfaceImplSharedPtr*)_Pdest, (boost.InterfaceImplSharedPtr*)_Src);
     }
 
-    internal static unsafe void eik(std.qv* _Alval, boost.mn* _Pdest, boost.mn* _Src)
+    internal static unsafe void eik(std.DeviceAllocator* _Alval, boost.DeviceSharedPtr* _Pdest, boost.DeviceSharedPtr* _Src)
     {
-        irx((boost.aoa*)_Pdest, (boost.aoa*)_Src);
+        irx((boost.InterfaceImplSharedPtr*)_Pdest, (boost.InterfaceImplSharedPtr*)_Src);
     }
 
-    internal static unsafe void edf(boost.qg* self)
+    internal static unsafe void edf(boost.GevInterfaceSharedPtr* self)
     {
-        hqs((boost.aoa*)self);
+        hqs((boost.InterfaceImplSharedPtr*)self);
     }
 
-    internal static unsafe void jbf(boost.aui* self)
+    internal static unsafe void jbf(boost.UpdaterSharedPtr* self)
     {
-        hqs((boost.aoa*)self);
+        hqs((boost.InterfaceImplSharedPtr*)self);
     }
 
     /// <summary>
     /// Constructs the 16-byte pair at self from its two halves: the CTL pointer at offset 0 and
     /// the library pointer at offset 8, each copied as a shared pointer.
     /// </summary>
-    internal static unsafe void iyh(std.asb* self, boost.asc* _Val1, boost.asd* _Val2)
+    internal static unsafe void iyh(std.TLLibPairBase* self, boost.TLImplSharedPtr* _Val1, boost.GenTLLibSharedPtr* _Val2)
     {
-        irx((boost.aoa*)self, (boost.aoa*)_Val1);
-        irx((boost.aoa*)((byte*)self + 8), (boost.aoa*)_Val2);
+        irx((boost.InterfaceImplSharedPtr*)self, (boost.InterfaceImplSharedPtr*)_Val1);
+        irx((boost.InterfaceImplSharedPtr*)((byte*)self + 8), (boost.InterfaceImplSharedPtr*)_Val2);
     }
 
-    internal static unsafe void iyt(std.asb* self, boost.asc* _Val1, boost.asd* _Val2)
+    internal static unsafe void iyt(std.TLLibPairBase* self, boost.TLImplSharedPtr* _Val1, boost.GenTLLibSharedPtr* _Val2)
     {
         iyh(self, _Val1, _Val2);
     }
@@ -214,29 +214,29 @@ internal unsafe partial class Module1
 
     #region Allocation (operator new for _Count elements)
 
-    internal static unsafe boost.aoa* iqy(uint _Count, uint unused)
+    internal static unsafe boost.InterfaceImplSharedPtr* iqy(uint _Count, uint unused)
     {
-        return (boost.aoa*)@new(_Count * 8u);
+        return (boost.InterfaceImplSharedPtr*)@new(_Count * 8u);
     }
 
-    internal static unsafe std.asa* ixs(uint _Count, int unused)
+    internal static unsafe std.TLLibPair* ixs(uint _Count, int unused)
     {
-        return (std.asa*)@new(_Count * 16u);
+        return (std.TLLibPair*)@new(_Count * 16u);
     }
 
-    internal static unsafe boost.qg* jec(uint _Count, int unused)
+    internal static unsafe boost.GevInterfaceSharedPtr* jec(uint _Count, int unused)
     {
-        return (boost.qg*)@new(_Count * 8u);
+        return (boost.GevInterfaceSharedPtr*)@new(_Count * 8u);
     }
 
-    internal static unsafe boost.aui* jgg(uint _Count, int unused)
+    internal static unsafe boost.UpdaterSharedPtr* jgg(uint _Count, int unused)
     {
-        return (boost.aui*)@new(_Count * 8u);
+        return (boost.UpdaterSharedPtr*)@new(_Count * 8u);
     }
 
-    internal static unsafe boost.mr* huh(uint _Count, boost.mr* unused)
+    internal static unsafe boost.StreamSharedPtr* huh(uint _Count, boost.StreamSharedPtr* unused)
     {
-        return (boost.mr*)@new(_Count * 8u);
+        return (boost.StreamSharedPtr*)@new(_Count * 8u);
     }
 
     internal static unsafe int* gsx(uint _Count, int unused)
@@ -244,9 +244,9 @@ internal unsafe partial class Module1
         return (int*)@new(_Count * 4u);
     }
 
-    internal static unsafe std.bp** gsy(uint _Count, int unused)
+    internal static unsafe std.String** gsy(uint _Count, int unused)
     {
-        return (std.bp**)@new(_Count * 4u);
+        return (std.String**)@new(_Count * 4u);
     }
 
     internal static unsafe bool** gsz(uint _Count, int unused)
@@ -288,27 +288,27 @@ internal unsafe partial class Module1
     /// Copy-constructs the shared pointers of [_First, _Last), given as two vector iterators that
     /// each hold an element address, into raw memory at _Dest; returns the end of the copies.
     /// </summary>
-    internal static unsafe boost.aoa* isn(std.ast _First, std.ast _Last, boost.aoa* _Dest, std.asz* _Al, std._Nonscalar_ptr_iterator_tag iteratorTag)
+    internal static unsafe boost.InterfaceImplSharedPtr* isn(std.CInterfaceConstIterator _First, std.CInterfaceConstIterator _Last, boost.InterfaceImplSharedPtr* _Dest, std.CInterfaceAllocator* _Al, std._Nonscalar_ptr_iterator_tag iteratorTag)
     {
         for (int source = *(int*)&_First; source != *(int*)&_Last; source += 8)
         {
-            irx(_Dest, (boost.aoa*)source);
-            _Dest = (boost.aoa*)((byte*)_Dest + 8);
+            irx(_Dest, (boost.InterfaceImplSharedPtr*)source);
+            _Dest = (boost.InterfaceImplSharedPtr*)((byte*)_Dest + 8);
         }
         return _Dest;
     }
 
-    internal static unsafe boost.aoa* its(std.ass _First, std.ass _Last, boost.aoa* _Dest, std.asz* _Al, std._Nonscalar_ptr_iterator_tag iteratorTag)
+    internal static unsafe boost.InterfaceImplSharedPtr* its(std.CInterfaceIterator _First, std.CInterfaceIterator _Last, boost.InterfaceImplSharedPtr* _Dest, std.CInterfaceAllocator* _Al, std._Nonscalar_ptr_iterator_tag iteratorTag)
     {
         for (int source = *(int*)&_First; source != *(int*)&_Last; source += 8)
         {
-            irx(_Dest, (boost.aoa*)source);
-            _Dest = (boost.aoa*)((byte*)_Dest + 8);
+            irx(_Dest, (boost.InterfaceImplSharedPtr*)source);
+            _Dest = (boost.InterfaceImplSharedPtr*)((byte*)_Dest + 8);
         }
         return _Dest;
     }
 
-    internal static unsafe boost.aoa* iso(boost.aoa* _First, boost.aoa* _Last, boost.aoa* _Dest, std.asz* _Al, std._Nonscalar_ptr_iterator_tag iteratorTag)
+    internal static unsafe boost.InterfaceImplSharedPtr* iso(boost.InterfaceImplSharedPtr* _First, boost.InterfaceImplSharedPtr* _Last, boost.InterfaceImplSharedPtr* _Dest, std.CInterfaceAllocator* _Al, std._Nonscalar_ptr_iterator_tag iteratorTag)
     {
         return iqp(_First, _Last, _Dest, iteratorTag);
     }
@@ -317,32 +317,32 @@ internal unsafe partial class Module1
     /// The move form copies: the caller destroys the sources afterwards, so each count ends where
     /// it started.
     /// </summary>
-    internal static unsafe boost.aoa* isq(boost.aoa* _First, boost.aoa* _Last, boost.aoa* _Dest, std.asz* _Al, uint unused, std._Nonscalar_ptr_iterator_tag iteratorTag)
+    internal static unsafe boost.InterfaceImplSharedPtr* isq(boost.InterfaceImplSharedPtr* _First, boost.InterfaceImplSharedPtr* _Last, boost.InterfaceImplSharedPtr* _Dest, std.CInterfaceAllocator* _Al, uint unused, std._Nonscalar_ptr_iterator_tag iteratorTag)
     {
         return iqp(_First, _Last, _Dest, iteratorTag);
     }
 
-    internal static unsafe boost.ls* jgm(std.sq _First, std.sq _Last, boost.ls* _Dest, std.up* _Al, std._Nonscalar_ptr_iterator_tag iteratorTag)
+    internal static unsafe boost.TLSharedPtr* jgm(std.TLConstIterator _First, std.TLConstIterator _Last, boost.TLSharedPtr* _Dest, std.TLAllocator* _Al, std._Nonscalar_ptr_iterator_tag iteratorTag)
     {
         for (int source = *(int*)&_First; source != *(int*)&_Last; source += 8)
         {
-            irx((boost.aoa*)_Dest, (boost.aoa*)source);
-            _Dest = (boost.ls*)((byte*)_Dest + 8);
+            irx((boost.InterfaceImplSharedPtr*)_Dest, (boost.InterfaceImplSharedPtr*)source);
+            _Dest = (boost.TLSharedPtr*)((byte*)_Dest + 8);
         }
         return _Dest;
     }
 
-    internal static unsafe boost.qg* jgp(boost.qg* _First, boost.qg* _Last, boost.qg* _Dest, std.auk* _Al, int unused, std._Nonscalar_ptr_iterator_tag iteratorTag)
+    internal static unsafe boost.GevInterfaceSharedPtr* jgp(boost.GevInterfaceSharedPtr* _First, boost.GevInterfaceSharedPtr* _Last, boost.GevInterfaceSharedPtr* _Dest, std.GevInterfaceAllocator* _Al, int unused, std._Nonscalar_ptr_iterator_tag iteratorTag)
     {
-        return (boost.qg*)iqp((boost.aoa*)_First, (boost.aoa*)_Last, (boost.aoa*)_Dest, iteratorTag);
+        return (boost.GevInterfaceSharedPtr*)iqp((boost.InterfaceImplSharedPtr*)_First, (boost.InterfaceImplSharedPtr*)_Last, (boost.InterfaceImplSharedPtr*)_Dest, iteratorTag);
     }
 
-    internal static unsafe boost.aui* jhi(boost.aui* _First, boost.aui* _Last, boost.aui* _Dest, std.auo* _Al, int unused, std._Nonscalar_ptr_iterator_tag iteratorTag)
+    internal static unsafe boost.UpdaterSharedPtr* jhi(boost.UpdaterSharedPtr* _First, boost.UpdaterSharedPtr* _Last, boost.UpdaterSharedPtr* _Dest, std.UpdaterAllocator* _Al, int unused, std._Nonscalar_ptr_iterator_tag iteratorTag)
     {
         return jgf(_First, _Last, _Dest, iteratorTag);
     }
 
-    internal static unsafe boost.mr* hvb(boost.mr* _First, boost.mr* _Last, boost.mr* _Dest, std.rm* _Al, boost.mr* unused, std._Nonscalar_ptr_iterator_tag iteratorTag)
+    internal static unsafe boost.StreamSharedPtr* hvb(boost.StreamSharedPtr* _First, boost.StreamSharedPtr* _Last, boost.StreamSharedPtr* _Dest, std.DataStreamAllocator* _Al, boost.StreamSharedPtr* unused, std._Nonscalar_ptr_iterator_tag iteratorTag)
     {
         return huf(_First, _Last, _Dest, iteratorTag);
     }
@@ -351,12 +351,12 @@ internal unsafe partial class Module1
     /// Constructs each 16-byte pair of [_First, _Last) at _Dest with iyh and returns the end of the
     /// copies.
     /// </summary>
-    internal static unsafe std.asa* iyy(std.asa* _First, std.asa* _Last, std.asa* _Dest, std.arx* _Al, int unused, std._Nonscalar_ptr_iterator_tag iteratorTag)
+    internal static unsafe std.TLLibPair* iyy(std.TLLibPair* _First, std.TLLibPair* _Last, std.TLLibPair* _Dest, std.TLLibPairAllocator* _Al, int unused, std._Nonscalar_ptr_iterator_tag iteratorTag)
     {
-        for (; _First != _Last; _First = (std.asa*)((byte*)_First + 16))
+        for (; _First != _Last; _First = (std.TLLibPair*)((byte*)_First + 16))
         {
-            iyh((std.asb*)_Dest, (boost.asc*)_First, (boost.asd*)((byte*)_First + 8));
-            _Dest = (std.asa*)((byte*)_Dest + 16);
+            iyh((std.TLLibPairBase*)_Dest, (boost.TLImplSharedPtr*)_First, (boost.GenTLLibSharedPtr*)((byte*)_First + 8));
+            _Dest = (std.TLLibPair*)((byte*)_Dest + 16);
         }
         return _Dest;
     }
@@ -364,12 +364,12 @@ internal unsafe partial class Module1
     /// <summary>
     /// Assigns each pair of [_First, _Last) over the live pair at _Dest with iyg.
     /// </summary>
-    internal static unsafe std.asa* ixp(std.asa* _First, std.asa* _Last, std.asa* _Dest, std._Nonscalar_ptr_iterator_tag iteratorTag)
+    internal static unsafe std.TLLibPair* ixp(std.TLLibPair* _First, std.TLLibPair* _Last, std.TLLibPair* _Dest, std._Nonscalar_ptr_iterator_tag iteratorTag)
     {
-        for (; _First != _Last; _First = (std.asa*)((byte*)_First + 16))
+        for (; _First != _Last; _First = (std.TLLibPair*)((byte*)_First + 16))
         {
             iyg(_Dest, _First);
-            _Dest = (std.asa*)((byte*)_Dest + 16);
+            _Dest = (std.TLLibPair*)((byte*)_Dest + 16);
         }
         return _Dest;
     }
@@ -378,16 +378,16 @@ internal unsafe partial class Module1
     /// Destroys each pair of [_First, _Last): the library pointer at offset 8 first, then the CTL
     /// pointer at offset 0.
     /// </summary>
-    internal static unsafe void ixq(std.asa* _First, std.asa* _Last, std.arx* _Al, std._Nonscalar_ptr_iterator_tag iteratorTag)
+    internal static unsafe void ixq(std.TLLibPair* _First, std.TLLibPair* _Last, std.TLLibPairAllocator* _Al, std._Nonscalar_ptr_iterator_tag iteratorTag)
     {
-        for (; _First != _Last; _First = (std.asa*)((byte*)_First + 16))
+        for (; _First != _Last; _First = (std.TLLibPair*)((byte*)_First + 16))
         {
-            hqs((boost.aoa*)((byte*)_First + 8));
-            hqs((boost.aoa*)_First);
+            hqs((boost.InterfaceImplSharedPtr*)((byte*)_First + 8));
+            hqs((boost.InterfaceImplSharedPtr*)_First);
         }
     }
 
-    internal static unsafe IF_INFO* goo(IF_INFO* _First, IF_INFO* _Last, IF_INFO* _Dest, std.aim* _Al, int unused, std._Nonscalar_ptr_iterator_tag iteratorTag)
+    internal static unsafe IF_INFO* goo(IF_INFO* _First, IF_INFO* _Last, IF_INFO* _Dest, std.InterfaceInfoAllocator* _Al, int unused, std._Nonscalar_ptr_iterator_tag iteratorTag)
     {
         for (; _First != _Last; _First = (IF_INFO*)((byte*)_First + 168))
         {
@@ -397,7 +397,7 @@ internal unsafe partial class Module1
         return _Dest;
     }
 
-    internal static unsafe COMMON_DEVICE_INFO* UninitializedMoveDeviceInfos(COMMON_DEVICE_INFO* _First, COMMON_DEVICE_INFO* _Last, COMMON_DEVICE_INFO* _Dest, std.afb* _Al, int unused, std._Nonscalar_ptr_iterator_tag category)
+    internal static unsafe COMMON_DEVICE_INFO* UninitializedMoveDeviceInfos(COMMON_DEVICE_INFO* _First, COMMON_DEVICE_INFO* _Last, COMMON_DEVICE_INFO* _Dest, std.CommonDeviceInfoAllocator* _Al, int unused, std._Nonscalar_ptr_iterator_tag category)
     {
         for (; _First != _Last; _First++)
         {
@@ -407,7 +407,7 @@ internal unsafe partial class Module1
         return _Dest;
     }
 
-    internal static unsafe byte* jlp(sbyte* _First, sbyte* _Last, byte* _Dest, std.acg* _Al, std._Nonscalar_ptr_iterator_tag iteratorTag)
+    internal static unsafe byte* jlp(sbyte* _First, sbyte* _Last, byte* _Dest, std.ByteAllocator* _Al, std._Nonscalar_ptr_iterator_tag iteratorTag)
     {
         for (; _First != _Last; _First++)
         {
@@ -417,7 +417,7 @@ internal unsafe partial class Module1
         return _Dest;
     }
 
-    internal static unsafe void DestroyEnumEntries(FEATURE_ENUM_ENTRY_INFORMATION* _First, FEATURE_ENUM_ENTRY_INFORMATION* _Last, std.afp* _Al, std._Nonscalar_ptr_iterator_tag category)
+    internal static unsafe void DestroyEnumEntries(FEATURE_ENUM_ENTRY_INFORMATION* _First, FEATURE_ENUM_ENTRY_INFORMATION* _Last, std.EnumEntryAllocator* _Al, std._Nonscalar_ptr_iterator_tag category)
     {
         gab(_First, _Last, _Al, category);
     }
@@ -431,20 +431,20 @@ internal unsafe partial class Module1
     /// capacity ipx proposes, the old ones are destroyed and their buffer freed, and first, last
     /// and end (offsets 0, 4, 8) move to the new buffer. Otherwise nothing changes.
     /// </summary>
-    internal static unsafe void ipf(std.asu* self, uint _Count)
+    internal static unsafe void ipf(std.CInterfaceVector* self, uint _Count)
     {
         uint size = ioe(self);
         if (ioz(self) < size + _Count)
         {
             uint capacity = ipx(self, size + _Count);
-            boost.aoa* ptr = ipo((std.asz*)((byte*)self + 12), capacity);
-            boost.aoa* first = (boost.aoa*)*(int*)self;
-            boost.aoa* last = (boost.aoa*)*(int*)((byte*)self + 4);
+            boost.InterfaceImplSharedPtr* ptr = ipo((std.CInterfaceAllocator*)((byte*)self + 12), capacity);
+            boost.InterfaceImplSharedPtr* first = (boost.InterfaceImplSharedPtr*)*(int*)self;
+            boost.InterfaceImplSharedPtr* last = (boost.InterfaceImplSharedPtr*)*(int*)((byte*)self + 4);
             iqr(self, first, last, ptr);
             if (first != null)
             {
                 ipd(self, first, last);
-                ipn((std.asz*)((byte*)self + 12), first, ioz(self));
+                ipn((std.CInterfaceAllocator*)((byte*)self + 12), first, ioz(self));
             }
             VectorAdoptStorage(self, ptr, size, capacity, 8u);
         }
@@ -454,10 +454,10 @@ internal unsafe partial class Module1
     /// Same growth as ipf for the 8-byte interface pointers, with the 1.5 times rule capped at
     /// 0x1FFFFFFF elements worked out here.
     /// </summary>
-    internal static unsafe void etm(std.uo* self, uint _Count)
+    internal static unsafe void etm(std.InterfaceVector* self, uint _Count)
     {
-        boost.ni* first = (boost.ni*)*(int*)self;
-        boost.ni* last = (boost.ni*)*(int*)((byte*)self + 4);
+        boost.InterfaceSharedPtr* first = (boost.InterfaceSharedPtr*)*(int*)self;
+        boost.InterfaceSharedPtr* last = (boost.InterfaceSharedPtr*)*(int*)((byte*)self + 4);
         uint size = (uint)(*(int*)((byte*)self + 4) - *(int*)self) >> 3;
         uint capacity = (uint)(*(int*)((byte*)self + 8) - *(int*)self) >> 3;
         if (capacity < size + _Count)
@@ -468,69 +468,69 @@ internal unsafe partial class Module1
             {
                 capacity = size + _Count;
             }
-            boost.ni* ptr = (boost.ni*)@new(capacity * 8u);
+            boost.InterfaceSharedPtr* ptr = (boost.InterfaceSharedPtr*)@new(capacity * 8u);
             VectorUmove(self, first, last, ptr);
             if (first != null)
             {
-                DestroyRange(first, last, (std.ut*)((byte*)self + 12), default(std._Nonscalar_ptr_iterator_tag));
+                DestroyRange(first, last, (std.InterfaceAllocator*)((byte*)self + 12), default(std._Nonscalar_ptr_iterator_tag));
                 delete((void*)first);
             }
             VectorAdoptStorage(self, ptr, size, capacity, 8u);
         }
     }
 
-    internal static unsafe void iwk(std.arw* self, uint _Count)
+    internal static unsafe void iwk(std.TLLibPairVector* self, uint _Count)
     {
         uint size = ivg(self);
         if (iwz(self) < size + _Count)
         {
             uint capacity = ixb(self, size + _Count);
-            std.asa* ptr = ixf((std.arx*)((byte*)self + 12), capacity);
-            std.asa* first = (std.asa*)*(int*)self;
-            std.asa* last = (std.asa*)*(int*)((byte*)self + 4);
+            std.TLLibPair* ptr = ixf((std.TLLibPairAllocator*)((byte*)self + 12), capacity);
+            std.TLLibPair* first = (std.TLLibPair*)*(int*)self;
+            std.TLLibPair* last = (std.TLLibPair*)*(int*)((byte*)self + 4);
             ixr(self, first, last, ptr);
             if (first != null)
             {
                 iwi(self, first, last);
-                ixd((std.arx*)((byte*)self + 12), first, iwz(self));
+                ixd((std.TLLibPairAllocator*)((byte*)self + 12), first, iwz(self));
             }
             VectorAdoptStorage(self, ptr, size, capacity, 16u);
         }
     }
 
-    internal static unsafe void jcy(std.auj* self, uint _Count)
+    internal static unsafe void jcy(std.GevInterfaceVector* self, uint _Count)
     {
         uint size = jco(self);
         if (jdi(self) < size + _Count)
         {
             uint capacity = jdl(self, size + _Count);
-            boost.qg* ptr = jdo((std.auk*)((byte*)self + 12), capacity);
-            boost.qg* first = (boost.qg*)*(int*)self;
-            boost.qg* last = (boost.qg*)*(int*)((byte*)self + 4);
+            boost.GevInterfaceSharedPtr* ptr = jdo((std.GevInterfaceAllocator*)((byte*)self + 12), capacity);
+            boost.GevInterfaceSharedPtr* first = (boost.GevInterfaceSharedPtr*)*(int*)self;
+            boost.GevInterfaceSharedPtr* last = (boost.GevInterfaceSharedPtr*)*(int*)((byte*)self + 4);
             jea(self, first, last, ptr);
             if (first != null)
             {
                 jdk(self, first, last);
-                jdn((std.auk*)((byte*)self + 12), first, jdi(self));
+                jdn((std.GevInterfaceAllocator*)((byte*)self + 12), first, jdi(self));
             }
             VectorAdoptStorage(self, ptr, size, capacity, 8u);
         }
     }
 
-    internal static unsafe void jek(std.auh* self, uint _Count)
+    internal static unsafe void jek(std.UpdaterVector* self, uint _Count)
     {
         uint size = jcf(self);
         if (jep(self) < size + _Count)
         {
             uint capacity = jev(self, size + _Count);
-            boost.aui* ptr = jfb((std.auo*)((byte*)self + 12), capacity);
-            boost.aui* first = (boost.aui*)*(int*)self;
-            boost.aui* last = (boost.aui*)*(int*)((byte*)self + 4);
+            boost.UpdaterSharedPtr* ptr = jfb((std.UpdaterAllocator*)((byte*)self + 12), capacity);
+            boost.UpdaterSharedPtr* first = (boost.UpdaterSharedPtr*)*(int*)self;
+            boost.UpdaterSharedPtr* last = (boost.UpdaterSharedPtr*)*(int*)((byte*)self + 4);
             jge(self, first, last, ptr);
             if (first != null)
             {
                 jdf(self, first, last);
-                jdg((std.auo*)((byte*)self + 12), first, jep(self));
+                jdg((std.UpdaterAllocator*)((byte*)self + 12), first, jep(self));
             }
             VectorAdoptStorage(self, ptr, size, capacity, 8u);
         }
@@ -540,21 +540,21 @@ internal unsafe partial class Module1
     /// Growth for the 8-byte data stream pointers, using hto, htr, htu and hug; the old elements
     /// are destroyed one by one.
     /// </summary>
-    internal static unsafe void htj(std.nt* self, uint _Count)
+    internal static unsafe void htj(std.DataStreamVector* self, uint _Count)
     {
-        boost.mr* first = (boost.mr*)*(int*)self;
-        boost.mr* last = (boost.mr*)*(int*)((byte*)self + 4);
+        boost.StreamSharedPtr* first = (boost.StreamSharedPtr*)*(int*)self;
+        boost.StreamSharedPtr* last = (boost.StreamSharedPtr*)*(int*)((byte*)self + 4);
         uint size = (uint)(*(int*)((byte*)self + 4) - *(int*)self) >> 3;
         if (hto(self) < size + _Count)
         {
             uint capacity = htr(self, size + _Count);
-            boost.mr* ptr = htu((std.rm*)((byte*)self + 12), capacity);
+            boost.StreamSharedPtr* ptr = htu((std.DataStreamAllocator*)((byte*)self + 12), capacity);
             hug(self, first, last, ptr);
             if (first != null)
             {
-                for (boost.mr* current = first; current != last; current = (boost.mr*)((byte*)current + 8))
+                for (boost.StreamSharedPtr* current = first; current != last; current = (boost.StreamSharedPtr*)((byte*)current + 8))
                 {
-                    hqs((boost.aoa*)current);
+                    hqs((boost.InterfaceImplSharedPtr*)current);
                 }
                 delete((void*)first);
             }
@@ -566,10 +566,10 @@ internal unsafe partial class Module1
     /// Growth for the 8-byte device pointers, with the 1.5 times rule capped at 0x1FFFFFFF
     /// elements worked out here.
     /// </summary>
-    internal static unsafe void eqg(std.qm* self, uint _Count)
+    internal static unsafe void eqg(std.DeviceVector* self, uint _Count)
     {
-        boost.mn* first = (boost.mn*)*(int*)self;
-        boost.mn* last = (boost.mn*)*(int*)((byte*)self + 4);
+        boost.DeviceSharedPtr* first = (boost.DeviceSharedPtr*)*(int*)self;
+        boost.DeviceSharedPtr* last = (boost.DeviceSharedPtr*)*(int*)((byte*)self + 4);
         uint size = (uint)(*(int*)((byte*)self + 4) - *(int*)self) >> 3;
         uint capacity = (uint)(*(int*)((byte*)self + 8) - *(int*)self) >> 3;
         if (capacity < size + _Count)
@@ -580,13 +580,13 @@ internal unsafe partial class Module1
             {
                 capacity = size + _Count;
             }
-            boost.mn* ptr = (boost.mn*)@new(capacity * 8u);
+            boost.DeviceSharedPtr* ptr = (boost.DeviceSharedPtr*)@new(capacity * 8u);
             NodeVectorUninitializedMove(self, first, last, ptr);
             if (first != null)
             {
-                for (boost.mn* current = first; current != last; current = (boost.mn*)((byte*)current + 8))
+                for (boost.DeviceSharedPtr* current = first; current != last; current = (boost.DeviceSharedPtr*)((byte*)current + 8))
                 {
-                    hqs((boost.aoa*)current);
+                    hqs((boost.InterfaceImplSharedPtr*)current);
                 }
                 delete((void*)first);
             }
@@ -598,69 +598,69 @@ internal unsafe partial class Module1
     /// Growth for a vector of 4-byte ints. The values are moved with gsq (memmove) and need no
     /// destruction.
     /// </summary>
-    internal static unsafe void gpv(std.qk* self, uint _Count)
+    internal static unsafe void gpv(std.IntVector* self, uint _Count)
     {
         uint size = gqu(self);
         if (gqt(self) < size + _Count)
         {
             uint capacity = gqw(self, size + _Count);
-            int* ptr = grw((std.qr*)((byte*)self + 12), capacity);
+            int* ptr = grw((std.IntAllocator*)((byte*)self + 12), capacity);
             int* first = (int*)*(int*)self;
             gsq(self, first, (int*)*(int*)((byte*)self + 4), ptr);
             if (first != null)
             {
-                Deallocate((std.qr*)((byte*)self + 12), first, gqt(self));
+                Deallocate((std.IntAllocator*)((byte*)self + 12), first, gqt(self));
             }
             VectorAdoptStorage(self, ptr, size, capacity, 4u);
         }
     }
 
-    internal static unsafe void gpy(std.aix* self, uint _Count)
+    internal static unsafe void gpy(std.StringPtrVector* self, uint _Count)
     {
         uint size = gra(self);
         if (gqz(self) < size + _Count)
         {
             uint capacity = grd(self, size + _Count);
-            std.bp** ptr = gry((std.aja*)((byte*)self + 12), capacity);
-            std.bp** first = (std.bp**)*(int*)self;
-            gsr(self, first, (std.bp**)*(int*)((byte*)self + 4), ptr);
+            std.String** ptr = gry((std.StringPtrAllocator*)((byte*)self + 12), capacity);
+            std.String** first = (std.String**)*(int*)self;
+            gsr(self, first, (std.String**)*(int*)((byte*)self + 4), ptr);
             if (first != null)
             {
-                grf((std.aja*)((byte*)self + 12), first, gqz(self));
+                grf((std.StringPtrAllocator*)((byte*)self + 12), first, gqz(self));
             }
             VectorAdoptStorage(self, ptr, size, capacity, 4u);
         }
     }
 
-    internal static unsafe void gqf(std.aiy* self, uint _Count)
+    internal static unsafe void gqf(std.BoolPtrVector* self, uint _Count)
     {
         uint size = gri(self);
         if (grh(self) < size + _Count)
         {
             uint capacity = grl(self, size + _Count);
-            bool** ptr = gsa((std.ajc*)((byte*)self + 12), capacity);
+            bool** ptr = gsa((std.BoolPtrAllocator*)((byte*)self + 12), capacity);
             bool** first = (bool**)*(int*)self;
             gst(self, first, (bool**)*(int*)((byte*)self + 4), ptr);
             if (first != null)
             {
-                grn((std.ajc*)((byte*)self + 12), first, grh(self));
+                grn((std.BoolPtrAllocator*)((byte*)self + 12), first, grh(self));
             }
             VectorAdoptStorage(self, ptr, size, capacity, 4u);
         }
     }
 
-    internal static unsafe void gqm(std.aiz* self, uint _Count)
+    internal static unsafe void gqm(std.UIntPtrVector* self, uint _Count)
     {
         uint size = grq(self);
         if (grp(self) < size + _Count)
         {
             uint capacity = grt(self, size + _Count);
-            uint** ptr = gsc((std.aje*)((byte*)self + 12), capacity);
+            uint** ptr = gsc((std.UIntPtrAllocator*)((byte*)self + 12), capacity);
             uint** first = (uint**)*(int*)self;
             gsv(self, first, (uint**)*(int*)((byte*)self + 4), ptr);
             if (first != null)
             {
-                grv((std.aje*)((byte*)self + 12), first, grp(self));
+                grv((std.UIntPtrAllocator*)((byte*)self + 12), first, grp(self));
             }
             VectorAdoptStorage(self, ptr, size, capacity, 4u);
         }
@@ -670,14 +670,14 @@ internal unsafe partial class Module1
     /// Growth for the 180-byte device records: the records are copied into the new buffer and
     /// the old ones destroyed with the old buffer by DeviceInfoVectorTidy.
     /// </summary>
-    internal static unsafe void DeviceInfoVectorReserve(std.afa* vector, uint _Count)
+    internal static unsafe void DeviceInfoVectorReserve(std.CommonDeviceInfoVector* vector, uint _Count)
     {
         COMMON_DEVICE_INFO** bounds = (COMMON_DEVICE_INFO**)vector;
         uint size = DeviceInfoVectorSize(vector);
         if (DeviceInfoVectorCapacity(vector) < size + _Count)
         {
             uint capacity = DeviceInfoVectorGrowTo(vector, size + _Count);
-            COMMON_DEVICE_INFO* ptr = DeviceInfoAllocatorAllocate((std.afb*)((byte*)vector + 12), capacity);
+            COMMON_DEVICE_INFO* ptr = DeviceInfoAllocatorAllocate((std.CommonDeviceInfoAllocator*)((byte*)vector + 12), capacity);
             DeviceInfoVectorUninitializedMove(vector, bounds[0], bounds[1], ptr);
             DeviceInfoVectorTidy(vector);
             bounds[2] = ptr + capacity;
@@ -686,18 +686,18 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static unsafe void CallbackVectorReserve(std.ql* vector, uint _Count)
+    internal static unsafe void CallbackVectorReserve(std.CallbackVector* vector, uint _Count)
     {
         CFeatureControl.IFeatureCallbackHandle*** bounds = (CFeatureControl.IFeatureCallbackHandle***)vector;
         uint size = CallbackVectorSize(vector);
         if (CallbackVectorCapacity(vector) < size + _Count)
         {
             uint capacity = CallbackVectorGrowTo(vector, size + _Count);
-            CFeatureControl.IFeatureCallbackHandle** ptr = CallbackAllocatorAllocate((std.qt*)((byte*)vector + 12), capacity);
+            CFeatureControl.IFeatureCallbackHandle** ptr = CallbackAllocatorAllocate((std.CallbackAllocator*)((byte*)vector + 12), capacity);
             CopyCallbackHandles(bounds[0], bounds[1], ptr);
             if (bounds[0] != null)
             {
-                Deallocate((std.qt*)((byte*)vector + 12), bounds[0], CallbackVectorCapacity(vector));
+                Deallocate((std.CallbackAllocator*)((byte*)vector + 12), bounds[0], CallbackVectorCapacity(vector));
             }
             jps((std._Container_base0*)vector);
             bounds[2] = ptr + capacity;
@@ -706,19 +706,19 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static unsafe void EnumEntryVectorReserve(std.ry* vector, uint _Count)
+    internal static unsafe void EnumEntryVectorReserve(std.EnumEntryVector* vector, uint _Count)
     {
         FEATURE_ENUM_ENTRY_INFORMATION** bounds = (FEATURE_ENUM_ENTRY_INFORMATION**)vector;
         uint size = EnumEntryVectorSize(vector);
         if (EnumEntryVectorCapacity(vector) < size + _Count)
         {
             uint capacity = EnumEntryVectorGrowTo(vector, size + _Count);
-            FEATURE_ENUM_ENTRY_INFORMATION* ptr = EnumEntryAllocatorAllocate((std.afp*)((byte*)vector + 12), capacity);
+            FEATURE_ENUM_ENTRY_INFORMATION* ptr = EnumEntryAllocatorAllocate((std.EnumEntryAllocator*)((byte*)vector + 12), capacity);
             fzz(vector, bounds[0], bounds[1], ptr);
             if (bounds[0] != null)
             {
                 EnumEntryVectorDestroy(vector, bounds[0], bounds[1]);
-                EnumEntryAllocatorDeallocate((std.afp*)((byte*)vector + 12), bounds[0], EnumEntryVectorCapacity(vector));
+                EnumEntryAllocatorDeallocate((std.EnumEntryAllocator*)((byte*)vector + 12), bounds[0], EnumEntryVectorCapacity(vector));
             }
             jps((std._Container_base0*)vector);
             bounds[2] = ptr + capacity;
@@ -737,35 +737,35 @@ internal unsafe partial class Module1
     /// elements and the suffix are copied into a buffer of the grown capacity and the old buffer
     /// is released; otherwise the new elements are copied past the end and rotated into place.
     /// </summary>
-    internal static unsafe void ird(std.asu* self, std.ast _Where, std.ass _First, std.ass _Last, std.forward_iterator_tag iteratorTag)
+    internal static unsafe void ird(std.CInterfaceVector* self, std.CInterfaceConstIterator _Where, std.CInterfaceIterator _First, std.CInterfaceIterator _Last, std.forward_iterator_tag iteratorTag)
     {
         uint count = (uint)(*(int*)&_Last - *(int*)&_First) >> 3;
         if (count == 0u)
         {
             return;
         }
-        boost.aoa* first = (boost.aoa*)*(int*)self;
-        boost.aoa* last = (boost.aoa*)*(int*)((byte*)self + 4);
-        boost.aoa* position = (boost.aoa*)*(int*)&_Where;
+        boost.InterfaceImplSharedPtr* first = (boost.InterfaceImplSharedPtr*)*(int*)self;
+        boost.InterfaceImplSharedPtr* last = (boost.InterfaceImplSharedPtr*)*(int*)((byte*)self + 4);
+        boost.InterfaceImplSharedPtr* position = (boost.InterfaceImplSharedPtr*)*(int*)&_Where;
         uint used = ioe(self);
         if (ioz(self) < used + count)
         {
             uint capacity = ipx(self, used + count);
-            boost.aoa* ptr = ipo((std.asz*)((byte*)self + 12), capacity);
-            boost.aoa* next = iqr(self, first, position, ptr);
+            boost.InterfaceImplSharedPtr* ptr = ipo((std.CInterfaceAllocator*)((byte*)self + 12), capacity);
+            boost.InterfaceImplSharedPtr* next = iqr(self, first, position, ptr);
             next = isf(self, _First, _Last, next);
             iqr(self, position, last, next);
             if (first != null)
             {
                 ipd(self, first, last);
-                ipn((std.asz*)((byte*)self + 12), first, ioz(self));
+                ipn((std.CInterfaceAllocator*)((byte*)self + 12), first, ioz(self));
             }
             VectorAdoptStorage(self, ptr, used + count, capacity, 8u);
         }
         else
         {
             isf(self, _First, _Last, last);
-            isg(position, last, (boost.aoa*)((byte*)last + count * 8u));
+            isg(position, last, (boost.InterfaceImplSharedPtr*)((byte*)last + count * 8u));
             *(int*)((byte*)self + 4) = *(int*)((byte*)self + 4) + (int)(count * 8u);
         }
     }
@@ -775,7 +775,7 @@ internal unsafe partial class Module1
     /// fit, the prefix, the new bytes and the suffix go into a buffer of the capacity _Grow_to
     /// proposes; otherwise the suffix is shifted up and the new bytes written in the gap.
     /// </summary>
-    internal static unsafe void jlh(std.ace* self, std.acd _Where, sbyte* _First, sbyte* _Last, std.forward_iterator_tag iteratorTag)
+    internal static unsafe void jlh(std.ByteVector* self, std.ByteVectorConstIterator _Where, sbyte* _First, sbyte* _Last, std.forward_iterator_tag iteratorTag)
     {
         uint count = (uint)(_Last - _First);
         if (count == 0u)
@@ -796,7 +796,7 @@ internal unsafe partial class Module1
             memmove(ptr + prefix + count, position, (uint)(last - position));
             if (first != null)
             {
-                deallocate((std.acg*)((byte*)self + 12), first, capacity(self));
+                deallocate((std.ByteAllocator*)((byte*)self + 12), first, capacity(self));
             }
             jps((std._Container_base0*)self);
             *(int*)((byte*)self + 8) = (int)ptr + (int)newCapacity;
@@ -815,12 +815,12 @@ internal unsafe partial class Module1
     /// Builds the byte vector from [_First, _Last): it starts empty and the range is inserted at
     /// its start through jlf.
     /// </summary>
-    internal static unsafe void jla(std.ace* self, sbyte* _First, sbyte* _Last, std.input_iterator_tag iteratorTag)
+    internal static unsafe void jla(std.ByteVector* self, sbyte* _First, sbyte* _Last, std.input_iterator_tag iteratorTag)
     {
         *(int*)self = 0;
         *(int*)((byte*)self + 4) = 0;
         *(int*)((byte*)self + 8) = 0;
-        std.acd _Where;
+        std.ByteVectorConstIterator _Where;
         *(int*)&_Where = 0;
         jlf(self, _Where, _First, _Last);
     }
@@ -829,19 +829,19 @@ internal unsafe partial class Module1
 
     #region Strings and records
 
-    internal static unsafe void StringAssign(std.bp* self, std.bp* _Right, uint _Roff, uint _Count)
+    internal static unsafe void StringAssign(std.String* self, std.String* _Right, uint _Roff, uint _Count)
     {
         drk(self, _Right, _Roff, _Count);
     }
 
-    internal static unsafe uint ffs(std.bp* self, sbyte* _Ptr, uint _Off, uint _Count)
+    internal static unsafe uint ffs(std.String* self, sbyte* _Ptr, uint _Off, uint _Count)
     {
         return find(self, _Ptr, _Off, _Count);
     }
 
-    internal static unsafe void jlc(std.bp* self, std.acf _First, std.acf _Last, std.forward_iterator_tag iteratorTag)
+    internal static unsafe void jlc(std.String* self, std.ByteVectorIterator _First, std.ByteVectorIterator _Last, std.forward_iterator_tag iteratorTag)
     {
-        _Construct2(self, *(std.acd*)&_First, *(std.acd*)&_Last, iteratorTag);
+        _Construct2(self, *(std.ByteVectorConstIterator*)&_First, *(std.ByteVectorConstIterator*)&_Last, iteratorTag);
     }
 
     /// <summary>
@@ -849,7 +849,7 @@ internal unsafe partial class Module1
     /// unsigned bytes. The first difference decides; when one is a prefix of the other, the
     /// shorter is less. The text is on the heap when the capacity at offset 20 is 16 or more.
     /// </summary>
-    internal static unsafe int StringCompare(std.bp* self, uint _Off, uint _N0, sbyte* _Ptr, uint _Count)
+    internal static unsafe int StringCompare(std.String* self, uint _Off, uint _N0, sbyte* _Ptr, uint _Count)
     {
         uint length = *(uint*)((byte*)self + 16);
         byte* text = 16u <= *(uint*)((byte*)self + 20) ? (byte*)*(int*)self : (byte*)self;
@@ -930,12 +930,12 @@ internal unsafe partial class Module1
         gax(_Ptr, _Val);
     }
 
-    internal static unsafe void EnumEntryAllocatorConstruct(std.afp* _Alval, FEATURE_ENUM_ENTRY_INFORMATION* _Pdest, FEATURE_ENUM_ENTRY_INFORMATION* _Src)
+    internal static unsafe void EnumEntryAllocatorConstruct(std.EnumEntryAllocator* _Alval, FEATURE_ENUM_ENTRY_INFORMATION* _Pdest, FEATURE_ENUM_ENTRY_INFORMATION* _Src)
     {
         jzl(_Alval, _Pdest, _Src);
     }
 
-    internal static unsafe void DeviceInfoVectorTidy(std.afa* vector)
+    internal static unsafe void DeviceInfoVectorTidy(std.CommonDeviceInfoVector* vector)
     {
         ftk(vector);
     }
@@ -945,7 +945,7 @@ internal unsafe partial class Module1
         jsa(self, _Right);
     }
 
-    internal static unsafe void ege(std.nt* self)
+    internal static unsafe void ege(std.DataStreamVector* self)
     {
         TidyDataStreamVector(self);
     }
@@ -964,18 +964,18 @@ internal unsafe partial class Module1
     /// offset 112 against the first string of _Right.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool ikb(i.__l4.COMPARE* self, boost.mn* _Left, DEV_INFO* _Right)
+    internal static unsafe bool ikb(DeviceInfoIdMatch.COMPARE* self, boost.DeviceSharedPtr* _Left, DEV_INFO* _Right)
     {
-        return StringEquals((std.bp*)(*(int*)_Left + 112), (std.bp*)_Right);
+        return StringEquals((std.String*)(*(int*)_Left + 112), (std.String*)_Right);
     }
 
     /// <summary>
     /// Matches two interfaces by ID: the first strings of their records at offset 108.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool inl(k.__l4.COMPARE* self, boost.aoa* _Left, boost.aoa* _Right)
+    internal static unsafe bool inl(InterfaceIdMatch.COMPARE* self, boost.InterfaceImplSharedPtr* _Left, boost.InterfaceImplSharedPtr* _Right)
     {
-        return StringEquals((std.bp*)(*(int*)_Left + 108), (std.bp*)(*(int*)_Right + 108));
+        return StringEquals((std.String*)(*(int*)_Left + 108), (std.String*)(*(int*)_Right + 108));
     }
 
     /// <summary>
@@ -983,9 +983,9 @@ internal unsafe partial class Module1
     /// record at offset 108 against the first string of _Right.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool inp(j.__l4.COMPARE* self, boost.aoa* _Left, IF_INFO* _Right)
+    internal static unsafe bool inp(InterfaceInfoIdMatch.COMPARE* self, boost.InterfaceImplSharedPtr* _Left, IF_INFO* _Right)
     {
-        return StringEquals((std.bp*)(*(int*)_Left + 108), (std.bp*)_Right);
+        return StringEquals((std.String*)(*(int*)_Left + 108), (std.String*)_Right);
     }
 
     #endregion
@@ -1085,7 +1085,7 @@ internal unsafe partial class Module1
     [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern void ium(CTLManager* self, std.qq* vecCtiFiles);
+    internal static extern void ium(CTLManager* self, std.StringVector* vecCtiFiles);
 
     [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1099,7 +1099,7 @@ internal unsafe partial class Module1
     [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern void jbn(std.mp* self, ulong nTimeOut, bool* bOneListChanged);
+    internal static extern void jbn(std.TLVector* self, ulong nTimeOut, bool* bOneListChanged);
 
     /// <summary>
     /// The body of the XML analyzer's clean-up; when it throws, jjc runs jje and passes the exception on.

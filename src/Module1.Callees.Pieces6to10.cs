@@ -45,9 +45,9 @@ internal unsafe partial class Module1
     /// Map nodes are 48 bytes: three links, the 28-byte key and its 4-byte value, then the colour
     /// and sentinel bytes at 44 and 45.
     /// </summary>
-    internal static unsafe std.akr._Node* hcu(uint count, int valueType)
+    internal static unsafe std.StringBoolMapNodeBase._Node* hcu(uint count, int valueType)
     {
-        return (std.akr._Node*)@new(count * 48u);
+        return (std.StringBoolMapNodeBase._Node*)@new(count * 48u);
     }
 
     internal static unsafe CBuffer** hox(uint count, uint valueType)
@@ -60,9 +60,9 @@ internal unsafe partial class Module1
         return (CNewBufferEvent**)@new(count * 4u);
     }
 
-    internal static unsafe boost.mq* hyk(uint count, boost.mq* valueType)
+    internal static unsafe boost.GcObjectSharedPtr* hyk(uint count, boost.GcObjectSharedPtr* valueType)
     {
-        return (boost.mq*)@new(count * 8u);
+        return (boost.GcObjectSharedPtr*)@new(count * 8u);
     }
 
     internal static unsafe SPECIAL_INFO** iey(uint count, SPECIAL_INFO** valueType)
@@ -70,9 +70,9 @@ internal unsafe partial class Module1
         return (SPECIAL_INFO**)@new(count * 4u);
     }
 
-    internal static unsafe qf* igu(uint count, qf* valueType)
+    internal static unsafe GevDeviceSharedPtr* igu(uint count, GevDeviceSharedPtr* valueType)
     {
-        return (qf*)@new(count * 8u);
+        return (GevDeviceSharedPtr*)@new(count * 8u);
     }
 
     #endregion
@@ -84,13 +84,13 @@ internal unsafe partial class Module1
     /// a block of the grown capacity allocated; the records move into it, the old block is freed
     /// and the words at 0, 4 and 8 point into the new one.
     /// </summary>
-    internal static unsafe void gge(std.agy* vector, uint count)
+    internal static unsafe void gge(std.IfInfoVector* vector, uint count)
     {
         uint size = IfInfoVectorSize(vector);
         if (IfInfoVectorCapacity(vector) < size + count)
         {
             uint capacity = IfInfoVectorGrowTo(vector, size + count);
-            std.agz* allocator = (std.agz*)((byte*)vector + 12);
+            std.IfInfoAllocator* allocator = (std.IfInfoAllocator*)((byte*)vector + 12);
             GEV_IF_INFO* storage = IfInfoAllocatorAllocate(allocator, capacity);
             IfInfoVectorUninitializedMove(vector, (GEV_IF_INFO*)*(int*)vector, (GEV_IF_INFO*)*(int*)((byte*)vector + 4), storage);
             if (*(int*)vector != 0)
@@ -104,13 +104,13 @@ internal unsafe partial class Module1
     /// <summary>
     /// Same growth as gge, for the 48-byte device records.
     /// </summary>
-    internal static unsafe void ggq(std.qo* vector, uint count)
+    internal static unsafe void ggq(std.DevInfoVector* vector, uint count)
     {
         uint size = GetGevDeviceCount(vector);
         if (DevInfoVectorCapacity(vector) < size + count)
         {
             uint capacity = DevInfoVectorGrowTo(vector, size + count);
-            std.qz* allocator = (std.qz*)((byte*)vector + 12);
+            std.DevInfoAllocator* allocator = (std.DevInfoAllocator*)((byte*)vector + 12);
             GEV_DEV_INFO* storage = AllocateGevDevices(allocator, capacity);
             DevInfoVectorUninitializedMove(vector, (GEV_DEV_INFO*)*(int*)vector, (GEV_DEV_INFO*)*(int*)((byte*)vector + 4), storage);
             if (*(int*)vector != 0)
@@ -124,13 +124,13 @@ internal unsafe partial class Module1
     /// <summary>
     /// Same growth as gge, for the vector of 4-byte int pointers.
     /// </summary>
-    internal static unsafe void guf(std.ajk* self, uint count)
+    internal static unsafe void guf(std.IntPtrVector* self, uint count)
     {
         uint size = gun(self);
         if (gum(self) < size + count)
         {
             uint capacity = guq(self, size + count);
-            std.ajl* allocator = (std.ajl*)((byte*)self + 12);
+            std.IntPtrAllocator* allocator = (std.IntPtrAllocator*)((byte*)self + 12);
             int** storage = gut(allocator, capacity);
             guy(self, (int**)*(int*)self, (int**)*(int*)((byte*)self + 4), storage);
             if (*(int*)self != 0)
@@ -144,13 +144,13 @@ internal unsafe partial class Module1
     /// <summary>
     /// Same growth as gge, for the vector of buffer pointers.
     /// </summary>
-    internal static unsafe void hmp(std.amz* vector, uint count)
+    internal static unsafe void hmp(std.BufferVector* vector, uint count)
     {
         uint size = BufferVectorSize(vector);
         if (BufferVectorCapacity(vector) < size + count)
         {
             uint capacity = BufferVectorGrowTo(vector, size + count);
-            std.anm* allocator = (std.anm*)((byte*)vector + 12);
+            std.BufferAllocator* allocator = (std.BufferAllocator*)((byte*)vector + 12);
             CBuffer** storage = BufferAllocatorAllocate(allocator, capacity);
             hov(vector, (CBuffer**)*(int*)vector, (CBuffer**)*(int*)((byte*)vector + 4), storage);
             if (*(int*)vector != 0)
@@ -164,13 +164,13 @@ internal unsafe partial class Module1
     /// <summary>
     /// Same growth as gge, for the vector of new-buffer event pointers.
     /// </summary>
-    internal static unsafe void hna(std.kh* vector, uint count)
+    internal static unsafe void hna(std.NewBufferEventVector* vector, uint count)
     {
         uint size = NewBufferEventVectorSize(vector);
         if (NewBufferEventVectorCapacity(vector) < size + count)
         {
             uint capacity = NewBufferEventVectorGrowTo(vector, size + count);
-            CNewBufferEvent** storage = NewBufferEventAllocatorAllocate((std.kl*)((byte*)vector + 12), capacity);
+            CNewBufferEvent** storage = NewBufferEventAllocatorAllocate((std.NewBufferEventAllocator*)((byte*)vector + 12), capacity);
             how(vector, (CNewBufferEvent**)*(int*)vector, (CNewBufferEvent**)*(int*)((byte*)vector + 4), storage);
             if (*(int*)vector != 0)
             {
@@ -184,16 +184,16 @@ internal unsafe partial class Module1
     /// Same growth as gge, for the 8-byte object pointers; the moved-from elements are destroyed
     /// before their block is freed.
     /// </summary>
-    internal static unsafe void hxi(std.aoe* vector, uint count)
+    internal static unsafe void hxi(std.ObjectVector* vector, uint count)
     {
-        boost.mq* first = (boost.mq*)*(int*)vector;
-        boost.mq* last = (boost.mq*)*(int*)((byte*)vector + 4);
+        boost.GcObjectSharedPtr* first = (boost.GcObjectSharedPtr*)*(int*)vector;
+        boost.GcObjectSharedPtr* last = (boost.GcObjectSharedPtr*)*(int*)((byte*)vector + 4);
         uint size = (uint)((*(int*)((byte*)vector + 4) - *(int*)vector) >> 3);
         if (ObjectVectorCapacity(vector) < size + count)
         {
             uint capacity = ObjectVectorGrowTo(vector, size + count);
-            std.apm* allocator = (std.apm*)((byte*)vector + 12);
-            boost.mq* storage = AllocateObjects(allocator, capacity);
+            std.ObjectAllocator* allocator = (std.ObjectAllocator*)((byte*)vector + 12);
+            boost.GcObjectSharedPtr* storage = AllocateObjects(allocator, capacity);
             ObjectVectorMoveInto(vector, first, last, storage);
             if (first != null)
             {
@@ -207,13 +207,13 @@ internal unsafe partial class Module1
     /// <summary>
     /// Same growth as gge, for the 4-byte special-info pointers.
     /// </summary>
-    internal static unsafe void idb(std.qn* vector, uint count)
+    internal static unsafe void idb(std.SpecialInfoVector* vector, uint count)
     {
         uint size = SpecialInfoVectorSize(vector);
         if (SpecialInfoVectorCapacity(vector) < size + count)
         {
             uint capacity = SpecialInfoVectorGrowTo(vector, size + count);
-            std.qx* allocator = (std.qx*)((byte*)vector + 12);
+            std.SpecialInfoAllocator* allocator = (std.SpecialInfoAllocator*)((byte*)vector + 12);
             SPECIAL_INFO** storage = SpecialInfoAllocatorAllocate(allocator, capacity);
             SpecialInfoVectorUninitializedMove(vector, (SPECIAL_INFO**)*(int*)vector, (SPECIAL_INFO**)*(int*)((byte*)vector + 4), storage);
             if (*(int*)vector != 0)
@@ -227,16 +227,16 @@ internal unsafe partial class Module1
     /// <summary>
     /// Same growth as hxi, for the 8-byte device pointers.
     /// </summary>
-    internal static unsafe void ifh(std.aqm* self, uint count)
+    internal static unsafe void ifh(std.GevDeviceVector* self, uint count)
     {
-        qf* first = (qf*)*(int*)self;
-        qf* last = (qf*)*(int*)((byte*)self + 4);
+        GevDeviceSharedPtr* first = (GevDeviceSharedPtr*)*(int*)self;
+        GevDeviceSharedPtr* last = (GevDeviceSharedPtr*)*(int*)((byte*)self + 4);
         uint size = (uint)((*(int*)((byte*)self + 4) - *(int*)self) >> 3);
         if (DeviceVectorCapacity(self) < size + count)
         {
             uint capacity = DeviceVectorGrowTo(self, size + count);
-            std.aqp* allocator = (std.aqp*)((byte*)self + 12);
-            qf* storage = DeviceAllocatorAllocate(allocator, capacity);
+            std.GevDeviceAllocator* allocator = (std.GevDeviceAllocator*)((byte*)self + 12);
+            GevDeviceSharedPtr* storage = DeviceAllocatorAllocate(allocator, capacity);
             DeviceVectorUninitializedMove(self, first, last, storage);
             if (first != null)
             {
@@ -255,7 +255,7 @@ internal unsafe partial class Module1
     /// Frees the interface records' block (the records need no destructor) and zeroes the words
     /// at 0, 4 and 8, so a second tidy does nothing.
     /// </summary>
-    internal static unsafe void ggf(std.agy* vector)
+    internal static unsafe void ggf(std.IfInfoVector* vector)
     {
         if (*(int*)vector != 0)
         {
@@ -270,7 +270,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Same tidy as ggf, for the device records.
     /// </summary>
-    internal static unsafe void ega(std.qo* vector)
+    internal static unsafe void ega(std.DevInfoVector* vector)
     {
         if (*(int*)vector != 0)
         {
@@ -285,7 +285,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Each 176-byte DEV_INFO is destroyed with eco before the block is freed.
     /// </summary>
-    internal static unsafe void gjz(std.ahw* vector)
+    internal static unsafe void gjz(std.DeviceInfoVector* vector)
     {
         if (*(int*)vector != 0)
         {
@@ -304,12 +304,12 @@ internal unsafe partial class Module1
     /// <summary>
     /// Each 8-byte interface pointer is released before the block is freed.
     /// </summary>
-    internal static unsafe void eqv(std.uo* vector)
+    internal static unsafe void eqv(std.InterfaceVector* vector)
     {
         if (*(int*)vector != 0)
         {
             jps((std._Container_base0*)vector);
-            DestroyRange((boost.ni*)*(int*)vector, (boost.ni*)*(int*)((byte*)vector + 4), (std.ut*)((byte*)vector + 12), default(std._Nonscalar_ptr_iterator_tag));
+            DestroyRange((boost.InterfaceSharedPtr*)*(int*)vector, (boost.InterfaceSharedPtr*)*(int*)((byte*)vector + 4), (std.InterfaceAllocator*)((byte*)vector + 12), default(std._Nonscalar_ptr_iterator_tag));
             delete((void*)*(int*)vector);
         }
         *(int*)vector = 0;
@@ -320,7 +320,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// The entry vector is the device vector of Module1.10.cs, so its tidy is DeviceVectorTidy.
     /// </summary>
-    internal static unsafe void idh(std.aqm* vector)
+    internal static unsafe void idh(std.GevDeviceVector* vector)
     {
         DeviceVectorTidy(vector);
     }
@@ -329,12 +329,12 @@ internal unsafe partial class Module1
     /// Copy construction into a zeroed vector: a block for right's size is taken (none for an
     /// empty right) and right's pointers are copied into it.
     /// </summary>
-    internal static unsafe void icz(std.qn* vector, std.qn* right)
+    internal static unsafe void icz(std.SpecialInfoVector* vector, std.SpecialInfoVector* right)
     {
         uint count = SpecialInfoVectorSize(right);
         if (count != 0u)
         {
-            SPECIAL_INFO** storage = SpecialInfoAllocatorAllocate((std.qx*)((byte*)vector + 12), count);
+            SPECIAL_INFO** storage = SpecialInfoAllocatorAllocate((std.SpecialInfoAllocator*)((byte*)vector + 12), count);
             *(int*)vector = (int)storage;
             *(int*)((byte*)vector + 8) = (int)storage + (int)(count * 4u);
             *(int*)((byte*)vector + 4) = (int)SpecialInfoUninitializedCopy((SPECIAL_INFO**)*(int*)right, (SPECIAL_INFO**)*(int*)((byte*)right + 4), storage);
@@ -345,7 +345,7 @@ internal unsafe partial class Module1
     /// Copy construction of the 16-byte chunk entries into a zeroed vector: fpx takes the block
     /// for right's size (and reports false for an empty right), fqq copies the entries.
     /// </summary>
-    internal static unsafe void hgo(std.adl* self, std.adl* right)
+    internal static unsafe void hgo(std.ChunkVector* self, std.ChunkVector* right)
     {
         GenTL.Client.S_SINGLE_CHUNK_DATA* first = (GenTL.Client.S_SINGLE_CHUNK_DATA*)*(int*)right;
         GenTL.Client.S_SINGLE_CHUNK_DATA* last = (GenTL.Client.S_SINGLE_CHUNK_DATA*)*(int*)((byte*)right + 4);
@@ -361,12 +361,12 @@ internal unsafe partial class Module1
     /// elements and the back part, and the old block is released. Otherwise they are copied
     /// after the end and rotated into place.
     /// </summary>
-    internal static unsafe void iac(std.uo* vector, std.st where, std.va first, std.va last, std.forward_iterator_tag category)
+    internal static unsafe void iac(std.InterfaceVector* vector, std.InterfaceConstIterator where, std.InterfaceIterator first, std.InterfaceIterator last, std.forward_iterator_tag category)
     {
-        boost.ni* position = (boost.ni*)*(int*)&where;
+        boost.InterfaceSharedPtr* position = (boost.InterfaceSharedPtr*)*(int*)&where;
         uint count = (uint)((*(int*)&last - *(int*)&first) >> 3);
-        boost.ni* begin = (boost.ni*)*(int*)vector;
-        boost.ni* end = (boost.ni*)*(int*)((byte*)vector + 4);
+        boost.InterfaceSharedPtr* begin = (boost.InterfaceSharedPtr*)*(int*)vector;
+        boost.InterfaceSharedPtr* end = (boost.InterfaceSharedPtr*)*(int*)((byte*)vector + 4);
         uint size = (uint)((*(int*)((byte*)vector + 4) - *(int*)vector) >> 3);
         uint capacity = (uint)((*(int*)((byte*)vector + 8) - *(int*)vector) >> 3);
         if (count == 0u)
@@ -380,13 +380,13 @@ internal unsafe partial class Module1
             {
                 newCapacity = size + count;
             }
-            boost.ni* storage = (boost.ni*)@new(newCapacity * 8u);
-            boost.ni* next = VectorUmove(vector, begin, position, storage);
+            boost.InterfaceSharedPtr* storage = (boost.InterfaceSharedPtr*)@new(newCapacity * 8u);
+            boost.InterfaceSharedPtr* next = VectorUmove(vector, begin, position, storage);
             next = InterfaceVectorCopyInto(vector, first, last, next);
             VectorUmove(vector, position, end, next);
             if (begin != null)
             {
-                DestroyRange(begin, end, (std.ut*)((byte*)vector + 12), default(std._Nonscalar_ptr_iterator_tag));
+                DestroyRange(begin, end, (std.InterfaceAllocator*)((byte*)vector + 12), default(std._Nonscalar_ptr_iterator_tag));
                 delete((void*)begin);
             }
             VectorAdoptStorage(vector, storage, size + count, newCapacity, 8u);
@@ -394,7 +394,7 @@ internal unsafe partial class Module1
         else
         {
             InterfaceVectorCopyInto(vector, first, last, end);
-            RotateInterfaces(position, end, (boost.ni*)((byte*)end + count * 8u));
+            RotateInterfaces(position, end, (boost.InterfaceSharedPtr*)((byte*)end + count * 8u));
             *(int*)((byte*)vector + 4) = (int)end + (int)(count * 8u);
         }
     }
@@ -402,12 +402,12 @@ internal unsafe partial class Module1
     /// <summary>
     /// Same insertion as iac, for the device pointers.
     /// </summary>
-    internal static unsafe void iae(std.qm* vector, std.qc where, std.rd first, std.rd last, std.forward_iterator_tag category)
+    internal static unsafe void iae(std.DeviceVector* vector, std.DeviceConstIterator where, std.DeviceIterator first, std.DeviceIterator last, std.forward_iterator_tag category)
     {
-        boost.mn* position = (boost.mn*)*(int*)&where;
+        boost.DeviceSharedPtr* position = (boost.DeviceSharedPtr*)*(int*)&where;
         uint count = (uint)((*(int*)&last - *(int*)&first) >> 3);
-        boost.mn* begin = (boost.mn*)*(int*)vector;
-        boost.mn* end = (boost.mn*)*(int*)((byte*)vector + 4);
+        boost.DeviceSharedPtr* begin = (boost.DeviceSharedPtr*)*(int*)vector;
+        boost.DeviceSharedPtr* end = (boost.DeviceSharedPtr*)*(int*)((byte*)vector + 4);
         uint size = GetDeviceCount(vector);
         uint capacity = (uint)((*(int*)((byte*)vector + 8) - *(int*)vector) >> 3);
         if (count == 0u)
@@ -421,9 +421,9 @@ internal unsafe partial class Module1
             {
                 newCapacity = size + count;
             }
-            std.qv* allocator = (std.qv*)((byte*)vector + 12);
-            boost.mn* storage = AllocateDevices(allocator, newCapacity);
-            boost.mn* next = NodeVectorUninitializedMove(vector, begin, position, storage);
+            std.DeviceAllocator* allocator = (std.DeviceAllocator*)((byte*)vector + 12);
+            boost.DeviceSharedPtr* storage = AllocateDevices(allocator, newCapacity);
+            boost.DeviceSharedPtr* next = NodeVectorUninitializedMove(vector, begin, position, storage);
             next = DeviceVectorCopyInto(vector, first, last, next);
             NodeVectorUninitializedMove(vector, position, end, next);
             if (begin != null)
@@ -436,7 +436,7 @@ internal unsafe partial class Module1
         else
         {
             DeviceVectorCopyInto(vector, first, last, end);
-            RotateDevices(position, end, (boost.mn*)((byte*)end + count * 8u));
+            RotateDevices(position, end, (boost.DeviceSharedPtr*)((byte*)end + count * 8u));
             *(int*)((byte*)vector + 4) = (int)end + (int)(count * 8u);
         }
     }
@@ -449,7 +449,7 @@ internal unsafe partial class Module1
     /// Moves the interface records into raw storage one by one and returns the end of the moved
     /// range.
     /// </summary>
-    internal static unsafe GEV_IF_INFO* giz(GEV_IF_INFO* first, GEV_IF_INFO* last, GEV_IF_INFO* destination, std.agz* allocator, GEV_IF_INFO* valueType, std._Nonscalar_ptr_iterator_tag category)
+    internal static unsafe GEV_IF_INFO* giz(GEV_IF_INFO* first, GEV_IF_INFO* last, GEV_IF_INFO* destination, std.IfInfoAllocator* allocator, GEV_IF_INFO* valueType, std._Nonscalar_ptr_iterator_tag category)
     {
         for (; first != last; first = (GEV_IF_INFO*)((byte*)first + 48))
         {
@@ -459,7 +459,7 @@ internal unsafe partial class Module1
         return destination;
     }
 
-    internal static unsafe GEV_DEV_INFO* gjb(GEV_DEV_INFO* first, GEV_DEV_INFO* last, GEV_DEV_INFO* destination, std.qz* allocator, GEV_DEV_INFO* valueType, std._Nonscalar_ptr_iterator_tag category)
+    internal static unsafe GEV_DEV_INFO* gjb(GEV_DEV_INFO* first, GEV_DEV_INFO* last, GEV_DEV_INFO* destination, std.DevInfoAllocator* allocator, GEV_DEV_INFO* valueType, std._Nonscalar_ptr_iterator_tag category)
     {
         for (; first != last; first = (GEV_DEV_INFO*)((byte*)first + 48))
         {
@@ -472,7 +472,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Copies the interface records between the two iterators into raw storage.
     /// </summary>
-    internal static unsafe GEV_IF_INFO* iiy(std.agx first, std.agx last, GEV_IF_INFO* destination, std.agz* allocator, std._Nonscalar_ptr_iterator_tag category)
+    internal static unsafe GEV_IF_INFO* iiy(std.IfInfoConstIterator first, std.IfInfoConstIterator last, GEV_IF_INFO* destination, std.IfInfoAllocator* allocator, std._Nonscalar_ptr_iterator_tag category)
     {
         for (byte* source = (byte*)*(int*)&first; source != (byte*)*(int*)&last; source += 48)
         {
@@ -485,7 +485,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Fills count 16-byte chunk entries with copies of *value.
     /// </summary>
-    internal static unsafe void hhl(GenTL.Client.S_SINGLE_CHUNK_DATA* first, uint count, GenTL.Client.S_SINGLE_CHUNK_DATA* value, std.adn* allocator, uint valueType, std._Nonscalar_ptr_iterator_tag category)
+    internal static unsafe void hhl(GenTL.Client.S_SINGLE_CHUNK_DATA* first, uint count, GenTL.Client.S_SINGLE_CHUNK_DATA* value, std.ChunkAllocator* allocator, uint valueType, std._Nonscalar_ptr_iterator_tag category)
     {
         for (; count > 0u; count--)
         {
@@ -498,7 +498,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Copies the 16-byte chunk entries [first, last) into raw storage and returns its end.
     /// </summary>
-    internal static unsafe GenTL.Client.S_SINGLE_CHUNK_DATA* hho(GenTL.Client.S_SINGLE_CHUNK_DATA* first, GenTL.Client.S_SINGLE_CHUNK_DATA* last, GenTL.Client.S_SINGLE_CHUNK_DATA* destination, std.adn* allocator, uint valueType, std._Nonscalar_ptr_iterator_tag category)
+    internal static unsafe GenTL.Client.S_SINGLE_CHUNK_DATA* hho(GenTL.Client.S_SINGLE_CHUNK_DATA* first, GenTL.Client.S_SINGLE_CHUNK_DATA* last, GenTL.Client.S_SINGLE_CHUNK_DATA* destination, std.ChunkAllocator* allocator, uint valueType, std._Nonscalar_ptr_iterator_tag category)
     {
         for (; first != last; first = (GenTL.Client.S_SINGLE_CHUNK_DATA*)((byte*)first + 16))
         {
@@ -513,15 +513,15 @@ internal unsafe partial class Module1
     /// Moves the 8-byte shared pointers into raw storage: each takes the object and counter words
     /// and leaves the source empty, so no count changes.
     /// </summary>
-    internal static unsafe boost.mq* hze(boost.mq* first, boost.mq* last, boost.mq* destination, std.apm* allocator, std._Nonscalar_ptr_iterator_tag category)
+    internal static unsafe boost.GcObjectSharedPtr* hze(boost.GcObjectSharedPtr* first, boost.GcObjectSharedPtr* last, boost.GcObjectSharedPtr* destination, std.ObjectAllocator* allocator, std._Nonscalar_ptr_iterator_tag category)
     {
-        for (; first != last; first = (boost.mq*)((byte*)first + 8))
+        for (; first != last; first = (boost.GcObjectSharedPtr*)((byte*)first + 8))
         {
             *(int*)destination = *(int*)first;
             *(int*)((byte*)destination + 4) = *(int*)((byte*)first + 4);
             *(int*)first = 0;
             *(int*)((byte*)first + 4) = 0;
-            destination = (boost.mq*)((byte*)destination + 8);
+            destination = (boost.GcObjectSharedPtr*)((byte*)destination + 8);
         }
         return destination;
     }
@@ -529,37 +529,37 @@ internal unsafe partial class Module1
     /// <summary>
     /// Same move as hze: a device pointer is the same two-word shared pointer.
     /// </summary>
-    internal static unsafe qf* ihz(qf* first, qf* last, qf* destination, std.aqp* allocator, qf* valueType, std._Nonscalar_ptr_iterator_tag category)
+    internal static unsafe GevDeviceSharedPtr* ihz(GevDeviceSharedPtr* first, GevDeviceSharedPtr* last, GevDeviceSharedPtr* destination, std.GevDeviceAllocator* allocator, GevDeviceSharedPtr* valueType, std._Nonscalar_ptr_iterator_tag category)
     {
-        return (qf*)hze((boost.mq*)first, (boost.mq*)last, (boost.mq*)destination, (std.apm*)allocator, category);
+        return (GevDeviceSharedPtr*)hze((boost.GcObjectSharedPtr*)first, (boost.GcObjectSharedPtr*)last, (boost.GcObjectSharedPtr*)destination, (std.ObjectAllocator*)allocator, category);
     }
 
     /// <summary>
     /// Same move as hze, for the device pointers of the node vector.
     /// </summary>
-    internal static unsafe boost.mn* ilw(boost.mn* first, boost.mn* last, boost.mn* destination, std.qv* allocator, std._Nonscalar_ptr_iterator_tag category)
+    internal static unsafe boost.DeviceSharedPtr* ilw(boost.DeviceSharedPtr* first, boost.DeviceSharedPtr* last, boost.DeviceSharedPtr* destination, std.DeviceAllocator* allocator, std._Nonscalar_ptr_iterator_tag category)
     {
-        return (boost.mn*)hze((boost.mq*)first, (boost.mq*)last, (boost.mq*)destination, (std.apm*)allocator, category);
+        return (boost.DeviceSharedPtr*)hze((boost.GcObjectSharedPtr*)first, (boost.GcObjectSharedPtr*)last, (boost.GcObjectSharedPtr*)destination, (std.ObjectAllocator*)allocator, category);
     }
 
-    internal static unsafe boost.mq* hzi(boost.mq* first, boost.mq* last, boost.mq* destination, std.apm* allocator, int valueType, std._Nonscalar_ptr_iterator_tag category)
+    internal static unsafe boost.GcObjectSharedPtr* hzi(boost.GcObjectSharedPtr* first, boost.GcObjectSharedPtr* last, boost.GcObjectSharedPtr* destination, std.ObjectAllocator* allocator, int valueType, std._Nonscalar_ptr_iterator_tag category)
     {
         return ConstructObjects(first, last, destination, category);
     }
 
-    internal static unsafe boost.mq* ilv(std.apl first, std.apl last, boost.mq* destination, std.apm* allocator, std._Nonscalar_ptr_iterator_tag category)
+    internal static unsafe boost.GcObjectSharedPtr* ilv(std.ObjectConstIterator first, std.ObjectConstIterator last, boost.GcObjectSharedPtr* destination, std.ObjectAllocator* allocator, std._Nonscalar_ptr_iterator_tag category)
     {
-        return ConstructObjects((boost.mq*)*(int*)&first, (boost.mq*)*(int*)&last, destination, category);
+        return ConstructObjects((boost.GcObjectSharedPtr*)*(int*)&first, (boost.GcObjectSharedPtr*)*(int*)&last, destination, category);
     }
 
-    internal static unsafe boost.ni* ibe(std.va first, std.va last, boost.ni* destination, std.ut* allocator, std._Nonscalar_ptr_iterator_tag category)
+    internal static unsafe boost.InterfaceSharedPtr* ibe(std.InterfaceIterator first, std.InterfaceIterator last, boost.InterfaceSharedPtr* destination, std.InterfaceAllocator* allocator, std._Nonscalar_ptr_iterator_tag category)
     {
-        return UninitializedCopy((boost.ni*)*(int*)&first, (boost.ni*)*(int*)&last, destination);
+        return UninitializedCopy((boost.InterfaceSharedPtr*)*(int*)&first, (boost.InterfaceSharedPtr*)*(int*)&last, destination);
     }
 
-    internal static unsafe boost.mn* ibk(std.rd first, std.rd last, boost.mn* destination, std.qv* allocator, std._Nonscalar_ptr_iterator_tag category)
+    internal static unsafe boost.DeviceSharedPtr* ibk(std.DeviceIterator first, std.DeviceIterator last, boost.DeviceSharedPtr* destination, std.DeviceAllocator* allocator, std._Nonscalar_ptr_iterator_tag category)
     {
-        return NodeUninitializedCopy((boost.mn*)*(int*)&first, (boost.mn*)*(int*)&last, destination);
+        return NodeUninitializedCopy((boost.DeviceSharedPtr*)*(int*)&first, (boost.DeviceSharedPtr*)*(int*)&last, destination);
     }
 
     #endregion
@@ -570,7 +570,7 @@ internal unsafe partial class Module1
     /// Copy construction: the object word at 0 and the counter word at 4 are copied, and the
     /// counter gains a use.
     /// </summary>
-    internal static unsafe boost.mq* hyz(boost.mq* pointer, boost.mq* source)
+    internal static unsafe boost.GcObjectSharedPtr* hyz(boost.GcObjectSharedPtr* pointer, boost.GcObjectSharedPtr* source)
     {
         *(int*)pointer = *(int*)source;
         *(int*)((byte*)pointer + 4) = *(int*)((byte*)source + 4);
@@ -581,23 +581,23 @@ internal unsafe partial class Module1
     /// <summary>
     /// Same copy as hyz: the device pointer has the same two words.
     /// </summary>
-    internal static unsafe qf* ihn(qf* pointer, qf* source)
+    internal static unsafe GevDeviceSharedPtr* ihn(GevDeviceSharedPtr* pointer, GevDeviceSharedPtr* source)
     {
-        return (qf*)hyz((boost.mq*)pointer, (boost.mq*)source);
+        return (GevDeviceSharedPtr*)hyz((boost.GcObjectSharedPtr*)pointer, (boost.GcObjectSharedPtr*)source);
     }
 
     /// <summary>
     /// Same copy as hyz, for the device pointers of the node vector.
     /// </summary>
-    internal static unsafe boost.mn* jyv(boost.mn* pointer, boost.mn* source)
+    internal static unsafe boost.DeviceSharedPtr* jyv(boost.DeviceSharedPtr* pointer, boost.DeviceSharedPtr* source)
     {
-        return (boost.mn*)hyz((boost.mq*)pointer, (boost.mq*)source);
+        return (boost.DeviceSharedPtr*)hyz((boost.GcObjectSharedPtr*)pointer, (boost.GcObjectSharedPtr*)source);
     }
 
     /// <summary>
     /// Allocator construction of a copy at destination; a null destination constructs nothing.
     /// </summary>
-    internal static unsafe void hyf(std.apm* allocator, boost.mq* destination, boost.mq* source)
+    internal static unsafe void hyf(std.ObjectAllocator* allocator, boost.GcObjectSharedPtr* destination, boost.GcObjectSharedPtr* source)
     {
         if (destination != null)
         {
@@ -605,12 +605,12 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static unsafe void hyg(std.apm* allocator, boost.mq* destination, boost.mq* source)
+    internal static unsafe void hyg(std.ObjectAllocator* allocator, boost.GcObjectSharedPtr* destination, boost.GcObjectSharedPtr* source)
     {
         hyf(allocator, destination, source);
     }
 
-    internal static unsafe void igq(std.aqp* allocator, qf* destination, qf* source)
+    internal static unsafe void igq(std.GevDeviceAllocator* allocator, GevDeviceSharedPtr* destination, GevDeviceSharedPtr* source)
     {
         if (destination != null)
         {
@@ -618,7 +618,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static unsafe void igr(std.aqp* allocator, qf* destination, qf* source)
+    internal static unsafe void igr(std.GevDeviceAllocator* allocator, GevDeviceSharedPtr* destination, GevDeviceSharedPtr* source)
     {
         igq(allocator, destination, source);
     }
@@ -626,7 +626,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Destruction: the counter at +4, if any, loses a use.
     /// </summary>
-    internal static unsafe void edb(boost.mq* pointer)
+    internal static unsafe void edb(boost.GcObjectSharedPtr* pointer)
     {
         ReleaseSharedCount(*(int*)((byte*)pointer + 4));
     }
@@ -634,16 +634,16 @@ internal unsafe partial class Module1
     /// <summary>
     /// Same release as edb: the device pointer has the same two words.
     /// </summary>
-    internal static unsafe void ede(qf* pointer)
+    internal static unsafe void ede(GevDeviceSharedPtr* pointer)
     {
-        edb((boost.mq*)pointer);
+        edb((boost.GcObjectSharedPtr*)pointer);
     }
 
     /// <summary>
     /// Copy assignment: takes right's object word; when the counters differ, right's gains a use
     /// before the old one is released, so assigning a pointer to itself changes nothing.
     /// </summary>
-    internal static unsafe boost.mq* kac(boost.mq* pointer, boost.mq* right)
+    internal static unsafe boost.GcObjectSharedPtr* kac(boost.GcObjectSharedPtr* pointer, boost.GcObjectSharedPtr* right)
     {
         int counter = *(int*)((byte*)right + 4);
         *(int*)pointer = *(int*)right;
@@ -698,7 +698,7 @@ internal unsafe partial class Module1
     {
         for (int offset = 112; offset >= 0; offset -= 28)
         {
-            _Tidy((std.bp*)((byte*)self + offset));
+            _Tidy((std.String*)((byte*)self + offset));
         }
     }
 
@@ -710,7 +710,7 @@ internal unsafe partial class Module1
     {
         for (int offset = 0; offset <= 112; offset += 28)
         {
-            drk((std.bp*)((byte*)self + offset), (std.bp*)((byte*)source + offset), 0u, uint.MaxValue);
+            drk((std.String*)((byte*)self + offset), (std.String*)((byte*)source + offset), 0u, uint.MaxValue);
         }
         for (int offset = 140; offset <= 152; offset += 4)
         {
@@ -746,10 +746,10 @@ internal unsafe partial class Module1
     /// Destroys the map: every node is freed from the root (the head at +4 holds the root at its
     /// +4), the head is reset to an empty tree and the size at +8 to 0, then the head is freed.
     /// </summary>
-    internal static unsafe void hal(std.akk* self)
+    internal static unsafe void hal(std.StringBoolTree* self)
     {
         byte* head = (byte*)*(int*)((byte*)self + 4);
-        hbw(self, (std.akr._Node*)*(int*)(head + 4));
+        hbw(self, (std.StringBoolMapNodeBase._Node*)*(int*)(head + 4));
         *(int*)(head + 4) = (int)head;
         *(int*)head = (int)head;
         *(int*)(head + 8) = (int)head;
@@ -761,13 +761,13 @@ internal unsafe partial class Module1
     /// Lower bound: the first node whose key (at +12) is not less than key, or the head when
     /// there is none. Left, parent and right links are at 0, 4 and 8; +45 marks the sentinel.
     /// </summary>
-    internal static unsafe std.akr._Node* hbf(std.akk* self, std.bp* key)
+    internal static unsafe std.StringBoolMapNodeBase._Node* hbf(std.StringBoolTree* self, std.String* key)
     {
         byte* where = (byte*)*(int*)((byte*)self + 4);
         byte* node = (byte*)*(int*)(where + 4);
         while (*(node + 45) == 0)
         {
-            if (hay((std.akh*)self, (std.bp*)(node + 12), key))
+            if (hay((std.StringLess*)self, (std.String*)(node + 12), key))
             {
                 node = (byte*)*(int*)(node + 8);
             }
@@ -777,14 +777,14 @@ internal unsafe partial class Module1
                 node = (byte*)*(int*)node;
             }
         }
-        return (std.akr._Node*)where;
+        return (std.StringBoolMapNodeBase._Node*)where;
     }
 
     /// <summary>
     /// Steps the iterator back: from the head to the rightmost node, else to the largest node of
     /// the left subtree, else up to the first ancestor it lies right of.
     /// </summary>
-    internal static unsafe void hcd(std.akl* self)
+    internal static unsafe void hcd(std.StringBoolMapIteratorBase* self)
     {
         byte* node = (byte*)*(int*)self;
         if (*(node + 45) != 0)
@@ -818,7 +818,7 @@ internal unsafe partial class Module1
     /// Steps the iterator on: the head stays put; else to the smallest node of the right subtree,
     /// else up to the first ancestor it lies left of.
     /// </summary>
-    internal static unsafe void hdf(std.akl* self)
+    internal static unsafe void hdf(std.StringBoolMapIteratorBase* self)
     {
         byte* node = (byte*)*(int*)self;
         if (*(node + 45) != 0)
@@ -850,7 +850,7 @@ internal unsafe partial class Module1
     /// from the text pointer at +0 of the pair and its flag from the byte at +4, coloured red
     /// (0) and not the sentinel.
     /// </summary>
-    internal static unsafe std.akr._Node* hdj(std.akq* self, std.akv* value)
+    internal static unsafe std.StringBoolMapNodeBase._Node* hdj(std.StringBoolMapVal* self, std.akv* value)
     {
         byte* node = (byte*)hcu(1u, 0);
         byte* head = (byte*)*(int*)((byte*)self + 4);
@@ -863,27 +863,27 @@ internal unsafe partial class Module1
         {
             length++;
         }
-        ConstructString((std.bp*)(node + 12), text, length);
+        ConstructString((std.String*)(node + 12), text, length);
         *(node + 40) = *((byte*)value + 4);
         *(node + 44) = 0;
         *(node + 45) = 0;
-        return (std.akr._Node*)node;
+        return (std.StringBoolMapNodeBase._Node*)node;
     }
 
     /// <summary>
     /// The four pairs the map is filled from share one layout, so their nodes are built by hdj.
     /// </summary>
-    internal static unsafe std.akr._Node* hdn(std.akq* self, std.akx* value)
+    internal static unsafe std.StringBoolMapNodeBase._Node* hdn(std.StringBoolMapVal* self, std.akx* value)
     {
         return hdj(self, (std.akv*)value);
     }
 
-    internal static unsafe std.akr._Node* hdr(std.akq* self, std.aky* value)
+    internal static unsafe std.StringBoolMapNodeBase._Node* hdr(std.StringBoolMapVal* self, std.aky* value)
     {
         return hdj(self, (std.akv*)value);
     }
 
-    internal static unsafe std.akr._Node* hdv(std.akq* self, std.akz* value)
+    internal static unsafe std.StringBoolMapNodeBase._Node* hdv(std.StringBoolMapVal* self, std.akz* value)
     {
         return hdj(self, (std.akv*)value);
     }
@@ -894,18 +894,18 @@ internal unsafe partial class Module1
     /// the existing one. After linking, the size at +8 grows and the red-black rules are
     /// restored by recolouring and rotating up from the new node; the root ends black.
     /// </summary>
-    internal static unsafe std.akw* hcv(std.akk* self, std.akw* result, std.akr._Node* newNode, bool leftish)
+    internal static unsafe std.StringBoolMapInsertResult* hcv(std.StringBoolTree* self, std.StringBoolMapInsertResult* result, std.StringBoolMapNodeBase._Node* newNode, bool leftish)
     {
         byte* head = (byte*)*(int*)((byte*)self + 4);
         byte* node = (byte*)newNode;
-        std.bp* key = (std.bp*)(node + 12);
+        std.String* key = (std.String*)(node + 12);
         byte* tryNode = (byte*)*(int*)(head + 4);
         byte* whereNode = head;
         bool addLeft = true;
         while (*(tryNode + 45) == 0)
         {
             whereNode = tryNode;
-            addLeft = leftish ? !hay((std.akh*)self, (std.bp*)(tryNode + 12), key) : hay((std.akh*)self, key, (std.bp*)(tryNode + 12));
+            addLeft = leftish ? !hay((std.StringLess*)self, (std.String*)(tryNode + 12), key) : hay((std.StringLess*)self, key, (std.String*)(tryNode + 12));
             tryNode = (byte*)*(int*)(addLeft ? tryNode : tryNode + 8);
         }
         int where = (int)whereNode;
@@ -913,9 +913,9 @@ internal unsafe partial class Module1
         {
             if (addLeft)
             {
-                hcd((std.akl*)&where);
+                hcd((std.StringBoolMapIteratorBase*)&where);
             }
-            if (!hay((std.akh*)self, (std.bp*)((byte*)where + 12), key))
+            if (!hay((std.StringLess*)self, (std.String*)((byte*)where + 12), key))
             {
                 _Tidy(key);
                 delete((void*)node);
@@ -1193,7 +1193,7 @@ internal unsafe partial class Module1
     [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern CDataStream* hic(CDataStream* self, CGenTLLib* objTLLib, boost.mn* objParent, void* hDevice, std.bp* stID);
+    internal static extern CDataStream* hic(CDataStream* self, CGenTLLib* objTLLib, boost.DeviceSharedPtr* objParent, void* hDevice, std.String* stID);
 
     /// <summary>
     /// Announces the stream's buffers; hiz revokes them.

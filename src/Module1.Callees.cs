@@ -1,6 +1,6 @@
 // The functions that Module1.cs to Module1.5.cs call and no file held, written from their callers
 // and the comments beside them on the same 32-bit layouts (a pointer is an int at the offset the
-// comments give; a std.bp string is 28 bytes: text inline at 0 or on the heap, length at +16,
+// comments give; a std.String string is 28 bytes: text inline at 0 or on the heap, length at +16,
 // capacity at +20). Windows and CRT calls, and the members the C++ runtime and GenICam export, are
 // DllImports. So are the methods of the native classes (the new-buffer and device-offline events,
 // the agencies, the exception base, the file buffer's converter) whose work depends on state no
@@ -216,7 +216,7 @@ internal unsafe partial class Module1
     /// The text of a string: inline at 0 while the capacity at +20 is below 16, otherwise on the
     /// heap at the pointer stored at 0.
     /// </summary>
-    internal static unsafe sbyte* _Myptr(std.bp* _This)
+    internal static unsafe sbyte* _Myptr(std.String* _This)
     {
         if (16u <= (uint)(*(int*)((byte*)_This + 20)))
         {
@@ -228,7 +228,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Sets the length at +16 and writes the terminator after it.
     /// </summary>
-    internal static unsafe void _Eos(std.bp* _This, uint _Newsize)
+    internal static unsafe void _Eos(std.String* _This, uint _Newsize)
     {
         *(int*)((byte*)_This + 16) = (int)_Newsize;
         _Myptr(_This)[_Newsize] = 0;
@@ -238,7 +238,7 @@ internal unsafe partial class Module1
     /// Frees a heap text and leaves the string empty and inline: capacity 15, length 0, first
     /// byte 0.
     /// </summary>
-    internal static unsafe void _Tidy(std.bp* _This)
+    internal static unsafe void _Tidy(std.String* _This)
     {
         if (16u <= (uint)(*(int*)((byte*)_This + 20)))
         {
@@ -255,7 +255,7 @@ internal unsafe partial class Module1
     /// capacity becomes _Newsize rounded up to 16n - 1, or grows by half when that is more, so from
     /// 15 a request for 20 gives 31, and from 31 a request for 32 gives 47.
     /// </summary>
-    internal static unsafe bool _Grow(std.bp* _This, uint _Newsize)
+    internal static unsafe bool _Grow(std.String* _This, uint _Newsize)
     {
         uint _Oldres = (uint)(*(int*)((byte*)_This + 20));
         if (_Oldres < _Newsize)
@@ -305,7 +305,7 @@ internal unsafe partial class Module1
     /// Assigns _Count characters of _Right from _Roff; fewer are taken when _Right ends first, so
     /// uint.MaxValue copies the whole rest. Assigning from itself keeps just that part.
     /// </summary>
-    internal static unsafe std.bp* drk(std.bp* _This, std.bp* _Right, uint _Roff, uint _Count)
+    internal static unsafe std.String* drk(std.String* _This, std.String* _Right, uint _Roff, uint _Count)
     {
         uint _Num = (uint)(*(int*)((byte*)_Right + 16)) - _Roff;
         if (_Count < _Num)
@@ -326,7 +326,7 @@ internal unsafe partial class Module1
         return _This;
     }
 
-    internal static unsafe std.bp* drk(std.bp* _This, std.bp* _Right)
+    internal static unsafe std.String* drk(std.String* _This, std.String* _Right)
     {
         return drk(_This, _Right, 0u, uint.MaxValue);
     }
@@ -335,7 +335,7 @@ internal unsafe partial class Module1
     /// Assigns _Count characters from _Ptr. A pointer into this string's own text is taken as a
     /// part of it, so the text is not freed before it is read.
     /// </summary>
-    internal static unsafe std.bp* drk(std.bp* _This, sbyte* _Ptr, uint _Count)
+    internal static unsafe std.String* drk(std.String* _This, sbyte* _Ptr, uint _Count)
     {
         sbyte* _Text = _Myptr(_This);
         if (_Ptr != null && _Text <= _Ptr && _Ptr < _Text + *(int*)((byte*)_This + 16))
@@ -353,7 +353,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Assigns _Count copies of _Ch.
     /// </summary>
-    internal static unsafe std.bp* drk(std.bp* _This, uint _Count, sbyte _Ch)
+    internal static unsafe std.String* drk(std.String* _This, uint _Count, sbyte _Ch)
     {
         if (_Grow(_This, _Count))
         {
@@ -367,7 +367,7 @@ internal unsafe partial class Module1
         return _This;
     }
 
-    internal static unsafe std.bp* _Char_Assign(std.bp* _This, std.bp* _Right, uint _Roff, uint _Count)
+    internal static unsafe std.String* _Char_Assign(std.String* _This, std.String* _Right, uint _Roff, uint _Count)
     {
         return drk(_This, _Right, _Roff, _Count);
     }
@@ -375,7 +375,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Appends _Count copies of _Ch.
     /// </summary>
-    internal static unsafe std.bp* due(std.bp* _This, uint _Count, sbyte _Ch)
+    internal static unsafe std.String* due(std.String* _This, uint _Count, sbyte _Ch)
     {
         uint _Size = (uint)(*(int*)((byte*)_This + 16));
         uint _Num = _Size + _Count;
@@ -395,7 +395,7 @@ internal unsafe partial class Module1
     /// Inserts at _Off up to _Count characters of _Right from _Roff. The tail from _Off is moved up
     /// first; when _Right is this string, its source part is read from where that move left it.
     /// </summary>
-    internal static unsafe std.bp* fff(std.bp* _This, uint _Off, std.bp* _Right, uint _Roff, uint _Count)
+    internal static unsafe std.String* fff(std.String* _This, uint _Off, std.String* _Right, uint _Roff, uint _Count)
     {
         uint _Size = (uint)(*(int*)((byte*)_This + 16));
         uint _Num = (uint)(*(int*)((byte*)_Right + 16)) - _Roff;
@@ -424,7 +424,7 @@ internal unsafe partial class Module1
     /// Compares _N0 characters of this string from _Off (fewer when it ends first) with _Count
     /// characters at _Ptr: the first differing byte decides, then the shorter side is less.
     /// </summary>
-    internal static unsafe int eoi(std.bp* _This, uint _Off, uint _N0, sbyte* _Ptr, uint _Count)
+    internal static unsafe int eoi(std.String* _This, uint _Off, uint _N0, sbyte* _Ptr, uint _Count)
     {
         uint _Size = (uint)(*(int*)((byte*)_This + 16));
         if (_Size - _Off < _N0)
@@ -443,7 +443,7 @@ internal unsafe partial class Module1
     /// Position of the first occurrence of the _Count characters at _Ptr at or after _Off, or
     /// uint.MaxValue. An empty pattern is found at _Off itself while _Off is within the string.
     /// </summary>
-    internal static unsafe uint find(std.bp* _This, sbyte* _Ptr, uint _Off, uint _Count)
+    internal static unsafe uint find(std.String* _This, sbyte* _Ptr, uint _Off, uint _Count)
     {
         uint _Size = (uint)(*(int*)((byte*)_This + 16));
         if (_Count == 0u && _Off <= _Size)
@@ -475,7 +475,7 @@ internal unsafe partial class Module1
     /// Position of the first character at or after _Off that is one of the _Count characters at
     /// _Ptr, or uint.MaxValue.
     /// </summary>
-    internal static unsafe uint gcp(std.bp* _This, sbyte* _Ptr, uint _Off, uint _Count)
+    internal static unsafe uint gcp(std.String* _This, sbyte* _Ptr, uint _Off, uint _Count)
     {
         uint _Size = (uint)(*(int*)((byte*)_This + 16));
         if (_Count > 0u && _Off < _Size)
@@ -496,7 +496,7 @@ internal unsafe partial class Module1
     /// Position of the last character at or before _Off that is one of the _Count characters at
     /// _Ptr, or uint.MaxValue; an _Off past the end starts from the last character.
     /// </summary>
-    internal static unsafe uint gcq(std.bp* _This, sbyte* _Ptr, uint _Off, uint _Count)
+    internal static unsafe uint gcq(std.String* _This, sbyte* _Ptr, uint _Off, uint _Count)
     {
         uint _Size = (uint)(*(int*)((byte*)_This + 16));
         if (_Count > 0u && _Size > 0u)
@@ -520,7 +520,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Builds the string from the bytes between two iterators of a byte vector.
     /// </summary>
-    internal static unsafe void _Construct2(std.bp* _This, std.acd _First, std.acd _Last, std.forward_iterator_tag _Iter_cat)
+    internal static unsafe void _Construct2(std.String* _This, std.ByteVectorConstIterator _First, std.ByteVectorConstIterator _Last, std.forward_iterator_tag _Iter_cat)
     {
         sbyte* _Ptr = (sbyte*)*(int*)&_First;
         drk(_This, _Ptr, (uint)(*(int*)&_Last - *(int*)&_First));
@@ -530,7 +530,7 @@ internal unsafe partial class Module1
     /// The text of a wide string: inline at 0 while the capacity at +20 is below 8, otherwise on
     /// the heap at the pointer stored at 0.
     /// </summary>
-    internal static unsafe char* _Myptr(std.ca* _This)
+    internal static unsafe char* _Myptr(std.WideString* _This)
     {
         if (8u <= (uint)(*(int*)((byte*)_This + 20)))
         {
@@ -539,7 +539,7 @@ internal unsafe partial class Module1
         return (char*)_This;
     }
 
-    internal static unsafe void _Eos(std.ca* _This, uint _Newsize)
+    internal static unsafe void _Eos(std.WideString* _This, uint _Newsize)
     {
         *(int*)((byte*)_This + 16) = (int)_Newsize;
         _Myptr(_This)[_Newsize] = '\0';
@@ -549,7 +549,7 @@ internal unsafe partial class Module1
     /// Same growth as the narrow form with 2-byte characters: the capacity is rounded up to 8n - 1,
     /// so from 7 a request for 10 gives 15.
     /// </summary>
-    internal static unsafe bool _Grow(std.ca* _This, uint _Newsize)
+    internal static unsafe bool _Grow(std.WideString* _This, uint _Newsize)
     {
         uint _Oldres = (uint)(*(int*)((byte*)_This + 20));
         if (_Oldres < _Newsize)
@@ -583,7 +583,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Assigns _Count wide characters from _Ptr; a pointer into this string keeps that part of it.
     /// </summary>
-    internal static unsafe std.ca* drp(std.ca* _This, char* _Ptr, uint _Count)
+    internal static unsafe std.WideString* drp(std.WideString* _This, char* _Ptr, uint _Count)
     {
         if (IsInsideWideString(_This, _Ptr))
         {
@@ -609,7 +609,7 @@ internal unsafe partial class Module1
     /// Move construction of each 28-byte string: an inline text is copied with its terminator, a
     /// heap text changes owner, and the source is left empty and inline.
     /// </summary>
-    internal static unsafe std.bp* ezc(std.bp* _First, std.bp* _Last, std.bp* _Dest, std.rj* _Al, std.bp* valueType, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe std.String* ezc(std.String* _First, std.String* _Last, std.String* _Dest, std.StringAllocator* _Al, std.String* valueType, std._Nonscalar_ptr_iterator_tag tag)
     {
         for (; _First != _Last; _First += 1, _Dest += 1)
         {
@@ -642,9 +642,9 @@ internal unsafe partial class Module1
     /// device records 48, list nodes 36 (two links and a string), chunk records 16, callback and
     /// node map pointers 4.
     /// </summary>
-    internal static unsafe boost.mn* eip(uint _Count, boost.mn* valueType)
+    internal static unsafe boost.DeviceSharedPtr* eip(uint _Count, boost.DeviceSharedPtr* valueType)
     {
-        return (boost.mn*)@new(_Count * 8u);
+        return (boost.DeviceSharedPtr*)@new(_Count * 8u);
     }
 
     internal static unsafe GEV_DEV_INFO* eir(uint _Count, GEV_DEV_INFO* valueType)
@@ -652,9 +652,9 @@ internal unsafe partial class Module1
         return (GEV_DEV_INFO*)@new(_Count * 48u);
     }
 
-    internal static unsafe std.abm._Node* ffe(uint _Count, std.abm._Node* valueType)
+    internal static unsafe std.StringListNodeBase._Node* ffe(uint _Count, std.StringListNodeBase._Node* valueType)
     {
-        return (std.abm._Node*)@new(_Count * 36u);
+        return (std.StringListNodeBase._Node*)@new(_Count * 36u);
     }
 
     internal static unsafe GenTL.Client.S_SINGLE_CHUNK_DATA* fqt(uint _Count, uint valueType)
@@ -677,7 +677,7 @@ internal unsafe partial class Module1
     /// what is needed, when that is more), the strings move to the new block and the old one is
     /// freed, so pointers into the old block are no longer valid.
     /// </summary>
-    internal static unsafe void _Reserve(std.qq* _This, uint _Count)
+    internal static unsafe void _Reserve(std.StringVector* _This, uint _Count)
     {
         uint _Size = GetStringCount(_This);
         uint _Capacity = (uint)((*(int*)((byte*)_This + 8) - *(int*)_This) / 28);
@@ -688,14 +688,14 @@ internal unsafe partial class Module1
             {
                 _Newcapacity = _Size + _Count;
             }
-            std.bp* _First = (std.bp*)*(int*)_This;
-            std.bp* _Last = (std.bp*)*(int*)((byte*)_This + 4);
-            std.bp* _Ptr = (std.bp*)@new(_Newcapacity * 28u);
+            std.String* _First = (std.String*)*(int*)_This;
+            std.String* _Last = (std.String*)*(int*)((byte*)_This + 4);
+            std.String* _Ptr = (std.String*)@new(_Newcapacity * 28u);
             VectorUmove(_This, _First, _Last, _Ptr);
             if (_First != null)
             {
                 DestroyRange(_This, _First, _Last);
-                Deallocate((std.rj*)((byte*)_This + 12), _First, _Capacity);
+                Deallocate((std.StringAllocator*)((byte*)_This + 12), _First, _Capacity);
             }
             _Orphan_all((std._Container_base0*)_This);
             *(int*)((byte*)_This + 8) = (int)_Ptr + (int)(_Newcapacity * 28u);
@@ -708,13 +708,13 @@ internal unsafe partial class Module1
     /// Same growth for the 4-byte callback pointers, through the vector's own capacity, growth,
     /// allocation and move helpers.
     /// </summary>
-    internal static unsafe void _Reserve(std.acm* _This, uint _Count)
+    internal static unsafe void _Reserve(std.OfflineCallbackVector* _This, uint _Count)
     {
         uint _Size = size(_This);
         if (fmh(_This) < _Size + _Count)
         {
             uint _Newcapacity = fmj(_This, _Size + _Count);
-            std.aco* _Al = (std.aco*)((byte*)_This + 12);
+            std.OfflineCallbackAllocator* _Al = (std.OfflineCallbackAllocator*)((byte*)_This + 12);
             IDeviceOfflineCallback** _First = (IDeviceOfflineCallback**)*(int*)_This;
             IDeviceOfflineCallback** _Ptr = fmo(_Al, _Newcapacity);
             fnc(_This, _First, (IDeviceOfflineCallback**)*(int*)((byte*)_This + 4), _Ptr);
@@ -732,13 +732,13 @@ internal unsafe partial class Module1
     /// <summary>
     /// Same growth for the node map pointers.
     /// </summary>
-    internal static unsafe void gdn(std.agd* _This, uint _Count)
+    internal static unsafe void gdn(std.NodeMapVector* _This, uint _Count)
     {
         uint _Size = gdz(_This);
         if (gdy(_This) < _Size + _Count)
         {
             uint _Newcapacity = gec(_This, _Size + _Count);
-            std.agg* _Al = (std.agg*)((byte*)_This + 12);
+            std.NodeMapAllocator* _Al = (std.NodeMapAllocator*)((byte*)_This + 12);
             GenApi_3_0.INodeMap** _First = (GenApi_3_0.INodeMap**)*(int*)_This;
             GenApi_3_0.INodeMap** _Ptr = gei(_Al, _Newcapacity);
             gep(_This, _First, (GenApi_3_0.INodeMap**)*(int*)((byte*)_This + 4), _Ptr);
@@ -750,7 +750,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static unsafe void _Tidy(std.qq* _This)
+    internal static unsafe void _Tidy(std.StringVector* _This)
     {
         TidyStringVector(_This);
     }
@@ -760,7 +760,7 @@ internal unsafe partial class Module1
     /// copied to the end and rotated into place; otherwise a block grown by half takes the front
     /// part, the new bytes and the back part, and the old block is freed.
     /// </summary>
-    internal static unsafe void _Simple_types_Construct(std.ace* _This, std.acd _Where, std.dc _First, std.dc _Last, std.forward_iterator_tag _Iter_cat)
+    internal static unsafe void _Simple_types_Construct(std.ByteVector* _This, std.ByteVectorConstIterator _Where, std.StringConstIterator _First, std.StringConstIterator _Last, std.forward_iterator_tag _Iter_cat)
     {
         byte* _Wptr = (byte*)*(int*)&_Where;
         uint _Count = (uint)(*(int*)&_Last - *(int*)&_First);
@@ -780,7 +780,7 @@ internal unsafe partial class Module1
             _Uninit_move(_This, _Wptr, _Mylast, _Ptr);
             if (_Myfirst != null)
             {
-                deallocate((std.acg*)((byte*)_This + 12), _Myfirst, capacity(_This));
+                deallocate((std.ByteAllocator*)((byte*)_This + 12), _Myfirst, capacity(_This));
             }
             _Orphan_all((std._Container_base0*)_This);
             *(int*)((byte*)_This + 8) = (int)_Newvec + (int)_Capacity;
@@ -798,9 +798,9 @@ internal unsafe partial class Module1
     /// <summary>
     /// An input range is inserted at the front of the still empty vector.
     /// </summary>
-    internal static unsafe void _Construct_input(std.ace* _This, std.dc _First, std.dc _Last, std.input_iterator_tag _Iter_cat)
+    internal static unsafe void _Construct_input(std.ByteVector* _This, std.StringConstIterator _First, std.StringConstIterator _Last, std.input_iterator_tag _Iter_cat)
     {
-        std.acd _Where = default(std.acd);
+        std.ByteVectorConstIterator _Where = default(std.ByteVectorConstIterator);
         *(int*)&_Where = *(int*)_This;
         _Simple_types_Construct(_This, _Where, _First, _Last, default(std.forward_iterator_tag));
     }
@@ -808,7 +808,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// The characters of a string are single bytes, so the range is copied by the scalar form.
     /// </summary>
-    internal static unsafe byte* _Copy_impl(std.dc _First, std.dc _Last, byte* _Dest, std.acg* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe byte* _Copy_impl(std.StringConstIterator _First, std.StringConstIterator _Last, byte* _Dest, std.ByteAllocator* _Al, std._Nonscalar_ptr_iterator_tag tag)
     {
         return _Copy_impl((byte*)*(int*)&_First, (byte*)*(int*)&_Last, _Dest, _Al, null, default(std._Scalar_ptr_iterator_tag));
     }
@@ -836,7 +836,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Empties the chunk vector; the 16-byte records need no destruction and the storage is kept.
     /// </summary>
-    internal static unsafe void fpo(std.adl* _This)
+    internal static unsafe void fpo(std.ChunkVector* _This)
     {
         *(int*)((byte*)_This + 4) = *(int*)_This;
     }
@@ -846,7 +846,7 @@ internal unsafe partial class Module1
     /// words zero, when no records are asked for.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool fpx(std.adl* _This, uint _Capacity)
+    internal static unsafe bool fpx(std.ChunkVector* _This, uint _Capacity)
     {
         *(int*)_This = 0;
         *(int*)((byte*)_This + 4) = 0;
@@ -855,7 +855,7 @@ internal unsafe partial class Module1
         {
             return false;
         }
-        GenTL.Client.S_SINGLE_CHUNK_DATA* _Ptr = fqi((std.adn*)((byte*)_This + 12), _Capacity);
+        GenTL.Client.S_SINGLE_CHUNK_DATA* _Ptr = fqi((std.ChunkAllocator*)((byte*)_This + 12), _Capacity);
         *(int*)_This = (int)_Ptr;
         *(int*)((byte*)_This + 4) = (int)_Ptr;
         *(int*)((byte*)_This + 8) = (int)_Ptr + (int)(_Capacity * 16u);
@@ -875,7 +875,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Copies the 16-byte records one by one into raw storage and returns the end of the copy.
     /// </summary>
-    internal static unsafe GenTL.Client.S_SINGLE_CHUNK_DATA* fqw(GenTL.Client.S_SINGLE_CHUNK_DATA* _First, GenTL.Client.S_SINGLE_CHUNK_DATA* _Last, GenTL.Client.S_SINGLE_CHUNK_DATA* _Dest, std.adn* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe GenTL.Client.S_SINGLE_CHUNK_DATA* fqw(GenTL.Client.S_SINGLE_CHUNK_DATA* _First, GenTL.Client.S_SINGLE_CHUNK_DATA* _Last, GenTL.Client.S_SINGLE_CHUNK_DATA* _Dest, std.ChunkAllocator* _Al, std._Nonscalar_ptr_iterator_tag tag)
     {
         for (; _First != _Last; _First = (GenTL.Client.S_SINGLE_CHUNK_DATA*)((byte*)_First + 16), _Dest = (GenTL.Client.S_SINGLE_CHUNK_DATA*)((byte*)_Dest + 16))
         {
@@ -889,7 +889,7 @@ internal unsafe partial class Module1
     /// Tidies the vector of 180-byte device records: each record's six strings (at 4, 32, 60, 88,
     /// 116 and 144) are emptied, the block is freed and all three words are zeroed.
     /// </summary>
-    internal static unsafe void ftk(std.afa* _This)
+    internal static unsafe void ftk(std.CommonDeviceInfoVector* _This)
     {
         if (*(int*)_This != 0)
         {
@@ -897,12 +897,12 @@ internal unsafe partial class Module1
             byte* _Last = (byte*)*(int*)((byte*)_This + 4);
             for (byte* _Ptr = (byte*)*(int*)_This; _Ptr != _Last; _Ptr += 180)
             {
-                _Tidy((std.bp*)(_Ptr + 4));
-                _Tidy((std.bp*)(_Ptr + 32));
-                _Tidy((std.bp*)(_Ptr + 60));
-                _Tidy((std.bp*)(_Ptr + 88));
-                _Tidy((std.bp*)(_Ptr + 116));
-                _Tidy((std.bp*)(_Ptr + 144));
+                _Tidy((std.String*)(_Ptr + 4));
+                _Tidy((std.String*)(_Ptr + 32));
+                _Tidy((std.String*)(_Ptr + 60));
+                _Tidy((std.String*)(_Ptr + 88));
+                _Tidy((std.String*)(_Ptr + 116));
+                _Tidy((std.String*)(_Ptr + 144));
             }
             delete((void*)*(int*)_This);
         }
@@ -915,22 +915,22 @@ internal unsafe partial class Module1
     /// Destroys the string list: the head node at 0 is relinked to itself and the size at +4
     /// zeroed, every other node's string is emptied and the node freed, then the head is freed.
     /// </summary>
-    internal static unsafe void fec(std.abj* _This)
+    internal static unsafe void fec(std.StringList* _This)
     {
-        std.abm._Node* _Head = (std.abm._Node*)*(int*)_This;
-        std.abn* _Al = (std.abn*)((byte*)_This + 8);
-        std.abm._Node* _Pnode = *NextNode(_Head);
+        std.StringListNodeBase._Node* _Head = (std.StringListNodeBase._Node*)*(int*)_This;
+        std.StringListNodeAllocator* _Al = (std.StringListNodeAllocator*)((byte*)_This + 8);
+        std.StringListNodeBase._Node* _Pnode = *NextNode(_Head);
         *(int*)NextNode(_Head) = (int)_Head;
         *(int*)PrevNode(_Head) = (int)_Head;
         *(int*)((byte*)_This + 4) = 0;
         while (_Pnode != _Head)
         {
-            std.abm._Node* _Pnext = *NextNode(_Pnode);
+            std.StringListNodeBase._Node* _Pnext = *NextNode(_Pnode);
             DestroyNodeValue(_Al, _Pnode);
             Deallocate(_Al, _Pnode, 1u);
             _Pnode = _Pnext;
         }
-        FreeHead((std.abl*)_This);
+        FreeHead((std.StringListVal*)_This);
     }
 
     /// <summary>
@@ -938,16 +938,16 @@ internal unsafe partial class Module1
     /// 36 bytes after it are copied as they are, the string itself through drk. A null _Pdest
     /// constructs nothing.
     /// </summary>
-    internal static unsafe void jzl(std.afp* _Alval, FEATURE_ENUM_ENTRY_INFORMATION* _Pdest, FEATURE_ENUM_ENTRY_INFORMATION* _Src)
+    internal static unsafe void jzl(std.EnumEntryAllocator* _Alval, FEATURE_ENUM_ENTRY_INFORMATION* _Pdest, FEATURE_ENUM_ENTRY_INFORMATION* _Src)
     {
         if (_Pdest != null)
         {
             *(long*)_Pdest = *(long*)_Src;
-            std.bp* _Str = (std.bp*)((byte*)_Pdest + 8);
+            std.String* _Str = (std.String*)((byte*)_Pdest + 8);
             *(int*)((byte*)_Str + 20) = 15;
             *(int*)((byte*)_Str + 16) = 0;
             *(sbyte*)_Str = 0;
-            drk(_Str, (std.bp*)((byte*)_Src + 8), 0u, uint.MaxValue);
+            drk(_Str, (std.String*)((byte*)_Src + 8), 0u, uint.MaxValue);
             memmove((void*)((byte*)_Pdest + 36), (void*)((byte*)_Src + 36), 36u);
         }
     }
@@ -960,7 +960,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Copies the 72-byte enum entries one by one into raw storage and returns the end of the copy.
     /// </summary>
-    internal static unsafe FEATURE_ENUM_ENTRY_INFORMATION* gbk(FEATURE_ENUM_ENTRY_INFORMATION* _First, FEATURE_ENUM_ENTRY_INFORMATION* _Last, FEATURE_ENUM_ENTRY_INFORMATION* _Dest, std.afp* _Al, int valueType, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe FEATURE_ENUM_ENTRY_INFORMATION* gbk(FEATURE_ENUM_ENTRY_INFORMATION* _First, FEATURE_ENUM_ENTRY_INFORMATION* _Last, FEATURE_ENUM_ENTRY_INFORMATION* _Dest, std.EnumEntryAllocator* _Al, int valueType, std._Nonscalar_ptr_iterator_tag tag)
     {
         for (; _First != _Last; _First += 1, _Dest += 1)
         {
@@ -1005,28 +1005,28 @@ internal unsafe partial class Module1
     /// <summary>
     /// Copy construction: both words are copied and the counter gains a use.
     /// </summary>
-    internal static unsafe boost.ls* eyf(boost.ls* _This, boost.ls* _Other)
+    internal static unsafe boost.TLSharedPtr* eyf(boost.TLSharedPtr* _This, boost.TLSharedPtr* _Other)
     {
         *(long*)_This = *(long*)_Other;
         AddRefSharedCount(*(int*)((byte*)_This + 4));
         return _This;
     }
 
-    internal static unsafe boost.tj* eyh(boost.tj* _This, boost.tj* _Other)
+    internal static unsafe boost.GevTLSharedPtr* eyh(boost.GevTLSharedPtr* _This, boost.GevTLSharedPtr* _Other)
     {
         *(long*)_This = *(long*)_Other;
         AddRefSharedCount(*(int*)((byte*)_This + 4));
         return _This;
     }
 
-    internal static unsafe boost.ni* eye(boost.ni* _This, boost.ni* _Other)
+    internal static unsafe boost.InterfaceSharedPtr* eye(boost.InterfaceSharedPtr* _This, boost.InterfaceSharedPtr* _Other)
     {
         *(long*)_This = *(long*)_Other;
         AddRefSharedCount(*(int*)((byte*)_This + 4));
         return _This;
     }
 
-    internal static unsafe boost.mn* eok(boost.mn* _This, boost.mn* _Other)
+    internal static unsafe boost.DeviceSharedPtr* eok(boost.DeviceSharedPtr* _This, boost.DeviceSharedPtr* _Other)
     {
         *(long*)_This = *(long*)_Other;
         AddRefSharedCount(*(int*)((byte*)_This + 4));
@@ -1036,27 +1036,27 @@ internal unsafe partial class Module1
     /// <summary>
     /// Destruction: the counter, if any, loses a use.
     /// </summary>
-    internal static unsafe void eny(boost.ls* _This)
+    internal static unsafe void eny(boost.TLSharedPtr* _This)
     {
         ReleaseSharedCount(*(int*)((byte*)_This + 4));
     }
 
-    internal static unsafe void eoc(boost.tj* _This)
+    internal static unsafe void eoc(boost.GevTLSharedPtr* _This)
     {
         ReleaseSharedCount(*(int*)((byte*)_This + 4));
     }
 
-    internal static unsafe void ecn(boost.ni* _This)
+    internal static unsafe void ecn(boost.InterfaceSharedPtr* _This)
     {
         ReleaseSharedCount(*(int*)((byte*)_This + 4));
     }
 
-    internal static unsafe void edd(boost.mn* _This)
+    internal static unsafe void edd(boost.DeviceSharedPtr* _This)
     {
         ReleaseSharedCount(*(int*)((byte*)_This + 4));
     }
 
-    internal static unsafe void edg(boost.mr* _This)
+    internal static unsafe void edg(boost.StreamSharedPtr* _This)
     {
         ReleaseSharedCount(*(int*)((byte*)_This + 4));
     }
@@ -1065,7 +1065,7 @@ internal unsafe partial class Module1
     /// Move construction into raw storage: both words change owner and the source is left empty,
     /// so no count changes. Returns the end of the moved range.
     /// </summary>
-    internal static unsafe boost.ls* eyp(boost.ls* _First, boost.ls* _Last, boost.ls* _Dest, std.up* _Al, boost.ls* valueType, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe boost.TLSharedPtr* eyp(boost.TLSharedPtr* _First, boost.TLSharedPtr* _Last, boost.TLSharedPtr* _Dest, std.TLAllocator* _Al, boost.TLSharedPtr* valueType, std._Nonscalar_ptr_iterator_tag tag)
     {
         for (; _First != _Last; _First += 1, _Dest += 1)
         {
@@ -1075,7 +1075,7 @@ internal unsafe partial class Module1
         return _Dest;
     }
 
-    internal static unsafe boost.mn* eys(boost.mn* _First, boost.mn* _Last, boost.mn* _Dest, std.qv* _Al, boost.mn* valueType, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe boost.DeviceSharedPtr* eys(boost.DeviceSharedPtr* _First, boost.DeviceSharedPtr* _Last, boost.DeviceSharedPtr* _Dest, std.DeviceAllocator* _Al, boost.DeviceSharedPtr* valueType, std._Nonscalar_ptr_iterator_tag tag)
     {
         for (; _First != _Last; _First += 1, _Dest += 1)
         {
@@ -1085,7 +1085,7 @@ internal unsafe partial class Module1
         return _Dest;
     }
 
-    internal static unsafe boost.tj* eyu(boost.tj* _First, boost.tj* _Last, boost.tj* _Dest, std.ur* _Al, boost.tj* valueType, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe boost.GevTLSharedPtr* eyu(boost.GevTLSharedPtr* _First, boost.GevTLSharedPtr* _Last, boost.GevTLSharedPtr* _Dest, std.GevTLAllocator* _Al, boost.GevTLSharedPtr* valueType, std._Nonscalar_ptr_iterator_tag tag)
     {
         for (; _First != _Last; _First += 1, _Dest += 1)
         {
@@ -1095,7 +1095,7 @@ internal unsafe partial class Module1
         return _Dest;
     }
 
-    internal static unsafe boost.ni* eze(boost.ni* _First, boost.ni* _Last, boost.ni* _Dest, std.ut* _Al, boost.ni* valueType, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe boost.InterfaceSharedPtr* eze(boost.InterfaceSharedPtr* _First, boost.InterfaceSharedPtr* _Last, boost.InterfaceSharedPtr* _Dest, std.InterfaceAllocator* _Al, boost.InterfaceSharedPtr* valueType, std._Nonscalar_ptr_iterator_tag tag)
     {
         for (; _First != _Last; _First += 1, _Dest += 1)
         {
@@ -1117,7 +1117,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Start of the get area.
     /// </summary>
-    internal static unsafe sbyte* jqv(std.cf* self)
+    internal static unsafe sbyte* jqv(std.StreamBuffer* self)
     {
         return (sbyte*)**(int**)((byte*)self + 16);
     }
@@ -1125,7 +1125,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Next character to read.
     /// </summary>
-    internal static unsafe sbyte* jqw(std.cf* self)
+    internal static unsafe sbyte* jqw(std.StreamBuffer* self)
     {
         return (sbyte*)**(int**)((byte*)self + 32);
     }
@@ -1133,7 +1133,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Next place to write.
     /// </summary>
-    internal static unsafe sbyte* jqy(std.cf* self)
+    internal static unsafe sbyte* jqy(std.StreamBuffer* self)
     {
         return (sbyte*)**(int**)((byte*)self + 36);
     }
@@ -1141,7 +1141,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// End of the get area: the next character plus the count left.
     /// </summary>
-    internal static unsafe sbyte* jqz(std.cf* self)
+    internal static unsafe sbyte* jqz(std.StreamBuffer* self)
     {
         return (sbyte*)**(int**)((byte*)self + 32) + **(int**)((byte*)self + 48);
     }
@@ -1149,7 +1149,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// End of the put area: the next place plus the room left.
     /// </summary>
-    internal static unsafe sbyte* jrc(std.cf* self)
+    internal static unsafe sbyte* jrc(std.StreamBuffer* self)
     {
         return (sbyte*)**(int**)((byte*)self + 36) + **(int**)((byte*)self + 52);
     }
@@ -1157,7 +1157,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Moves the next character by _Off; -1 steps back one.
     /// </summary>
-    internal static unsafe void jra(std.cf* self, int _Off)
+    internal static unsafe void jra(std.StreamBuffer* self, int _Off)
     {
         **(int**)((byte*)self + 48) -= _Off;
         **(int**)((byte*)self + 32) += _Off;
@@ -1166,7 +1166,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Steps the next character back by one and returns it.
     /// </summary>
-    internal static unsafe sbyte* jrd(std.cf* self)
+    internal static unsafe sbyte* jrd(std.StreamBuffer* self)
     {
         **(int**)((byte*)self + 48) += 1;
         return (sbyte*)(**(int**)((byte*)self + 32) -= 1);
@@ -1175,7 +1175,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Sets the get area: start _First, next character _Next, count _Last - _Next.
     /// </summary>
-    internal static unsafe void jrb(std.cf* self, sbyte* _First, sbyte* _Next, sbyte* _Last)
+    internal static unsafe void jrb(std.StreamBuffer* self, sbyte* _First, sbyte* _Next, sbyte* _Last)
     {
         **(int**)((byte*)self + 16) = (int)_First;
         **(int**)((byte*)self + 32) = (int)_Next;
@@ -1185,7 +1185,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Sets the put area to [_First, _Last), writing from _First.
     /// </summary>
-    internal static unsafe void jrg(std.cf* self, sbyte* _First, sbyte* _Last)
+    internal static unsafe void jrg(std.StreamBuffer* self, sbyte* _First, sbyte* _Last)
     {
         **(int**)((byte*)self + 20) = (int)_First;
         **(int**)((byte*)self + 36) = (int)_First;
@@ -1195,7 +1195,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Points the six indirections at the buffer's own words and empties both areas.
     /// </summary>
-    internal static unsafe void jrp(std.cf* self)
+    internal static unsafe void jrp(std.StreamBuffer* self)
     {
         *(int*)((byte*)self + 16) = (int)((byte*)self + 8);
         *(int*)((byte*)self + 20) = (int)((byte*)self + 12);
@@ -1211,7 +1211,7 @@ internal unsafe partial class Module1
     /// Points the six indirections at outside words, as the file buffer does with the FILE's own
     /// pointer, base and count.
     /// </summary>
-    internal static unsafe void jrp(std.cf* self, sbyte** _Gf, sbyte** _Gn, int* _Gc, sbyte** _Pf, sbyte** _Pn, int* _Pc)
+    internal static unsafe void jrp(std.StreamBuffer* self, sbyte** _Gf, sbyte** _Gn, int* _Gc, sbyte** _Pf, sbyte** _Pn, int* _Pc)
     {
         *(int*)((byte*)self + 16) = (int)_Gf;
         *(int*)((byte*)self + 20) = (int)_Pf;
@@ -1221,7 +1221,7 @@ internal unsafe partial class Module1
         *(int*)((byte*)self + 52) = (int)_Pc;
     }
 
-    internal static unsafe void efi(std.ke* self)
+    internal static unsafe void efi(std.StringBuffer* self)
     {
         StringBufferTidy(self);
     }
@@ -1233,9 +1233,9 @@ internal unsafe partial class Module1
     /// the get area covers it when reading is allowed, and the put area when writing is, starting
     /// at its end in append or at-end mode (8, 16).
     /// </summary>
-    internal static unsafe void egy(std.ke* self, sbyte* _Ptr, uint _Count, int _State)
+    internal static unsafe void egy(std.StringBuffer* self, sbyte* _Ptr, uint _Count, int _State)
     {
-        std.cf* _Buf = (std.cf*)self;
+        std.StreamBuffer* _Buf = (std.StreamBuffer*)self;
         *(int*)((byte*)self + 60) = 0;
         *(int*)((byte*)self + 64) = _State;
         if (_Count != 0u && (_State & 6) != 6)
@@ -1268,18 +1268,18 @@ internal unsafe partial class Module1
     /// The string stream's destructor, reached through its basic_ios part at +80 of the object, so
     /// the string buffer (at +4 of the object) lies 76 bytes before self. Its storage is released.
     /// </summary>
-    internal static unsafe void eed(std.qh* self)
+    internal static unsafe void eed(std.OutputStringStream* self)
     {
-        StringBufferTidy((std.ke*)((byte*)self - 76));
+        StringBufferTidy((std.StringBuffer*)((byte*)self - 76));
     }
 
     /// <summary>
     /// Same for the two-way string stream, whose basic_ios part is at +96 and its string buffer at
     /// +24, 72 bytes before self.
     /// </summary>
-    internal static unsafe void gcw(std.kd* self)
+    internal static unsafe void gcw(std.StringStream* self)
     {
-        StringBufferTidy((std.ke*)((byte*)self - 72));
+        StringBufferTidy((std.StringBuffer*)((byte*)self - 72));
     }
 
     /// <summary>
@@ -1428,7 +1428,7 @@ internal unsafe partial class Module1
     [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern std.ce* eim(std.locale* _Loc);
+    internal static extern std.CharCodecvt* eim(std.locale* _Loc);
 
     /// <summary>
     /// Ends writing through the file buffer's converter, putting any shift sequence; false on
@@ -1438,7 +1438,7 @@ internal unsafe partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern bool egl(std.qp* self);
+    internal static extern bool egl(std.FileBuffer* self);
 
     #endregion
 }

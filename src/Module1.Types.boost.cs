@@ -7,19 +7,19 @@ using System.Runtime.InteropServices;
 
 namespace boost
 {
-    internal struct aoa
+    internal struct InterfaceImplSharedPtr
     {
     }
 
-    internal struct asc
+    internal struct TLImplSharedPtr
     {
     }
 
-    internal struct asd
+    internal struct GenTLLibSharedPtr
     {
     }
 
-    internal struct aui
+    internal struct UpdaterSharedPtr
     {
     }
 
@@ -27,7 +27,7 @@ namespace boost
     /// Two-word handle: ITL pointer at offset 0, count pointer at offset 4.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct ls
+    internal struct TLSharedPtr
     {
     }
 
@@ -35,15 +35,15 @@ namespace boost
     /// Two-word shared pointer to an IDevice: object pointer at offset 0, count pointer at offset 4.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct mn
+    internal struct DeviceSharedPtr
     {
     }
 
-    internal struct mq
+    internal struct GcObjectSharedPtr
     {
     }
 
-    internal struct mr
+    internal struct StreamSharedPtr
     {
     }
 
@@ -51,15 +51,15 @@ namespace boost
     /// Two-word shared pointer: object pointer at offset 0, count pointer at offset 4.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct ni
+    internal struct InterfaceSharedPtr
     {
     }
 
-    internal struct qe
+    internal struct DeviceImplSharedPtr
     {
     }
 
-    internal struct qg
+    internal struct GevInterfaceSharedPtr
     {
     }
 
@@ -67,7 +67,7 @@ namespace boost
     /// Two-word handle: object pointer at offset 0, count pointer at offset 4.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct tj
+    internal struct GevTLSharedPtr
     {
     }
 
@@ -75,26 +75,19 @@ namespace boost
     {
     }
 
-    internal struct DeviceSharedPtr
-    {
-    }
-
-    internal struct StreamSharedPtr
-    {
-    }
 }
 
 namespace boost.detail
 {
-    internal struct aof
+    internal struct DataStreamCountedImpl
     {
     }
 
-    internal struct arn
+    internal struct DeviceCountedImpl
     {
     }
 
-    internal struct atc
+    internal struct InterfaceCountedImpl
     {
     }
 

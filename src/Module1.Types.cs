@@ -6,7 +6,7 @@
 using System;
 using System.Runtime.InteropServices;
 
-internal struct aqs
+internal struct GevDeviceCountedImpl
 {
 }
 
@@ -511,11 +511,11 @@ internal struct MainModule
     }
 }
 
-internal struct qf
+internal struct GevDeviceSharedPtr
 {
 }
 
-internal struct rf
+internal struct SpecialInfoVectorVal
 {
 }
 
@@ -605,7 +605,7 @@ namespace GenApi_3_0
     {
     }
 
-    internal struct kr
+    internal struct RefCountedNodeMapRef
     {
     }
 }
@@ -649,16 +649,16 @@ namespace TLClass
 
 namespace msclr.interop.details
 {
-    internal struct lu
+    internal struct WideCharBuffer
     {
     }
 
-    internal struct lv
+    internal struct NarrowCharBuffer
     {
     }
 }
 
-namespace e
+namespace ModuleStartup
 {
     internal class ModuleLoadException : Exception
     {
@@ -707,21 +707,21 @@ namespace e
     }
 }
 
-namespace i.__l4
+namespace DeviceInfoIdMatch
 {
     internal struct COMPARE
     {
     }
 }
 
-namespace j.__l4
+namespace InterfaceInfoIdMatch
 {
     internal struct COMPARE
     {
     }
 }
 
-namespace k.__l4
+namespace InterfaceIdMatch
 {
     internal struct COMPARE
     {

@@ -2,9 +2,13 @@
 // use only through pointers, in their plainest compiling form: stand-ins for the native 32-bit
 // layouts, not implementations. A size is given only where typed pointer arithmetic or sizeof
 // needs it, taken from the comments in the code; nested types sit where the code nests them.
-// ahv, any, aob, aoc, aod, aqk, aql, aqn, aqo, aqp, aqr, arl, arm, nk and nl (vector iterators,
-// allocators and values, auto_ptr and auto_ptr_ref) are named unqualified, through the
-// `using std;` of Module1.10.cs and Module1.convVS.cs.
+// DeviceInfoIterator, RegisterOfflineEventAgencyPtrRef, IFOpenDeviceAgencyPtr, UpdateDSListAgencyPtr,
+// RegisterOfflineEventAgencyPtr, SpecialInfoConstIterator, GevDeviceConstIterator,
+// GevDeviceVectorVal, SpecialInfoIterator, GevDeviceAllocator, GevDeviceIterator,
+// OpenInterfaceAgencyPtr, AcquireSpecialInfoPtr, OfflineEventPtr and
+// StartGetRemoteEventThreadAgencyPtr (vector iterators, allocators and values, auto_ptr and
+// auto_ptr_ref) are named unqualified, through the `using std;` of Module1.10.cs and
+// Module1.convVS.cs.
 using System.Runtime.InteropServices;
 
 namespace std
@@ -25,343 +29,343 @@ namespace std
     {
     }
 
-    internal struct abi
+    internal struct StringListConstIterator
     {
     }
 
-    internal struct abj
+    internal struct StringList
     {
     }
 
-    internal struct abk
+    internal struct StringListIterator
     {
     }
 
-    internal struct abl
+    internal struct StringListVal
     {
     }
 
-    internal struct abm
+    internal struct StringListNodeBase
     {
         internal struct _Node
         {
         }
     }
 
-    internal struct abn
+    internal struct StringListNodeAllocator
     {
     }
 
-    internal struct abo
-    {
-    }
-
-    // Passed by value: one 4-byte element pointer.
-    [StructLayout(LayoutKind.Sequential, Size = 4)]
-    internal struct acd
-    {
-    }
-
-    internal struct ace
+    internal struct StringListIteratorBase
     {
     }
 
     // Passed by value: one 4-byte element pointer.
     [StructLayout(LayoutKind.Sequential, Size = 4)]
-    internal struct acf
+    internal struct ByteVectorConstIterator
     {
     }
 
-    internal struct acg
-    {
-    }
-
-    internal struct aci
-    {
-    }
-
-    internal struct acj
-    {
-    }
-
-    internal struct ack
-    {
-    }
-
-    internal struct acl
-    {
-    }
-
-    internal struct acm
-    {
-    }
-
-    internal struct acn
-    {
-    }
-
-    internal struct aco
-    {
-    }
-
-    internal struct acq
-    {
-    }
-
-    internal struct acy
-    {
-    }
-
-    internal struct ada
-    {
-    }
-
-    internal struct adk
-    {
-    }
-
-    internal struct adl
-    {
-    }
-
-    internal struct adm
-    {
-    }
-
-    internal struct adn
-    {
-    }
-
-    internal struct adp
-    {
-    }
-
-    internal struct adq
-    {
-    }
-
-    internal struct aef
-    {
-    }
-
-    internal struct aej
-    {
-    }
-
-    internal struct aek
-    {
-    }
-
-    internal struct aez
-    {
-    }
-
-    internal struct afa
-    {
-    }
-
-    internal struct afb
-    {
-    }
-
-    internal struct afd
-    {
-    }
-
-    internal struct afe
-    {
-    }
-
-    internal struct afn
-    {
-    }
-
-    internal struct afo
-    {
-    }
-
-    internal struct afp
-    {
-    }
-
-    internal struct agd
-    {
-    }
-
-    internal struct age
-    {
-    }
-
-    internal struct agf
-    {
-    }
-
-    internal struct agg
-    {
-    }
-
-    internal struct agi
+    internal struct ByteVector
     {
     }
 
     // Passed by value: one 4-byte element pointer.
     [StructLayout(LayoutKind.Sequential, Size = 4)]
-    internal struct agx
+    internal struct ByteVectorIterator
     {
     }
 
-    internal struct agy
+    internal struct ByteAllocator
     {
     }
 
-    internal struct agz
+    internal struct VxEventPtrRef
     {
     }
 
-    internal struct ahb
+    internal struct VxThreadPtrRef
     {
     }
 
-    internal struct ahc
+    internal struct OfflineCallbackIterator
     {
     }
 
-    internal struct ahd
+    internal struct OfflineCallbackConstIterator
     {
     }
 
-    internal struct ahv
+    internal struct OfflineCallbackVector
     {
     }
 
-    internal struct ahw
+    internal struct VxEventPtr
     {
     }
 
-    internal struct aik
+    internal struct OfflineCallbackAllocator
     {
     }
 
-    internal struct ail
+    internal struct OfflineCallbackVectorVal
     {
     }
 
-    internal struct aim
+    internal struct NativeOfflineRegisterEventAgencyPtrRef
     {
     }
 
-    internal struct aix
+    internal struct NativeOfflineRegisterEventAgencyPtr
     {
     }
 
-    internal struct aiy
+    internal struct ChunkConstIterator
     {
     }
 
-    internal struct aiz
+    internal struct ChunkVector
     {
     }
 
-    internal struct aja
+    internal struct NativeNewBufferRegisterEventAgencyPtr
     {
     }
 
-    internal struct ajc
+    internal struct ChunkAllocator
     {
     }
 
-    internal struct aje
+    internal struct ChunkIterator
     {
     }
 
-    internal struct ajg
+    internal struct ChunkVectorVal
     {
     }
 
-    internal struct ajh
+    internal struct RemoteEventRegisterEventAgencyPtrRef
     {
     }
 
-    internal struct aji
+    internal struct RemoteEventAttachNodeMapAgencyPtr
     {
     }
 
-    internal struct ajk
+    internal struct RemoteEventRegisterEventAgencyPtr
     {
     }
 
-    internal struct ajl
+    internal struct CommonDeviceInfoConstIterator
     {
     }
 
-    internal struct ajn
+    internal struct CommonDeviceInfoVector
     {
     }
 
-    internal struct ajo
+    internal struct CommonDeviceInfoAllocator
     {
     }
 
-    internal struct ajp
+    internal struct CommonDeviceInfoVectorVal
     {
     }
 
-    internal struct akf
+    internal struct CommonDeviceInfoIterator
     {
     }
 
-    internal struct akg
+    internal struct CallbackIterator
     {
     }
 
-    internal struct akh
+    internal struct CallbackConstIterator
     {
     }
 
-    internal struct aki
+    internal struct EnumEntryAllocator
     {
     }
 
-    internal struct akj
+    internal struct NodeMapVector
     {
     }
 
-    internal struct akk
+    internal struct NodeMapIterator
     {
     }
 
-    internal struct akl
+    internal struct NodeMapConstIterator
     {
     }
 
-    internal struct akm
+    internal struct NodeMapAllocator
     {
     }
 
-    internal struct akn
+    internal struct NodeMapVectorVal
     {
     }
 
-    internal struct akq
+    // Passed by value: one 4-byte element pointer.
+    [StructLayout(LayoutKind.Sequential, Size = 4)]
+    internal struct IfInfoConstIterator
     {
     }
 
-    internal struct akr
+    internal struct IfInfoVector
+    {
+    }
+
+    internal struct IfInfoAllocator
+    {
+    }
+
+    internal struct IfInfoVectorVal
+    {
+    }
+
+    internal struct IfInfoIterator
+    {
+    }
+
+    internal struct DevInfoIterator
+    {
+    }
+
+    internal struct DeviceInfoIterator
+    {
+    }
+
+    internal struct DeviceInfoVector
+    {
+    }
+
+    internal struct InterfaceInfoIterator
+    {
+    }
+
+    internal struct InterfaceInfoVector
+    {
+    }
+
+    internal struct InterfaceInfoAllocator
+    {
+    }
+
+    internal struct StringPtrVector
+    {
+    }
+
+    internal struct BoolPtrVector
+    {
+    }
+
+    internal struct UIntPtrVector
+    {
+    }
+
+    internal struct StringPtrAllocator
+    {
+    }
+
+    internal struct BoolPtrAllocator
+    {
+    }
+
+    internal struct UIntPtrAllocator
+    {
+    }
+
+    internal struct StringPtrVectorVal
+    {
+    }
+
+    internal struct BoolPtrVectorVal
+    {
+    }
+
+    internal struct UIntPtrVectorVal
+    {
+    }
+
+    internal struct IntPtrVector
+    {
+    }
+
+    internal struct IntPtrAllocator
+    {
+    }
+
+    internal struct IntPtrVectorVal
+    {
+    }
+
+    internal struct UInt64PtrVector
+    {
+    }
+
+    internal struct VoidPtrPtrVector
+    {
+    }
+
+    internal struct GxLibraryPtrRef
+    {
+    }
+
+    internal struct StringBoolMapIterator
+    {
+    }
+
+    internal struct StringLess
+    {
+    }
+
+    internal struct StringBoolMap
+    {
+    }
+
+    internal struct GxLibraryPtr
+    {
+    }
+
+    internal struct StringBoolTree
+    {
+    }
+
+    internal struct StringBoolMapIteratorBase
+    {
+    }
+
+    internal struct StringBoolPair
+    {
+    }
+
+    internal struct StringBoolPairAllocator
+    {
+    }
+
+    internal struct StringBoolMapVal
+    {
+    }
+
+    internal struct StringBoolMapNodeBase
     {
         internal struct _Node
         {
         }
     }
 
-    internal struct aks
+    internal struct StringBoolMapConstIterator
     {
     }
 
-    internal struct akt
+    internal struct StringBoolMapNodeAllocator
     {
     }
 
-    internal struct aku
+    internal struct StringBoolMapTraits
     {
     }
 
@@ -369,7 +373,7 @@ namespace std
     {
     }
 
-    internal struct akw
+    internal struct StringBoolMapInsertResult
     {
     }
 
@@ -389,297 +393,297 @@ namespace std
     {
     }
 
-    internal struct amd
+    internal struct DataStreamIterator
     {
     }
 
-    internal struct ame
+    internal struct DataStreamConstIterator
     {
     }
 
-    internal struct amu
+    internal struct ChunkAdapterPtrRef
     {
     }
 
-    internal struct amv
+    internal struct BufferConstIterator
     {
     }
 
-    internal struct amw
+    internal struct NewBufferEventPtrRef
     {
     }
 
-    internal struct amy
+    internal struct NewBufferEventConstIterator
     {
     }
 
-    internal struct amz
+    internal struct BufferVector
     {
     }
 
-    internal struct an
+    internal struct StringIterator
     {
     }
 
-    internal struct ana
+    internal struct BufferIterator
     {
     }
 
-    internal struct anb
+    internal struct ChunkAdapterPtr
     {
     }
 
-    internal struct anc
+    internal struct NewBufferEventIterator
     {
     }
 
-    internal struct ane
+    internal struct DevOpenDataStreamAgencyPtr
     {
     }
 
-    internal struct anf
+    internal struct XmlLoadAgencyPtr
     {
     }
 
-    internal struct ang
+    internal struct RegisterEventAgencyPtr
     {
     }
 
-    internal struct anh
+    internal struct StreamParamsLockedAgencyPtr
     {
     }
 
-    internal struct ani
+    internal struct StartGetNewBufferAgencyPtr
     {
     }
 
-    internal struct anj
+    internal struct AnnounceBuffersAgencyPtr
     {
     }
 
-    internal struct ank
+    internal struct FlushQueueAgencyPtr
     {
     }
 
-    internal struct anl
+    internal struct StartAcquisitionAgencyPtr
     {
     }
 
-    internal struct anm
+    internal struct BufferAllocator
     {
     }
 
-    internal struct ano
+    internal struct BufferVectorVal
     {
     }
 
-    internal struct any
+    internal struct RegisterOfflineEventAgencyPtrRef
     {
     }
 
-    internal struct aob
+    internal struct IFOpenDeviceAgencyPtr
     {
     }
 
-    internal struct aoc
+    internal struct UpdateDSListAgencyPtr
     {
     }
 
-    internal struct aod
+    internal struct RegisterOfflineEventAgencyPtr
     {
     }
 
-    internal struct aoe
+    internal struct ObjectVector
     {
     }
 
-    internal struct apk
-    {
-    }
-
-    // Passed by value: one 4-byte element pointer.
-    [StructLayout(LayoutKind.Sequential, Size = 4)]
-    internal struct apl
-    {
-    }
-
-    internal struct apm
-    {
-    }
-
-    internal struct apo
-    {
-    }
-
-    internal struct aqk
-    {
-    }
-
-    internal struct aql
-    {
-    }
-
-    internal struct aqm
-    {
-    }
-
-    internal struct aqn
-    {
-    }
-
-    internal struct aqo
-    {
-    }
-
-    internal struct aqp
-    {
-    }
-
-    internal struct aqr
-    {
-    }
-
-    internal struct ark
-    {
-    }
-
-    internal struct arl
-    {
-    }
-
-    internal struct arm
-    {
-    }
-
-    internal struct arw
-    {
-    }
-
-    internal struct arx
-    {
-    }
-
-    internal struct arz
-    {
-    }
-
-    internal struct asa
-    {
-    }
-
-    internal struct asb
+    internal struct ObjectIterator
     {
     }
 
     // Passed by value: one 4-byte element pointer.
     [StructLayout(LayoutKind.Sequential, Size = 4)]
-    internal struct ass
+    internal struct ObjectConstIterator
+    {
+    }
+
+    internal struct ObjectAllocator
+    {
+    }
+
+    internal struct ObjectVectorVal
+    {
+    }
+
+    internal struct SpecialInfoConstIterator
+    {
+    }
+
+    internal struct GevDeviceConstIterator
+    {
+    }
+
+    internal struct GevDeviceVector
+    {
+    }
+
+    internal struct GevDeviceVectorVal
+    {
+    }
+
+    internal struct SpecialInfoIterator
+    {
+    }
+
+    internal struct GevDeviceAllocator
+    {
+    }
+
+    internal struct GevDeviceIterator
+    {
+    }
+
+    internal struct DeviceInfoBinder
+    {
+    }
+
+    internal struct OpenInterfaceAgencyPtr
+    {
+    }
+
+    internal struct AcquireSpecialInfoPtr
+    {
+    }
+
+    internal struct TLLibPairVector
+    {
+    }
+
+    internal struct TLLibPairAllocator
+    {
+    }
+
+    internal struct TLLibPairVectorVal
+    {
+    }
+
+    internal struct TLLibPair
+    {
+    }
+
+    internal struct TLLibPairBase
     {
     }
 
     // Passed by value: one 4-byte element pointer.
     [StructLayout(LayoutKind.Sequential, Size = 4)]
-    internal struct ast
+    internal struct CInterfaceIterator
     {
     }
 
-    internal struct asu
+    // Passed by value: one 4-byte element pointer.
+    [StructLayout(LayoutKind.Sequential, Size = 4)]
+    internal struct CInterfaceConstIterator
     {
     }
 
-    internal struct asv
+    internal struct CInterfaceVector
     {
     }
 
-    internal struct asw
+    internal struct InterfaceBinder
     {
     }
 
-    internal struct asx
+    internal struct InterfaceInfoBinder
     {
     }
 
-    internal struct asy
+    internal struct TLOpenAgencyPtr
     {
     }
 
-    internal struct asz
+    internal struct AcquireInterfaceSpecialInfoPtr
     {
     }
 
-    internal struct atb
+    internal struct CInterfaceAllocator
     {
     }
 
-    internal struct atl
+    internal struct CInterfaceVectorVal
     {
     }
 
-    internal struct atm
+    internal struct TLLibPairConstIterator
     {
     }
 
-    internal struct atn
+    internal struct TLLibPairIterator
     {
     }
 
-    internal struct ato
+    internal struct TLManagerInitAgencyPtr
     {
     }
 
-    internal struct atp
+    internal struct GCInitLibAgencyPtr
     {
     }
 
-    internal struct aug
+    internal struct MapTLToLibInsertAgencyPtr
     {
     }
 
-    internal struct auh
+    internal struct UpdaterConstIterator
     {
     }
 
-    internal struct auj
+    internal struct UpdaterVector
     {
     }
 
-    internal struct auk
+    internal struct GevInterfaceVector
     {
     }
 
-    internal struct aum
+    internal struct GevInterfaceAllocator
     {
     }
 
-    internal struct aun
+    internal struct UpdaterVectorVal
     {
     }
 
-    internal struct auo
+    internal struct GevInterfaceVectorVal
     {
     }
 
-    internal struct auq
+    internal struct UpdaterAllocator
     {
     }
 
-    internal struct avk
+    internal struct UpdaterIterator
     {
     }
 
-    internal struct avl
+    internal struct PortPtrRef
     {
     }
 
-    internal struct avm
+    internal struct NodeMapRefPtrRef
     {
     }
 
-    internal struct avn
+    internal struct NodeMapRefPtr
     {
     }
 
-    internal struct avv
+    internal struct PortPtr
+    {
+    }
+
+    internal struct ByteVectorVal
     {
     }
 
@@ -688,7 +692,7 @@ namespace std
     /// capacity at 20), the size the element-by-element copies in Module1.2.cs step by.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 28)]
-    internal struct bp
+    internal struct String
     {
     }
 
@@ -696,19 +700,19 @@ namespace std
     {
     }
 
-    internal struct ca
+    internal struct WideString
     {
     }
 
-    internal struct ce
+    internal struct CharCodecvt
     {
     }
 
-    internal struct cf
+    internal struct StreamBuffer
     {
     }
 
-    internal struct cn
+    internal struct BasicIos
     {
     }
 
@@ -716,21 +720,21 @@ namespace std
     {
     }
 
-    internal struct cw
+    internal struct StreamPos
     {
     }
 
-    internal struct cy
+    internal struct CharAllocator
     {
     }
 
-    internal struct da
+    internal struct WideStringIterator
     {
     }
 
     // Passed by value: one 4-byte element pointer.
     [StructLayout(LayoutKind.Sequential, Size = 4)]
-    internal struct dc
+    internal struct StringConstIterator
     {
     }
 
@@ -742,31 +746,31 @@ namespace std
     {
     }
 
-    internal struct js
+    internal struct LockPtrRef
     {
     }
 
-    internal struct kd
+    internal struct StringStream
     {
     }
 
-    internal struct ke
+    internal struct StringBuffer
     {
     }
 
-    internal struct kg
+    internal struct VxThreadPtr
     {
     }
 
-    internal struct kh
+    internal struct NewBufferEventVector
     {
     }
 
-    internal struct kl
+    internal struct NewBufferEventAllocator
     {
     }
 
-    internal struct kn
+    internal struct OfflineEventAllocator
     {
     }
 
@@ -781,69 +785,69 @@ namespace std
     {
     }
 
-    internal struct mp
+    internal struct TLVector
     {
     }
 
-    internal struct mv
+    internal struct NewBufferEventPtr
     {
     }
 
-    internal struct nj
+    internal struct FeatureControlPtr
     {
     }
 
-    internal struct nk
+    internal struct OfflineEventPtr
     {
     }
 
-    internal struct nl
+    internal struct StartGetRemoteEventThreadAgencyPtr
     {
     }
 
-    internal struct nt
+    internal struct DataStreamVector
     {
     }
 
     // Passed by value: one 4-byte element pointer.
     [StructLayout(LayoutKind.Sequential, Size = 4)]
-    internal struct qc
+    internal struct DeviceConstIterator
     {
     }
 
-    internal struct qd
+    internal struct DevInfoConstIterator
     {
     }
 
-    internal struct qh
+    internal struct OutputStringStream
     {
     }
 
-    internal struct qj
+    internal struct InputFileStream
     {
     }
 
-    internal struct qk
+    internal struct IntVector
     {
     }
 
-    internal struct ql
+    internal struct CallbackVector
     {
     }
 
-    internal struct qm
+    internal struct DeviceVector
     {
     }
 
-    internal struct qn
+    internal struct SpecialInfoVector
     {
     }
 
-    internal struct qo
+    internal struct DevInfoVector
     {
     }
 
-    internal struct qp
+    internal struct FileBuffer
     {
         internal enum _Initfl
         {
@@ -852,27 +856,27 @@ namespace std
         }
     }
 
-    internal struct qq
+    internal struct StringVector
     {
     }
 
-    internal struct qr
+    internal struct IntAllocator
     {
     }
 
-    internal struct qt
+    internal struct CallbackAllocator
     {
     }
 
-    internal struct qv
+    internal struct DeviceAllocator
     {
     }
 
-    internal struct qx
+    internal struct SpecialInfoAllocator
     {
     }
 
-    internal struct qz
+    internal struct DevInfoAllocator
     {
     }
 
@@ -887,51 +891,51 @@ namespace std
         }
     }
 
-    internal struct rb
+    internal struct IntVectorVal
     {
     }
 
-    internal struct rc
-    {
-    }
-
-    // Passed by value: one 4-byte element pointer.
-    [StructLayout(LayoutKind.Sequential, Size = 4)]
-    internal struct rd
-    {
-    }
-
-    internal struct re
-    {
-    }
-
-    internal struct rg
-    {
-    }
-
-    internal struct rh
-    {
-    }
-
-    internal struct ri
-    {
-    }
-
-    internal struct rj
-    {
-    }
-
-    internal struct rm
-    {
-    }
-
-    internal struct ry
+    internal struct CallbackVectorVal
     {
     }
 
     // Passed by value: one 4-byte element pointer.
     [StructLayout(LayoutKind.Sequential, Size = 4)]
-    internal struct sq
+    internal struct DeviceIterator
+    {
+    }
+
+    internal struct DeviceVectorVal
+    {
+    }
+
+    internal struct DevInfoVectorVal
+    {
+    }
+
+    internal struct DataStreamVectorVal
+    {
+    }
+
+    internal struct StringVectorVal
+    {
+    }
+
+    internal struct StringAllocator
+    {
+    }
+
+    internal struct DataStreamAllocator
+    {
+    }
+
+    internal struct EnumEntryVector
+    {
+    }
+
+    // Passed by value: one 4-byte element pointer.
+    [StructLayout(LayoutKind.Sequential, Size = 4)]
+    internal struct TLConstIterator
     {
     }
 
@@ -945,27 +949,27 @@ namespace std
 
     // Passed by value: one 4-byte element pointer.
     [StructLayout(LayoutKind.Sequential, Size = 4)]
-    internal struct st
+    internal struct InterfaceConstIterator
     {
     }
 
-    internal struct um
+    internal struct ParallelUpdaterPtr
     {
     }
 
-    internal struct uo
+    internal struct InterfaceVector
     {
     }
 
-    internal struct up
+    internal struct TLAllocator
     {
     }
 
-    internal struct ur
+    internal struct GevTLAllocator
     {
     }
 
-    internal struct ut
+    internal struct InterfaceAllocator
     {
     }
 
@@ -975,15 +979,15 @@ namespace std
 
     // Passed by value: one 4-byte element pointer.
     [StructLayout(LayoutKind.Sequential, Size = 4)]
-    internal struct va
+    internal struct InterfaceIterator
     {
     }
 
-    internal struct zh
+    internal struct RemoteDeviceParamsLockedAgencyPtr
     {
     }
 
-    internal struct zi
+    internal struct StartDataStreamAcquisitionAgencyPtr
     {
     }
 }

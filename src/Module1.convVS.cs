@@ -20,7 +20,7 @@ internal unsafe partial class Module1
     /// Copy-constructs one pointer-sized element in place. A null destination is skipped. The
     /// finally block frees the slot only if the copy did not complete.
     /// </summary>
-    internal static void hon(anm* _Alval, CBuffer** _Pdest, CBuffer** _Src)
+    internal static void hon(BufferAllocator* _Alval, CBuffer** _Pdest, CBuffer** _Src)
     {
         CBuffer** _Pnext = _Pdest;
 
@@ -38,7 +38,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void hoo(anm* _Alval, CBuffer** _Pdest, CBuffer** _Src)
+    internal static void hoo(BufferAllocator* _Alval, CBuffer** _Pdest, CBuffer** _Src)
     {
         void* place = (void*)_Pdest;
         CBuffer** _Pnext;
@@ -77,7 +77,7 @@ internal unsafe partial class Module1
         return _Val;
     }
 
-    internal static void hor(kl* _Alval, CNewBufferEvent** _Pdest, CNewBufferEvent** _Src)
+    internal static void hor(NewBufferEventAllocator* _Alval, CNewBufferEvent** _Pdest, CNewBufferEvent** _Src)
     {
         CNewBufferEvent** _Pnext = _Pdest;
 
@@ -95,7 +95,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void hos(kl* _Alval, CNewBufferEvent** _Pdest, CNewBufferEvent** _Src)
+    internal static void hos(NewBufferEventAllocator* _Alval, CNewBufferEvent** _Pdest, CNewBufferEvent** _Src)
     {
         void* place = (void*)_Pdest;
         CNewBufferEvent** _Pnext;
@@ -124,7 +124,7 @@ internal unsafe partial class Module1
         return (CNewBufferEvent**)((int)byteCount + (long)_Dest);
     }
 
-    internal static void hou(CBuffer** _First, CBuffer** _Last, anm* _Al)
+    internal static void hou(CBuffer** _First, CBuffer** _Last, BufferAllocator* _Al)
     {
     }
 
@@ -132,7 +132,7 @@ internal unsafe partial class Module1
     /// Same block copy as hop, but the end is computed from the pointer memmove returns, which is
     /// _Dest.
     /// </summary>
-    internal static CBuffer** hov(amz* allocator, CBuffer** _First, CBuffer** _Last, CBuffer** _Ptr)
+    internal static CBuffer** hov(BufferVector* allocator, CBuffer** _First, CBuffer** _Last, CBuffer** _Ptr)
     {
         uint byteCount;
         byteCount = (uint)(int)(((long)_Last - (long)_First >> 2) * 4);
@@ -141,7 +141,7 @@ internal unsafe partial class Module1
         return (CBuffer**)((long)moved + (int)byteCount);
     }
 
-    internal static CNewBufferEvent** how(kh* allocator, CNewBufferEvent** _First, CNewBufferEvent** _Last, CNewBufferEvent** _Ptr)
+    internal static CNewBufferEvent** how(NewBufferEventVector* allocator, CNewBufferEvent** _First, CNewBufferEvent** _Last, CNewBufferEvent** _Ptr)
     {
         uint byteCount;
         byteCount = (uint)(int)(((long)_Last - (long)_First >> 2) * 4);
@@ -150,7 +150,7 @@ internal unsafe partial class Module1
         return (CNewBufferEvent**)((long)moved + (int)byteCount);
     }
 
-    internal static void hoz(anm* self, CBuffer** _Ptr, CBuffer** _Val)
+    internal static void hoz(BufferAllocator* self, CBuffer** _Ptr, CBuffer** _Val)
     {
         void* place = (void*)_Ptr;
         CBuffer** _Pnext;
@@ -170,7 +170,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void hpa(kl* self, CNewBufferEvent** _Ptr, CNewBufferEvent** _Val)
+    internal static void hpa(NewBufferEventAllocator* self, CNewBufferEvent** _Ptr, CNewBufferEvent** _Val)
     {
         void* place = (void*)_Ptr;
         CNewBufferEvent** _Pnext;
@@ -190,13 +190,13 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static amu* hpb(amu* self, GenApi_3_0.CChunkAdapterGeneric* _Right)
+    internal static ChunkAdapterPtrRef* hpb(ChunkAdapterPtrRef* self, GenApi_3_0.CChunkAdapterGeneric* _Right)
     {
         *(int*)self = (int)_Right;
         return self;
     }
 
-    internal static amw* hpc(amw* self, CNewBufferEvent* _Right)
+    internal static NewBufferEventPtrRef* hpc(NewBufferEventPtrRef* self, CNewBufferEvent* _Right)
     {
         *(int*)((CNewBufferEvent**)self) = (int)_Right;
         return self;
@@ -207,7 +207,7 @@ internal unsafe partial class Module1
         return _Arg;
     }
 
-    internal static void hpe(anm* self, CBuffer** _Ptr, CBuffer** _Val)
+    internal static void hpe(BufferAllocator* self, CBuffer** _Ptr, CBuffer** _Val)
     {
         CBuffer** _Pnext = _Ptr;
 
@@ -250,7 +250,7 @@ internal unsafe partial class Module1
         return _Arg;
     }
 
-    internal static void hpi(kl* self, CNewBufferEvent** _Ptr, CNewBufferEvent** _Val)
+    internal static void hpi(NewBufferEventAllocator* self, CNewBufferEvent** _Ptr, CNewBufferEvent** _Val)
     {
         CNewBufferEvent** _Pnext = _Ptr;
 
@@ -282,11 +282,11 @@ internal unsafe partial class Module1
         return (CNewBufferEvent**)((int)byteCount + (long)_Dest);
     }
 
-    internal static void hou(CBuffer** _First, CBuffer** _Last, anm* _Al, _Scalar_ptr_iterator_tag iteratorTag)
+    internal static void hou(CBuffer** _First, CBuffer** _Last, BufferAllocator* _Al, _Scalar_ptr_iterator_tag iteratorTag)
     {
     }
 
-    internal static CBuffer** hpk(CBuffer** _First, CBuffer** _Last, CBuffer** _Dest, anm* _Al)
+    internal static CBuffer** hpk(CBuffer** _First, CBuffer** _Last, CBuffer** _Dest, BufferAllocator* _Al)
     {
         uint byteCount;
         byteCount = (uint)(int)(((long)_Last - (long)_First >> 2) * 4);
@@ -295,7 +295,7 @@ internal unsafe partial class Module1
         return (CBuffer**)((long)moved + (int)byteCount);
     }
 
-    internal static CNewBufferEvent** hpl(CNewBufferEvent** _First, CNewBufferEvent** _Last, CNewBufferEvent** _Dest, kl* _Al)
+    internal static CNewBufferEvent** hpl(CNewBufferEvent** _First, CNewBufferEvent** _Last, CNewBufferEvent** _Dest, NewBufferEventAllocator* _Al)
     {
         uint byteCount;
         byteCount = (uint)(int)(((long)_Last - (long)_First >> 2) * 4);
@@ -349,7 +349,7 @@ internal unsafe partial class Module1
         return null;
     }
 
-    internal static CBuffer** hpp(CBuffer** _First, CBuffer** _Last, CBuffer** _Dest, anm* allocator, CBuffer** valueType, _Scalar_ptr_iterator_tag iteratorTag)
+    internal static CBuffer** hpp(CBuffer** _First, CBuffer** _Last, CBuffer** _Dest, BufferAllocator* allocator, CBuffer** valueType, _Scalar_ptr_iterator_tag iteratorTag)
     {
         uint byteCount;
         byteCount = (uint)(int)(((long)_Last - (long)_First >> 2) * 4);
@@ -363,7 +363,7 @@ internal unsafe partial class Module1
         return null;
     }
 
-    internal static CNewBufferEvent** hpr(CNewBufferEvent** _First, CNewBufferEvent** _Last, CNewBufferEvent** _Dest, kl* allocator, CNewBufferEvent** valueType, _Scalar_ptr_iterator_tag iteratorTag)
+    internal static CNewBufferEvent** hpr(CNewBufferEvent** _First, CNewBufferEvent** _Last, CNewBufferEvent** _Dest, NewBufferEventAllocator* allocator, CNewBufferEvent** valueType, _Scalar_ptr_iterator_tag iteratorTag)
     {
         uint byteCount;
         byteCount = (uint)(int)(((long)_Last - (long)_First >> 2) * 4);
@@ -561,12 +561,12 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static IFeatureControl* hrv(nj* self)
+    internal static IFeatureControl* hrv(FeatureControlPtr* self)
     {
         return *(IFeatureControl**)self;
     }
 
-    internal static nk* hrw(nk* self, CDeviceOfflineEvent* _Ptr)
+    internal static OfflineEventPtr* hrw(OfflineEventPtr* self, CDeviceOfflineEvent* _Ptr)
     {
         *(int*)((CDeviceOfflineEvent***)self) = (int)_Ptr;
         return self;
@@ -576,7 +576,7 @@ internal unsafe partial class Module1
     /// Destroys the owned offline event, if there is one: fki runs first, then the memory is freed.
     /// A null slot is a no-op.
     /// </summary>
-    internal static void hrx(nk* self)
+    internal static void hrx(OfflineEventPtr* self)
     {
         CDeviceOfflineEvent* offlineEvent = *(CDeviceOfflineEvent**)self;
         if (offlineEvent != null)
@@ -588,12 +588,12 @@ internal unsafe partial class Module1
         return;
     }
 
-    internal static CDeviceOfflineEvent* hry(nk* self)
+    internal static CDeviceOfflineEvent* hry(OfflineEventPtr* self)
     {
         return *(CDeviceOfflineEvent**)self;
     }
 
-    internal static CDeviceOfflineEvent* hrz(nk* self)
+    internal static CDeviceOfflineEvent* hrz(OfflineEventPtr* self)
     {
         return *(CDeviceOfflineEvent**)self;
     }
@@ -602,7 +602,7 @@ internal unsafe partial class Module1
     /// Gives up ownership. The pointer is returned and the slot is nulled, and the event is not
     /// destroyed. The caller now owns it.
     /// </summary>
-    internal static CDeviceOfflineEvent* hsa(nk* self)
+    internal static CDeviceOfflineEvent* hsa(OfflineEventPtr* self)
     {
         CDeviceOfflineEvent* released = *(CDeviceOfflineEvent**)self;
         *(int*)((CDeviceOfflineEvent***)self) = 0;
@@ -614,7 +614,7 @@ internal unsafe partial class Module1
     /// new pointer is stored. When _Ptr is the one already held, nothing is destroyed, so a
     /// still-used object is never freed.
     /// </summary>
-    internal static void hsb(nk* self, CDeviceOfflineEvent* _Ptr)
+    internal static void hsb(OfflineEventPtr* self, CDeviceOfflineEvent* _Ptr)
     {
         CDeviceOfflineEvent* oldEvent;
 
@@ -638,7 +638,7 @@ internal unsafe partial class Module1
     /// Destroys the owned agency. Its undo runs only if its flag is still set, and the memory is
     /// always freed when the pointer is non-null.
     /// </summary>
-    internal static void hsc(nl* self)
+    internal static void hsc(StartGetRemoteEventThreadAgencyPtr* self)
     {
         CDevice.CStartGetRemoteDeviceEventThreadAgency* agency = *(CDevice.CStartGetRemoteDeviceEventThreadAgency**)self;
         if (agency != null)
@@ -653,29 +653,29 @@ internal unsafe partial class Module1
         return;
     }
 
-    internal static aob* hsd(aob* self, CDevice.CIFOpenDeviceAgency* _Ptr)
+    internal static IFOpenDeviceAgencyPtr* hsd(IFOpenDeviceAgencyPtr* self, CDevice.CIFOpenDeviceAgency* _Ptr)
     {
         *(int*)((CDevice.CIFOpenDeviceAgency***)self) = (int)_Ptr;
         return self;
     }
 
-    internal static CDevice.CIFOpenDeviceAgency* hsf(aob* self)
+    internal static CDevice.CIFOpenDeviceAgency* hsf(IFOpenDeviceAgencyPtr* self)
     {
         return *(CDevice.CIFOpenDeviceAgency**)self;
     }
 
-    internal static CInterface* hsg(boost.aoa* self)
+    internal static CInterface* hsg(boost.InterfaceImplSharedPtr* self)
     {
         return *(CInterface**)self;
     }
 
-    internal static aoc* hsh(aoc* self, CDevice.CUpdateDSListAgency* _Ptr)
+    internal static UpdateDSListAgencyPtr* hsh(UpdateDSListAgencyPtr* self, CDevice.CUpdateDSListAgency* _Ptr)
     {
         *(int*)((CDevice.CUpdateDSListAgency***)self) = (int)_Ptr;
         return self;
     }
 
-    internal static void hsi(aoc* self)
+    internal static void hsi(UpdateDSListAgencyPtr* self)
     {
         CDevice.CUpdateDSListAgency* agency = *(CDevice.CUpdateDSListAgency**)self;
         if (agency != null)
@@ -690,7 +690,7 @@ internal unsafe partial class Module1
         return;
     }
 
-    internal static CDevice.CUpdateDSListAgency* hsj(aoc* self)
+    internal static CDevice.CUpdateDSListAgency* hsj(UpdateDSListAgencyPtr* self)
     {
         return *(CDevice.CUpdateDSListAgency**)self;
     }
@@ -700,34 +700,34 @@ internal unsafe partial class Module1
     /// pointers of _Right. _Right is then nulled so its buffer is not freed twice. Moving an object
     /// into itself leaves it empty.
     /// </summary>
-    internal static nt* hsk(nt* self, nt* _Right)
+    internal static DataStreamVector* hsk(DataStreamVector* self, DataStreamVector* _Right)
     {
-        *(int*)((boost.mr***)self) = 0;
-        *(int*)((boost.mr***)self + 1) = 0;
-        *(int*)((boost.mr***)self + 2) = 0;
+        *(int*)((boost.StreamSharedPtr***)self) = 0;
+        *(int*)((boost.StreamSharedPtr***)self + 1) = 0;
+        *(int*)((boost.StreamSharedPtr***)self + 2) = 0;
         if ((long)self != (long)_Right)
         {
             // The current contents are released before the pointers of _Right are taken over, so
             // they are not leaked.
-            ege((nt*)self);
+            ege((DataStreamVector*)self);
             jsa((_Container_base0*)self, (_Container_base0*)_Right);
-            *(int*)((boost.mr***)self) = *(int*)_Right;
-            *(int*)((boost.mr***)self + 1) = *(int*)((boost.mr***)_Right + 1);
-            *(int*)((boost.mr***)self + 2) = *(int*)((boost.mr***)_Right + 2);
-            *(int*)((boost.mr***)_Right) = 0;
-            *(int*)((boost.mr***)_Right + 1) = 0;
-            *(int*)((boost.mr***)_Right + 2) = 0;
+            *(int*)((boost.StreamSharedPtr***)self) = *(int*)_Right;
+            *(int*)((boost.StreamSharedPtr***)self + 1) = *(int*)((boost.StreamSharedPtr***)_Right + 1);
+            *(int*)((boost.StreamSharedPtr***)self + 2) = *(int*)((boost.StreamSharedPtr***)_Right + 2);
+            *(int*)((boost.StreamSharedPtr***)_Right) = 0;
+            *(int*)((boost.StreamSharedPtr***)_Right + 1) = 0;
+            *(int*)((boost.StreamSharedPtr***)_Right + 2) = 0;
         }
         return self;
     }
 
-    internal static aod* hsl(aod* self, CDevice.CRegisterDeviceOfflineEventAgency* _Ptr)
+    internal static RegisterOfflineEventAgencyPtr* hsl(RegisterOfflineEventAgencyPtr* self, CDevice.CRegisterDeviceOfflineEventAgency* _Ptr)
     {
         *(int*)((CDevice.CRegisterDeviceOfflineEventAgency***)self) = (int)_Ptr;
         return self;
     }
 
-    internal static void hsn(aod* self)
+    internal static void hsn(RegisterOfflineEventAgencyPtr* self)
     {
         CDevice.CRegisterDeviceOfflineEventAgency* agency = *(CDevice.CRegisterDeviceOfflineEventAgency**)self;
         if (agency != null)
@@ -742,12 +742,12 @@ internal unsafe partial class Module1
         return;
     }
 
-    internal static CDevice.CRegisterDeviceOfflineEventAgency* hso(aod* self)
+    internal static CDevice.CRegisterDeviceOfflineEventAgency* hso(RegisterOfflineEventAgencyPtr* self)
     {
         return *(CDevice.CRegisterDeviceOfflineEventAgency**)self;
     }
 
-    internal static CDevice.CRegisterDeviceOfflineEventAgency* hsp(aod* self)
+    internal static CDevice.CRegisterDeviceOfflineEventAgency* hsp(RegisterOfflineEventAgencyPtr* self)
     {
         return *(CDevice.CRegisterDeviceOfflineEventAgency**)self;
     }
@@ -799,7 +799,7 @@ internal unsafe partial class Module1
     /// Replaces the owned agency. The old agency's pending undo runs and its memory is freed,
     /// unless _Ptr is the same agency.
     /// </summary>
-    internal static void hsu(nl* self, CDevice.CStartGetRemoteDeviceEventThreadAgency* _Ptr)
+    internal static void hsu(StartGetRemoteEventThreadAgencyPtr* self, CDevice.CStartGetRemoteDeviceEventThreadAgency* _Ptr)
     {
         CDevice.CStartGetRemoteDeviceEventThreadAgency* oldAgency;
 
@@ -822,12 +822,12 @@ internal unsafe partial class Module1
         return;
     }
 
-    internal static CDevice.CIFOpenDeviceAgency* hsv(aob* self)
+    internal static CDevice.CIFOpenDeviceAgency* hsv(IFOpenDeviceAgencyPtr* self)
     {
         return *(CDevice.CIFOpenDeviceAgency**)self;
     }
 
-    internal static CDevice.CUpdateDSListAgency* hsw(aoc* self)
+    internal static CDevice.CUpdateDSListAgency* hsw(UpdateDSListAgencyPtr* self)
     {
         return *(CDevice.CUpdateDSListAgency**)self;
     }
@@ -836,18 +836,18 @@ internal unsafe partial class Module1
     /// Move assignment. It releases the existing contents, takes the three pointers of _Right, and
     /// leaves _Right empty. Self-assignment does nothing.
     /// </summary>
-    internal static void hsx(nt* self, nt* _Right)
+    internal static void hsx(DataStreamVector* self, DataStreamVector* _Right)
     {
         if ((long)self != (long)_Right)
         {
-            ege((nt*)self);
+            ege((DataStreamVector*)self);
             jsa((_Container_base0*)self, (_Container_base0*)_Right);
-            *(int*)((boost.mr***)self) = *(int*)_Right;
-            *(int*)((boost.mr***)self + 1) = *(int*)((boost.mr***)_Right + 1);
-            *(int*)((boost.mr***)self + 2) = *(int*)((boost.mr***)_Right + 2);
-            *(int*)((boost.mr***)_Right) = 0;
-            *(int*)((boost.mr***)_Right + 1) = 0;
-            *(int*)((boost.mr***)_Right + 2) = 0;
+            *(int*)((boost.StreamSharedPtr***)self) = *(int*)_Right;
+            *(int*)((boost.StreamSharedPtr***)self + 1) = *(int*)((boost.StreamSharedPtr***)_Right + 1);
+            *(int*)((boost.StreamSharedPtr***)self + 2) = *(int*)((boost.StreamSharedPtr***)_Right + 2);
+            *(int*)((boost.StreamSharedPtr***)_Right) = 0;
+            *(int*)((boost.StreamSharedPtr***)_Right + 1) = 0;
+            *(int*)((boost.StreamSharedPtr***)_Right + 2) = 0;
         }
         return;
     }
@@ -855,16 +855,16 @@ internal unsafe partial class Module1
     /// <summary>
     /// Starts with an empty list, with all three pointers null. _Al is not read.
     /// </summary>
-    internal static rh* hsy(rh* self, rm* _Al)
+    internal static DataStreamVectorVal* hsy(DataStreamVectorVal* self, DataStreamAllocator* _Al)
     {
-        *(int*)((boost.mr***)self) = 0;
-        *(int*)((boost.mr***)self + 1) = 0;
-        *(int*)((boost.mr***)self + 2) = 0;
+        *(int*)((boost.StreamSharedPtr***)self) = 0;
+        *(int*)((boost.StreamSharedPtr***)self + 1) = 0;
+        *(int*)((boost.StreamSharedPtr***)self + 2) = 0;
         return self;
     }
 
     [SpecialName()]
-    internal static rm* hsz(rm* self, rm* other)
+    internal static DataStreamAllocator* hsz(DataStreamAllocator* self, DataStreamAllocator* other)
     {
         return self;
     }
@@ -873,7 +873,7 @@ internal unsafe partial class Module1
     /// Replaces the owned registration agency. The old agency is unregistered with fkn if its flag
     /// is set, then freed, unless _Ptr is the same agency.
     /// </summary>
-    internal static void hta(aod* self, CDevice.CRegisterDeviceOfflineEventAgency* _Ptr)
+    internal static void hta(RegisterOfflineEventAgencyPtr* self, CDevice.CRegisterDeviceOfflineEventAgency* _Ptr)
     {
         CDevice.CRegisterDeviceOfflineEventAgency* oldAgency;
 
@@ -896,13 +896,13 @@ internal unsafe partial class Module1
         return;
     }
 
-    internal static amd* htc(nt* self, amd* result)
+    internal static DataStreamIterator* htc(DataStreamVector* self, DataStreamIterator* result)
     {
-        *(boost.mr**)result = *(boost.mr**)((boost.mr***)self + 1);
+        *(boost.StreamSharedPtr**)result = *(boost.StreamSharedPtr**)((boost.StreamSharedPtr***)self + 1);
         return result;
     }
 
-    internal static rm* htd(nt* self, rm* result)
+    internal static DataStreamAllocator* htd(DataStreamVector* self, DataStreamAllocator* result)
     {
         return result;
     }
@@ -910,28 +910,28 @@ internal unsafe partial class Module1
     /// <summary>
     /// Advances the iterator by one 8-byte element.
     /// </summary>
-    internal static amd* htf(amd* self)
+    internal static DataStreamIterator* htf(DataStreamIterator* self)
     {
         *(int*)self = *(int*)self + 8;
         return self;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool htg(ame* self, ame* _Right)
+    internal static bool htg(DataStreamConstIterator* self, DataStreamConstIterator* _Right)
     {
-        return !(*(boost.mr**)self == *(boost.mr**)_Right);
+        return !(*(boost.StreamSharedPtr**)self == *(boost.StreamSharedPtr**)_Right);
     }
 
     /// <summary>
     /// Tests whether _Ptr lies in the half-open used range [first, end).
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool hti(nt* self, boost.mr* _Ptr)
+    internal static bool hti(DataStreamVector* self, boost.StreamSharedPtr* _Ptr)
     {
-        boost.mr* last;
-        last = *(boost.mr**)((boost.mr***)self + 1);
-        boost.mr* first;
-        first = *(boost.mr**)self;
+        boost.StreamSharedPtr* last;
+        last = *(boost.StreamSharedPtr**)((boost.StreamSharedPtr***)self + 1);
+        boost.StreamSharedPtr* first;
+        first = *(boost.StreamSharedPtr**)self;
         bool inside;
         if (!(_Ptr >= last) && !(first > _Ptr))
         {
@@ -945,37 +945,37 @@ internal unsafe partial class Module1
         return inside;
     }
 
-    internal static void htk(nt* self, boost.mr* first, boost.mr* last)
+    internal static void htk(DataStreamVector* self, boost.StreamSharedPtr* first, boost.StreamSharedPtr* last)
     {
         return;
     }
 
-    internal static ame* htl(ame* self)
+    internal static DataStreamConstIterator* htl(DataStreamConstIterator* self)
     {
         *(int*)self = *(int*)self + 8;
         return self;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool htm(ame* self, ame* _Right)
+    internal static bool htm(DataStreamConstIterator* self, DataStreamConstIterator* _Right)
     {
-        return *(boost.mr**)self == *(boost.mr**)_Right;
+        return *(boost.StreamSharedPtr**)self == *(boost.StreamSharedPtr**)_Right;
     }
 
     /// <summary>
     /// Returns the capacity in elements, computed as the storage end minus first, shifted right by
     /// 3 because each element is 8 bytes.
     /// </summary>
-    internal static UInt32 hto(nt* self)
+    internal static UInt32 hto(DataStreamVector* self)
     {
-        return (uint)(int)(((long)(*(boost.mr**)((boost.mr***)self + 2)) - (long)*(boost.mr**)self) >> 3);
+        return (uint)(int)(((long)(*(boost.StreamSharedPtr**)((boost.StreamSharedPtr***)self + 2)) - (long)*(boost.StreamSharedPtr**)self) >> 3);
     }
 
     /// <summary>
     /// The element limit is 0x1FFFFFFF, so a count times the 8-byte element size still fits in 32
     /// bits.
     /// </summary>
-    internal static UInt32 htq(nt* self)
+    internal static UInt32 htq(DataStreamVector* self)
     {
         return 0x1FFFFFFFu;
     }
@@ -985,12 +985,12 @@ internal unsafe partial class Module1
     /// less than _Count. Example: capacity 10 gives half 5 and grown 15; with _Count 20 the result
     /// is 20.
     /// </summary>
-    internal static UInt32 htr(nt* self, [MarshalAs(UnmanagedType.U4)] uint _Count)
+    internal static UInt32 htr(DataStreamVector* self, [MarshalAs(UnmanagedType.U4)] uint _Count)
     {
         uint grown;
 
         uint capacity;
-        capacity = (uint)((*(int*)((boost.mr***)self + 2) - *(int*)self) >> 3);
+        capacity = (uint)((*(int*)((boost.StreamSharedPtr***)self + 2) - *(int*)self) >> 3);
 
         uint half;
         half = capacity >> 1;
@@ -1016,17 +1016,17 @@ internal unsafe partial class Module1
         return newCapacity;
     }
 
-    internal static void htt(ame* self, ame* other)
+    internal static void htt(DataStreamConstIterator* self, DataStreamConstIterator* other)
     {
         return;
     }
 
-    internal static boost.mr* htu(rm* self, [MarshalAs(UnmanagedType.U4)] uint _Count)
+    internal static boost.StreamSharedPtr* htu(DataStreamAllocator* self, [MarshalAs(UnmanagedType.U4)] uint _Count)
     {
         return huh(_Count, null);
     }
 
-    internal static UInt32 htv(rm* self)
+    internal static UInt32 htv(DataStreamAllocator* self)
     {
         return 0x1FFFFFFFu;
     }
@@ -1035,30 +1035,30 @@ internal unsafe partial class Module1
     /// Moves ownership out into result and nulls the slot, so that the destructor of self does
     /// nothing afterwards.
     /// </summary>
-    internal static any* hty(aod* self, any* result)
+    internal static RegisterOfflineEventAgencyPtrRef* hty(RegisterOfflineEventAgencyPtr* self, RegisterOfflineEventAgencyPtrRef* result)
     {
         *(CDevice.CRegisterDeviceOfflineEventAgency**)result = *(CDevice.CRegisterDeviceOfflineEventAgency**)self;
         *(int*)((CDevice.CRegisterDeviceOfflineEventAgency***)self) = 0;
         return result;
     }
 
-    internal static nt* hua(nt* _Arg)
+    internal static DataStreamVector* hua(DataStreamVector* _Arg)
     {
         return _Arg;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool hub(rm* _Left, rm* _Right)
+    internal static bool hub(DataStreamAllocator* _Left, DataStreamAllocator* _Right)
     {
         return false;
     }
 
-    internal static boost.mr* huc(boost.mr* _Arg)
+    internal static boost.StreamSharedPtr* huc(boost.StreamSharedPtr* _Arg)
     {
         return _Arg;
     }
 
-    internal static boost.mr* hud(boost.mr* _Val)
+    internal static boost.StreamSharedPtr* hud(boost.StreamSharedPtr* _Val)
     {
         return _Val;
     }
@@ -1067,19 +1067,19 @@ internal unsafe partial class Module1
     /// Copy-constructs each 8-byte element with fac, in order, and returns the end of the
     /// destination. An empty range copies nothing and returns _Dest.
     /// </summary>
-    internal static boost.mr* huf(boost.mr* _First, boost.mr* _Last, boost.mr* _Dest)
+    internal static boost.StreamSharedPtr* huf(boost.StreamSharedPtr* _First, boost.StreamSharedPtr* _Last, boost.StreamSharedPtr* _Dest)
     {
-        boost.mr* source;
-        boost.mr* _Next;
+        boost.StreamSharedPtr* source;
+        boost.StreamSharedPtr* _Next;
         _Next = _Dest;
         source = _First;
         if ((long)_First != (long)_Last)
         {
             do
             {
-                fac((boost.mr*)_Next, (boost.mr*)source);
-                _Next = (boost.mr*)((long)_Next + 8);
-                source = (boost.mr*)((long)source + 8);
+                fac((boost.StreamSharedPtr*)_Next, (boost.StreamSharedPtr*)source);
+                _Next = (boost.StreamSharedPtr*)((long)_Next + 8);
+                source = (boost.StreamSharedPtr*)((long)source + 8);
             }
             while ((long)source != (long)_Last);
         }
@@ -1090,26 +1090,26 @@ internal unsafe partial class Module1
     /// <summary>
     /// Copies [_First, _Last) to _Ptr through the allocator in slot 3 of the list.
     /// </summary>
-    internal static boost.mr* hug(nt* self, boost.mr* _First, boost.mr* _Last, boost.mr* _Ptr)
+    internal static boost.StreamSharedPtr* hug(DataStreamVector* self, boost.StreamSharedPtr* _First, boost.StreamSharedPtr* _Last, boost.StreamSharedPtr* _Ptr)
     {
         _Nonscalar_ptr_iterator_tag tag = new _Nonscalar_ptr_iterator_tag();
-        return hvb(_First, _Last, _Ptr, (rm*)((boost.mr***)self + 3), null, tag);
+        return hvb(_First, _Last, _Ptr, (DataStreamAllocator*)((boost.StreamSharedPtr***)self + 3), null, tag);
     }
 
     /// <summary>
     /// Returns the element count, computed as the used end minus first, divided by the 8-byte
     /// element size.
     /// </summary>
-    internal static UInt32 hui(aoe* self)
+    internal static UInt32 hui(ObjectVector* self)
     {
-        return (uint)(int)(((long)(*(boost.mr**)((boost.mr***)self + 1)) - (long)*(boost.mr**)self) >> 3);
+        return (uint)(int)(((long)(*(boost.StreamSharedPtr**)((boost.StreamSharedPtr***)self + 1)) - (long)*(boost.StreamSharedPtr**)self) >> 3);
     }
 
-    internal static nt* hsk(nt* self)
+    internal static DataStreamVector* hsk(DataStreamVector* self)
     {
-        *(int*)((boost.mr***)self) = 0;
-        *(int*)((boost.mr***)self + 1) = 0;
-        *(int*)((boost.mr***)self + 2) = 0;
+        *(int*)((boost.StreamSharedPtr***)self) = 0;
+        *(int*)((boost.StreamSharedPtr***)self + 1) = 0;
+        *(int*)((boost.StreamSharedPtr***)self + 2) = 0;
         return self;
     }
 
@@ -1118,9 +1118,9 @@ internal unsafe partial class Module1
     /// the used range, slot 2 is the end of the storage, and slot 3 is the allocator. The value is
     /// checked against the used range first because it may point into this same list.
     /// </summary>
-    internal static void jzw(nt* self, boost.mr* _Val)
+    internal static void jzw(DataStreamVector* self, boost.StreamSharedPtr* _Val)
     {
-        uint last = (uint)(*(int*)((boost.mr***)self + 1));
+        uint last = (uint)(*(int*)((boost.StreamSharedPtr***)self + 1));
         bool inside;
         // The check is half-open, first <= _Val < end. A value equal to the end pointer is treated
         // as outside the list.
@@ -1140,41 +1140,41 @@ internal unsafe partial class Module1
             // storage. Example: first = 0x1000 and _Val = 0x1018 gives index (0x18 >> 3) = 3.
             index = (uint)(int)(((long)_Val - *(int*)self) >> 3);
             // The storage grows only when it is full, meaning end equals storage end.
-            if ((int)last == *(int*)((boost.mr***)self + 2))
-                htj((nt*)self, 1u);
+            if ((int)last == *(int*)((boost.StreamSharedPtr***)self + 2))
+                htj((DataStreamVector*)self, 1u);
 
             // The source is re-derived from the index against the possibly new first pointer, so
             // the stored copy never reads through a pointer into freed storage.
-            hus((rm*)((boost.mr***)self + 3), *(boost.mr**)((boost.mr***)self + 1), (boost.mr*)((int)(index * 8u) + *(int*)self));
+            hus((DataStreamAllocator*)((boost.StreamSharedPtr***)self + 3), *(boost.StreamSharedPtr**)((boost.StreamSharedPtr***)self + 1), (boost.StreamSharedPtr*)((int)(index * 8u) + *(int*)self));
 
-            *(int*)((boost.mr***)self + 1) = *(int*)((boost.mr***)self + 1) + 8;
+            *(int*)((boost.StreamSharedPtr***)self + 1) = *(int*)((boost.StreamSharedPtr***)self + 1) + 8;
         }
         else
         {
             // A value from outside the list is not moved by a reallocation, so the original
             // pointer is used as it is.
-            if ((int)last == *(int*)((boost.mr***)self + 2))
-                htj((nt*)self, 1u);
-            hut((rm*)((boost.mr***)self + 3), *(boost.mr**)((boost.mr***)self + 1), _Val);
+            if ((int)last == *(int*)((boost.StreamSharedPtr***)self + 2))
+                htj((DataStreamVector*)self, 1u);
+            hut((DataStreamAllocator*)((boost.StreamSharedPtr***)self + 3), *(boost.StreamSharedPtr**)((boost.StreamSharedPtr***)self + 1), _Val);
 
-            *(int*)((boost.mr***)self + 1) = *(int*)((boost.mr***)self + 1) + 8;
+            *(int*)((boost.StreamSharedPtr***)self + 1) = *(int*)((boost.StreamSharedPtr***)self + 1) + 8;
         }
         return;
     }
 
-    internal static any* hul(any* self, CDevice.CRegisterDeviceOfflineEventAgency* _Right)
+    internal static RegisterOfflineEventAgencyPtrRef* hul(RegisterOfflineEventAgencyPtrRef* self, CDevice.CRegisterDeviceOfflineEventAgency* _Right)
     {
         *(CDevice.CRegisterDeviceOfflineEventAgency**)self = _Right;
         return self;
     }
 
-    internal static rm* hsz(rm* self)
+    internal static DataStreamAllocator* hsz(DataStreamAllocator* self)
     {
         return self;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool hup(rm* self, rm* other)
+    internal static bool hup(DataStreamAllocator* self, DataStreamAllocator* other)
     {
         return true;
     }
@@ -1182,40 +1182,40 @@ internal unsafe partial class Module1
     /// <summary>
     /// Element-by-element copy through fac. An empty range returns _Dest unchanged.
     /// </summary>
-    internal static boost.mr* huf(boost.mr* _First, boost.mr* _Last, boost.mr* _Dest, _Nonscalar_ptr_iterator_tag iteratorTag)
+    internal static boost.StreamSharedPtr* huf(boost.StreamSharedPtr* _First, boost.StreamSharedPtr* _Last, boost.StreamSharedPtr* _Dest, _Nonscalar_ptr_iterator_tag iteratorTag)
     {
         if ((long)_First != (long)_Last)
         {
             do
             {
-                fac((boost.mr*)_Dest, (boost.mr*)_First);
-                _Dest = (boost.mr*)((long)_Dest + 8);
-                _First = (boost.mr*)((long)_First + 8);
+                fac((boost.StreamSharedPtr*)_Dest, (boost.StreamSharedPtr*)_First);
+                _Dest = (boost.StreamSharedPtr*)((long)_Dest + 8);
+                _First = (boost.StreamSharedPtr*)((long)_First + 8);
             }
             while ((long)_First != (long)_Last);
         }
         return _Dest;
     }
 
-    internal static boost.mr* huq(boost.mr* _First, boost.mr* _Last, boost.mr* _Dest, rm* _Al)
+    internal static boost.StreamSharedPtr* huq(boost.StreamSharedPtr* _First, boost.StreamSharedPtr* _Last, boost.StreamSharedPtr* _Dest, DataStreamAllocator* _Al)
     {
         _Nonscalar_ptr_iterator_tag tag = new _Nonscalar_ptr_iterator_tag();
         return hvb(_First, _Last, _Dest, _Al, null, tag);
     }
 
-    internal static boost.mr* hur(boost.mr* _Val)
+    internal static boost.StreamSharedPtr* hur(boost.StreamSharedPtr* _Val)
     {
         return _Val;
     }
 
-    internal static boost.aoa* huu(boost.aoa* self)
+    internal static boost.InterfaceImplSharedPtr* huu(boost.InterfaceImplSharedPtr* self)
     {
         *(int*)self = 0;
         *(int*)((long)self + 4) = 0;
         return self;
     }
 
-    internal static boost.detail.sp_any_pointer* hux(boost.detail.sp_any_pointer* self, boost.mq* owner)
+    internal static boost.detail.sp_any_pointer* hux(boost.detail.sp_any_pointer* self, boost.GcObjectSharedPtr* owner)
     {
         return self;
     }
@@ -1225,32 +1225,32 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static boost.mr* huz(boost.mr* _Arg)
+    internal static boost.StreamSharedPtr* huz(boost.StreamSharedPtr* _Arg)
     {
         return _Arg;
     }
 
-    internal static boost.mr* hva(boost.mr* self)
+    internal static boost.StreamSharedPtr* hva(boost.StreamSharedPtr* self)
     {
         return null;
     }
 
-    internal static boost.mr* hvc(boost.mr* _Arg)
+    internal static boost.StreamSharedPtr* hvc(boost.StreamSharedPtr* _Arg)
     {
         return _Arg;
     }
 
-    internal static boost.mr* hve(boost.mr* _Arg)
+    internal static boost.StreamSharedPtr* hve(boost.StreamSharedPtr* _Arg)
     {
         return _Arg;
     }
 
-    internal static void* hvi(boost.detail.aof* self, type_info* type)
+    internal static void* hvi(boost.detail.DataStreamCountedImpl* self, type_info* type)
     {
         return null;
     }
 
-    internal static void* hvj(boost.detail.aof* self)
+    internal static void* hvj(boost.detail.DataStreamCountedImpl* self)
     {
         return null;
     }
@@ -1258,11 +1258,11 @@ internal unsafe partial class Module1
     /// <summary>
     /// Starts with an empty list, with first, end and storage end all null.
     /// </summary>
-    internal static qm* eds(qm* self)
+    internal static DeviceVector* eds(DeviceVector* self)
     {
-        *(int*)((boost.mr***)self) = 0;
-        *(int*)((boost.mr***)self + 1) = 0;
-        *(int*)((boost.mr***)self + 2) = 0;
+        *(int*)((boost.StreamSharedPtr***)self) = 0;
+        *(int*)((boost.StreamSharedPtr***)self + 1) = 0;
+        *(int*)((boost.StreamSharedPtr***)self + 2) = 0;
         return self;
     }
 
@@ -1270,9 +1270,9 @@ internal unsafe partial class Module1
     /// Appends one 8-byte element to the list. If the value points inside the list, its index is
     /// saved before growing so it can be re-read after the storage moves.
     /// </summary>
-    internal static void jyz(qm* self, boost.mn* _Val)
+    internal static void jyz(DeviceVector* self, boost.DeviceSharedPtr* _Val)
     {
-        uint last = (uint)(*(int*)((boost.mr***)self + 1));
+        uint last = (uint)(*(int*)((boost.StreamSharedPtr***)self + 1));
         bool inside;
         if (!((uint)_Val >= last) && !((uint)(*(int*)self) > (uint)_Val))
         {
@@ -1288,30 +1288,30 @@ internal unsafe partial class Module1
             uint index;
             // This index is stable across the growth done by eqg, while _Val may not be.
             index = (uint)(int)(((long)_Val - *(int*)self) >> 3);
-            if ((int)last == *(int*)((boost.mr***)self + 2))
+            if ((int)last == *(int*)((boost.StreamSharedPtr***)self + 2))
                 eqg(self, 1u);
 
-            hvr((qv*)((boost.mr***)self + 3), *(boost.mn**)((boost.mr***)self + 1), (boost.mn*)((int)(index * 8u) + *(int*)self));
+            hvr((DeviceAllocator*)((boost.StreamSharedPtr***)self + 3), *(boost.DeviceSharedPtr**)((boost.StreamSharedPtr***)self + 1), (boost.DeviceSharedPtr*)((int)(index * 8u) + *(int*)self));
 
-            *(int*)((boost.mr***)self + 1) = *(int*)((boost.mr***)self + 1) + 8;
+            *(int*)((boost.StreamSharedPtr***)self + 1) = *(int*)((boost.StreamSharedPtr***)self + 1) + 8;
         }
         else
         {
-            if ((int)last == *(int*)((boost.mr***)self + 2))
+            if ((int)last == *(int*)((boost.StreamSharedPtr***)self + 2))
                 eqg(self, 1u);
-            eik((qv*)((boost.mr***)self + 3), *(boost.mn**)((boost.mr***)self + 1), _Val);
+            eik((DeviceAllocator*)((boost.StreamSharedPtr***)self + 3), *(boost.DeviceSharedPtr**)((boost.StreamSharedPtr***)self + 1), _Val);
 
-            *(int*)((boost.mr***)self + 1) = *(int*)((boost.mr***)self + 1) + 8;
+            *(int*)((boost.StreamSharedPtr***)self + 1) = *(int*)((boost.StreamSharedPtr***)self + 1) + 8;
         }
         return;
     }
 
-    internal static qv* eft(qv* self)
+    internal static DeviceAllocator* eft(DeviceAllocator* self)
     {
         return self;
     }
 
-    internal static boost.mn* hvq(boost.mn* _Val)
+    internal static boost.DeviceSharedPtr* hvq(boost.DeviceSharedPtr* _Val)
     {
         return _Val;
     }
@@ -1320,14 +1320,14 @@ internal unsafe partial class Module1
     /// Linear search by the first 4 bytes of each 8-byte element. It returns the first match, or
     /// _Last when there is none or the range is empty.
     /// </summary>
-    internal static boost.mn* hvt(boost.mn* _First, boost.mn* _Last, boost.mn* _Val)
+    internal static boost.DeviceSharedPtr* hvt(boost.DeviceSharedPtr* _First, boost.DeviceSharedPtr* _Last, boost.DeviceSharedPtr* _Val)
     {
         if ((long)_First != (long)_Last)
         {
             int value = *(int*)_Val;
             while (*(int*)_First != value)
             {
-                _First = (boost.mn*)((long)_First + 8);
+                _First = (boost.DeviceSharedPtr*)((long)_First + 8);
 
                 if ((long)_First == (long)_Last)
                     break;

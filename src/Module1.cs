@@ -8,7 +8,7 @@ internal partial class Module1
     /// Copies one 4-byte pointer into _Ptr; a null _Ptr skips the copy. The finally block releases
     /// the slot only if the copy did not complete.
     /// </summary>
-    internal static unsafe void ConstructOfflineEvent(std.kn* allocator, CDeviceOfflineEvent** _Ptr, CDeviceOfflineEvent** _Val)
+    internal static unsafe void ConstructOfflineEvent(std.OfflineEventAllocator* allocator, CDeviceOfflineEvent** _Ptr, CDeviceOfflineEvent** _Val)
     {
         CDeviceOfflineEvent** target;
         void* place = (void*)_Ptr;
@@ -31,7 +31,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.js* ConstructLockHolder(std.js* self, TLClass.CLock* _Right)
+    internal static unsafe std.LockPtrRef* ConstructLockHolder(std.LockPtrRef* self, TLClass.CLock* _Right)
     {
         *(int*)self = (int)_Right;
         return self;
@@ -42,7 +42,7 @@ internal partial class Module1
     /// skipped. The reference count rises and both fields are stored only when the node map and the
     /// count pointer are both non-null; otherwise the old values at +4 and +80 stay.
     /// </summary>
-    internal static unsafe void AttachNodeMap(GenApi_3_0.kr* self, GenApi_3_0.INodeMap* pNodeMap, GenICam_3_0.gcstring* DeviceName, int* pRefCount)
+    internal static unsafe void AttachNodeMap(GenApi_3_0.RefCountedNodeMapRef* self, GenApi_3_0.INodeMap* pNodeMap, GenICam_3_0.gcstring* DeviceName, int* pRefCount)
     {
         GenICam_3_0.gcstring* name = (GenICam_3_0.gcstring*)((byte*)self + 8);
         if (name != DeviceName)
@@ -62,7 +62,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe void ConstructOfflineEventFromValue(std.kn* allocator, CDeviceOfflineEvent** _Ptr, CDeviceOfflineEvent** _Val)
+    internal static unsafe void ConstructOfflineEventFromValue(std.OfflineEventAllocator* allocator, CDeviceOfflineEvent** _Ptr, CDeviceOfflineEvent** _Val)
     {
         CDeviceOfflineEvent** target = _Ptr;
         bool constructed = false;
@@ -110,7 +110,7 @@ internal partial class Module1
     /// <summary>
     /// The elements are plain pointers, so there is nothing to destroy.
     /// </summary>
-    internal static unsafe void DestroyRange(CDeviceOfflineEvent** _First, CDeviceOfflineEvent** _Last, std.kn* _Al, std._Scalar_ptr_iterator_tag tag)
+    internal static unsafe void DestroyRange(CDeviceOfflineEvent** _First, CDeviceOfflineEvent** _Last, std.OfflineEventAllocator* _Al, std._Scalar_ptr_iterator_tag tag)
     {
     }
 
@@ -120,11 +120,11 @@ internal partial class Module1
         return category;
     }
 
-    internal static unsafe void DestroyRange(CNewBufferEvent** _First, CNewBufferEvent** _Last, std.kl* _Al, std._Scalar_ptr_iterator_tag tag)
+    internal static unsafe void DestroyRange(CNewBufferEvent** _First, CNewBufferEvent** _Last, std.NewBufferEventAllocator* _Al, std._Scalar_ptr_iterator_tag tag)
     {
     }
 
-    internal static unsafe CDeviceOfflineEvent** MoveOfflineEvents(CDeviceOfflineEvent** _First, CDeviceOfflineEvent** _Last, CDeviceOfflineEvent** _Dest, std.kn* _Al)
+    internal static unsafe CDeviceOfflineEvent** MoveOfflineEvents(CDeviceOfflineEvent** _First, CDeviceOfflineEvent** _Last, CDeviceOfflineEvent** _Dest, std.OfflineEventAllocator* _Al)
     {
         uint byteCount = (uint)(int)((((byte*)_Last - (byte*)_First) >> 2) * 4);
         return (CDeviceOfflineEvent**)((byte*)memmove((void*)_Dest, (void*)_First, byteCount) + (int)byteCount);
@@ -158,7 +158,7 @@ internal partial class Module1
         return null;
     }
 
-    internal static unsafe CDeviceOfflineEvent** UncheckedCopyOfflineEvents(CDeviceOfflineEvent** _First, CDeviceOfflineEvent** _Last, CDeviceOfflineEvent** _Dest, std.kn* _Al, CDeviceOfflineEvent** valueType, std._Scalar_ptr_iterator_tag tag)
+    internal static unsafe CDeviceOfflineEvent** UncheckedCopyOfflineEvents(CDeviceOfflineEvent** _First, CDeviceOfflineEvent** _Last, CDeviceOfflineEvent** _Dest, std.OfflineEventAllocator* _Al, CDeviceOfflineEvent** valueType, std._Scalar_ptr_iterator_tag tag)
     {
         uint byteCount = (uint)(int)((((byte*)_Last - (byte*)_First) >> 2) * 4);
         return (CDeviceOfflineEvent**)((byte*)memmove((void*)_Dest, (void*)_First, byteCount) + (int)byteCount);
@@ -234,7 +234,7 @@ internal partial class Module1
     /// _size counts UTF-16 units, so it is doubled into bytes, e.g. 10 units become 20. Above
     /// INT_MAX the shift would wrap, so the request saturates to uint.MaxValue instead.
     /// </summary>
-    internal static unsafe msclr.interop.details.lu* AllocateWideBuffer(msclr.interop.details.lu* self, uint _size)
+    internal static unsafe msclr.interop.details.WideCharBuffer* AllocateWideBuffer(msclr.interop.details.WideCharBuffer* self, uint _size)
     {
         uint newSize;
         if (_size <= 2147483647u)
@@ -249,28 +249,28 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void FreeWideBuffer(msclr.interop.details.lu* self)
+    internal static unsafe void FreeWideBuffer(msclr.interop.details.WideCharBuffer* self)
     {
         jph((void*)*(int*)self);
     }
 
-    internal static unsafe char* GetWideBuffer(msclr.interop.details.lu* self)
+    internal static unsafe char* GetWideBuffer(msclr.interop.details.WideCharBuffer* self)
     {
         return (char*)*(int*)self;
     }
 
-    internal static unsafe msclr.interop.details.lv* AllocateNarrowBuffer(msclr.interop.details.lv* self, uint _size)
+    internal static unsafe msclr.interop.details.NarrowCharBuffer* AllocateNarrowBuffer(msclr.interop.details.NarrowCharBuffer* self, uint _size)
     {
         *(int*)self = (int)jpi(_size);
         return self;
     }
 
-    internal static unsafe void FreeNarrowBuffer(msclr.interop.details.lv* self)
+    internal static unsafe void FreeNarrowBuffer(msclr.interop.details.NarrowCharBuffer* self)
     {
         jph((void*)*(int*)self);
     }
 
-    internal static unsafe sbyte* GetNarrowBuffer(msclr.interop.details.lv* self)
+    internal static unsafe sbyte* GetNarrowBuffer(msclr.interop.details.NarrowCharBuffer* self)
     {
         return (sbyte*)*(int*)self;
     }
@@ -279,7 +279,7 @@ internal partial class Module1
     /// The slot is zeroed so that a later FreeNarrowBuffer on this object passes 0 to jph rather
     /// than the returned buffer; the caller now owns the pointer.
     /// </summary>
-    internal static unsafe sbyte* ReleaseNarrowBuffer(msclr.interop.details.lv* self)
+    internal static unsafe sbyte* ReleaseNarrowBuffer(msclr.interop.details.NarrowCharBuffer* self)
     {
         int buffer = *(int*)self;
         *(int*)self = 0;
@@ -358,7 +358,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe IDataStream* GetDataStream(boost.mr* pointer)
+    internal static unsafe IDataStream* GetDataStream(boost.StreamSharedPtr* pointer)
     {
         return (IDataStream*)*(int*)pointer;
     }
@@ -411,7 +411,7 @@ internal partial class Module1
         return (byte)available != 0;
     }
 
-    internal static unsafe uint GetStringLength(std.bp* self)
+    internal static unsafe uint GetStringLength(std.String* self)
     {
         return (uint)(*(int*)((byte*)self + 16));
     }
@@ -469,7 +469,7 @@ internal partial class Module1
     /// Bit 0 of flags decides whether the memory itself is freed after edd. The returned pointer
     /// may then refer to freed memory and must not be dereferenced.
     /// </summary>
-    internal static unsafe void* DeleteDevicePointer(boost.mn* self, uint flags)
+    internal static unsafe void* DeleteDevicePointer(boost.DeviceSharedPtr* self, uint flags)
     {
         edd(self);
         if ((flags & 1u) != 0u)
@@ -479,15 +479,15 @@ internal partial class Module1
         return (void*)self;
     }
 
-    internal static unsafe void DestroyFileStreamBuffer(std.qh* self)
+    internal static unsafe void DestroyFileStreamBuffer(std.OutputStringStream* self)
     {
-        std.qh* buffer;
-        buffer = (std.qh*)((byte*)self + 80);
+        std.OutputStringStream* buffer;
+        buffer = (std.OutputStringStream*)((byte*)self + 80);
         eed(buffer);
-        jqm((std.cn*)buffer);
+        jqm((std.BasicIos*)buffer);
     }
 
-    internal static unsafe std.bp* AssignString(std.bp* self, std.bp* _Right)
+    internal static unsafe std.String* AssignString(std.String* self, std.String* _Right)
     {
         return drk(self, _Right);
     }
@@ -496,7 +496,7 @@ internal partial class Module1
     /// The empty inline state (capacity 7, size 0, leading zero character) must be set before drp,
     /// so that the assignment starts from a valid string rather than from uninitialised fields.
     /// </summary>
-    internal static unsafe std.ca* ConstructWideString(std.ca* self, char* _Ptr, uint _Count)
+    internal static unsafe std.WideString* ConstructWideString(std.WideString* self, char* _Ptr, uint _Count)
     {
         *(int*)((byte*)self + 20) = 7;
         *(int*)((byte*)self + 16) = 0;
@@ -509,7 +509,7 @@ internal partial class Module1
     /// Same empty inline state as ConstructWideString, so that MoveAssignWideString sees a capacity
     /// below 8 and frees nothing.
     /// </summary>
-    internal static unsafe std.ca* MoveConstructWideString(std.ca* self, std.ca* _Right)
+    internal static unsafe std.WideString* MoveConstructWideString(std.WideString* self, std.WideString* _Right)
     {
         *(int*)((byte*)self + 20) = 7;
         *(int*)((byte*)self + 16) = 0;
@@ -519,7 +519,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsWideStringEmpty(std.ca* self)
+    internal static unsafe bool IsWideStringEmpty(std.WideString* self)
     {
         return *(int*)((byte*)self + 16) == 0;
     }
@@ -529,22 +529,22 @@ internal partial class Module1
     /// from the previous character is refused while flag 2 is set, which GetStringBufferMode sets
     /// when the open mode lacks bit 2.
     /// </summary>
-    internal static unsafe int StringBufferPutBack(std.ke* self, int _Meta)
+    internal static unsafe int StringBufferPutBack(std.StringBuffer* self, int _Meta)
     {
-        if (jqw((std.cf*)self) != null && jqw((std.cf*)self) > jqv((std.cf*)self))
+        if (jqw((std.StreamBuffer*)self) != null && jqw((std.StreamBuffer*)self) > jqv((std.StreamBuffer*)self))
         {
             if (_Meta != -1)
             {
-                sbyte* previous = jqw((std.cf*)self) - 1;
+                sbyte* previous = jqw((std.StreamBuffer*)self) - 1;
                 if ((sbyte)_Meta != *previous && (*(int*)((byte*)self + 64) & 2) != 0)
                 {
                     return -1;
                 }
             }
-            jra((std.cf*)self, -1);
+            jra((std.StreamBuffer*)self, -1);
             if (_Meta != -1)
             {
-                *jqw((std.cf*)self) = (sbyte)_Meta;
+                *jqw((std.StreamBuffer*)self) = (sbyte)_Meta;
             }
             // A put-back of -1 succeeds with 0 so that success is never reported as -1.
             return (_Meta != -1) ? _Meta : 0;
@@ -556,30 +556,30 @@ internal partial class Module1
     /// Flag 4, set when the open mode lacks bit 1, blocks reading past jqz. The mark at +60 is
     /// raised to jqy when lower, so characters written beyond the old end become readable.
     /// </summary>
-    internal static unsafe int StringBufferUnderflow(std.ke* self)
+    internal static unsafe int StringBufferUnderflow(std.StringBuffer* self)
     {
         int result;
-        if (jqw((std.cf*)self) == null)
+        if (jqw((std.StreamBuffer*)self) == null)
         {
             result = -1;
         }
         else
         {
-            if (jqw((std.cf*)self) < jqz((std.cf*)self))
+            if (jqw((std.StreamBuffer*)self) < jqz((std.StreamBuffer*)self))
             {
                 // The byte cast makes 0xFF return 255 rather than colliding with -1.
-                result = (byte)(*jqw((std.cf*)self));
+                result = (byte)(*jqw((std.StreamBuffer*)self));
             }
             else
             {
-                if ((*(int*)((byte*)self + 64) & 4) == 0 && jqy((std.cf*)self) != null && (jqy((std.cf*)self) > jqw((std.cf*)self) || (sbyte*)*(int*)((byte*)self + 60) > jqw((std.cf*)self)))
+                if ((*(int*)((byte*)self + 64) & 4) == 0 && jqy((std.StreamBuffer*)self) != null && (jqy((std.StreamBuffer*)self) > jqw((std.StreamBuffer*)self) || (sbyte*)*(int*)((byte*)self + 60) > jqw((std.StreamBuffer*)self)))
                 {
-                    if ((sbyte*)*(int*)((byte*)self + 60) < jqy((std.cf*)self))
+                    if ((sbyte*)*(int*)((byte*)self + 60) < jqy((std.StreamBuffer*)self))
                     {
-                        *(int*)((byte*)self + 60) = (int)jqy((std.cf*)self);
+                        *(int*)((byte*)self + 60) = (int)jqy((std.StreamBuffer*)self);
                     }
-                    jrb((std.cf*)self, jqv((std.cf*)self), jqw((std.cf*)self), (sbyte*)*(int*)((byte*)self + 60));
-                    result = (byte)(*jqw((std.cf*)self));
+                    jrb((std.StreamBuffer*)self, jqv((std.StreamBuffer*)self), jqw((std.StreamBuffer*)self), (sbyte*)*(int*)((byte*)self + 60));
+                    result = (byte)(*jqw((std.StreamBuffer*)self));
                 }
                 else
                 {
@@ -590,27 +590,27 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe IDevice* GetDevice(boost.mn* pointer)
+    internal static unsafe IDevice* GetDevice(boost.DeviceSharedPtr* pointer)
     {
         return (IDevice*)*(int*)pointer;
     }
 
-    internal static unsafe CDevice* GetDeviceImplementation(boost.qe* pointer)
+    internal static unsafe CDevice* GetDeviceImplementation(boost.DeviceImplSharedPtr* pointer)
     {
         return (CDevice*)*(int*)pointer;
     }
 
-    internal static unsafe CGevInterface* GetGevInterface(boost.qg* pointer)
+    internal static unsafe CGevInterface* GetGevInterface(boost.GevInterfaceSharedPtr* pointer)
     {
         return (CGevInterface*)*(int*)pointer;
     }
 
-    internal static unsafe void DestroyDataStreamVector(std.nt* self)
+    internal static unsafe void DestroyDataStreamVector(std.DataStreamVector* self)
     {
         TidyDataStreamVector(self);
     }
 
-    internal static unsafe uint GetDataStreamCount(std.nt* self)
+    internal static unsafe uint GetDataStreamCount(std.DataStreamVector* self)
     {
         // Elements are 8 bytes each, so a 24-byte span gives 3.
         return (uint)((*(int*)((byte*)self + 4) - *(int*)self) >> 3);
@@ -619,7 +619,7 @@ internal partial class Module1
     /// <summary>
     /// With no file attached, locking and unlocking do nothing.
     /// </summary>
-    internal static unsafe void LockFileBuffer(std.qp* self)
+    internal static unsafe void LockFileBuffer(std.FileBuffer* self)
     {
         _iobuf* file;
         file = (_iobuf*)*(int*)((byte*)self + 84);
@@ -629,7 +629,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void UnlockFileBuffer(std.qp* self)
+    internal static unsafe void UnlockFileBuffer(std.FileBuffer* self)
     {
         _iobuf* file;
         file = (_iobuf*)*(int*)((byte*)self + 84);
@@ -644,13 +644,13 @@ internal partial class Module1
     /// Otherwise ungetc is tried only when +68 holds no converter, and after that the single
     /// put-back slot at +72 is used.
     /// </summary>
-    internal static unsafe int FileBufferPutBack(std.qp* self, int _Meta)
+    internal static unsafe int FileBufferPutBack(std.FileBuffer* self, int _Meta)
     {
-        if (jqw((std.cf*)self) != null && jqv((std.cf*)self) < jqw((std.cf*)self))
+        if (jqw((std.StreamBuffer*)self) != null && jqv((std.StreamBuffer*)self) < jqw((std.StreamBuffer*)self))
         {
-            if (_Meta == -1 || (byte)(*(jqw((std.cf*)self) - 1)) == _Meta)
+            if (_Meta == -1 || (byte)(*(jqw((std.StreamBuffer*)self) - 1)) == _Meta)
             {
-                jrd((std.cf*)self);
+                jrd((std.StreamBuffer*)self);
                 return (_Meta != -1) ? _Meta : 0;
             }
         }
@@ -667,7 +667,7 @@ internal partial class Module1
             sbyte* putBackChar = (sbyte*)((byte*)self + 72);
             // The slot holds one character; if the get area already starts there, a second
             // put-back fails with -1.
-            if (jqw((std.cf*)self) != putBackChar)
+            if (jqw((std.StreamBuffer*)self) != putBackChar)
             {
                 *putBackChar = (sbyte)_Meta;
                 UseFileBufferPutBackChar(self);
@@ -683,7 +683,7 @@ internal partial class Module1
     /// Re-initialising after success keeps the cached pointers in step with the new buffering. On
     /// failure, or with no file, the result is null and the state is left as it was.
     /// </summary>
-    internal static unsafe std.cf* FileBufferSetBuffer(std.qp* self, sbyte* _Buffer, long _Count)
+    internal static unsafe std.StreamBuffer* FileBufferSetBuffer(std.FileBuffer* self, sbyte* _Buffer, long _Count)
     {
         int mode;
         _iobuf* file;
@@ -700,8 +700,8 @@ internal partial class Module1
             }
             if (setvbuf(file, _Buffer, mode, (uint)_Count) == 0)
             {
-                InitFileBuffer(self, (_iobuf*)*(int*)((byte*)self + 84), std.qp._Initfl._Openfl);
-                return (std.cf*)self;
+                InitFileBuffer(self, (_iobuf*)*(int*)((byte*)self + 84), std.FileBuffer._Initfl._Openfl);
+                return (std.StreamBuffer*)self;
             }
         }
         return null;
@@ -710,9 +710,9 @@ internal partial class Module1
     /// <summary>
     /// When jqg returns true, +68 is set to 0, which FileBufferPutBack reads as no converter.
     /// </summary>
-    internal static unsafe void FileBufferImbue(std.qp* self, std.locale* _Loc)
+    internal static unsafe void FileBufferImbue(std.FileBuffer* self, std.locale* _Loc)
     {
-        std.ce* converter = eim(_Loc);
+        std.CharCodecvt* converter = eim(_Loc);
         if (jqg((std.codecvt_base*)converter))
         {
             *(int*)((byte*)self + 68) = 0;
@@ -720,11 +720,11 @@ internal partial class Module1
         else
         {
             *(int*)((byte*)self + 68) = (int)converter;
-            jrp((std.cf*)self);
+            jrp((std.StreamBuffer*)self);
         }
     }
 
-    internal static unsafe void DestroyStringVector(std.qq* self)
+    internal static unsafe void DestroyStringVector(std.StringVector* self)
     {
         TidyStringVector(self);
     }
@@ -732,28 +732,28 @@ internal partial class Module1
     /// <summary>
     /// Elements are 28 bytes each, so a 56-byte span gives 2.
     /// </summary>
-    internal static unsafe uint GetStringCount(std.qq* self)
+    internal static unsafe uint GetStringCount(std.StringVector* self)
     {
         return (uint)((*(int*)((byte*)self + 4) - *(int*)self) / 28);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsStringVectorEmpty(std.qq* self)
+    internal static unsafe bool IsStringVectorEmpty(std.StringVector* self)
     {
         return *(int*)self == *(int*)((byte*)self + 4);
     }
 
-    internal static unsafe std.bp* GetStringAt(std.qq* self, uint _Pos)
+    internal static unsafe std.String* GetStringAt(std.StringVector* self, uint _Pos)
     {
         // No bounds check: _Pos must be below GetStringCount; _Pos 2 gives the base plus 56.
-        return (std.bp*)((int)(_Pos * 28u) + *(int*)self);
+        return (std.String*)((int)(_Pos * 28u) + *(int*)self);
     }
 
     /// <summary>
     /// Capacity 15 with size 0 and a leading zero byte is the empty inline state; drk then fills
     /// it.
     /// </summary>
-    internal static unsafe std.bp* ConstructString(std.bp* self, uint _Count, sbyte _Ch)
+    internal static unsafe std.String* ConstructString(std.String* self, uint _Count, sbyte _Ch)
     {
         *(int*)((byte*)self + 20) = 15;
         *(int*)((byte*)self + 16) = 0;
@@ -762,7 +762,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.dc* GetStringBegin(std.bp* self, std.dc* iterator)
+    internal static unsafe std.StringConstIterator* GetStringBegin(std.String* self, std.StringConstIterator* iterator)
     {
         sbyte* begin;
         // A capacity of 16 or more means the first word holds a heap pointer; below that, the
@@ -779,7 +779,7 @@ internal partial class Module1
         return iterator;
     }
 
-    internal static unsafe std.ca* MoveAssignWideString(std.ca* self, std.ca* _Right)
+    internal static unsafe std.WideString* MoveAssignWideString(std.WideString* self, std.WideString* _Right)
     {
         // Self-move is skipped, since freeing this buffer would also free the source.
         if (self != _Right)
@@ -816,66 +816,66 @@ internal partial class Module1
     /// Storage is freed only while flag 1 is set, and that flag is cleared at the end, so a second
     /// call frees nothing.
     /// </summary>
-    internal static unsafe void StringBufferTidy(std.ke* self)
+    internal static unsafe void StringBufferTidy(std.StringBuffer* self)
     {
         if ((*(int*)((byte*)self + 64) & 1) != 0)
         {
-            if (jqy((std.cf*)self) != null)
+            if (jqy((std.StreamBuffer*)self) != null)
             {
-                jrc((std.cf*)self);
+                jrc((std.StreamBuffer*)self);
             }
             else
             {
-                jqz((std.cf*)self);
+                jqz((std.StreamBuffer*)self);
             }
-            jqv((std.cf*)self);
-            delete((void*)jqv((std.cf*)self));
+            jqv((std.StreamBuffer*)self);
+            delete((void*)jqv((std.StreamBuffer*)self));
         }
-        jrb((std.cf*)self, null, null, null);
-        jrg((std.cf*)self, null, null);
+        jrb((std.StreamBuffer*)self, null, null, null);
+        jrg((std.StreamBuffer*)self, null, null);
         *(int*)((byte*)self + 60) = 0;
         *(int*)((byte*)self + 64) = *(int*)((byte*)self + 64) & -2;
     }
 
     [SpecialName]
-    internal static unsafe std.qr* AssignAllocator(std.qr* self, std.qr* other)
+    internal static unsafe std.IntAllocator* AssignAllocator(std.IntAllocator* self, std.IntAllocator* other)
     {
         return self;
     }
 
     [SpecialName]
-    internal static unsafe std.qt* AssignAllocator(std.qt* self, std.qt* other)
+    internal static unsafe std.CallbackAllocator* AssignAllocator(std.CallbackAllocator* self, std.CallbackAllocator* other)
     {
         return self;
     }
 
-    internal static unsafe std.qc* GetDeviceVectorBegin(std.qm* self, std.qc* iterator)
+    internal static unsafe std.DeviceConstIterator* GetDeviceVectorBegin(std.DeviceVector* self, std.DeviceConstIterator* iterator)
     {
         *(int*)iterator = *(int*)self;
         return iterator;
     }
 
-    internal static unsafe std.qc* GetDeviceVectorEnd(std.qm* self, std.qc* iterator)
+    internal static unsafe std.DeviceConstIterator* GetDeviceVectorEnd(std.DeviceVector* self, std.DeviceConstIterator* iterator)
     {
         *(int*)iterator = *(int*)((byte*)self + 4);
         return iterator;
     }
 
-    internal static unsafe uint GetDeviceCount(std.qm* self)
+    internal static unsafe uint GetDeviceCount(std.DeviceVector* self)
     {
         return (uint)((*(int*)((byte*)self + 4) - *(int*)self) >> 3);
     }
 
-    internal static unsafe void DestroyRange(std.qm* self, boost.mn* _First, boost.mn* _Last)
+    internal static unsafe void DestroyRange(std.DeviceVector* self, boost.DeviceSharedPtr* _First, boost.DeviceSharedPtr* _Last)
     {
-        boost.mn* current;
+        boost.DeviceSharedPtr* current;
         current = _First;
         if (_First != _Last)
         {
             do
             {
                 edd(current);
-                current = (boost.mn*)((byte*)current + 8);
+                current = (boost.DeviceSharedPtr*)((byte*)current + 8);
             }
             while (current != _Last);
         }
@@ -885,20 +885,20 @@ internal partial class Module1
     /// Each 8-byte element goes through edd before the storage is freed. All three words are zeroed
     /// afterwards, so calling this again does nothing.
     /// </summary>
-    internal static unsafe void TidyDeviceVector(std.qm* self)
+    internal static unsafe void TidyDeviceVector(std.DeviceVector* self)
     {
         if (*(int*)self != 0)
         {
             jps((std._Container_base0*)self);
-            boost.mn* current;
-            boost.mn* last = (boost.mn*)*(int*)((byte*)self + 4);
-            current = (boost.mn*)*(int*)self;
+            boost.DeviceSharedPtr* current;
+            boost.DeviceSharedPtr* last = (boost.DeviceSharedPtr*)*(int*)((byte*)self + 4);
+            current = (boost.DeviceSharedPtr*)*(int*)self;
             if (current != last)
             {
                 do
                 {
                     edd(current);
-                    current = (boost.mn*)((byte*)current + 8);
+                    current = (boost.DeviceSharedPtr*)((byte*)current + 8);
                 }
                 while (current != last);
             }
@@ -909,7 +909,7 @@ internal partial class Module1
         *(int*)((byte*)self + 8) = 0;
     }
 
-    internal static unsafe std.re* ConstructVectorValue(std.re* self, std.qv* _Al)
+    internal static unsafe std.DeviceVectorVal* ConstructVectorValue(std.DeviceVectorVal* self, std.DeviceAllocator* _Al)
     {
         *(int*)self = 0;
         *(int*)((byte*)self + 4) = 0;
@@ -917,46 +917,46 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void DestroyVectorValue(std.re* self)
+    internal static unsafe void DestroyVectorValue(std.DeviceVectorVal* self)
     {
     }
 
     [SpecialName]
-    internal static unsafe std.qv* AssignAllocator(std.qv* self, std.qv* other)
+    internal static unsafe std.DeviceAllocator* AssignAllocator(std.DeviceAllocator* self, std.DeviceAllocator* other)
     {
         return self;
     }
 
-    internal static unsafe void Deallocate(std.qv* allocator, boost.mn* _Ptr, uint count)
+    internal static unsafe void Deallocate(std.DeviceAllocator* allocator, boost.DeviceSharedPtr* _Ptr, uint count)
     {
         delete((void*)_Ptr);
     }
 
     [SpecialName]
-    internal static unsafe std.qx* AssignAllocator(std.qx* self, std.qx* other)
+    internal static unsafe std.SpecialInfoAllocator* AssignAllocator(std.SpecialInfoAllocator* self, std.SpecialInfoAllocator* other)
     {
         return self;
     }
 
-    internal static unsafe std.qd* GetGevDeviceVectorBegin(std.qo* self, std.qd* iterator)
+    internal static unsafe std.DevInfoConstIterator* GetGevDeviceVectorBegin(std.DevInfoVector* self, std.DevInfoConstIterator* iterator)
     {
         *(int*)iterator = *(int*)self;
         return iterator;
     }
 
-    internal static unsafe std.qd* GetGevDeviceVectorEnd(std.qo* self, std.qd* iterator)
+    internal static unsafe std.DevInfoConstIterator* GetGevDeviceVectorEnd(std.DevInfoVector* self, std.DevInfoConstIterator* iterator)
     {
         *(int*)iterator = *(int*)((byte*)self + 4);
         return iterator;
     }
 
-    internal static unsafe uint GetGevDeviceCount(std.qo* self)
+    internal static unsafe uint GetGevDeviceCount(std.DevInfoVector* self)
     {
         // Elements are 48 bytes each.
         return (uint)((*(int*)((byte*)self + 4) - *(int*)self) / 48);
     }
 
-    internal static unsafe std.rg* ConstructVectorValue(std.rg* self, std.qz* _Al)
+    internal static unsafe std.DevInfoVectorVal* ConstructVectorValue(std.DevInfoVectorVal* self, std.DevInfoAllocator* _Al)
     {
         *(int*)self = 0;
         *(int*)((byte*)self + 4) = 0;
@@ -964,12 +964,12 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void DestroyVectorValue(std.rg* self)
+    internal static unsafe void DestroyVectorValue(std.DevInfoVectorVal* self)
     {
     }
 
     [SpecialName]
-    internal static unsafe std.qz* AssignAllocator(std.qz* self, std.qz* other)
+    internal static unsafe std.DevInfoAllocator* AssignAllocator(std.DevInfoAllocator* self, std.DevInfoAllocator* other)
     {
         return self;
     }
@@ -977,20 +977,20 @@ internal partial class Module1
     /// <summary>
     /// Like TidyDeviceVector, but each element goes through edg.
     /// </summary>
-    internal static unsafe void TidyDataStreamVector(std.nt* self)
+    internal static unsafe void TidyDataStreamVector(std.DataStreamVector* self)
     {
         if (*(int*)self != 0)
         {
             jps((std._Container_base0*)self);
-            boost.mr* current;
-            boost.mr* last = (boost.mr*)*(int*)((byte*)self + 4);
-            current = (boost.mr*)*(int*)self;
+            boost.StreamSharedPtr* current;
+            boost.StreamSharedPtr* last = (boost.StreamSharedPtr*)*(int*)((byte*)self + 4);
+            current = (boost.StreamSharedPtr*)*(int*)self;
             if (current != last)
             {
                 do
                 {
                     edg(current);
-                    current = (boost.mr*)((byte*)current + 8);
+                    current = (boost.StreamSharedPtr*)((byte*)current + 8);
                 }
                 while (current != last);
             }
@@ -1001,7 +1001,7 @@ internal partial class Module1
         *(int*)((byte*)self + 8) = 0;
     }
 
-    internal static unsafe void DestroyVectorValue(std.rh* self)
+    internal static unsafe void DestroyVectorValue(std.DataStreamVectorVal* self)
     {
     }
 
@@ -1009,9 +1009,9 @@ internal partial class Module1
     /// fclose is attempted even when egl fails, and either failure makes the result null. The
     /// fields are reset in every case so the object can be opened again.
     /// </summary>
-    internal static unsafe std.qp* CloseFileBuffer(std.qp* self)
+    internal static unsafe std.FileBuffer* CloseFileBuffer(std.FileBuffer* self)
     {
-        std.qp* result = self;
+        std.FileBuffer* result = self;
         if (*(int*)((byte*)self + 84) == 0)
         {
             result = null;
@@ -1029,7 +1029,7 @@ internal partial class Module1
         }
         *(sbyte*)((byte*)self + 80) = 0;
         *(sbyte*)((byte*)self + 73) = 0;
-        jrp((std.cf*)self);
+        jrp((std.StreamBuffer*)self);
         *(int*)((byte*)self + 84) = 0;
         *(int*)((byte*)self + 76) = brv;
         *(int*)((byte*)self + 68) = 0;
@@ -1040,23 +1040,23 @@ internal partial class Module1
     /// The +80 flag is 1 only for _Openfl. A non-null _File has both pointer triples bound to the
     /// same fields at offsets 0, 4 and 8 of the _iobuf.
     /// </summary>
-    internal static unsafe void InitFileBuffer(std.qp* self, _iobuf* _File, std.qp._Initfl _Which)
+    internal static unsafe void InitFileBuffer(std.FileBuffer* self, _iobuf* _File, std.FileBuffer._Initfl _Which)
     {
-        *(sbyte*)((byte*)self + 80) = (sbyte)(_Which == std.qp._Initfl._Openfl ? 1 : 0);
+        *(sbyte*)((byte*)self + 80) = (sbyte)(_Which == std.FileBuffer._Initfl._Openfl ? 1 : 0);
         *(sbyte*)((byte*)self + 73) = 0;
-        jrp((std.cf*)self);
+        jrp((std.StreamBuffer*)self);
         if (_File != null)
         {
             sbyte** bufferBase = (sbyte**)((byte*)_File + 8);
             int* count = (int*)((byte*)_File + 4);
-            jrp((std.cf*)self, bufferBase, (sbyte**)_File, count, bufferBase, (sbyte**)_File, count);
+            jrp((std.StreamBuffer*)self, bufferBase, (sbyte**)_File, count, bufferBase, (sbyte**)_File, count);
         }
         *(int*)((byte*)self + 84) = (int)_File;
         *(int*)((byte*)self + 76) = brv;
         *(int*)((byte*)self + 68) = 0;
     }
 
-    internal static unsafe void FileBufferSetCodecvt(std.qp* self, std.ce* _Newpcvt)
+    internal static unsafe void FileBufferSetCodecvt(std.FileBuffer* self, std.CharCodecvt* _Newpcvt)
     {
         if (jqg((std.codecvt_base*)_Newpcvt))
         {
@@ -1065,7 +1065,7 @@ internal partial class Module1
         else
         {
             *(int*)((byte*)self + 68) = (int)_Newpcvt;
-            jrp((std.cf*)self);
+            jrp((std.StreamBuffer*)self);
         }
     }
 
@@ -1073,12 +1073,12 @@ internal partial class Module1
     /// Acts only while the get area starts at the put-back slot. It passes the saved +60 value and
     /// then the saved +64 value twice.
     /// </summary>
-    internal static unsafe void RestoreFileBufferGet(std.qp* self)
+    internal static unsafe void RestoreFileBufferGet(std.FileBuffer* self)
     {
-        if (jqv((std.cf*)self) == (sbyte*)((byte*)self + 72))
+        if (jqv((std.StreamBuffer*)self) == (sbyte*)((byte*)self + 72))
         {
             sbyte* end = (sbyte*)*(int*)((byte*)self + 64);
-            jrb((std.cf*)self, (sbyte*)*(int*)((byte*)self + 60), end, end);
+            jrb((std.StreamBuffer*)self, (sbyte*)*(int*)((byte*)self + 60), end, end);
         }
     }
 
@@ -1087,29 +1087,29 @@ internal partial class Module1
     /// RestoreFileBufferGet can return to the real buffer. The new area spans from +72 to +73, one
     /// character.
     /// </summary>
-    internal static unsafe void UseFileBufferPutBackChar(std.qp* self)
+    internal static unsafe void UseFileBufferPutBackChar(std.FileBuffer* self)
     {
         sbyte* putBackChar = (sbyte*)((byte*)self + 72);
-        if (jqv((std.cf*)self) != putBackChar)
+        if (jqv((std.StreamBuffer*)self) != putBackChar)
         {
-            *(int*)((byte*)self + 60) = (int)jqv((std.cf*)self);
-            *(int*)((byte*)self + 64) = (int)jqz((std.cf*)self);
+            *(int*)((byte*)self + 60) = (int)jqv((std.StreamBuffer*)self);
+            *(int*)((byte*)self + 64) = (int)jqz((std.StreamBuffer*)self);
         }
-        jrb((std.cf*)self, putBackChar, putBackChar, (sbyte*)((byte*)self + 73));
+        jrb((std.StreamBuffer*)self, putBackChar, putBackChar, (sbyte*)((byte*)self + 73));
     }
 
     /// <summary>
     /// Strings with capacity 16 or more release their heap buffer, and every element is reset to
     /// the empty inline state before the array is freed.
     /// </summary>
-    internal static unsafe void TidyStringVector(std.qq* self)
+    internal static unsafe void TidyStringVector(std.StringVector* self)
     {
         if (*(int*)self != 0)
         {
             jps((std._Container_base0*)self);
-            std.bp* current;
-            std.bp* last = (std.bp*)*(int*)((byte*)self + 4);
-            current = (std.bp*)*(int*)self;
+            std.String* current;
+            std.String* last = (std.String*)*(int*)((byte*)self + 4);
+            current = (std.String*)*(int*)self;
             if (current != last)
             {
                 do
@@ -1121,7 +1121,7 @@ internal partial class Module1
                     *(int*)((byte*)current + 20) = 15;
                     *(int*)((byte*)current + 16) = 0;
                     *(sbyte*)current = 0;
-                    current = (std.bp*)((byte*)current + 28);
+                    current = (std.String*)((byte*)current + 28);
                 }
                 while (current != last);
             }
@@ -1132,16 +1132,16 @@ internal partial class Module1
         *(int*)((byte*)self + 8) = 0;
     }
 
-    internal static unsafe void DestroyVectorValue(std.ri* self)
+    internal static unsafe void DestroyVectorValue(std.StringVectorVal* self)
     {
     }
 
-    internal static unsafe sbyte* GetIteratorPointer(std.dc* iterator)
+    internal static unsafe sbyte* GetIteratorPointer(std.StringConstIterator* iterator)
     {
         return (sbyte*)*(int*)iterator;
     }
 
-    internal static unsafe std.bp* ConstructString(std.bp* self, sbyte* _Ptr, uint _Count)
+    internal static unsafe std.String* ConstructString(std.String* self, sbyte* _Ptr, uint _Count)
     {
         *(int*)((byte*)self + 20) = 15;
         *(int*)((byte*)self + 16) = 0;
@@ -1150,7 +1150,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.da* MakeWideStringIterator(std.ca* self, std.da* iterator)
+    internal static unsafe std.WideStringIterator* MakeWideStringIterator(std.WideString* self, std.WideStringIterator* iterator)
     {
         return iterator;
     }
@@ -1159,7 +1159,7 @@ internal partial class Module1
     /// True only for a pointer in [begin, begin + size); the terminator position counts as outside.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsInsideWideString(std.ca* self, char* _Ptr)
+    internal static unsafe bool IsInsideWideString(std.WideString* self, char* _Ptr)
     {
         if (_Ptr != null)
         {
@@ -1197,7 +1197,7 @@ internal partial class Module1
     /// Translates the open mode into internal flags: a missing bit 1 gives 4, a missing bit 2 gives
     /// 2, bit 8 stays 8 and bit 4 becomes 16. For example, _Mode 1 gives 2 and _Mode 3 gives 0.
     /// </summary>
-    internal static unsafe int GetStringBufferMode(std.ke* self, int _Mode)
+    internal static unsafe int GetStringBufferMode(std.StringBuffer* self, int _Mode)
     {
         int state = 0;
         if ((_Mode & 1) == 0)
@@ -1219,55 +1219,55 @@ internal partial class Module1
         return state;
     }
 
-    internal static unsafe uint MaxSize(std.qm* self)
+    internal static unsafe uint MaxSize(std.DeviceVector* self)
     {
         // 536870911 is uint.MaxValue / 8 rounded down, the most 8-byte elements a 32-bit byte
         // count can hold.
         return 536870911u;
     }
 
-    internal static unsafe boost.mn* AllocateDevices(std.qv* allocator, uint _Count)
+    internal static unsafe boost.DeviceSharedPtr* AllocateDevices(std.DeviceAllocator* allocator, uint _Count)
     {
         return eip(_Count, null);
     }
 
-    internal static unsafe uint MaxSize(std.qo* self)
+    internal static unsafe uint MaxSize(std.DevInfoVector* self)
     {
         // 89478485 is uint.MaxValue / 48 rounded down, for 48-byte elements.
         return 89478485u;
     }
 
-    internal static unsafe void Deallocate(std.qz* allocator, GEV_DEV_INFO* _Ptr, uint count)
+    internal static unsafe void Deallocate(std.DevInfoAllocator* allocator, GEV_DEV_INFO* _Ptr, uint count)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe GEV_DEV_INFO* AllocateGevDevices(std.qz* allocator, uint _Count)
+    internal static unsafe GEV_DEV_INFO* AllocateGevDevices(std.DevInfoAllocator* allocator, uint _Count)
     {
         return eir(_Count, null);
     }
 
-    internal static unsafe void Deallocate(std.rj* allocator, std.bp* _Ptr, uint count)
+    internal static unsafe void Deallocate(std.StringAllocator* allocator, std.String* _Ptr, uint count)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe void DestroyRange(std.nt* self, boost.mr* _First, boost.mr* _Last)
+    internal static unsafe void DestroyRange(std.DataStreamVector* self, boost.StreamSharedPtr* _First, boost.StreamSharedPtr* _Last)
     {
-        boost.mr* current;
+        boost.StreamSharedPtr* current;
         current = _First;
         if (_First != _Last)
         {
             do
             {
                 edg(current);
-                current = (boost.mr*)((byte*)current + 8);
+                current = (boost.StreamSharedPtr*)((byte*)current + 8);
             }
             while (current != _Last);
         }
     }
 
-    internal static unsafe void Deallocate(std.rm* allocator, boost.mr* _Ptr, uint count)
+    internal static unsafe void Deallocate(std.DataStreamAllocator* allocator, boost.StreamSharedPtr* _Ptr, uint count)
     {
         delete((void*)_Ptr);
     }
@@ -1276,9 +1276,9 @@ internal partial class Module1
     /// Each element is reset the same way as in TidyStringVector, but the array itself is not
     /// freed.
     /// </summary>
-    internal static unsafe void DestroyRange(std.qq* self, std.bp* _First, std.bp* _Last)
+    internal static unsafe void DestroyRange(std.StringVector* self, std.String* _First, std.String* _Last)
     {
-        std.bp* current;
+        std.String* current;
         current = _First;
         if (_First != _Last)
         {
@@ -1291,52 +1291,52 @@ internal partial class Module1
                 *(int*)((byte*)current + 20) = 15;
                 *(int*)((byte*)current + 16) = 0;
                 *(sbyte*)current = 0;
-                current = (std.bp*)((byte*)current + 28);
+                current = (std.String*)((byte*)current + 28);
             }
             while (current != _Last);
         }
     }
 
-    internal static unsafe std.dc* ConstructIterator(std.dc* self, sbyte* _Parg, std._Container_base0* _Pstring)
+    internal static unsafe std.StringConstIterator* ConstructIterator(std.StringConstIterator* self, sbyte* _Parg, std._Container_base0* _Pstring)
     {
         *(int*)self = (int)_Parg;
         return self;
     }
 
-    internal static unsafe sbyte* GetIteratorPointer(std.an* iterator)
+    internal static unsafe sbyte* GetIteratorPointer(std.StringIterator* iterator)
     {
         return (sbyte*)*(int*)iterator;
     }
 
-    internal static unsafe std.qc* ConstructIterator(std.qc* self, boost.mn* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.DeviceConstIterator* ConstructIterator(std.DeviceConstIterator* self, boost.DeviceSharedPtr* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)self = (int)_Parg;
         return self;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IteratorsDiffer(std.qc* self, std.qc* _Right)
+    internal static unsafe bool IteratorsDiffer(std.DeviceConstIterator* self, std.DeviceConstIterator* _Right)
     {
         return *(int*)self != *(int*)_Right;
     }
 
-    internal static unsafe std.qd* ConstructIterator(std.qd* self, GEV_DEV_INFO* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.DevInfoConstIterator* ConstructIterator(std.DevInfoConstIterator* self, GEV_DEV_INFO* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)self = (int)_Parg;
         return self;
     }
 
-    internal static unsafe uint MaxSize(std.qv* self)
+    internal static unsafe uint MaxSize(std.DeviceAllocator* self)
     {
         return 536870911u;
     }
 
-    internal static unsafe uint MaxSize(std.qz* self)
+    internal static unsafe uint MaxSize(std.DevInfoAllocator* self)
     {
         return 89478485u;
     }
 
-    internal static unsafe std.an* ConstructIterator(std.an* self, sbyte* _Parg, std._Container_base0* _Pstring)
+    internal static unsafe std.StringIterator* ConstructIterator(std.StringIterator* self, sbyte* _Parg, std._Container_base0* _Pstring)
     {
         *(int*)self = (int)_Parg;
         return self;
