@@ -205,23 +205,23 @@ internal partial class CGXFactory : IGXFactory, IDisposable
     {
         uint nIP = __ParseIP(strIpAddress, "IP address");
         uint nMask = __ParseIP(strSubnetMask, "subnet mask");
-        if (!Module1.jmf(null, nIP, nMask))
+        if (!Module1.IsValidSubnetMask(null, nIP, nMask))
         {
             throw new CGalaxyException(NativeMethods.GX_STATUS_INVALID_PARAMETER, "Invalid subnet mask " + strSubnetMask + " for " + strIpAddress);
         }
-        if (!Module1.jmn(null, nIP, nMask))
+        if (!Module1.IsValidHostAddress(null, nIP, nMask))
         {
             throw new CGalaxyException(NativeMethods.GX_STATUS_INVALID_PARAMETER, "Invalid IP address " + strIpAddress);
         }
         uint nGateway = __ParseIP(strDefaultGateway, "gateway");
-        if (0 != nGateway && !(Module1.jmm(null, nIP, nGateway, nMask) && Module1.jmn(null, nGateway, nMask)))
+        if (0 != nGateway && !(Module1.IsSameSubnet(null, nIP, nGateway, nMask) && Module1.IsValidHostAddress(null, nGateway, nMask)))
         {
             throw new CGalaxyException(NativeMethods.GX_STATUS_INVALID_PARAMETER, "Invalid gateway " + strDefaultGateway + " for " + strIpAddress);
         }
     }
 
     /// <summary>
-    /// A dotted IPv4 address of four octets, joined by Module1's jml with the first octet highest
+    /// A dotted IPv4 address of four octets, joined by Module1's OctetsToAddress with the first octet highest
     /// </summary>
     private static unsafe uint __ParseIP(string strAddress, string strWhat)
     {
@@ -236,7 +236,7 @@ internal partial class CGXFactory : IGXFactory, IDisposable
             }
             nField[i] = byOctet;
         }
-        return Module1.jml(null, nField);
+        return Module1.OctetsToAddress(null, nField);
     }
 
     /// <summary>

@@ -4,10 +4,10 @@ using System.Runtime.CompilerServices;
 internal partial class Module1
     {
         /// <summary>
-        /// Forwards to goo with the allocator at offset 12 of a. The returned pointer is whatever
-        /// goo gives back.
+        /// Forwards to InterfaceInfoUninitializedMove with the allocator at offset 12 of a. The returned pointer is whatever
+        /// InterfaceInfoUninitializedMove gives back.
         /// </summary>
-        internal static unsafe IF_INFO* gob(
+        internal static unsafe IF_INFO* InterfaceInfoVectorUninitializedMove(
             std.InterfaceInfoVector* a,
             IF_INFO* _First,
             IF_INFO* _Last,
@@ -17,14 +17,14 @@ internal partial class Module1
             _Ptr_iter_cat = default(std._Nonscalar_ptr_iterator_tag);
             // The allocator field sits 12 bytes into a. This offset must match the native layout
             // of std.InterfaceInfoVector.
-            return goo(_First, _Last, _Ptr, (std.InterfaceInfoAllocator*)((int)a + 12), (int)0, _Ptr_iter_cat);
+            return InterfaceInfoUninitializedMove(_First, _Last, _Ptr, (std.InterfaceInfoAllocator*)((int)a + 12), (int)0, _Ptr_iter_cat);
         }
 
         /// <summary>
-        /// Calls gmh on every record in [_First, _Last), stepping by the record size. If the range
+        /// Calls InterfaceInfoDestruct on every record in [_First, _Last), stepping by the record size. If the range
         /// is empty, nothing is called. _Al is never used.
         /// </summary>
-        internal static unsafe void goc(
+        internal static unsafe void InterfaceInfoDestroyRange(
             IF_INFO* _First,
             IF_INFO* _Last,
             std.InterfaceInfoAllocator* _Al)
@@ -34,7 +34,7 @@ internal partial class Module1
             {
                 do
                 {
-                        gmh(_UFirst1);
+                        InterfaceInfoDestruct(_UFirst1);
                         // IF_INFO records are 0xa8 (168) bytes apart. Pointer arithmetic goes
                         // through int, so this code assumes a 32-bit process.
                         _UFirst1 = (IF_INFO*)((int)_UFirst1 + 0xa8);
@@ -46,21 +46,21 @@ internal partial class Module1
         /// <summary>
         /// Overload without a tag. It only picks the record-by-record copy below.
         /// </summary>
-        internal static unsafe IF_INFO* god(
+        internal static unsafe IF_INFO* InterfaceInfoCopy(
             IF_INFO* _First,
             IF_INFO* _Last,
             IF_INFO* _Dest)
         {
             std._Nonscalar_ptr_iterator_tag c;
             c = default(std._Nonscalar_ptr_iterator_tag);
-            return god(_First, _Last, _Dest, c);
+            return InterfaceInfoCopy(_First, _Last, _Dest, c);
         }
 
         /// <summary>
         /// Constructs a copy of *_Val at _Ptr; a null _Ptr skips the copy. The flag is set only
-        /// after ecv returns. So the finally block frees the slot only when the copy throws.
+        /// after InterfaceInfoCopyConstruct returns. So the finally block frees the slot only when the copy throws.
         /// </summary>
-        internal static unsafe void gof(
+        internal static unsafe void InterfaceInfoAllocatorConstructElement(
             std.InterfaceInfoAllocator* a,
             IF_INFO* _Ptr,
             IF_INFO* _Val)
@@ -73,7 +73,7 @@ internal partial class Module1
             try
             {
                 if (_Ptr != null)
-                    ecv(_Ptr, _Val);
+                    InterfaceInfoCopyConstruct(_Ptr, _Val);
                 _Cpp_init_aware_objects_cctor = true;
             }
             finally
@@ -84,9 +84,9 @@ internal partial class Module1
         }
 
         /// <summary>
-        /// Same guarded copy-construct as gof. Here the raw slot passed to delete is _Ptr itself.
+        /// Same guarded copy-construct as InterfaceInfoAllocatorConstructElement. Here the raw slot passed to delete is _Ptr itself.
         /// </summary>
-        internal static unsafe void jzu(
+        internal static unsafe void InterfaceInfoAllocatorConstructElementForwarded(
             std.InterfaceInfoAllocator* a,
             IF_INFO* _Ptr,
             IF_INFO* _Val)
@@ -96,7 +96,7 @@ internal partial class Module1
             try
             {
                 if (_Ptr != null)
-                    ecv(_Ptr, _Val);
+                    InterfaceInfoCopyConstruct(_Ptr, _Val);
                 _Cpp_init_aware_objects_cctor = true;
             }
             finally
@@ -106,16 +106,16 @@ internal partial class Module1
             }
         }
 
-        internal static unsafe IF_INFO* gog(
+        internal static unsafe IF_INFO* InterfaceInfoForward(
             IF_INFO* _Arg)
         {
             return _Arg;
         }
 
         /// <summary>
-        /// Same guarded copy-construct as jzu.
+        /// Same guarded copy-construct as InterfaceInfoAllocatorConstructElementForwarded.
         /// </summary>
-        internal static unsafe void goh(
+        internal static unsafe void InterfaceInfoAllocatorConstructElementMove(
             std.InterfaceInfoAllocator* a,
             IF_INFO* _Ptr,
             IF_INFO* _Val)
@@ -125,7 +125,7 @@ internal partial class Module1
             try
             {
                 if (_Ptr != null)
-                    ecv(_Ptr, _Val);
+                    InterfaceInfoCopyConstruct(_Ptr, _Val);
                 _Cpp_init_aware_objects_cctor = true;
             }
             finally
@@ -135,7 +135,7 @@ internal partial class Module1
             }
         }
 
-        internal static unsafe IF_INFO* goi(
+        internal static unsafe IF_INFO* InterfaceInfoMove(
             IF_INFO* _Arg)
         {
             return _Arg;
@@ -146,7 +146,7 @@ internal partial class Module1
         /// through the other.
         /// </summary>
         [return:MarshalAs(UnmanagedType.U1)]
-        internal static unsafe bool goj(
+        internal static unsafe bool InterfaceInfoAllocatorsEqual(
             std.InterfaceInfoAllocator* a,
             std.InterfaceInfoAllocator* b)
         {
@@ -154,9 +154,9 @@ internal partial class Module1
         }
 
         /// <summary>
-        /// Forwards to goo with an extra 0 argument.
+        /// Forwards to InterfaceInfoUninitializedMove with an extra 0 argument.
         /// </summary>
-        internal static unsafe IF_INFO* gok(
+        internal static unsafe IF_INFO* InterfaceInfoUninitializedMove(
             IF_INFO* _First,
             IF_INFO* _Last,
             IF_INFO* _Dest,
@@ -164,10 +164,10 @@ internal partial class Module1
         {
             std._Nonscalar_ptr_iterator_tag _UP_f;
             _UP_f = default(std._Nonscalar_ptr_iterator_tag);
-            return goo(_First, _Last, _Dest, _Al, (int)0, _UP_f);
+            return InterfaceInfoUninitializedMove(_First, _Last, _Dest, _Al, (int)0, _UP_f);
         }
 
-        internal static unsafe std._Nonscalar_ptr_iterator_tag gol(
+        internal static unsafe std._Nonscalar_ptr_iterator_tag InterfaceInfoIteratorCategory(
             IF_INFO* a,
             IF_INFO* b)
         {
@@ -176,10 +176,10 @@ internal partial class Module1
         }
 
         /// <summary>
-        /// Tagged overload with the same behaviour as the untagged goc. _First is advanced in
+        /// Tagged overload with the same behaviour as the untagged InterfaceInfoDestroyRange. _First is advanced in
         /// place.
         /// </summary>
-        internal static unsafe void goc(
+        internal static unsafe void InterfaceInfoDestroyRange(
             IF_INFO* _First,
             IF_INFO* _Last,
             std.InterfaceInfoAllocator* _Al,
@@ -189,7 +189,7 @@ internal partial class Module1
             {
                 do
                 {
-                        gmh(_First);
+                        InterfaceInfoDestruct(_First);
                         _First = (IF_INFO*)((int)_First + 0xa8);
                 }
                 while (_First != _Last);
@@ -202,7 +202,7 @@ internal partial class Module1
         /// of that, source offsets read here are 0x38 smaller than the matching destination
         /// offsets.
         /// </summary>
-        internal static unsafe IF_INFO* god(
+        internal static unsafe IF_INFO* InterfaceInfoCopy(
             IF_INFO* _First,
             IF_INFO* _Last,
             IF_INFO* _Dest,
@@ -217,11 +217,11 @@ internal partial class Module1
                 while ((int)_UFirst1 - 0x38 != (int)_Last)
                 {
                         // Each record holds five 0x1c-byte members at offsets 0, 0x1c, 0x38, 0x54
-                        // and 0x70. Each is assigned with drk, position 0, count 0xffffffff,
+                        // and 0x70. Each is assigned with StringAssignCore, position 0, count 0xffffffff,
                         // meaning the whole member.
-                        drk((std.String*)_UDest1, (std.String*)((uint)((int)_UFirst1 - 0x38)), (uint)0, (uint)0xffffffff);
-                        drk((std.String*)((int)_UDest1 + 0x1c), (std.String*)((uint)((int)_UFirst1 - 0x1c)), (uint)0, (uint)0xffffffff);
-                        drk((std.String*)((int)_UDest1 + 0x38), (std.String*)_UFirst1, (uint)0, (uint)0xffffffff);
+                        StringAssignCore((std.String*)_UDest1, (std.String*)((uint)((int)_UFirst1 - 0x38)), (uint)0, (uint)0xffffffff);
+                        StringAssignCore((std.String*)((int)_UDest1 + 0x1c), (std.String*)((uint)((int)_UFirst1 - 0x1c)), (uint)0, (uint)0xffffffff);
+                        StringAssignCore((std.String*)((int)_UDest1 + 0x38), (std.String*)_UFirst1, (uint)0, (uint)0xffffffff);
                         uint _Ix;
                         IF_INFO* _UDest3 = (IF_INFO*)((int)_UDest1 + 0x54);
                         // _L2 is the distance from destination record to source record. Adding it
@@ -230,7 +230,7 @@ internal partial class Module1
                         // Copies the last two members, at 0x54 and 0x70.
                         for (_Ix = (uint)0x2; _Ix > (uint)0x0; --_Ix)
                         {
-                                drk((std.String*)_UDest3, (std.String*)((int)_UDest3 + _L2), (uint)0, (uint)0xffffffff);
+                                StringAssignCore((std.String*)_UDest3, (std.String*)((int)_UDest3 + _L2), (uint)0, (uint)0xffffffff);
                                 _UDest3 = (IF_INFO*)((int)_UDest3 + 0x1c);
                         }
                         *((uint*)((int)_UDest1 + 0x8c)) = *((uint*)((int)_UFirst1 + 0x54));
@@ -255,9 +255,9 @@ internal partial class Module1
         }
 
         /// <summary>
-        /// Guarded copy-construct with the same cleanup rule as gof, without an allocator argument.
+        /// Guarded copy-construct with the same cleanup rule as InterfaceInfoAllocatorConstructElement, without an allocator argument.
         /// </summary>
-        internal static unsafe void gom(
+        internal static unsafe void InterfaceInfoConstructInPlace(
             IF_INFO* _Ptr,
             IF_INFO* _Val)
         {
@@ -269,7 +269,7 @@ internal partial class Module1
             try
             {
                 if (_Ptr != null)
-                    ecv(_Ptr, _Val);
+                    InterfaceInfoCopyConstruct(_Ptr, _Val);
                 _Cpp_init_aware_objects_cctor = true;
             }
             finally
@@ -282,50 +282,50 @@ internal partial class Module1
         /// <summary>
         /// Always returns null, whatever the argument.
         /// </summary>
-        internal static unsafe IF_INFO* gon(
+        internal static unsafe IF_INFO* InterfaceInfoValueType(
             IF_INFO* a)
         {
             return (IF_INFO*)0;
         }
 
         /// <summary>
-        /// Calls gmh on the single record at _Pdest. The allocator is not used.
+        /// Calls InterfaceInfoDestruct on the single record at _Pdest. The allocator is not used.
         /// </summary>
-        internal static unsafe void gop(
+        internal static unsafe void InterfaceInfoDestroyValue(
             std.InterfaceInfoAllocator* _Alval,
             IF_INFO* _Pdest)
         {
-            gmh(_Pdest);
+            InterfaceInfoDestruct(_Pdest);
         }
 
-        internal static unsafe IF_INFO* goq(
+        internal static unsafe IF_INFO* InterfaceInfoMoveArgument(
             IF_INFO* _Arg)
         {
             return _Arg;
         }
 
-        internal static unsafe void gor(
+        internal static unsafe void InterfaceInfoAllocatorDestroy(
             std.InterfaceInfoAllocator* a,
             IF_INFO* _Ptr)
         {
-            gmh(_Ptr);
+            InterfaceInfoDestruct(_Ptr);
         }
 
-        internal static unsafe void gos(
+        internal static unsafe void InterfaceInfoDestroy(
             IF_INFO* _Ptr)
         {
-            gmh(_Ptr);
+            InterfaceInfoDestruct(_Ptr);
         }
 
         /// <summary>
-        /// Calls gmh on the record. Bit 0 of b then decides whether its memory is also released.
+        /// Calls InterfaceInfoDestruct on the record. Bit 0 of b then decides whether its memory is also released.
         /// The pointer is returned either way, so after a delete it must not be dereferenced.
         /// </summary>
-        internal static unsafe void* got(
+        internal static unsafe void* InterfaceInfoScalarDelete(
             IF_INFO* a,
             uint b)
         {
-            gmh(a);
+            InterfaceInfoDestruct(a);
             if (((uint)b & (uint)0x1) != (uint)0)
             {
                     delete(a);
@@ -334,68 +334,68 @@ internal partial class Module1
         }
 
         /// <summary>
-        /// Passes the object to gvk as its CGxInformation base.
+        /// Passes the object to GxInformationDestruct as its CGxInformation base.
         /// </summary>
-        internal static unsafe void gox(
+        internal static unsafe void BufferInformationFromHandleDestruct(
             CBufferInformationFromHandle* a)
         {
-            gvk((CGxInformation*)a);
+            GxInformationDestruct((CGxInformation*)a);
         }
 
         /// <summary>
-        /// Forwards the query to gzx. The three ints stored at offsets 0xc, 0x4 and 0x8 go first,
+        /// Forwards the query to GenTLLibGetBufferInfo. The three ints stored at offsets 0xc, 0x4 and 0x8 go first,
         /// in that order, and the native status code is returned unchanged.
         /// </summary>
-        internal static unsafe int goz(
+        internal static unsafe int BufferInformationFromHandleGetInfo(
             CBufferInformationFromHandle* a,
             int nInfoCmd,
             int* pType,
             void* pBuffer,
             uint* pSize)
         {
-            return gzx(*((int*)((int)a + 0xc)), *((int*)((int)a + 0x4)), *((int*)((int)a + 0x8)), nInfoCmd, pType, pBuffer, pSize);
+            return GenTLLibGetBufferInfo(*((int*)((int)a + 0xc)), *((int*)((int)a + 0x4)), *((int*)((int)a + 0x8)), nInfoCmd, pType, pBuffer, pSize);
         }
 
         /// <summary>
-        /// Forwards the ID query to gzj with the fields at 0xc and 0x4, plus the field at 0x8 as
+        /// Forwards the ID query to GenTLLibGetDataStreamID with the fields at 0xc and 0x4, plus the field at 0x8 as
         /// unsigned. pSize follows the driver's in/out size convention.
         /// </summary>
-        internal static unsafe int gpc(
+        internal static unsafe int DataStreamIDGetID(
             CDataStreamID* a,
             sbyte* pID,
             uint* pSize)
         {
-            return gzj(*((int*)((int)a + 0xc)), *((int*)((int)a + 0x4)), (uint)(*((int*)((int)a + 0x8))), pID, pSize);
+            return GenTLLibGetDataStreamID(*((int*)((int)a + 0xc)), *((int*)((int)a + 0x4)), (uint)(*((int*)((int)a + 0x8))), pID, pSize);
         }
 
         /// <summary>
-        /// Passes the object to gvk as its CGxInformation base.
+        /// Passes the object to GxInformationDestruct as its CGxInformation base.
         /// </summary>
-        internal static unsafe void gpg(
+        internal static unsafe void DataStreamInformationFromHandleDestruct(
             CDataStreamInformationFromHandle* a)
         {
-            gvk((CGxInformation*)a);
+            GxInformationDestruct((CGxInformation*)a);
         }
 
         /// <summary>
-        /// Forwards the query to gzs with the fields at 0x8 and 0x4. The native status code is
+        /// Forwards the query to GenTLLibGetDataStreamInfo with the fields at 0x8 and 0x4. The native status code is
         /// returned unchanged.
         /// </summary>
-        internal static unsafe int gph(
+        internal static unsafe int DataStreamInformationFromHandleGetInfo(
             CDataStreamInformationFromHandle* a,
             int nInfoCmd,
             int* pType,
             void* pBuffer,
             uint* pSize)
         {
-            return gzs(*((int*)((int)a + 0x8)), *((int*)((int)a + 0x4)), nInfoCmd, pType, pBuffer, pSize);
+            return GenTLLibGetDataStreamInfo(*((int*)((int)a + 0x8)), *((int*)((int)a + 0x4)), nInfoCmd, pType, pBuffer, pSize);
         }
 
         /// <summary>
         /// Resets a small-buffer string. The capacity word sits at 0x14, the length at 0x10 and the
         /// text or heap pointer at 0.
         /// </summary>
-        internal static unsafe void gpj(
+        internal static unsafe void DsInfoDestruct(
             DS_INFO* a)
         {
             DS_INFO* _V;
@@ -411,9 +411,9 @@ internal partial class Module1
 
         /// <summary>
         /// Appends one int. It first checks whether _Val points into this vector's own storage.
-        /// That matters because gpv may reallocate and leave _Val dangling.
+        /// That matters because IntVectorReserve may reallocate and leave _Val dangling.
         /// </summary>
-        internal static unsafe void gpk(
+        internal static unsafe void IntVectorPushBack(
             std.IntVector* a,
             int* _Val)
         {
@@ -435,7 +435,7 @@ internal partial class Module1
                 // Last equals end of storage, so the vector is full and must grow by at least one
                 // before writing.
                 if ((int)_Cap_vec == *((int*)((int)a + 0x8)))
-                    gpv(a, (uint)0x1);
+                    IntVectorReserve(a, (uint)0x1);
                 // Source is rebuilt from the current base after growth, not from the old _Val.
                 int* _Src = (int*)(_Idx * 4 + *((int*)a));
                 int* _Ptrv9 = (int*)(*((int*)((int)a + 0x4)));
@@ -459,7 +459,7 @@ internal partial class Module1
                 // Here _Val is outside the vector, so it stays valid across growth and can be read
                 // directly.
                 if ((int)_Cap_vec == *((int*)((int)a + 0x8)))
-                    gpv(a, (uint)0x1);
+                    IntVectorReserve(a, (uint)0x1);
                 int* _Ptrv9 = (int*)(*((int*)((int)a + 0x4)));
                 void* _Ptrv10 = (void*)_Ptrv9;
                 bool _Cpp_init_aware_objects_cctor = false;
@@ -481,7 +481,7 @@ internal partial class Module1
         /// <summary>
         /// Empty vector: first, last and end of storage all null.
         /// </summary>
-        internal static unsafe std.StringPtrVector* gpl(
+        internal static unsafe std.StringPtrVector* StringPtrVectorConstruct(
             std.StringPtrVector* a)
         {
             *((int*)a) = (int)0;
@@ -491,10 +491,10 @@ internal partial class Module1
         }
 
         /// <summary>
-        /// Same self-aliasing-safe append as gpk, for a vector of std.String pointers that grows
-        /// through gpy.
+        /// Same self-aliasing-safe append as IntVectorPushBack, for a vector of std.String pointers that grows
+        /// through StringPtrVectorReserve.
         /// </summary>
-        internal static unsafe void gpm(
+        internal static unsafe void StringPtrVectorPushBack(
             std.StringPtrVector* a,
             std.String** _Val)
         {
@@ -510,7 +510,7 @@ internal partial class Module1
             {
                 int _Idx = ((int)_Val - *((int*)a)) >> 2;
                 if ((int)_Cap_vec == *((int*)((int)a + 0x8)))
-                    gpy(a, (uint)0x1);
+                    StringPtrVectorReserve(a, (uint)0x1);
                 std.String** _Src = (std.String**)(_Idx * 4 + *((int*)a));
                 std.String** _Ptrv9 = (std.String**)(*((int*)((int)a + 0x4)));
                 void* _Ptrv10 = (void*)_Ptrv9;
@@ -531,7 +531,7 @@ internal partial class Module1
             else
             {
                 if ((int)_Cap_vec == *((int*)((int)a + 0x8)))
-                    gpy(a, (uint)0x1);
+                    StringPtrVectorReserve(a, (uint)0x1);
                 std.String** _Ptrv9 = (std.String**)(*((int*)((int)a + 0x4)));
                 void* _Ptrv10 = (void*)_Ptrv9;
                 bool _Cpp_init_aware_objects_cctor = false;
@@ -555,15 +555,15 @@ internal partial class Module1
         /// allocated, so the free is skipped. The three pointers are zeroed either way, so calling
         /// it twice is harmless.
         /// </summary>
-        internal static unsafe void gpn(
+        internal static unsafe void StringPtrVectorDestruct(
             std.StringPtrVector* a)
         {
             int _Ptrv43;
             _Ptrv43 = *((int*)a);
             if (_Ptrv43 != (int)0)
             {
-                    // jps runs before the buffer is freed.
-                    jps((std._Container_base0*)a);
+                    // ContainerBaseOrphanAll runs before the buffer is freed.
+                    ContainerBaseOrphanAll((std._Container_base0*)a);
                     delete((void*)(*((int*)a)));
             }
             *((int*)a) = (int)0;
@@ -574,7 +574,7 @@ internal partial class Module1
         /// <summary>
         /// Empty vector: all three pointers null.
         /// </summary>
-        internal static unsafe std.BoolPtrVector* gpo(
+        internal static unsafe std.BoolPtrVector* BoolPtrVectorConstruct(
             std.BoolPtrVector* a)
         {
             *((int*)a) = (int)0;
@@ -584,9 +584,9 @@ internal partial class Module1
         }
 
         /// <summary>
-        /// Same self-aliasing-safe append as gpk, for bool* elements, growing through gqf.
+        /// Same self-aliasing-safe append as IntVectorPushBack, for bool* elements, growing through BoolPtrVectorReserve.
         /// </summary>
-        internal static unsafe void gpp(
+        internal static unsafe void BoolPtrVectorPushBack(
             std.BoolPtrVector* a,
             bool** _Val)
         {
@@ -602,7 +602,7 @@ internal partial class Module1
             {
                 int _Idx = ((int)_Val - *((int*)a)) >> 2;
                 if ((int)_Cap_vec == *((int*)((int)a + 0x8)))
-                    gqf(a, (uint)0x1);
+                    BoolPtrVectorReserve(a, (uint)0x1);
                 bool** _Src = (bool**)(_Idx * 4 + *((int*)a));
                 bool** _Ptrv9 = (bool**)(*((int*)((int)a + 0x4)));
                 void* _Ptrv10 = (void*)_Ptrv9;
@@ -623,7 +623,7 @@ internal partial class Module1
             else
             {
                 if ((int)_Cap_vec == *((int*)((int)a + 0x8)))
-                    gqf(a, (uint)0x1);
+                    BoolPtrVectorReserve(a, (uint)0x1);
                 bool** _Ptrv9 = (bool**)(*((int*)((int)a + 0x4)));
                 void* _Ptrv10 = (void*)_Ptrv9;
                 bool _Cpp_init_aware_objects_cctor = false;
@@ -643,16 +643,16 @@ internal partial class Module1
         }
 
         /// <summary>
-        /// Same release-and-empty rule as gpn.
+        /// Same release-and-empty rule as StringPtrVectorDestruct.
         /// </summary>
-        internal static unsafe void gpq(
+        internal static unsafe void BoolPtrVectorDestruct(
             std.BoolPtrVector* a)
         {
             int _Ptrv44;
             _Ptrv44 = *((int*)a);
             if (_Ptrv44 != (int)0)
             {
-                    jps((std._Container_base0*)a);
+                    ContainerBaseOrphanAll((std._Container_base0*)a);
                     delete((void*)(*((int*)a)));
             }
             *((int*)a) = (int)0;
@@ -663,7 +663,7 @@ internal partial class Module1
         /// <summary>
         /// Empty vector: all three pointers null.
         /// </summary>
-        internal static unsafe std.UIntPtrVector* gpr(
+        internal static unsafe std.UIntPtrVector* UIntPtrVectorConstruct(
             std.UIntPtrVector* a)
         {
             *((int*)a) = (int)0;
@@ -673,9 +673,9 @@ internal partial class Module1
         }
 
         /// <summary>
-        /// Same self-aliasing-safe append as gpk, for uint* elements, growing through gqm.
+        /// Same self-aliasing-safe append as IntVectorPushBack, for uint* elements, growing through UIntPtrVectorReserve.
         /// </summary>
-        internal static unsafe void gps(
+        internal static unsafe void UIntPtrVectorPushBack(
             std.UIntPtrVector* a,
             uint** _Val)
         {
@@ -691,7 +691,7 @@ internal partial class Module1
             {
                 int _Idx = ((int)_Val - *((int*)a)) >> 2;
                 if ((int)_Cap_vec == *((int*)((int)a + 0x8)))
-                    gqm(a, (uint)0x1);
+                    UIntPtrVectorReserve(a, (uint)0x1);
                 uint** _Src = (uint**)(_Idx * 4 + *((int*)a));
                 uint** _Ptrv9 = (uint**)(*((int*)((int)a + 0x4)));
                 void* _Ptrv10 = (void*)_Ptrv9;
@@ -712,7 +712,7 @@ internal partial class Module1
             else
             {
                 if ((int)_Cap_vec == *((int*)((int)a + 0x8)))
-                    gqm(a, (uint)0x1);
+                    UIntPtrVectorReserve(a, (uint)0x1);
                 uint** _Ptrv9 = (uint**)(*((int*)((int)a + 0x4)));
                 void* _Ptrv10 = (void*)_Ptrv9;
                 bool _Cpp_init_aware_objects_cctor = false;
@@ -732,16 +732,16 @@ internal partial class Module1
         }
 
         /// <summary>
-        /// Same release-and-empty rule as gpn.
+        /// Same release-and-empty rule as StringPtrVectorDestruct.
         /// </summary>
-        internal static unsafe void gpt(
+        internal static unsafe void UIntPtrVectorDestruct(
             std.UIntPtrVector* a)
         {
             int _Ptrv45;
             _Ptrv45 = *((int*)a);
             if (_Ptrv45 != (int)0)
             {
-                    jps((std._Container_base0*)a);
+                    ContainerBaseOrphanAll((std._Container_base0*)a);
                     delete((void*)(*((int*)a)));
             }
             *((int*)a) = (int)0;
@@ -753,7 +753,7 @@ internal partial class Module1
         /// True only when _Ptr lies in [first, last) of this vector.
         /// </summary>
         [return:MarshalAs(UnmanagedType.U1)]
-        internal static unsafe bool gpu(
+        internal static unsafe bool IntVectorInside(
             std.IntVector* a,
             int* _Ptr)
         {
@@ -766,7 +766,7 @@ internal partial class Module1
             return _T3 != 0;
         }
 
-        internal static unsafe void gpw(
+        internal static unsafe void IntVectorOrphanRange(
             std.IntVector* a,
             int* b,
             int* c)
@@ -774,7 +774,7 @@ internal partial class Module1
         }
 
         [return:MarshalAs(UnmanagedType.U1)]
-        internal static unsafe bool gpx(
+        internal static unsafe bool StringPtrVectorInside(
             std.StringPtrVector* a,
             std.String** _Ptr)
         {
@@ -788,16 +788,16 @@ internal partial class Module1
         }
 
         /// <summary>
-        /// Same release-and-empty rule as gpn.
+        /// Same release-and-empty rule as StringPtrVectorDestruct.
         /// </summary>
-        internal static unsafe void gpz(
+        internal static unsafe void StringPtrVectorTidy(
             std.StringPtrVector* a)
         {
             int _Ptrv46;
             _Ptrv46 = *((int*)a);
             if (_Ptrv46 != (int)0)
             {
-                    jps((std._Container_base0*)a);
+                    ContainerBaseOrphanAll((std._Container_base0*)a);
                     delete((void*)(*((int*)a)));
             }
             *((int*)a) = (int)0;
@@ -805,7 +805,7 @@ internal partial class Module1
             *((int*)((int)a + 0x8)) = (int)0;
         }
 
-        internal static unsafe void gqa(
+        internal static unsafe void StringPtrVectorOrphanRange(
             std.StringPtrVector* a,
             std.String** b,
             std.String** c)
@@ -815,7 +815,7 @@ internal partial class Module1
         /// <summary>
         /// Zeroes the three pointers and ignores _Al.
         /// </summary>
-        internal static unsafe std.StringPtrVectorVal* gqb(
+        internal static unsafe std.StringPtrVectorVal* StringPtrVectorValConstruct(
             std.StringPtrVectorVal* a,
             std.StringPtrAllocator* _Al)
         {
@@ -825,19 +825,19 @@ internal partial class Module1
             return a;
         }
 
-        internal static unsafe void gqc(
+        internal static unsafe void StringPtrVectorValDestruct(
             std.StringPtrVectorVal* a)
         {
         }
 
-        internal static unsafe std.StringPtrAllocator* gqd(
+        internal static unsafe std.StringPtrAllocator* StringPtrAllocatorConstruct(
             std.StringPtrAllocator* a)
         {
             return a;
         }
 
         [System.Runtime.CompilerServices.SpecialName]
-        internal static unsafe std.StringPtrAllocator* gqd(
+        internal static unsafe std.StringPtrAllocator* StringPtrAllocatorConstruct(
             std.StringPtrAllocator* a,
             std.StringPtrAllocator* b)
         {
@@ -848,7 +848,7 @@ internal partial class Module1
         /// True only when _Ptr lies in [first, last).
         /// </summary>
         [return:MarshalAs(UnmanagedType.U1)]
-        internal static unsafe bool gqe(
+        internal static unsafe bool BoolPtrVectorInside(
             std.BoolPtrVector* a,
             bool** _Ptr)
         {
@@ -862,16 +862,16 @@ internal partial class Module1
         }
 
         /// <summary>
-        /// Same release-and-empty rule as gpn.
+        /// Same release-and-empty rule as StringPtrVectorDestruct.
         /// </summary>
-        internal static unsafe void gqg(
+        internal static unsafe void BoolPtrVectorTidy(
             std.BoolPtrVector* a)
         {
             int _Ptrv47;
             _Ptrv47 = *((int*)a);
             if (_Ptrv47 != (int)0)
             {
-                    jps((std._Container_base0*)a);
+                    ContainerBaseOrphanAll((std._Container_base0*)a);
                     delete((void*)(*((int*)a)));
             }
             *((int*)a) = (int)0;
@@ -879,7 +879,7 @@ internal partial class Module1
             *((int*)((int)a + 0x8)) = (int)0;
         }
 
-        internal static unsafe void gqh(
+        internal static unsafe void BoolPtrVectorOrphanRange(
             std.BoolPtrVector* a,
             bool** b,
             bool** c)
@@ -889,7 +889,7 @@ internal partial class Module1
         /// <summary>
         /// Zeroes the three pointers and ignores _Al.
         /// </summary>
-        internal static unsafe std.BoolPtrVectorVal* gqi(
+        internal static unsafe std.BoolPtrVectorVal* BoolPtrVectorValConstruct(
             std.BoolPtrVectorVal* a,
             std.BoolPtrAllocator* _Al)
         {
@@ -899,19 +899,19 @@ internal partial class Module1
             return a;
         }
 
-        internal static unsafe void gqj(
+        internal static unsafe void BoolPtrVectorValDestruct(
             std.BoolPtrVectorVal* a)
         {
         }
 
-        internal static unsafe std.BoolPtrAllocator* gqk(
+        internal static unsafe std.BoolPtrAllocator* BoolPtrAllocatorConstruct(
             std.BoolPtrAllocator* a)
         {
             return a;
         }
 
         [System.Runtime.CompilerServices.SpecialName]
-        internal static unsafe std.BoolPtrAllocator* gqk(
+        internal static unsafe std.BoolPtrAllocator* BoolPtrAllocatorConstruct(
             std.BoolPtrAllocator* a,
             std.BoolPtrAllocator* b)
         {
@@ -922,7 +922,7 @@ internal partial class Module1
         /// True only when _Ptr lies in [first, last).
         /// </summary>
         [return:MarshalAs(UnmanagedType.U1)]
-        internal static unsafe bool gql(
+        internal static unsafe bool UIntPtrVectorInside(
             std.UIntPtrVector* a,
             uint** _Ptr)
         {
@@ -936,16 +936,16 @@ internal partial class Module1
         }
 
         /// <summary>
-        /// Same release-and-empty rule as gpn.
+        /// Same release-and-empty rule as StringPtrVectorDestruct.
         /// </summary>
-        internal static unsafe void gqn(
+        internal static unsafe void UIntPtrVectorTidy(
             std.UIntPtrVector* a)
         {
             int _Ptrv48;
             _Ptrv48 = *((int*)a);
             if (_Ptrv48 != (int)0)
             {
-                    jps((std._Container_base0*)a);
+                    ContainerBaseOrphanAll((std._Container_base0*)a);
                     delete((void*)(*((int*)a)));
             }
             *((int*)a) = (int)0;
@@ -953,7 +953,7 @@ internal partial class Module1
             *((int*)((int)a + 0x8)) = (int)0;
         }
 
-        internal static unsafe void gqo(
+        internal static unsafe void UIntPtrVectorOrphanRange(
             std.UIntPtrVector* a,
             uint** b,
             uint** c)
@@ -963,7 +963,7 @@ internal partial class Module1
         /// <summary>
         /// Zeroes the three pointers and ignores _Al.
         /// </summary>
-        internal static unsafe std.UIntPtrVectorVal* gqp(
+        internal static unsafe std.UIntPtrVectorVal* UIntPtrVectorValConstruct(
             std.UIntPtrVectorVal* a,
             std.UIntPtrAllocator* _Al)
         {
@@ -973,19 +973,19 @@ internal partial class Module1
             return a;
         }
 
-        internal static unsafe void gqq(
+        internal static unsafe void UIntPtrVectorValDestruct(
             std.UIntPtrVectorVal* a)
         {
         }
 
-        internal static unsafe std.UIntPtrAllocator* gqr(
+        internal static unsafe std.UIntPtrAllocator* UIntPtrAllocatorConstruct(
             std.UIntPtrAllocator* a)
         {
             return a;
         }
 
         [System.Runtime.CompilerServices.SpecialName]
-        internal static unsafe std.UIntPtrAllocator* gqr(
+        internal static unsafe std.UIntPtrAllocator* UIntPtrAllocatorConstruct(
             std.UIntPtrAllocator* a,
             std.UIntPtrAllocator* b)
         {
@@ -995,7 +995,7 @@ internal partial class Module1
         /// <summary>
         /// Capacity in elements: (end of storage - first) / 4. Example: a 40-byte buffer gives 10.
         /// </summary>
-        internal static unsafe uint gqt(
+        internal static unsafe uint IntVectorCapacity(
             std.IntVector* a)
         {
             return (uint)(((int)(*((int*)((int)a + 0x8))) - (int)(*((int*)a))) / (int)0x4);
@@ -1004,7 +1004,7 @@ internal partial class Module1
         /// <summary>
         /// Size in elements: (last - first) / 4.
         /// </summary>
-        internal static unsafe uint gqu(
+        internal static unsafe uint IntVectorSize(
             std.IntVector* a)
         {
             return (uint)(((int)(*((int*)((int)a + 0x4))) - (int)(*((int*)a))) / (int)0x4);
@@ -1013,7 +1013,7 @@ internal partial class Module1
         /// <summary>
         /// Largest element count. 0x3fffffff four-byte elements just fit a 32-bit address space.
         /// </summary>
-        internal static unsafe uint gqv(
+        internal static unsafe uint IntVectorMaxSize(
             std.IntVector* a)
         {
             return (uint)0x3fffffff;
@@ -1024,7 +1024,7 @@ internal partial class Module1
         /// Example: capacity 10 with _Count 11 gives 15. Capacity 0 gives 0, so _Count is used. If
         /// adding half would pass 0x3fffffff, the grown value becomes 0 and _Count is returned.
         /// </summary>
-        internal static unsafe uint gqw(
+        internal static unsafe uint IntVectorGrowTo(
             std.IntVector* a,
             uint _Count)
         {
@@ -1048,30 +1048,30 @@ internal partial class Module1
         }
 
         /// <summary>
-        /// Capacity in elements, as in gqt.
+        /// Capacity in elements, as in IntVectorCapacity.
         /// </summary>
-        internal static unsafe uint gqz(
+        internal static unsafe uint StringPtrVectorCapacity(
             std.StringPtrVector* a)
         {
             return (uint)(((int)(*((int*)((int)a + 0x8))) - (int)(*((int*)a))) / (int)0x4);
         }
 
         /// <summary>
-        /// Size in elements, as in gqu.
+        /// Size in elements, as in IntVectorSize.
         /// </summary>
-        internal static unsafe uint gra(
+        internal static unsafe uint StringPtrVectorSize(
             std.StringPtrVector* a)
         {
             return (uint)(((int)(*((int*)((int)a + 0x4))) - (int)(*((int*)a))) / (int)0x4);
         }
 
-        internal static unsafe uint grb(
+        internal static unsafe uint StringPtrVectorMaxSize(
             std.StringPtrVector* a)
         {
             return (uint)0x3fffffff;
         }
 
-        internal static unsafe void grc(
+        internal static unsafe void StringPtrVectorDestroyRange(
             std.StringPtrVector* a,
             std.String** _First,
             std.String** _Last)
@@ -1079,9 +1079,9 @@ internal partial class Module1
         }
 
         /// <summary>
-        /// Same 1.5× growth rule as gqw.
+        /// Same 1.5× growth rule as IntVectorGrowTo.
         /// </summary>
-        internal static unsafe uint grd(
+        internal static unsafe uint StringPtrVectorGrowTo(
             std.StringPtrVector* a,
             uint _Count)
         {
@@ -1107,7 +1107,7 @@ internal partial class Module1
         /// <summary>
         /// Frees the block. The count argument is ignored.
         /// </summary>
-        internal static unsafe void grf(
+        internal static unsafe void StringPtrAllocatorDeallocate(
             std.StringPtrAllocator* a,
             std.String** _Ptr,
             uint __unnamed001)
@@ -1118,7 +1118,7 @@ internal partial class Module1
         /// <summary>
         /// Capacity in elements.
         /// </summary>
-        internal static unsafe uint grh(
+        internal static unsafe uint BoolPtrVectorCapacity(
             std.BoolPtrVector* a)
         {
             return (uint)(((int)(*((int*)((int)a + 0x8))) - (int)(*((int*)a))) / (int)0x4);
@@ -1127,19 +1127,19 @@ internal partial class Module1
         /// <summary>
         /// Size in elements.
         /// </summary>
-        internal static unsafe uint gri(
+        internal static unsafe uint BoolPtrVectorSize(
             std.BoolPtrVector* a)
         {
             return (uint)(((int)(*((int*)((int)a + 0x4))) - (int)(*((int*)a))) / (int)0x4);
         }
 
-        internal static unsafe uint grj(
+        internal static unsafe uint BoolPtrVectorMaxSize(
             std.BoolPtrVector* a)
         {
             return (uint)0x3fffffff;
         }
 
-        internal static unsafe void grk(
+        internal static unsafe void BoolPtrVectorDestroyRange(
             std.BoolPtrVector* a,
             bool** _First,
             bool** _Last)
@@ -1147,9 +1147,9 @@ internal partial class Module1
         }
 
         /// <summary>
-        /// Same 1.5× growth rule as gqw.
+        /// Same 1.5× growth rule as IntVectorGrowTo.
         /// </summary>
-        internal static unsafe uint grl(
+        internal static unsafe uint BoolPtrVectorGrowTo(
             std.BoolPtrVector* a,
             uint _Count)
         {
@@ -1175,7 +1175,7 @@ internal partial class Module1
         /// <summary>
         /// Frees the block. The count argument is ignored.
         /// </summary>
-        internal static unsafe void grn(
+        internal static unsafe void BoolPtrAllocatorDeallocate(
             std.BoolPtrAllocator* a,
             bool** _Ptr,
             uint __unnamed001)
@@ -1186,7 +1186,7 @@ internal partial class Module1
         /// <summary>
         /// Capacity in elements.
         /// </summary>
-        internal static unsafe uint grp(
+        internal static unsafe uint UIntPtrVectorCapacity(
             std.UIntPtrVector* a)
         {
             return (uint)(((int)(*((int*)((int)a + 0x8))) - (int)(*((int*)a))) / (int)0x4);
@@ -1195,19 +1195,19 @@ internal partial class Module1
         /// <summary>
         /// Size in elements.
         /// </summary>
-        internal static unsafe uint grq(
+        internal static unsafe uint UIntPtrVectorSize(
             std.UIntPtrVector* a)
         {
             return (uint)(((int)(*((int*)((int)a + 0x4))) - (int)(*((int*)a))) / (int)0x4);
         }
 
-        internal static unsafe uint grr(
+        internal static unsafe uint UIntPtrVectorMaxSize(
             std.UIntPtrVector* a)
         {
             return (uint)0x3fffffff;
         }
 
-        internal static unsafe void grs(
+        internal static unsafe void UIntPtrVectorDestroyRange(
             std.UIntPtrVector* a,
             uint** _First,
             uint** _Last)
@@ -1215,9 +1215,9 @@ internal partial class Module1
         }
 
         /// <summary>
-        /// Same 1.5× growth rule as gqw.
+        /// Same 1.5× growth rule as IntVectorGrowTo.
         /// </summary>
-        internal static unsafe uint grt(
+        internal static unsafe uint UIntPtrVectorGrowTo(
             std.UIntPtrVector* a,
             uint _Count)
         {
@@ -1243,7 +1243,7 @@ internal partial class Module1
         /// <summary>
         /// Frees the block. The count argument is ignored.
         /// </summary>
-        internal static unsafe void grv(
+        internal static unsafe void UIntPtrAllocatorDeallocate(
             std.UIntPtrAllocator* a,
             uint** _Ptr,
             uint __unnamed001)
@@ -1252,67 +1252,67 @@ internal partial class Module1
         }
 
         /// <summary>
-        /// Allocates room for _Count ints through gsx.
+        /// Allocates room for _Count ints through AllocateInts.
         /// </summary>
-        internal static unsafe int* grw(
+        internal static unsafe int* IntAllocatorAllocate(
             std.IntAllocator* a,
             uint _Count)
         {
-            return gsx(_Count, (int)0);
+            return AllocateInts(_Count, (int)0);
         }
 
-        internal static unsafe uint grx(
+        internal static unsafe uint IntAllocatorMaxSize(
             std.IntAllocator* a)
         {
             return (uint)0x3fffffff;
         }
 
-        internal static unsafe std.String** gry(
+        internal static unsafe std.String** StringPtrAllocatorAllocate(
             std.StringPtrAllocator* a,
             uint _Count)
         {
-            return gsy(_Count, (int)0);
+            return AllocateStringPointers(_Count, (int)0);
         }
 
-        internal static unsafe uint grz(
+        internal static unsafe uint StringPtrAllocatorMaxSize(
             std.StringPtrAllocator* a)
         {
             return (uint)0x3fffffff;
         }
 
-        internal static unsafe bool** gsa(
+        internal static unsafe bool** BoolPtrAllocatorAllocate(
             std.BoolPtrAllocator* a,
             uint _Count)
         {
-            return gsz(_Count, (int)0);
+            return AllocateBoolPointers(_Count, (int)0);
         }
 
-        internal static unsafe uint gsb(
+        internal static unsafe uint BoolPtrAllocatorMaxSize(
             std.BoolPtrAllocator* a)
         {
             return (uint)0x3fffffff;
         }
 
-        internal static unsafe uint** gsc(
+        internal static unsafe uint** UIntPtrAllocatorAllocate(
             std.UIntPtrAllocator* a,
             uint _Count)
         {
-            return gta(_Count, (int)0);
+            return AllocateUIntPointers(_Count, (int)0);
         }
 
-        internal static unsafe uint gsd(
+        internal static unsafe uint UIntPtrAllocatorMaxSize(
             std.UIntPtrAllocator* a)
         {
             return (uint)0x3fffffff;
         }
 
-        internal static unsafe int* gse(
+        internal static unsafe int* IntForward(
             int* _Val)
         {
             return _Val;
         }
 
-        internal static unsafe int* gsf(
+        internal static unsafe int* IntMove(
             int* _Arg)
         {
             return _Arg;
@@ -1322,7 +1322,7 @@ internal partial class Module1
         /// Guarded copy of one 4-byte value. A null destination skips the write, and the slot is
         /// freed only if the write throws.
         /// </summary>
-        internal static unsafe void gsg(
+        internal static unsafe void IntConsValue(
             std.IntAllocator* _Alval,
             int* _Pdest,
             int* _Src)
@@ -1343,19 +1343,19 @@ internal partial class Module1
             }
         }
 
-        internal static unsafe std.String** gsh(
+        internal static unsafe std.String** StringPtrForward(
             std.String** _Val)
         {
             return _Val;
         }
 
-        internal static unsafe std.String** gsi(
+        internal static unsafe std.String** StringPtrMove(
             std.String** _Arg)
         {
             return _Arg;
         }
 
-        internal static unsafe void gsj(
+        internal static unsafe void StringPtrConsValue(
             std.StringPtrAllocator* _Alval,
             std.String** _Pdest,
             std.String** _Src)
@@ -1376,19 +1376,19 @@ internal partial class Module1
             }
         }
 
-        internal static unsafe bool** gsk(
+        internal static unsafe bool** BoolPtrForward(
             bool** _Val)
         {
             return _Val;
         }
 
-        internal static unsafe bool** gsl(
+        internal static unsafe bool** BoolPtrMove(
             bool** _Arg)
         {
             return _Arg;
         }
 
-        internal static unsafe void gsm(
+        internal static unsafe void BoolPtrConsValue(
             std.BoolPtrAllocator* _Alval,
             bool** _Pdest,
             bool** _Src)
@@ -1409,19 +1409,19 @@ internal partial class Module1
             }
         }
 
-        internal static unsafe uint** gsn(
+        internal static unsafe uint** UIntPtrForward(
             uint** _Val)
         {
             return _Val;
         }
 
-        internal static unsafe uint** gso(
+        internal static unsafe uint** UIntPtrMove(
             uint** _Arg)
         {
             return _Arg;
         }
 
-        internal static unsafe void gsp(
+        internal static unsafe void UIntPtrConsValue(
             std.UIntPtrAllocator* _Alval,
             uint** _Pdest,
             uint** _Src)
@@ -1447,7 +1447,7 @@ internal partial class Module1
         /// allows the ranges to overlap, which shifting within the same buffer needs. The byte
         /// count is rounded down to whole 4-byte elements.
         /// </summary>
-        internal static unsafe int* gsq(
+        internal static unsafe int* IntVectorUninitializedMove(
             std.IntVector* a,
             int* _First,
             int* _Last,
@@ -1460,9 +1460,9 @@ internal partial class Module1
         }
 
         /// <summary>
-        /// Same overlapping-safe move as gsq, for pointer elements.
+        /// Same overlapping-safe move as IntVectorUninitializedMove, for pointer elements.
         /// </summary>
-        internal static unsafe std.String** gsr(
+        internal static unsafe std.String** StringPtrVectorUninitializedMove(
             std.StringPtrVector* a,
             std.String** _First,
             std.String** _Last,
@@ -1476,7 +1476,7 @@ internal partial class Module1
         /// <summary>
         /// Elements are plain pointers with nothing to destroy, so this does nothing.
         /// </summary>
-        internal static unsafe void gss(
+        internal static unsafe void StringPtrDestroyRange(
             std.String** _First,
             std.String** _Last,
             std.StringPtrAllocator* _Al)
@@ -1484,9 +1484,9 @@ internal partial class Module1
         }
 
         /// <summary>
-        /// Same overlapping-safe move as gsq.
+        /// Same overlapping-safe move as IntVectorUninitializedMove.
         /// </summary>
-        internal static unsafe bool** gst(
+        internal static unsafe bool** BoolPtrVectorUninitializedMove(
             std.BoolPtrVector* a,
             bool** _First,
             bool** _Last,
@@ -1497,7 +1497,7 @@ internal partial class Module1
             return (bool**)((int)memmove(_Ptr, _First, _Count) + (int)_Count);
         }
 
-        internal static unsafe void gsu(
+        internal static unsafe void BoolPtrDestroyRange(
             bool** _First,
             bool** _Last,
             std.BoolPtrAllocator* _Al)
@@ -1505,9 +1505,9 @@ internal partial class Module1
         }
 
         /// <summary>
-        /// Same overlapping-safe move as gsq.
+        /// Same overlapping-safe move as IntVectorUninitializedMove.
         /// </summary>
-        internal static unsafe uint** gsv(
+        internal static unsafe uint** UIntPtrVectorUninitializedMove(
             std.UIntPtrVector* a,
             uint** _First,
             uint** _Last,
@@ -1518,7 +1518,7 @@ internal partial class Module1
             return (uint**)((int)memmove(_Ptr, _First, _Count) + (int)_Count);
         }
 
-        internal static unsafe void gsw(
+        internal static unsafe void UIntPtrDestroyRange(
             uint** _First,
             uint** _Last,
             std.UIntPtrAllocator* _Al)
@@ -1526,9 +1526,9 @@ internal partial class Module1
         }
 
         /// <summary>
-        /// Guarded single-value construct with the same cleanup rule as gsg.
+        /// Guarded single-value construct with the same cleanup rule as IntConsValue.
         /// </summary>
-        internal static unsafe void gtb(
+        internal static unsafe void IntAllocatorConstructElement(
             std.IntAllocator* a,
             int* _Ptr,
             int* _Val)
@@ -1549,7 +1549,7 @@ internal partial class Module1
             }
         }
 
-        internal static unsafe void gtc(
+        internal static unsafe void StringPtrAllocatorConstructElement(
             std.StringPtrAllocator* a,
             std.String** _Ptr,
             std.String** _Val)
@@ -1570,7 +1570,7 @@ internal partial class Module1
             }
         }
 
-        internal static unsafe void gtd(
+        internal static unsafe void BoolPtrAllocatorConstructElement(
             std.BoolPtrAllocator* a,
             bool** _Ptr,
             bool** _Val)
@@ -1591,7 +1591,7 @@ internal partial class Module1
             }
         }
 
-        internal static unsafe void gte(
+        internal static unsafe void UIntPtrAllocatorConstructElement(
             std.UIntPtrAllocator* a,
             uint** _Ptr,
             uint** _Val)
@@ -1615,7 +1615,7 @@ internal partial class Module1
         /// <summary>
         /// Copies the range with memmove and returns the end of the destination. _Al is not used.
         /// </summary>
-        internal static unsafe int* gtf(
+        internal static unsafe int* IntUninitializedMove(
             int* _First,
             int* _Last,
             int* _Dest,
@@ -1627,9 +1627,9 @@ internal partial class Module1
         }
 
         /// <summary>
-        /// Same memmove copy as gtf, for pointer elements.
+        /// Same memmove copy as IntUninitializedMove, for pointer elements.
         /// </summary>
-        internal static unsafe std.String** gtg(
+        internal static unsafe std.String** StringPtrUninitializedMove(
             std.String** _First,
             std.String** _Last,
             std.String** _Dest,
@@ -1643,7 +1643,7 @@ internal partial class Module1
         /// <summary>
         /// Always returns the scalar tag, which selects the do-nothing and memmove paths.
         /// </summary>
-        internal static unsafe std._Scalar_ptr_iterator_tag gth(
+        internal static unsafe std._Scalar_ptr_iterator_tag StringPtrIteratorCategory(
             std.String** a,
             std.String** b)
         {
@@ -1651,7 +1651,7 @@ internal partial class Module1
             return _Tag;
         }
 
-        internal static unsafe void gss(
+        internal static unsafe void StringPtrDestroyRange(
             std.String** _First,
             std.String** _Last,
             std.StringPtrAllocator* _Al,

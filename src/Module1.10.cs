@@ -19,7 +19,7 @@ internal partial class Module1
 			// released here; a null begin means nothing was allocated.
 			if (*(int*)(int)self != 0)
 			{
-				jps((_Container_base0*)(int)self);
+				ContainerBaseOrphanAll((_Container_base0*)(int)self);
 				delete((void*)*(int*)(int)self);
 			}
 			*(int*)(int)self = 0;
@@ -27,7 +27,7 @@ internal partial class Module1
 			*(int*)((int)self + 8) = 0;
 			// Called before the raw words are copied, with both containers still in their old
 			// state.
-			jsa((_Container_base0*)(int)self, (_Container_base0*)(int)_Right);
+			ContainerBaseSwapAll((_Container_base0*)(int)self, (_Container_base0*)(int)_Right);
 			*(int*)(int)self = *(int*)(int)_Right;
 			*(int*)((int)self + 4) = *(int*)((int)_Right + 4);
 			*(int*)((int)self + 8) = *(int*)((int)_Right + 8);
@@ -63,7 +63,7 @@ internal partial class Module1
 	{
 		if (*(int*)(int)self != 0)
 		{
-			jps((_Container_base0*)(int)self);
+			ContainerBaseOrphanAll((_Container_base0*)(int)self);
 			delete((void*)*(int*)(int)self);
 		}
 		*(int*)(int)self = 0;
@@ -92,14 +92,14 @@ internal partial class Module1
 		return self;
 	}
 	/// <summary>
-	/// Each 8-byte device element is destroyed with ede before the buffer is deleted, in order from
+	/// Each 8-byte device element is destroyed with GevDeviceSharedPtrDestruct before the buffer is deleted, in order from
 	/// begin to end. All three words are zeroed afterwards so a second tidy does nothing.
 	/// </summary>
 	internal unsafe static void DeviceVectorTidy(GevDeviceVector* self)
 	{
 		if (*(int*)(int)self != 0)
 		{
-			jps((_Container_base0*)(int)self);
+			ContainerBaseOrphanAll((_Container_base0*)(int)self);
 			GevDeviceSharedPtr* current;
 			GevDeviceSharedPtr* end = (GevDeviceSharedPtr*)*(int*)((int)self + 4);
 			current = (GevDeviceSharedPtr*)*(int*)(int)self;
@@ -107,7 +107,7 @@ internal partial class Module1
 			{
 				do
 				{
-					ede(current);
+					GevDeviceSharedPtrDestruct(current);
 					current = (GevDeviceSharedPtr*)((int)current + 8);
 				}
 				while (current != end);
@@ -192,7 +192,7 @@ internal partial class Module1
 	{
 		for (GevDeviceSharedPtr* current = _First; current != _Last; current = (GevDeviceSharedPtr*)((int)current + 8))
 		{
-			ede(current);
+			GevDeviceSharedPtrDestruct(current);
 		}
 	}
 	internal unsafe static void DeviceAllocatorDeallocate(GevDeviceAllocator* self, GevDeviceSharedPtr* _Ptr, uint _Unnamed_Parameter1)
@@ -215,7 +215,7 @@ internal partial class Module1
 	}
 	internal unsafe static SPECIAL_INFO** SpecialInfoAllocatorAllocate(SpecialInfoAllocator* self, uint _Count)
 	{
-		return iey(_Count, null);
+		return AllocateSpecialInfos(_Count, null);
 	}
 	internal unsafe static uint SpecialInfoAllocatorMaxSize(SpecialInfoAllocator* self)
 	{
@@ -306,7 +306,7 @@ internal partial class Module1
 	{
 		for (GevDeviceSharedPtr* current = _First; current != _Last; current = (GevDeviceSharedPtr*)((int)current + 8))
 		{
-			ede(current);
+			GevDeviceSharedPtrDestruct(current);
 		}
 	}
 	internal unsafe static SPECIAL_INFO** SpecialInfoUninitializedCopy(SPECIAL_INFO** _First, SPECIAL_INFO** _Last, SPECIAL_INFO** _Dest)
@@ -354,7 +354,7 @@ internal partial class Module1
 		if (self != _Right)
 		{
 			DeviceVectorTidy(self);
-			jsa((_Container_base0*)(int)self, (_Container_base0*)(int)_Right);
+			ContainerBaseSwapAll((_Container_base0*)(int)self, (_Container_base0*)(int)_Right);
 			*(int*)(int)self = *(int*)(int)_Right;
 			*(int*)((int)self + 4) = *(int*)((int)_Right + 4);
 			*(int*)((int)self + 8) = *(int*)((int)_Right + 8);
@@ -366,7 +366,7 @@ internal partial class Module1
 	}
 	/// <summary>
 	/// Appends one 8-byte device element. If _Val points into this vector, its index is saved
-	/// before a possible reallocation by ifh, and the source is found again from the new begin
+	/// before a possible reallocation by DeviceVectorReserve, and the source is found again from the new begin
 	/// afterwards. The old address may be freed by then.
 	/// </summary>
 	internal unsafe static void DeviceVectorPushBack(GevDeviceVector* self, GevDeviceSharedPtr* _Val)
@@ -389,18 +389,18 @@ internal partial class Module1
 			// built in place at end, and end then moves forward by 8.
 			if ((int)end == *(int*)((int)self + 8))
 			{
-				ifh(self, 1u);
+				DeviceVectorReserve(self, 1u);
 			}
-			igq((GevDeviceAllocator*)((int)self + 12), (GevDeviceSharedPtr*)*(int*)((int)self + 4), (GevDeviceSharedPtr*)((int)(index * 8u) + *(int*)(int)self));
+			DeviceAllocatorConstructElement((GevDeviceAllocator*)((int)self + 12), (GevDeviceSharedPtr*)*(int*)((int)self + 4), (GevDeviceSharedPtr*)((int)(index * 8u) + *(int*)(int)self));
 			*(int*)((int)self + 4) = *(int*)((int)self + 4) + 8;
 		}
 		else
 		{
 			if ((int)end == *(int*)((int)self + 8))
 			{
-				ifh(self, 1u);
+				DeviceVectorReserve(self, 1u);
 			}
-			igr((GevDeviceAllocator*)((int)self + 12), (GevDeviceSharedPtr*)*(int*)((int)self + 4), _Val);
+			DeviceConsValue((GevDeviceAllocator*)((int)self + 12), (GevDeviceSharedPtr*)*(int*)((int)self + 4), _Val);
 			*(int*)((int)self + 4) = *(int*)((int)self + 4) + 8;
 		}
 	}
@@ -413,7 +413,7 @@ internal partial class Module1
 		if (self != _Right)
 		{
 			DeviceVectorTidy(self);
-			jsa((_Container_base0*)(int)self, (_Container_base0*)(int)_Right);
+			ContainerBaseSwapAll((_Container_base0*)(int)self, (_Container_base0*)(int)_Right);
 			*(int*)(int)self = *(int*)(int)_Right;
 			*(int*)((int)self + 4) = *(int*)((int)_Right + 4);
 			*(int*)((int)self + 8) = *(int*)((int)_Right + 8);
@@ -467,7 +467,7 @@ internal partial class Module1
 	}
 	internal unsafe static GevDeviceSharedPtr* DeviceAllocatorAllocate(GevDeviceAllocator* self, uint _Count)
 	{
-		return igu(_Count, null);
+		return AllocateGevDevicePointers(_Count, null);
 	}
 	internal unsafe static GevDeviceIterator* DeviceVectorBegin(GevDeviceVector* self, GevDeviceIterator* result)
 	{
@@ -585,7 +585,7 @@ internal partial class Module1
 		{
 			do
 			{
-				ede(_First);
+				GevDeviceSharedPtrDestruct(_First);
 				_First = (GevDeviceSharedPtr*)((int)_First + 8);
 			}
 			while (_First != _Last);
@@ -604,7 +604,7 @@ internal partial class Module1
 	internal unsafe static GevDeviceSharedPtr* DeviceVectorUninitializedMove(GevDeviceVector* self, GevDeviceSharedPtr* _First, GevDeviceSharedPtr* _Last, GevDeviceSharedPtr* _Ptr)
 	{
 		_Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(_Nonscalar_ptr_iterator_tag);
-		return ihz(_First, _Last, _Ptr, (GevDeviceAllocator*)((int)self + 12), null, nonscalar_ptr_iterator_tag);
+		return DeviceUninitializedMove(_First, _Last, _Ptr, (GevDeviceAllocator*)((int)self + 12), null, nonscalar_ptr_iterator_tag);
 	}
 	internal unsafe static GevDeviceSharedPtr* DeviceForward(GevDeviceSharedPtr* _Val)
 	{
@@ -624,7 +624,7 @@ internal partial class Module1
 		return _Val;
 	}
 	/// <summary>
-	/// Copy-constructs each 8-byte element with ihn into raw storage. It returns the slot after the
+	/// Copy-constructs each 8-byte element with GevDeviceSharedPtrCopyConstruct into raw storage. It returns the slot after the
 	/// last copy, which equals _Dest for an empty range.
 	/// </summary>
 	internal unsafe static GevDeviceSharedPtr* DeviceUninitializedCopy(GevDeviceSharedPtr* _First, GevDeviceSharedPtr* _Last, GevDeviceSharedPtr* _Dest)
@@ -632,7 +632,7 @@ internal partial class Module1
 		GevDeviceSharedPtr* target = _Dest;
 		for (GevDeviceSharedPtr* source = _First; source != _Last; source = (GevDeviceSharedPtr*)((int)source + 8))
 		{
-			ihn(target, source);
+			GevDeviceSharedPtrCopyConstruct(target, source);
 			target = (GevDeviceSharedPtr*)((int)target + 8);
 		}
 		return target;
@@ -658,12 +658,12 @@ internal partial class Module1
 	}
 	internal unsafe static void DeviceDestroyValue(GevDeviceAllocator* _Alval, GevDeviceSharedPtr* _Pdest)
 	{
-		ede(_Pdest);
+		GevDeviceSharedPtrDestruct(_Pdest);
 	}
 	internal unsafe static GevDeviceSharedPtr* DeviceUninitializedMove(GevDeviceSharedPtr* _First, GevDeviceSharedPtr* _Last, GevDeviceSharedPtr* _Dest, GevDeviceAllocator* _Al)
 	{
 		_Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(_Nonscalar_ptr_iterator_tag);
-		return ihz(_First, _Last, _Dest, _Al, null, nonscalar_ptr_iterator_tag);
+		return DeviceUninitializedMove(_First, _Last, _Dest, _Al, null, nonscalar_ptr_iterator_tag);
 	}
 	internal unsafe static GevDeviceSharedPtr* DeviceMoveArgument(GevDeviceSharedPtr* _Arg)
 	{
@@ -684,7 +684,7 @@ internal partial class Module1
 		{
 			do
 			{
-				ihn(_Dest, _First);
+				GevDeviceSharedPtrCopyConstruct(_Dest, _First);
 				_Dest = (GevDeviceSharedPtr*)((int)_Dest + 8);
 				_First = (GevDeviceSharedPtr*)((int)_First + 8);
 			}
@@ -694,7 +694,7 @@ internal partial class Module1
 	}
 	internal unsafe static void DeviceAllocatorDestroy(GevDeviceAllocator* self, GevDeviceSharedPtr* _Ptr)
 	{
-		ede(_Ptr);
+		GevDeviceSharedPtrDestruct(_Ptr);
 	}
 	internal unsafe static void* SharedCounterGetDeleter(GevDeviceCountedImpl* self, type_info* type)
 	{
@@ -727,7 +727,7 @@ internal partial class Module1
 	}
 	internal unsafe static void DeviceDestroy(GevDeviceSharedPtr* _Ptr)
 	{
-		ede(_Ptr);
+		GevDeviceSharedPtrDestruct(_Ptr);
 	}
 	internal unsafe static void DevicePointerSwap(CGevDevice** _Left, CGevDevice** _Right)
 	{
@@ -737,11 +737,11 @@ internal partial class Module1
 	}
 	/// <summary>
 	/// Bit 0 of flags selects whether the memory is freed after destruction. With it clear, only
-	/// ede runs and the storage stays with the caller.
+	/// GevDeviceSharedPtrDestruct runs and the storage stays with the caller.
 	/// </summary>
 	internal unsafe static void* DeviceSharedPointerScalarDelete(GevDeviceSharedPtr* self, uint flags)
 	{
-		ede(self);
+		GevDeviceSharedPtrDestruct(self);
 		if ((flags & 1u) != 0)
 		{
 			delete((void*)self);
@@ -759,14 +759,14 @@ internal partial class Module1
 		return *(byte*)((int)self + 360) != 0;
 	}
 	/// <summary>
-	/// Elements are freed through ggf before _Right's storage is taken; _Right is left empty.
+	/// Elements are freed through IfInfoVectorTidy before _Right's storage is taken; _Right is left empty.
 	/// </summary>
 	internal unsafe static IfInfoVector* InterfaceInfoVectorMoveAssign(IfInfoVector* self, IfInfoVector* _Right)
 	{
 		if (self != _Right)
 		{
-			ggf(self);
-			jsa((_Container_base0*)(int)self, (_Container_base0*)(int)_Right);
+			IfInfoVectorTidy(self);
+			ContainerBaseSwapAll((_Container_base0*)(int)self, (_Container_base0*)(int)_Right);
 			*(int*)(int)self = *(int*)(int)_Right;
 			*(int*)((int)self + 4) = *(int*)((int)_Right + 4);
 			*(int*)((int)self + 8) = *(int*)((int)_Right + 8);
@@ -793,14 +793,14 @@ internal partial class Module1
 		IfInfoConstIterator first = _First;
 		_Nonscalar_ptr_iterator_tag iteratorTag;
 		iteratorTag = nonscalar_ptr_iterator_tag;
-		return iiy(first, last, _Ptr, (IfInfoAllocator*)((int)self + 12), iteratorTag);
+		return InterfaceInfoUninitializedMove(first, last, _Ptr, (IfInfoAllocator*)((int)self + 12), iteratorTag);
 	}
 	internal unsafe static GEV_IF_INFO* InterfaceInfoUninitializedMove(IfInfoConstIterator _First, IfInfoConstIterator _Last, GEV_IF_INFO* _Dest, IfInfoAllocator* _Al)
 	{
 		_Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(_Nonscalar_ptr_iterator_tag);
 		_Nonscalar_ptr_iterator_tag iteratorTag;
 		iteratorTag = nonscalar_ptr_iterator_tag;
-		return iiy(_First, _Last, _Dest, _Al, iteratorTag);
+		return InterfaceInfoUninitializedMove(_First, _Last, _Dest, _Al, iteratorTag);
 	}
 	internal unsafe static _Nonscalar_ptr_iterator_tag InterfaceInfoPointerCategory(IfInfoConstIterator* first, GEV_IF_INFO** dest)
 	{
@@ -809,7 +809,7 @@ internal partial class Module1
 	}
 	internal unsafe static void InterfaceDestruct(IInterface* self)
 	{
-		hwi((CGcObject*)self);
+		GcObjectDestruct((CGcObject*)self);
 	}
 	internal unsafe static void InterfaceAttachFeatureControl(CInterface* self, IFeatureControl* featureControl)
 	{
@@ -839,7 +839,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void InterfaceSetInfo(CInterface* self, IF_INFO* stIFInfo)
 	{
-		gmi((IF_INFO*)((int)self + 108), stIFInfo);
+		InterfaceInfoAssign((IF_INFO*)((int)self + 108), stIFInfo);
 		*(int*)((int)self + 248) = 0;
 	}
 	/// <summary>
@@ -851,7 +851,7 @@ internal partial class Module1
 		uint callbackHandle = (uint)(*(int*)((int)self + 92));
 		if (0u != callbackHandle)
 		{
-			gza(*(int*)((int)self + 4), callbackHandle);
+			UnregisterCallback(*(int*)((int)self + 4), callbackHandle);
 			*(int*)((int)self + 92) = 0;
 		}
 	}
@@ -865,12 +865,12 @@ internal partial class Module1
 	}
 	internal unsafe static void DeviceInfoEntryDestruct(DeviceInfoBinder* self)
 	{
-		eco((DEV_INFO*)((int)self + 4));
+		DeviceInfoDestruct((DEV_INFO*)((int)self + 4));
 	}
 	[SpecialName]
 	internal unsafe static DeviceInfoBinder* DeviceInfoEntryConstruct(DeviceInfoBinder* self, DeviceInfoBinder* other)
 	{
-		ebr((DEV_INFO*)((int)self + 4), (DEV_INFO*)((int)other + 4));
+		DeviceInfoCopyConstruct((DEV_INFO*)((int)self + 4), (DEV_INFO*)((int)other + 4));
 		return self;
 	}
 	internal unsafe static SPECIAL_INFO** SpecialInfoVectorAt(SpecialInfoVector* self, uint _Pos)
@@ -958,7 +958,7 @@ internal partial class Module1
 		ObjectConstIterator first = _First;
 		_Nonscalar_ptr_iterator_tag iteratorTag;
 		iteratorTag = nonscalar_ptr_iterator_tag;
-		return ilv(first, last, _Ptr, (ObjectAllocator*)((int)self + 12), iteratorTag);
+		return ElementUninitializedMove(first, last, _Ptr, (ObjectAllocator*)((int)self + 12), iteratorTag);
 	}
 	internal unsafe static GcObjectSharedPtr* ElementForward(GcObjectSharedPtr* _Val)
 	{
@@ -969,7 +969,7 @@ internal partial class Module1
 		DeviceSharedPtr* target = _Dest;
 		for (DeviceSharedPtr* source = _First; source != _Last; source = (DeviceSharedPtr*)((int)source + 8))
 		{
-			jyv(target, source);
+			DeviceSharedPtrCopyConstruct(target, source);
 			target = (DeviceSharedPtr*)((int)target + 8);
 		}
 		return target;
@@ -977,7 +977,7 @@ internal partial class Module1
 	internal unsafe static DeviceSharedPtr* NodeVectorUninitializedMove(DeviceVector* self, DeviceSharedPtr* _First, DeviceSharedPtr* _Last, DeviceSharedPtr* _Ptr)
 	{
 		_Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(_Nonscalar_ptr_iterator_tag);
-		return ilw(_First, _Last, _Ptr, (DeviceAllocator*)((int)self + 12), nonscalar_ptr_iterator_tag);
+		return NodeUninitializedMove(_First, _Last, _Ptr, (DeviceAllocator*)((int)self + 12), nonscalar_ptr_iterator_tag);
 	}
 	internal unsafe static void SpecialInfoUninitializedFill(SPECIAL_INFO** _First, uint _Count, SPECIAL_INFO** _Pval, SpecialInfoAllocator* _Al)
 	{
@@ -992,7 +992,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static DeviceInfoBinder* DeviceInfoEntryConstruct(DeviceInfoBinder* self, DeviceInfoIdMatch.COMPARE* _Func, DEV_INFO* _Right)
 	{
-		ebr((DEV_INFO*)((int)self + 4), _Right);
+		DeviceInfoCopyConstruct((DEV_INFO*)((int)self + 4), _Right);
 		return self;
 	}
 	internal unsafe static DeviceIterator* NodeIteratorConstruct(DeviceIterator* _Iter, DeviceSharedPtr* _Right)
@@ -1003,7 +1003,7 @@ internal partial class Module1
 	internal unsafe static GcObjectSharedPtr* ElementUninitializedMove(ObjectConstIterator _First, ObjectConstIterator _Last, GcObjectSharedPtr* _Dest, ObjectAllocator* _Al)
 	{
 		_Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(_Nonscalar_ptr_iterator_tag);
-		return ilv(_First, _Last, _Dest, _Al, nonscalar_ptr_iterator_tag);
+		return ElementUninitializedMove(_First, _Last, _Dest, _Al, nonscalar_ptr_iterator_tag);
 	}
 	internal unsafe static DeviceSharedPtr* NodeUninitializedCopy(DeviceSharedPtr* _First, DeviceSharedPtr* _Last, DeviceSharedPtr* _Dest, _Nonscalar_ptr_iterator_tag _Unnamed_Parameter3)
 	{
@@ -1011,7 +1011,7 @@ internal partial class Module1
 		{
 			do
 			{
-				jyv(_Dest, _First);
+				DeviceSharedPtrCopyConstruct(_Dest, _First);
 				_Dest = (DeviceSharedPtr*)((int)_Dest + 8);
 				_First = (DeviceSharedPtr*)((int)_First + 8);
 			}

@@ -2,13 +2,13 @@ using System.Runtime.InteropServices;
 
 internal partial class Module1
 {
-    unsafe internal static boost.DeviceSharedPtr* ilm(boost.DeviceSharedPtr* _First, boost.DeviceSharedPtr* _Last, boost.DeviceSharedPtr* _Dest, std.DeviceAllocator* _Al)
+    unsafe internal static boost.DeviceSharedPtr* UninitializedCopyDevices(boost.DeviceSharedPtr* _First, boost.DeviceSharedPtr* _Last, boost.DeviceSharedPtr* _Dest, std.DeviceAllocator* _Al)
     {
         std._Nonscalar_ptr_iterator_tag iteratorTag = default(std._Nonscalar_ptr_iterator_tag);
-        return ilw(_First, _Last, _Dest, _Al, iteratorTag);
+        return NodeUninitializedMove(_First, _Last, _Dest, _Al, iteratorTag);
     }
 
-    unsafe internal static void iln(SPECIAL_INFO** _First, uint _Count, SPECIAL_INFO** _Pval, std.SpecialInfoAllocator* allocator, SPECIAL_INFO** unusedPointer, std._Scalar_ptr_iterator_tag iteratorTag)
+    unsafe internal static void SpecialInfoUninitializedFill(SPECIAL_INFO** _First, uint _Count, SPECIAL_INFO** _Pval, std.SpecialInfoAllocator* allocator, SPECIAL_INFO** unusedPointer, std._Scalar_ptr_iterator_tag iteratorTag)
     {
         SPECIAL_INFO** dest;
         uint remaining = _Count;
@@ -24,40 +24,40 @@ internal partial class Module1
         }
     }
 
-    unsafe internal static std.DeviceIterator* ilo(std.DeviceIterator* self, boost.DeviceSharedPtr* _Right)
+    unsafe internal static std.DeviceIterator* DeviceIteratorRechecked(std.DeviceIterator* self, boost.DeviceSharedPtr* _Right)
     {
         *(int*)self = (int)_Right;
         return self;
     }
 
-    unsafe internal static boost.DeviceSharedPtr* ilp(std.DeviceIterator* self)
+    unsafe internal static boost.DeviceSharedPtr* DeviceIteratorUnchecked(std.DeviceIterator* self)
     {
         return *(boost.DeviceSharedPtr**)self;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    unsafe internal static bool ilq(std.DeviceInfoBinder* self, boost.DeviceSharedPtr* _Left)
+    unsafe internal static bool DeviceInfoBinderMatches(std.DeviceInfoBinder* self, boost.DeviceSharedPtr* _Left)
     {
-        return ikb((DeviceInfoIdMatch.COMPARE*)self, _Left, (DEV_INFO*)((sbyte*)self + 4));
+        return DeviceInfoIdMatchCompare((DeviceInfoIdMatch.COMPARE*)self, _Left, (DEV_INFO*)((sbyte*)self + 4));
     }
 
-    unsafe internal static boost.detail.sp_any_pointer* ils(boost.detail.sp_any_pointer* self, boost.DeviceSharedPtr* pointer)
-    {
-        return self;
-    }
-
-    unsafe internal static boost.detail.sp_any_pointer* ilt(boost.detail.sp_any_pointer* self, CDevice* device)
+    unsafe internal static boost.detail.sp_any_pointer* AnyPointerFromShared(boost.detail.sp_any_pointer* self, boost.DeviceSharedPtr* pointer)
     {
         return self;
     }
 
-    unsafe internal static std._Nonscalar_ptr_iterator_tag ilu(std.ObjectConstIterator* self, boost.GcObjectSharedPtr** pVal)
+    unsafe internal static boost.detail.sp_any_pointer* AnyPointerFromDevice(boost.detail.sp_any_pointer* self, CDevice* device)
+    {
+        return self;
+    }
+
+    unsafe internal static std._Nonscalar_ptr_iterator_tag GetObjectCopyCategory(std.ObjectConstIterator* self, boost.GcObjectSharedPtr** pVal)
     {
         std._Nonscalar_ptr_iterator_tag iteratorTag = default(std._Nonscalar_ptr_iterator_tag);
         return iteratorTag;
     }
 
-    unsafe internal static void ilx(SPECIAL_INFO** _Dest, uint _Count, SPECIAL_INFO** _Val)
+    unsafe internal static void SpecialInfoFillN(SPECIAL_INFO** _Dest, uint _Count, SPECIAL_INFO** _Val)
     {
         if (0u < _Count)
         {
@@ -70,72 +70,72 @@ internal partial class Module1
         }
     }
 
-    unsafe internal static void* ima(boost.detail.DeviceCountedImpl* self, type_info* typeInfo)
+    unsafe internal static void* SharedCounterGetDeleter(boost.detail.DeviceCountedImpl* self, type_info* typeInfo)
     {
         return default(void*);
     }
 
-    unsafe internal static void* imb(boost.detail.DeviceCountedImpl* self)
+    unsafe internal static void* SharedCounterGetUntypedDeleter(boost.detail.DeviceCountedImpl* self)
     {
         return default(void*);
     }
 
-    unsafe internal static ITLManager* imf()
+    unsafe internal static ITLManager* GetTLManager()
     {
-        return (ITLManager*)iuj();
+        return (ITLManager*)GetNativeTLManager();
     }
 
-    unsafe internal static std.TLLibPairAllocator* img(std.TLLibPairAllocator* self, std.TLLibPairAllocator* other)
+    unsafe internal static std.TLLibPairAllocator* TLLibPairAllocatorConstruct(std.TLLibPairAllocator* self, std.TLLibPairAllocator* other)
     {
         return self;
     }
 
-    unsafe internal static void imi(IUpdater* self)
+    unsafe internal static void UpdaterDestruct(IUpdater* self)
     {
     }
 
-    unsafe internal static void imr(ITL* self)
+    unsafe internal static void TLDestruct(ITL* self)
     {
-        hwi((CGcObject*)self);
+        GcObjectDestruct((CGcObject*)self);
     }
 
-    unsafe internal static void ims(CTL* self, IFeatureControl* featureControl)
-    {
-    }
-
-    unsafe internal static void imu(CTL* self)
+    unsafe internal static void TLAttachFeatureControl(CTL* self, IFeatureControl* featureControl)
     {
     }
 
-    unsafe internal static void imv(CTL* self, IFeatureControl* featureControl)
+    unsafe internal static void TLOnOpen(CTL* self)
     {
     }
 
-    unsafe internal static void imw(CTL* self)
+    unsafe internal static void TLDetachFeatureControl(CTL* self, IFeatureControl* featureControl)
     {
     }
 
-    unsafe internal static void* imx(CTL.CTLOpenAgency* self)
+    unsafe internal static void TLOnClose(CTL* self)
+    {
+    }
+
+    unsafe internal static void* TLOpenAgencyGetHandle(CTL.CTLOpenAgency* self)
     {
         return *(void**)((sbyte*)self + 8u);
     }
 
-    unsafe internal static TL_INFO* inf(TL_INFO* _dst, TL_INFO* _src)
+    unsafe internal static TL_INFO* TLInfoAssign(TL_INFO* _dst, TL_INFO* _src)
     {
-        drk(((std.String*)_dst), ((std.String*)_src), 0u, 4294967295u);
-        drk(((std.String*)(((sbyte*)_dst + 28))), ((std.String*)(((sbyte*)_src + 28))), 0u, 4294967295u);
-        drk(((std.String*)(((sbyte*)_dst + 56))), ((std.String*)(((sbyte*)_src + 56))), 0u, 4294967295u);
-        drk(((std.String*)(((sbyte*)_dst + 84))), ((std.String*)(((sbyte*)_src + 84))), 0u, 4294967295u);
-        drk(((std.String*)(((sbyte*)_dst + 112))), ((std.String*)(((sbyte*)_src + 112))), 0u, 4294967295u);
-        drk(((std.String*)(((sbyte*)_dst + 140))), ((std.String*)(((sbyte*)_src + 140))), 0u, 4294967295u);
-        drk(((std.String*)(((sbyte*)_dst + 168))), ((std.String*)(((sbyte*)_src + 168))), 0u, 4294967295u);
+        StringAssignCore(((std.String*)_dst), ((std.String*)_src), 0u, 4294967295u);
+        StringAssignCore(((std.String*)(((sbyte*)_dst + 28))), ((std.String*)(((sbyte*)_src + 28))), 0u, 4294967295u);
+        StringAssignCore(((std.String*)(((sbyte*)_dst + 56))), ((std.String*)(((sbyte*)_src + 56))), 0u, 4294967295u);
+        StringAssignCore(((std.String*)(((sbyte*)_dst + 84))), ((std.String*)(((sbyte*)_src + 84))), 0u, 4294967295u);
+        StringAssignCore(((std.String*)(((sbyte*)_dst + 112))), ((std.String*)(((sbyte*)_src + 112))), 0u, 4294967295u);
+        StringAssignCore(((std.String*)(((sbyte*)_dst + 140))), ((std.String*)(((sbyte*)_src + 140))), 0u, 4294967295u);
+        StringAssignCore(((std.String*)(((sbyte*)_dst + 168))), ((std.String*)(((sbyte*)_src + 168))), 0u, 4294967295u);
         TL_INFO* field = (TL_INFO*)(((sbyte*)_dst + 196));
         uint remaining;
         int sourceOffset = (int)((sbyte*)_src - (sbyte*)_dst);
         remaining = 2u;
         do
         {
-            drk(((std.String*)field), ((std.String*)((sbyte*)field + sourceOffset)), 0u, 4294967295u);
+            StringAssignCore(((std.String*)field), ((std.String*)((sbyte*)field + sourceOffset)), 0u, 4294967295u);
             field = (TL_INFO*)((sbyte*)field + 28);
             --remaining;
         } while (remaining > 0u);
@@ -151,23 +151,23 @@ internal partial class Module1
         return _dst;
     }
 
-    unsafe internal static void inm(std.InterfaceBinder* self)
+    unsafe internal static void InterfaceBinderDestruct(std.InterfaceBinder* self)
     {
-        hqs((boost.InterfaceImplSharedPtr*)((sbyte*)self + 4));
+        InterfaceImplSharedPtrDestruct((boost.InterfaceImplSharedPtr*)((sbyte*)self + 4));
     }
 
-    unsafe internal static void inq(std.InterfaceInfoBinder* self)
+    unsafe internal static void InterfaceInfoBinderDestruct(std.InterfaceInfoBinder* self)
     {
-        gmh((IF_INFO*)((sbyte*)self + 4));
+        InterfaceInfoDestruct((IF_INFO*)((sbyte*)self + 4));
     }
 
-    unsafe internal static std.InterfaceInfoBinder* inr(std.InterfaceInfoBinder* self, std.InterfaceInfoBinder* other)
+    unsafe internal static std.InterfaceInfoBinder* InterfaceInfoBinderConstruct(std.InterfaceInfoBinder* self, std.InterfaceInfoBinder* other)
     {
-        ecv((IF_INFO*)((sbyte*)self + 4), (IF_INFO*)((sbyte*)other + 4));
+        InterfaceInfoCopyConstruct((IF_INFO*)((sbyte*)self + 4), (IF_INFO*)((sbyte*)other + 4));
         return self;
     }
 
-    unsafe internal static std.CInterfaceVector* inx(std.CInterfaceVector* self)
+    unsafe internal static std.CInterfaceVector* CInterfaceVectorConstruct(std.CInterfaceVector* self)
     {
         *(int*)self = 0;
         *(int*)((sbyte*)self + 4u) = 0;
@@ -175,15 +175,15 @@ internal partial class Module1
         return self;
     }
 
-    unsafe internal static std.CInterfaceVector* kaf(std.CInterfaceVector* self, std.CInterfaceVector* _Right)
+    unsafe internal static std.CInterfaceVector* CInterfaceVectorMoveConstruct(std.CInterfaceVector* self, std.CInterfaceVector* _Right)
     {
         *(int*)self = 0;
         *(int*)((sbyte*)self + 4u) = 0;
         *(int*)((sbyte*)self + 8u) = 0;
         if (self != _Right)
         {
-            ipg(self);
-            jsa((std._Container_base0*)self, (std._Container_base0*)_Right);
+            CInterfaceVectorTidy(self);
+            ContainerBaseSwapAll((std._Container_base0*)self, (std._Container_base0*)_Right);
             *(void**)self = *(void**)_Right;
             *(void**)((sbyte*)self + 4u) = *(void**)((sbyte*)_Right + 4u);
             *(void**)((sbyte*)self + 8u) = *(void**)((sbyte*)_Right + 8u);
@@ -194,41 +194,41 @@ internal partial class Module1
         return self;
     }
 
-    unsafe internal static void inz(std.CInterfaceVector* self)
+    unsafe internal static void CInterfaceVectorDestruct(std.CInterfaceVector* self)
     {
-        ipg(self);
+        CInterfaceVectorTidy(self);
     }
 
-    unsafe internal static std.CInterfaceIterator* ioc(std.CInterfaceVector* self, std.CInterfaceIterator* result)
-    {
-        *(void**)result = *(void**)self;
-        return result;
-    }
-
-    unsafe internal static std.CInterfaceConstIterator* ioc(std.CInterfaceVector* self, std.CInterfaceConstIterator* result)
+    unsafe internal static std.CInterfaceIterator* CInterfaceVectorBegin(std.CInterfaceVector* self, std.CInterfaceIterator* result)
     {
         *(void**)result = *(void**)self;
         return result;
     }
 
-    unsafe internal static std.CInterfaceIterator* iod(std.CInterfaceVector* self, std.CInterfaceIterator* result)
+    unsafe internal static std.CInterfaceConstIterator* CInterfaceVectorBegin(std.CInterfaceVector* self, std.CInterfaceConstIterator* result)
+    {
+        *(void**)result = *(void**)self;
+        return result;
+    }
+
+    unsafe internal static std.CInterfaceIterator* CInterfaceVectorEnd(std.CInterfaceVector* self, std.CInterfaceIterator* result)
     {
         *(void**)result = *(void**)((sbyte*)self + 4u);
         return result;
     }
 
-    unsafe internal static std.CInterfaceConstIterator* iod(std.CInterfaceVector* self, std.CInterfaceConstIterator* result)
+    unsafe internal static std.CInterfaceConstIterator* CInterfaceVectorEnd(std.CInterfaceVector* self, std.CInterfaceConstIterator* result)
     {
         *(void**)result = *(void**)((sbyte*)self + 4u);
         return result;
     }
 
-    unsafe internal static uint ioe(std.CInterfaceVector* self)
+    unsafe internal static uint CInterfaceVectorSize(std.CInterfaceVector* self)
     {
         return (uint)*(int*)((sbyte*)self + 4u) - *(uint*)self >> 3;
     }
 
-    unsafe internal static void kag(std.CInterfaceVector* self, boost.InterfaceImplSharedPtr* _Val)
+    unsafe internal static void CInterfaceVectorPushBack(std.CInterfaceVector* self, boost.InterfaceImplSharedPtr* _Val)
     {
         uint last = *(uint*)((sbyte*)self + 4u);
         if (!((uint)_Val >= last) && !(*(uint*)self > (uint)_Val))
@@ -236,84 +236,84 @@ internal partial class Module1
             uint index = (uint)((int)_Val - *(int*)self >> 3);
             if ((last == *(uint*)((sbyte*)self + 8u)))
             {
-                ipf(self, 1u);
+                CInterfaceVectorReserve(self, 1u);
             }
-            iqt(((std.CInterfaceAllocator*)((sbyte*)self + 12u)), *(boost.InterfaceImplSharedPtr**)((sbyte*)self + 4u), (boost.InterfaceImplSharedPtr*)((sbyte*)*(boost.InterfaceImplSharedPtr**)self + index * 8u));
+            CInterfaceAllocatorConstructFromElement(((std.CInterfaceAllocator*)((sbyte*)self + 12u)), *(boost.InterfaceImplSharedPtr**)((sbyte*)self + 4u), (boost.InterfaceImplSharedPtr*)((sbyte*)*(boost.InterfaceImplSharedPtr**)self + index * 8u));
             *(int*)((sbyte*)self + 4u) += 8;
         }
         else
         {
             if ((last == *(uint*)((sbyte*)self + 8u)))
             {
-                ipf(self, 1u);
+                CInterfaceVectorReserve(self, 1u);
             }
-            iqu(((std.CInterfaceAllocator*)((sbyte*)self + 12u)), *(boost.InterfaceImplSharedPtr**)((sbyte*)self + 4u), _Val);
+            CInterfaceAllocatorConstructFromValue(((std.CInterfaceAllocator*)((sbyte*)self + 12u)), *(boost.InterfaceImplSharedPtr**)((sbyte*)self + 4u), _Val);
             *(int*)((sbyte*)self + 4u) += 8;
         }
     }
 
-    unsafe internal static std.TLOpenAgencyPtr* ioj(std.TLOpenAgencyPtr* self, CTL.CTLOpenAgency* _Ptr)
+    unsafe internal static std.TLOpenAgencyPtr* TLOpenAgencyPtrConstruct(std.TLOpenAgencyPtr* self, CTL.CTLOpenAgency* _Ptr)
     {
         *(void**)self = _Ptr;
         return self;
     }
 
-    unsafe internal static CTL.CTLOpenAgency* iol(std.TLOpenAgencyPtr* self)
+    unsafe internal static CTL.CTLOpenAgency* TLOpenAgencyPtrGet(std.TLOpenAgencyPtr* self)
     {
         return *(CTL.CTLOpenAgency**)self;
     }
 
-    unsafe internal static std.InterfaceInfoIterator* gmw(std.InterfaceInfoVector* self, std.InterfaceInfoIterator* result)
+    unsafe internal static std.InterfaceInfoIterator* InterfaceInfoVectorBegin(std.InterfaceInfoVector* self, std.InterfaceInfoIterator* result)
     {
         *(void**)result = *(void**)self;
         return result;
     }
 
-    unsafe internal static std.InterfaceInfoIterator* gmx(std.InterfaceInfoVector* self, std.InterfaceInfoIterator* result)
+    unsafe internal static std.InterfaceInfoIterator* InterfaceInfoVectorEnd(std.InterfaceInfoVector* self, std.InterfaceInfoIterator* result)
     {
         *(void**)result = *(void**)((sbyte*)self + 4u);
         return result;
     }
 
-    unsafe internal static std.AcquireInterfaceSpecialInfoPtr* ion(std.AcquireInterfaceSpecialInfoPtr* self, CTL.CDoAcquireAllInterfaceSpecialInformation* _Ptr)
+    unsafe internal static std.AcquireInterfaceSpecialInfoPtr* AcquireInterfaceSpecialInfoPtrConstruct(std.AcquireInterfaceSpecialInfoPtr* self, CTL.CDoAcquireAllInterfaceSpecialInformation* _Ptr)
     {
         *(void**)self = _Ptr;
         return self;
     }
 
-    unsafe internal static CTL.CDoAcquireAllInterfaceSpecialInformation* iop(std.AcquireInterfaceSpecialInfoPtr* self)
+    unsafe internal static CTL.CDoAcquireAllInterfaceSpecialInformation* AcquireInterfaceSpecialInfoPtrGet(std.AcquireInterfaceSpecialInfoPtr* self)
     {
         return *(CTL.CDoAcquireAllInterfaceSpecialInformation**)self;
     }
 
-    unsafe internal static boost.InterfaceImplSharedPtr* ioq(std.CInterfaceIterator* self)
+    unsafe internal static boost.InterfaceImplSharedPtr* CInterfaceIteratorDereference(std.CInterfaceIterator* self)
     {
         return *(boost.InterfaceImplSharedPtr**)self;
     }
 
-    unsafe internal static boost.InterfaceImplSharedPtr* ios(std.CInterfaceConstIterator* self)
+    unsafe internal static boost.InterfaceImplSharedPtr* CInterfaceConstIteratorDereference(std.CInterfaceConstIterator* self)
     {
         return *(boost.InterfaceImplSharedPtr**)self;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    unsafe internal static bool iou(std.CInterfaceConstIterator* self, std.CInterfaceConstIterator* _Right)
+    unsafe internal static bool CInterfaceConstIteratorEqual(std.CInterfaceConstIterator* self, std.CInterfaceConstIterator* _Right)
     {
         return (byte)(*(int*)self == *(int*)_Right ? 1 : 0) != 0;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    unsafe internal static bool iov(std.CInterfaceConstIterator* self, std.CInterfaceConstIterator* _Right)
+    unsafe internal static bool CInterfaceConstIteratorNotEqual(std.CInterfaceConstIterator* self, std.CInterfaceConstIterator* _Right)
     {
         return (byte)((byte)(*(int*)self == *(int*)_Right ? 1 : 0) == 0 ? 1 : 0) != 0;
     }
 
-    unsafe internal static void ioy(std.CInterfaceVector* self, std.CInterfaceVector* _Right)
+    unsafe internal static void CInterfaceVectorMoveAssign(std.CInterfaceVector* self, std.CInterfaceVector* _Right)
     {
         if (self != _Right)
         {
-            ipg(self);
-            jsa((std._Container_base0*)self, (std._Container_base0*)_Right);
+            CInterfaceVectorTidy(self);
+            ContainerBaseSwapAll((std._Container_base0*)self, (std._Container_base0*)_Right);
             *(void**)self = *(void**)_Right;
             *(void**)((sbyte*)self + 4u) = *(void**)((sbyte*)_Right + 4u);
             *(void**)((sbyte*)self + 8u) = *(void**)((sbyte*)_Right + 8u);
@@ -323,31 +323,31 @@ internal partial class Module1
         }
     }
 
-    unsafe internal static uint ioz(std.CInterfaceVector* self)
+    unsafe internal static uint CInterfaceVectorCapacity(std.CInterfaceVector* self)
     {
         return (uint)*(int*)((sbyte*)self + 8u) - *(uint*)self >> 3;
     }
 
-    unsafe internal static uint ipb(std.CInterfaceVector* self)
+    unsafe internal static uint CInterfaceVectorMaxSize(std.CInterfaceVector* self)
     {
         return 536870911u;
     }
 
-    unsafe internal static void ipd(std.CInterfaceVector* self, boost.InterfaceImplSharedPtr* _First, boost.InterfaceImplSharedPtr* _Last)
+    unsafe internal static void CInterfaceVectorDestroy(std.CInterfaceVector* self, boost.InterfaceImplSharedPtr* _First, boost.InterfaceImplSharedPtr* _Last)
     {
         boost.InterfaceImplSharedPtr* current = _First;
         if (_First != _Last)
         {
             do
             {
-                hqs(current);
+                InterfaceImplSharedPtrDestruct(current);
                 current = (boost.InterfaceImplSharedPtr*)((sbyte*)current + 8);
             } while (current != _Last);
         }
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    unsafe internal static bool ipe(std.CInterfaceVector* self, boost.InterfaceImplSharedPtr* _Ptr)
+    unsafe internal static bool CInterfaceVectorInside(std.CInterfaceVector* self, boost.InterfaceImplSharedPtr* _Ptr)
     {
         byte inside;
         if (!((uint)_Ptr >= *(uint*)((sbyte*)self + 4u)) && !(*(uint*)self > (uint)_Ptr))
@@ -361,11 +361,11 @@ internal partial class Module1
         return inside != 0;
     }
 
-    unsafe internal static void ipg(std.CInterfaceVector* self)
+    unsafe internal static void CInterfaceVectorTidy(std.CInterfaceVector* self)
     {
         if (*(int*)self != 0)
         {
-            jps((std._Container_base0*)self);
+            ContainerBaseOrphanAll((std._Container_base0*)self);
             boost.InterfaceImplSharedPtr* current;
             boost.InterfaceImplSharedPtr* last = *(boost.InterfaceImplSharedPtr**)((sbyte*)self + 4u);
             current = *(boost.InterfaceImplSharedPtr**)self;
@@ -373,7 +373,7 @@ internal partial class Module1
             {
                 do
                 {
-                    hqs(current);
+                    InterfaceImplSharedPtrDestruct(current);
                     current = (boost.InterfaceImplSharedPtr*)((sbyte*)current + 8);
                 } while (current != last);
             }
@@ -384,11 +384,11 @@ internal partial class Module1
         *(int*)((sbyte*)self + 8u) = 0;
     }
 
-    unsafe internal static void ipj(std.CInterfaceVector* self, boost.InterfaceImplSharedPtr* first, boost.InterfaceImplSharedPtr* last)
+    unsafe internal static void CInterfaceVectorOrphanRange(std.CInterfaceVector* self, boost.InterfaceImplSharedPtr* first, boost.InterfaceImplSharedPtr* last)
     {
     }
 
-    unsafe internal static std.CInterfaceVectorVal* ipk(std.CInterfaceVectorVal* self, std.CInterfaceAllocator* _Al)
+    unsafe internal static std.CInterfaceVectorVal* CInterfaceVectorValConstruct(std.CInterfaceVectorVal* self, std.CInterfaceAllocator* _Al)
     {
         *(int*)self = 0;
         *(int*)((sbyte*)self + 4u) = 0;
@@ -396,74 +396,74 @@ internal partial class Module1
         return self;
     }
 
-    unsafe internal static void ipl(std.CInterfaceVectorVal* self)
+    unsafe internal static void CInterfaceVectorValDestruct(std.CInterfaceVectorVal* self)
     {
     }
 
-    unsafe internal static std.CInterfaceAllocator* ipm(std.CInterfaceAllocator* self)
-    {
-        return self;
-    }
-
-    unsafe internal static std.CInterfaceAllocator* ipm(std.CInterfaceAllocator* self, std.CInterfaceAllocator* other)
+    unsafe internal static std.CInterfaceAllocator* CInterfaceAllocatorConstruct(std.CInterfaceAllocator* self)
     {
         return self;
     }
 
-    unsafe internal static void ipn(std.CInterfaceAllocator* self, boost.InterfaceImplSharedPtr* _Ptr, uint count)
+    unsafe internal static std.CInterfaceAllocator* CInterfaceAllocatorConstruct(std.CInterfaceAllocator* self, std.CInterfaceAllocator* other)
+    {
+        return self;
+    }
+
+    unsafe internal static void CInterfaceAllocatorDeallocate(std.CInterfaceAllocator* self, boost.InterfaceImplSharedPtr* _Ptr, uint count)
     {
         delete((void*)_Ptr);
     }
 
-    unsafe internal static boost.InterfaceImplSharedPtr* ipo(std.CInterfaceAllocator* self, uint _Count)
+    unsafe internal static boost.InterfaceImplSharedPtr* CInterfaceAllocatorAllocate(std.CInterfaceAllocator* self, uint _Count)
     {
-        return iqy(_Count, 0u);
+        return AllocateInterfaceImpls(_Count, 0u);
     }
 
-    unsafe internal static CTL.CTLOpenAgency* ipq(std.TLOpenAgencyPtr* self)
+    unsafe internal static CTL.CTLOpenAgency* TLOpenAgencyPtrDereference(std.TLOpenAgencyPtr* self)
     {
         return *(CTL.CTLOpenAgency**)self;
     }
 
-    unsafe internal static CTL.CDoAcquireAllInterfaceSpecialInformation* ips(std.AcquireInterfaceSpecialInfoPtr* self)
+    unsafe internal static CTL.CDoAcquireAllInterfaceSpecialInformation* AcquireInterfaceSpecialInfoPtrDereference(std.AcquireInterfaceSpecialInfoPtr* self)
     {
         return *(CTL.CDoAcquireAllInterfaceSpecialInformation**)self;
     }
 
-    unsafe internal static std.CInterfaceIterator* ipt(std.CInterfaceIterator* self, boost.InterfaceImplSharedPtr* _Parg, std._Container_base0* _Pvector)
+    unsafe internal static std.CInterfaceIterator* CInterfaceIteratorConstruct(std.CInterfaceIterator* self, boost.InterfaceImplSharedPtr* _Parg, std._Container_base0* _Pvector)
     {
         *(void**)self = _Parg;
         return self;
     }
 
-    unsafe internal static std.CInterfaceIterator* ior(std.CInterfaceIterator* self)
+    unsafe internal static std.CInterfaceIterator* CInterfaceIteratorIncrement(std.CInterfaceIterator* self)
     {
         *(int*)self += 8;
         return self;
     }
 
-    unsafe internal static std.CInterfaceConstIterator* ipu(std.CInterfaceConstIterator* self, boost.InterfaceImplSharedPtr* _Parg, std._Container_base0* _Pvector)
+    unsafe internal static std.CInterfaceConstIterator* CInterfaceConstIteratorConstruct(std.CInterfaceConstIterator* self, boost.InterfaceImplSharedPtr* _Parg, std._Container_base0* _Pvector)
     {
         *(void**)self = _Parg;
         return self;
     }
 
-    unsafe internal static std.CInterfaceConstIterator* iot(std.CInterfaceConstIterator* self)
+    unsafe internal static std.CInterfaceConstIterator* CInterfaceConstIteratorIncrement(std.CInterfaceConstIterator* self)
     {
         *(int*)self += 8;
         return self;
     }
 
-    unsafe internal static void ipv(std.CInterfaceConstIterator* self, std.CInterfaceConstIterator* other)
+    unsafe internal static void CInterfaceConstIteratorCompat(std.CInterfaceConstIterator* self, std.CInterfaceConstIterator* other)
     {
     }
 
-    unsafe internal static std.CInterfaceAllocator* ipw(std.CInterfaceVector* self, std.CInterfaceAllocator* result)
+    unsafe internal static std.CInterfaceAllocator* CInterfaceVectorGetAllocator(std.CInterfaceVector* self, std.CInterfaceAllocator* result)
     {
         return result;
     }
 
-    unsafe internal static uint ipx(std.CInterfaceVector* self, uint _Count)
+    unsafe internal static uint CInterfaceVectorGrowTo(std.CInterfaceVector* self, uint _Count)
     {
         uint grown;
         uint capacity = (uint)*(int*)((sbyte*)self + 8u) - *(uint*)self >> 3;
@@ -484,41 +484,41 @@ internal partial class Module1
         return result;
     }
 
-    unsafe internal static uint ipy(std.CInterfaceAllocator* self)
+    unsafe internal static uint CInterfaceAllocatorMaxSize(std.CInterfaceAllocator* self)
     {
         return 536870911u;
     }
 
-    unsafe internal static void iqa(std.CInterfaceVector* self, std.CInterfaceConstIterator _Where, std.CInterfaceIterator _First, std.CInterfaceIterator _Last)
+    unsafe internal static void CInterfaceVectorInsertRange(std.CInterfaceVector* self, std.CInterfaceConstIterator _Where, std.CInterfaceIterator _First, std.CInterfaceIterator _Last)
     {
         std.forward_iterator_tag iteratorTag = default(std.forward_iterator_tag);
-        ird(self, _Where, _First, _Last, iteratorTag);
+        CInterfaceVectorInsertRange(self, _Where, _First, _Last, iteratorTag);
     }
 
-    unsafe internal static boost.InterfaceImplSharedPtr* iqk(std.CInterfaceVector* self, std.CInterfaceConstIterator _First, std.CInterfaceConstIterator _Last, boost.InterfaceImplSharedPtr* _Ptr)
+    unsafe internal static boost.InterfaceImplSharedPtr* CInterfaceVectorCopyInto(std.CInterfaceVector* self, std.CInterfaceConstIterator _First, std.CInterfaceConstIterator _Last, boost.InterfaceImplSharedPtr* _Ptr)
     {
         std._Nonscalar_ptr_iterator_tag iteratorTag = default(std._Nonscalar_ptr_iterator_tag);
         std.CInterfaceConstIterator last = _Last;
         std.CInterfaceConstIterator first = _First;
-        return isn(first, last, _Ptr, ((std.CInterfaceAllocator*)((sbyte*)self + 12u)), iteratorTag);
+        return CInterfaceUninitializedCopy(first, last, _Ptr, ((std.CInterfaceAllocator*)((sbyte*)self + 12u)), iteratorTag);
     }
 
-    unsafe internal static std.CInterfaceVector* iql(std.CInterfaceVector* _Arg)
+    unsafe internal static std.CInterfaceVector* CInterfaceVectorMove(std.CInterfaceVector* _Arg)
     {
         return _Arg;
     }
 
-    unsafe internal static boost.InterfaceImplSharedPtr* iqm(boost.InterfaceImplSharedPtr* _Val)
+    unsafe internal static boost.InterfaceImplSharedPtr* InterfaceImplForward(boost.InterfaceImplSharedPtr* _Val)
     {
         return _Val;
     }
 
-    unsafe internal static boost.InterfaceImplSharedPtr* iqn(boost.InterfaceImplSharedPtr* _Arg)
+    unsafe internal static boost.InterfaceImplSharedPtr* InterfaceImplMove(boost.InterfaceImplSharedPtr* _Arg)
     {
         return _Arg;
     }
 
-    unsafe internal static boost.InterfaceImplSharedPtr* iqp(boost.InterfaceImplSharedPtr* _First, boost.InterfaceImplSharedPtr* _Last, boost.InterfaceImplSharedPtr* _Dest)
+    unsafe internal static boost.InterfaceImplSharedPtr* InterfaceImplUninitializedCopy(boost.InterfaceImplSharedPtr* _First, boost.InterfaceImplSharedPtr* _Last, boost.InterfaceImplSharedPtr* _Dest)
     {
         boost.InterfaceImplSharedPtr* source;
         boost.InterfaceImplSharedPtr* dest = _Dest;
@@ -527,7 +527,7 @@ internal partial class Module1
         {
             do
             {
-                irx(dest, source);
+                InterfaceImplSharedPtrCopyConstruct(dest, source);
                 dest = (boost.InterfaceImplSharedPtr*)((sbyte*)dest + 8);
                 source = (boost.InterfaceImplSharedPtr*)((sbyte*)source + 8);
             } while (source != _Last);
@@ -535,26 +535,26 @@ internal partial class Module1
         return dest;
     }
 
-    unsafe internal static boost.InterfaceImplSharedPtr* iqq(std.CInterfaceVector* self, boost.InterfaceImplSharedPtr* _First, boost.InterfaceImplSharedPtr* _Last, boost.InterfaceImplSharedPtr* _Ptr)
+    unsafe internal static boost.InterfaceImplSharedPtr* CInterfaceVectorCopyInto(std.CInterfaceVector* self, boost.InterfaceImplSharedPtr* _First, boost.InterfaceImplSharedPtr* _Last, boost.InterfaceImplSharedPtr* _Ptr)
     {
         std._Nonscalar_ptr_iterator_tag iteratorTag;
         iteratorTag = default(std._Nonscalar_ptr_iterator_tag);
-        return iso(_First, _Last, _Ptr, ((std.CInterfaceAllocator*)((sbyte*)self + 12u)), iteratorTag);
+        return CInterfaceUninitializedCopy(_First, _Last, _Ptr, ((std.CInterfaceAllocator*)((sbyte*)self + 12u)), iteratorTag);
     }
 
-    unsafe internal static boost.InterfaceImplSharedPtr* iqr(std.CInterfaceVector* self, boost.InterfaceImplSharedPtr* _First, boost.InterfaceImplSharedPtr* _Last, boost.InterfaceImplSharedPtr* _Ptr)
+    unsafe internal static boost.InterfaceImplSharedPtr* CInterfaceVectorUninitializedMove(std.CInterfaceVector* self, boost.InterfaceImplSharedPtr* _First, boost.InterfaceImplSharedPtr* _Last, boost.InterfaceImplSharedPtr* _Ptr)
     {
         std._Nonscalar_ptr_iterator_tag iteratorTag;
         iteratorTag = default(std._Nonscalar_ptr_iterator_tag);
-        return isq(_First, _Last, _Ptr, ((std.CInterfaceAllocator*)((sbyte*)self + 12u)), 0u, iteratorTag);
+        return CInterfaceUninitializedMove(_First, _Last, _Ptr, ((std.CInterfaceAllocator*)((sbyte*)self + 12u)), 0u, iteratorTag);
     }
 
-    unsafe internal static boost.InterfaceImplSharedPtr* iqs(boost.InterfaceImplSharedPtr* _Val)
+    unsafe internal static boost.InterfaceImplSharedPtr* InterfaceImplForwardArgument(boost.InterfaceImplSharedPtr* _Val)
     {
         return _Val;
     }
 
-    unsafe internal static boost.InterfaceImplSharedPtr* iqv(boost.InterfaceImplSharedPtr* _First, boost.InterfaceImplSharedPtr* _Last, boost.InterfaceImplSharedPtr* _Dest)
+    unsafe internal static boost.InterfaceImplSharedPtr* InterfaceImplCopy(boost.InterfaceImplSharedPtr* _First, boost.InterfaceImplSharedPtr* _Last, boost.InterfaceImplSharedPtr* _Dest)
     {
         boost.InterfaceImplSharedPtr* source;
         boost.InterfaceImplSharedPtr* dest = _Dest;
@@ -563,7 +563,7 @@ internal partial class Module1
         {
             do
             {
-                kai(dest, source);
+                InterfaceImplSharedPtrCopy(dest, source);
                 dest = (boost.InterfaceImplSharedPtr*)((sbyte*)dest + 8);
                 source = (boost.InterfaceImplSharedPtr*)((sbyte*)source + 8);
             } while (source != _Last);
@@ -572,30 +572,30 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    unsafe internal static bool iqw(std.CInterfaceAllocator* _Left, std.CInterfaceAllocator* _Right)
+    unsafe internal static bool CInterfaceAllocatorNotEqual(std.CInterfaceAllocator* _Left, std.CInterfaceAllocator* _Right)
     {
         return false;
     }
 
-    unsafe internal static void iqx(boost.InterfaceImplSharedPtr* _First, boost.InterfaceImplSharedPtr* _Last, std.CInterfaceAllocator* _Al)
+    unsafe internal static void InterfaceImplDestroyRange(boost.InterfaceImplSharedPtr* _First, boost.InterfaceImplSharedPtr* _Last, std.CInterfaceAllocator* _Al)
     {
         boost.InterfaceImplSharedPtr* current = _First;
         if (_First != _Last)
         {
             do
             {
-                hqs(current);
+                InterfaceImplSharedPtrDestruct(current);
                 current = (boost.InterfaceImplSharedPtr*)((sbyte*)current + 8);
             } while (current != _Last);
         }
     }
 
-    unsafe internal static CInterface* ira(boost.InterfaceImplSharedPtr* self)
+    unsafe internal static CInterface* GetInterfaceImplementation(boost.InterfaceImplSharedPtr* self)
     {
         return *(CInterface**)self;
     }
 
-    unsafe internal static void jzb(std.InterfaceVector* self, boost.InterfaceSharedPtr* _Val)
+    unsafe internal static void InterfaceVectorPushBack(std.InterfaceVector* self, boost.InterfaceSharedPtr* _Val)
     {
         uint last = *(uint*)((sbyte*)self + 4u);
         if (!((uint)_Val >= last) && !(*(uint*)self > (uint)_Val))
@@ -603,59 +603,59 @@ internal partial class Module1
             uint index = (uint)((int)_Val - *(int*)self >> 3);
             if ((last == *(uint*)((sbyte*)self + 8u)))
             {
-                etm(self, 1u);
+                InterfaceVectorReserve(self, 1u);
             }
-            ibp(((std.InterfaceAllocator*)((sbyte*)self + 12u)), *(boost.InterfaceSharedPtr**)((sbyte*)self + 4u), (boost.InterfaceSharedPtr*)((sbyte*)*(boost.InterfaceSharedPtr**)self + index * 8u));
+            InterfaceAllocatorConstructFromElement(((std.InterfaceAllocator*)((sbyte*)self + 12u)), *(boost.InterfaceSharedPtr**)((sbyte*)self + 4u), (boost.InterfaceSharedPtr*)((sbyte*)*(boost.InterfaceSharedPtr**)self + index * 8u));
             *(int*)((sbyte*)self + 4u) += 8;
         }
         else
         {
             if ((last == *(uint*)((sbyte*)self + 8u)))
             {
-                etm(self, 1u);
+                InterfaceVectorReserve(self, 1u);
             }
-            irw(((std.InterfaceAllocator*)((sbyte*)self + 12u)), *(boost.InterfaceSharedPtr**)((sbyte*)self + 4u), _Val);
+            InterfaceAllocatorConstructFromValue(((std.InterfaceAllocator*)((sbyte*)self + 12u)), *(boost.InterfaceSharedPtr**)((sbyte*)self + 4u), _Val);
             *(int*)((sbyte*)self + 4u) += 8;
         }
     }
 
-    unsafe internal static std.InterfaceInfoBinder* inr(std.InterfaceInfoBinder* self, InterfaceInfoIdMatch.COMPARE* _Func, IF_INFO* _Right)
+    unsafe internal static std.InterfaceInfoBinder* InterfaceInfoBinderConstruct(std.InterfaceInfoBinder* self, InterfaceInfoIdMatch.COMPARE* _Func, IF_INFO* _Right)
     {
-        ecv((IF_INFO*)((sbyte*)self + 4), _Right);
+        InterfaceInfoCopyConstruct((IF_INFO*)((sbyte*)self + 4), _Right);
         return self;
     }
 
-    unsafe internal static std.random_access_iterator_tag* irc(std.random_access_iterator_tag* self, std.CInterfaceIterator* iterator)
+    unsafe internal static std.random_access_iterator_tag* GetCInterfaceIteratorCategory(std.random_access_iterator_tag* self, std.CInterfaceIterator* iterator)
     {
         return self;
     }
 
-    unsafe internal static std.CInterfaceConstIterator* irj(std.CInterfaceConstIterator* _Iter, boost.InterfaceImplSharedPtr* _Right)
+    unsafe internal static std.CInterfaceConstIterator* CInterfaceRechecked(std.CInterfaceConstIterator* _Iter, boost.InterfaceImplSharedPtr* _Right)
     {
         *(void**)_Iter = _Right;
         return _Iter;
     }
 
-    unsafe internal static boost.InterfaceImplSharedPtr* irm(std.CInterfaceConstIterator _First, std.CInterfaceConstIterator _Last, boost.InterfaceImplSharedPtr* _Dest, std.CInterfaceAllocator* _Al)
+    unsafe internal static boost.InterfaceImplSharedPtr* InterfaceImplUninitializedCopy(std.CInterfaceConstIterator _First, std.CInterfaceConstIterator _Last, boost.InterfaceImplSharedPtr* _Dest, std.CInterfaceAllocator* _Al)
     {
         std._Nonscalar_ptr_iterator_tag iteratorTag;
         iteratorTag = default(std._Nonscalar_ptr_iterator_tag);
-        return isn(_First, _Last, _Dest, _Al, iteratorTag);
+        return CInterfaceUninitializedCopy(_First, _Last, _Dest, _Al, iteratorTag);
     }
 
-    unsafe internal static std._Nonscalar_ptr_iterator_tag irn(boost.InterfaceImplSharedPtr* first, boost.InterfaceImplSharedPtr* last)
+    unsafe internal static std._Nonscalar_ptr_iterator_tag InterfaceImplPointerCategory(boost.InterfaceImplSharedPtr* first, boost.InterfaceImplSharedPtr* last)
     {
         std._Nonscalar_ptr_iterator_tag iteratorTag = default(std._Nonscalar_ptr_iterator_tag);
         return iteratorTag;
     }
 
-    unsafe internal static boost.InterfaceImplSharedPtr* iqp(boost.InterfaceImplSharedPtr* _First, boost.InterfaceImplSharedPtr* _Last, boost.InterfaceImplSharedPtr* _Dest, std._Nonscalar_ptr_iterator_tag iteratorTag)
+    unsafe internal static boost.InterfaceImplSharedPtr* InterfaceImplUninitializedCopy(boost.InterfaceImplSharedPtr* _First, boost.InterfaceImplSharedPtr* _Last, boost.InterfaceImplSharedPtr* _Dest, std._Nonscalar_ptr_iterator_tag iteratorTag)
     {
         if (_First != _Last)
         {
             do
             {
-                irx(_Dest, _First);
+                InterfaceImplSharedPtrCopyConstruct(_Dest, _First);
                 _Dest = (boost.InterfaceImplSharedPtr*)((sbyte*)_Dest + 8);
                 _First = (boost.InterfaceImplSharedPtr*)((sbyte*)_First + 8);
             } while (_First != _Last);
@@ -663,37 +663,37 @@ internal partial class Module1
         return _Dest;
     }
 
-    unsafe internal static boost.InterfaceImplSharedPtr* iro(boost.InterfaceImplSharedPtr* _First, boost.InterfaceImplSharedPtr* _Last, boost.InterfaceImplSharedPtr* _Dest, std.CInterfaceAllocator* _Al)
+    unsafe internal static boost.InterfaceImplSharedPtr* InterfaceImplUninitializedCopy(boost.InterfaceImplSharedPtr* _First, boost.InterfaceImplSharedPtr* _Last, boost.InterfaceImplSharedPtr* _Dest, std.CInterfaceAllocator* _Al)
     {
         std._Nonscalar_ptr_iterator_tag iteratorTag;
         iteratorTag = default(std._Nonscalar_ptr_iterator_tag);
-        return iso(_First, _Last, _Dest, _Al, iteratorTag);
+        return CInterfaceUninitializedCopy(_First, _Last, _Dest, _Al, iteratorTag);
     }
 
-    unsafe internal static boost.InterfaceImplSharedPtr* irp(boost.InterfaceImplSharedPtr* _First, boost.InterfaceImplSharedPtr* _Last, boost.InterfaceImplSharedPtr* _Dest, std.CInterfaceAllocator* _Al)
+    unsafe internal static boost.InterfaceImplSharedPtr* InterfaceImplUninitializedMove(boost.InterfaceImplSharedPtr* _First, boost.InterfaceImplSharedPtr* _Last, boost.InterfaceImplSharedPtr* _Dest, std.CInterfaceAllocator* _Al)
     {
         std._Nonscalar_ptr_iterator_tag iteratorTag;
         iteratorTag = default(std._Nonscalar_ptr_iterator_tag);
-        return isq(_First, _Last, _Dest, _Al, 0u, iteratorTag);
+        return CInterfaceUninitializedMove(_First, _Last, _Dest, _Al, 0u, iteratorTag);
     }
 
-    unsafe internal static boost.InterfaceImplSharedPtr* irq(boost.InterfaceImplSharedPtr* _Arg)
+    unsafe internal static boost.InterfaceImplSharedPtr* InterfaceImplMoveArgument(boost.InterfaceImplSharedPtr* _Arg)
     {
         return _Arg;
     }
 
-    unsafe internal static boost.InterfaceImplSharedPtr* irs(boost.InterfaceImplSharedPtr* _Arg)
+    unsafe internal static boost.InterfaceImplSharedPtr* InterfaceImplMoveValue(boost.InterfaceImplSharedPtr* _Arg)
     {
         return _Arg;
     }
 
-    unsafe internal static boost.InterfaceImplSharedPtr* iqv(boost.InterfaceImplSharedPtr* _First, boost.InterfaceImplSharedPtr* _Last, boost.InterfaceImplSharedPtr* _Dest, std._Nonscalar_ptr_iterator_tag iteratorTag)
+    unsafe internal static boost.InterfaceImplSharedPtr* InterfaceImplCopy(boost.InterfaceImplSharedPtr* _First, boost.InterfaceImplSharedPtr* _Last, boost.InterfaceImplSharedPtr* _Dest, std._Nonscalar_ptr_iterator_tag iteratorTag)
     {
         if (_First != _Last)
         {
             do
             {
-                kai(_Dest, _First);
+                InterfaceImplSharedPtrCopy(_Dest, _First);
                 _Dest = (boost.InterfaceImplSharedPtr*)((sbyte*)_Dest + 8);
                 _First = (boost.InterfaceImplSharedPtr*)((sbyte*)_First + 8);
             } while (_First != _Last);
@@ -702,52 +702,52 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    unsafe internal static bool irt(std.CInterfaceAllocator* left, std.CInterfaceAllocator* right)
+    unsafe internal static bool CInterfaceAllocatorEqual(std.CInterfaceAllocator* left, std.CInterfaceAllocator* right)
     {
         return true;
     }
 
-    unsafe internal static void iqx(boost.InterfaceImplSharedPtr* _First, boost.InterfaceImplSharedPtr* _Last, std.CInterfaceAllocator* _Al, std._Nonscalar_ptr_iterator_tag iteratorTag)
+    unsafe internal static void InterfaceImplDestroyRange(boost.InterfaceImplSharedPtr* _First, boost.InterfaceImplSharedPtr* _Last, std.CInterfaceAllocator* _Al, std._Nonscalar_ptr_iterator_tag iteratorTag)
     {
         if (_First != _Last)
         {
             do
             {
-                hqs(_First);
+                InterfaceImplSharedPtrDestruct(_First);
                 _First = (boost.InterfaceImplSharedPtr*)((sbyte*)_First + 8);
             } while (_First != _Last);
         }
     }
 
-    unsafe internal static boost.InterfaceSharedPtr* irv(boost.InterfaceSharedPtr* _Val)
+    unsafe internal static boost.InterfaceSharedPtr* ForwardInterface(boost.InterfaceSharedPtr* _Val)
     {
         return _Val;
     }
 
-    unsafe internal static std.CInterfaceConstIterator* iry(std.CInterfaceConstIterator* self, boost.InterfaceImplSharedPtr* _Right)
+    unsafe internal static std.CInterfaceConstIterator* CInterfaceConstIteratorRechecked(std.CInterfaceConstIterator* self, boost.InterfaceImplSharedPtr* _Right)
     {
         *(void**)self = _Right;
         return self;
     }
 
-    unsafe internal static boost.InterfaceImplSharedPtr* irz(std.CInterfaceConstIterator* self)
+    unsafe internal static boost.InterfaceImplSharedPtr* CInterfaceConstIteratorUnchecked(std.CInterfaceConstIterator* self)
     {
         return *(boost.InterfaceImplSharedPtr**)self;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    unsafe internal static bool isa(std.InterfaceBinder* self, boost.InterfaceImplSharedPtr* _Left)
+    unsafe internal static bool InterfaceBinderMatches(std.InterfaceBinder* self, boost.InterfaceImplSharedPtr* _Left)
     {
-        return inl((InterfaceIdMatch.COMPARE*)self, _Left, ((boost.InterfaceImplSharedPtr*)((sbyte*)self + 4)));
+        return InterfaceIdMatchCompare((InterfaceIdMatch.COMPARE*)self, _Left, ((boost.InterfaceImplSharedPtr*)((sbyte*)self + 4)));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    unsafe internal static bool isb(std.InterfaceInfoBinder* self, boost.InterfaceImplSharedPtr* _Left)
+    unsafe internal static bool InterfaceInfoBinderMatches(std.InterfaceInfoBinder* self, boost.InterfaceImplSharedPtr* _Left)
     {
-        return inp((InterfaceInfoIdMatch.COMPARE*)self, _Left, ((IF_INFO*)((sbyte*)self + 4)));
+        return InterfaceInfoIdMatchCompare((InterfaceInfoIdMatch.COMPARE*)self, _Left, ((IF_INFO*)((sbyte*)self + 4)));
     }
 
-    unsafe internal static void isc(boost.InterfaceImplSharedPtr* self, boost.InterfaceImplSharedPtr* other)
+    unsafe internal static void InterfaceImplSharedPtrSwap(boost.InterfaceImplSharedPtr* self, boost.InterfaceImplSharedPtr* other)
     {
         boost.detail.sp_counted_base* counter;
         CInterface* pointer = *(CInterface**)self;
@@ -758,61 +758,61 @@ internal partial class Module1
         *(boost.detail.sp_counted_base**)((sbyte*)self + 4u) = counter;
     }
 
-    unsafe internal static boost.InterfaceImplSharedPtr* isf(std.CInterfaceVector* self, std.CInterfaceIterator _First, std.CInterfaceIterator _Last, boost.InterfaceImplSharedPtr* _Ptr)
+    unsafe internal static boost.InterfaceImplSharedPtr* CInterfaceVectorCopyInto(std.CInterfaceVector* self, std.CInterfaceIterator _First, std.CInterfaceIterator _Last, boost.InterfaceImplSharedPtr* _Ptr)
     {
         std._Nonscalar_ptr_iterator_tag iteratorTag = default(std._Nonscalar_ptr_iterator_tag);
         std.CInterfaceIterator last = _Last;
         std.CInterfaceIterator first = _First;
-        return its(first, last, _Ptr, ((std.CInterfaceAllocator*)((sbyte*)self + 12u)), iteratorTag);
+        return CInterfaceUninitializedCopy(first, last, _Ptr, ((std.CInterfaceAllocator*)((sbyte*)self + 12u)), iteratorTag);
     }
 
-    unsafe internal static boost.InterfaceImplSharedPtr* isg(boost.InterfaceImplSharedPtr* _First, boost.InterfaceImplSharedPtr* _Mid, boost.InterfaceImplSharedPtr* _Last)
+    unsafe internal static boost.InterfaceImplSharedPtr* RotateInterfaceImpls(boost.InterfaceImplSharedPtr* _First, boost.InterfaceImplSharedPtr* _Mid, boost.InterfaceImplSharedPtr* _Last)
     {
         if ((_First != _Mid) && (_Mid != _Last))
         {
-            itu(_First, _Mid, _Last, null, null);
+            RotateInterfaceImpls(_First, _Mid, _Last, null, null);
             _First = (boost.InterfaceImplSharedPtr*)((sbyte*)_First + (((sbyte*)_Last - (sbyte*)_Mid) >> 3) * 8);
         }
         return _First;
     }
 
-    unsafe internal static boost.detail.sp_any_pointer* isk(boost.detail.sp_any_pointer* self, boost.InterfaceImplSharedPtr* pointer)
+    unsafe internal static boost.detail.sp_any_pointer* AnyPointerFromShared(boost.detail.sp_any_pointer* self, boost.InterfaceImplSharedPtr* pointer)
     {
         return self;
     }
 
-    unsafe internal static boost.detail.sp_any_pointer* isl(boost.detail.sp_any_pointer* self, CInterface* pointer)
+    unsafe internal static boost.detail.sp_any_pointer* AnyPointerFromInterface(boost.detail.sp_any_pointer* self, CInterface* pointer)
     {
         return self;
     }
 
-    unsafe internal static std._Nonscalar_ptr_iterator_tag ism(std.CInterfaceConstIterator* self, boost.InterfaceImplSharedPtr** pVal)
+    unsafe internal static std._Nonscalar_ptr_iterator_tag GetCInterfaceCopyCategory(std.CInterfaceConstIterator* self, boost.InterfaceImplSharedPtr** pVal)
     {
         std._Nonscalar_ptr_iterator_tag iteratorTag = default(std._Nonscalar_ptr_iterator_tag);
         return iteratorTag;
     }
 
-    unsafe internal static boost.InterfaceImplSharedPtr* isp(boost.InterfaceImplSharedPtr* self)
+    unsafe internal static boost.InterfaceImplSharedPtr* InterfaceImplNullPointer(boost.InterfaceImplSharedPtr* self)
     {
         return default(boost.InterfaceImplSharedPtr*);
     }
 
-    unsafe internal static boost.InterfaceImplSharedPtr* isr(boost.InterfaceImplSharedPtr* _Arg)
+    unsafe internal static boost.InterfaceImplSharedPtr* InterfaceImplMoveElement(boost.InterfaceImplSharedPtr* _Arg)
     {
         return _Arg;
     }
 
-    unsafe internal static void iss(std.CInterfaceAllocator* _Alval, boost.InterfaceImplSharedPtr* _Pdest)
+    unsafe internal static void InterfaceImplDestroyValue(std.CInterfaceAllocator* _Alval, boost.InterfaceImplSharedPtr* _Pdest)
     {
-        hqs(_Pdest);
+        InterfaceImplSharedPtrDestruct(_Pdest);
     }
 
-    unsafe internal static boost.InterfaceSharedPtr* ist(boost.InterfaceSharedPtr* _Arg)
+    unsafe internal static boost.InterfaceSharedPtr* ForwardInterfaceArgument(boost.InterfaceSharedPtr* _Arg)
     {
         return _Arg;
     }
 
-    unsafe internal static void isv(CInterface** _Left, CInterface** _Right)
+    unsafe internal static void SwapPointers(CInterface** _Left, CInterface** _Right)
     {
         CInterface* leftValue = default(CInterface*), rightValue;
         leftValue = *(CInterface**)_Left;
@@ -821,66 +821,66 @@ internal partial class Module1
         *(CInterface**)_Right = leftValue;
     }
 
-    unsafe internal static void isw(std.CInterfaceAllocator* self, boost.InterfaceImplSharedPtr* _Ptr)
+    unsafe internal static void CInterfaceAllocatorDestroy(std.CInterfaceAllocator* self, boost.InterfaceImplSharedPtr* _Ptr)
     {
-        hqs(_Ptr);
+        InterfaceImplSharedPtrDestruct(_Ptr);
     }
 
-    unsafe internal static void* isz(boost.detail.InterfaceCountedImpl* self, type_info* typeInfo)
-    {
-        return default(void*);
-    }
-
-    unsafe internal static void* ita(boost.detail.InterfaceCountedImpl* self)
+    unsafe internal static void* SharedCounterGetDeleter(boost.detail.InterfaceCountedImpl* self, type_info* typeInfo)
     {
         return default(void*);
     }
 
-    unsafe internal static boost.InterfaceImplSharedPtr* itf(std.CInterfaceIterator _First, std.CInterfaceIterator _Last, boost.InterfaceImplSharedPtr* _Dest, std.CInterfaceAllocator* _Al)
+    unsafe internal static void* SharedCounterGetUntypedDeleter(boost.detail.InterfaceCountedImpl* self)
+    {
+        return default(void*);
+    }
+
+    unsafe internal static boost.InterfaceImplSharedPtr* InterfaceImplUninitializedCopy(std.CInterfaceIterator _First, std.CInterfaceIterator _Last, boost.InterfaceImplSharedPtr* _Dest, std.CInterfaceAllocator* _Al)
     {
         std._Nonscalar_ptr_iterator_tag iteratorTag;
         iteratorTag = default(std._Nonscalar_ptr_iterator_tag);
-        return its(_First, _Last, _Dest, _Al, iteratorTag);
+        return CInterfaceUninitializedCopy(_First, _Last, _Dest, _Al, iteratorTag);
     }
 
-    unsafe internal static boost.InterfaceImplSharedPtr* itg(boost.InterfaceImplSharedPtr* _Src)
+    unsafe internal static boost.InterfaceImplSharedPtr* InterfaceImplUnchecked(boost.InterfaceImplSharedPtr* _Src)
     {
         return _Src;
     }
 
-    unsafe internal static std.random_access_iterator_tag* ith(std.random_access_iterator_tag* self, boost.InterfaceImplSharedPtr** iterator)
+    unsafe internal static std.random_access_iterator_tag* GetInterfaceImplPointerCategory(std.random_access_iterator_tag* self, boost.InterfaceImplSharedPtr** iterator)
     {
         return self;
     }
 
-    unsafe internal static void iti(boost.InterfaceImplSharedPtr* _First, boost.InterfaceImplSharedPtr* _Mid, boost.InterfaceImplSharedPtr* _Last, std.random_access_iterator_tag iteratorTag)
+    unsafe internal static void RotateInterfaceImpls(boost.InterfaceImplSharedPtr* _First, boost.InterfaceImplSharedPtr* _Mid, boost.InterfaceImplSharedPtr* _Last, std.random_access_iterator_tag iteratorTag)
     {
-        itu(_First, _Mid, _Last, null, null);
+        RotateInterfaceImpls(_First, _Mid, _Last, null, null);
     }
 
-    unsafe internal static int itj(boost.InterfaceImplSharedPtr* _First, boost.InterfaceImplSharedPtr* _Last)
+    unsafe internal static int InterfaceImplDistance(boost.InterfaceImplSharedPtr* _First, boost.InterfaceImplSharedPtr* _Last)
     {
         return (int)(((sbyte*)_Last - (sbyte*)_First) >> 3);
     }
 
-    unsafe internal static void itk(boost.InterfaceImplSharedPtr** _Where, int _Off)
+    unsafe internal static void AdvanceInterfaceImpl(boost.InterfaceImplSharedPtr** _Where, int _Off)
     {
         *(sbyte**)_Where += _Off << 3;
     }
 
-    unsafe internal static CInterface** itm(CInterface** _Arg)
+    unsafe internal static CInterface** CInterfacePointerMove(CInterface** _Arg)
     {
         return _Arg;
     }
 
-    unsafe internal static void itn(boost.InterfaceImplSharedPtr* _Ptr)
+    unsafe internal static void InterfaceImplDestroy(boost.InterfaceImplSharedPtr* _Ptr)
     {
-        hqs(_Ptr);
+        InterfaceImplSharedPtrDestruct(_Ptr);
     }
 
-    unsafe internal static void* ito(boost.InterfaceImplSharedPtr* self, uint flags)
+    unsafe internal static void* InterfaceImplScalarDelete(boost.InterfaceImplSharedPtr* self, uint flags)
     {
-        hqs(self);
+        InterfaceImplSharedPtrDestruct(self);
         if ((flags & 1u) != 0u)
         {
             delete((void*)self);
@@ -888,28 +888,28 @@ internal partial class Module1
         return (void*)self;
     }
 
-    unsafe internal static int itp(std.CInterfaceIterator* self, std.CInterfaceConstIterator* _Right)
+    unsafe internal static int CInterfaceIteratorDifference(std.CInterfaceIterator* self, std.CInterfaceConstIterator* _Right)
     {
         return *(int*)self - *(int*)_Right >> 3;
     }
 
-    unsafe internal static int itq(std.CInterfaceConstIterator* self, std.CInterfaceConstIterator* _Right)
+    unsafe internal static int CInterfaceIteratorDifference(std.CInterfaceConstIterator* self, std.CInterfaceConstIterator* _Right)
     {
         return *(int*)self - *(int*)_Right >> 3;
     }
 
-    unsafe internal static std._Nonscalar_ptr_iterator_tag itr(std.CInterfaceIterator* self, boost.InterfaceImplSharedPtr** pVal)
+    unsafe internal static std._Nonscalar_ptr_iterator_tag GetCInterfaceCopyCategory(std.CInterfaceIterator* self, boost.InterfaceImplSharedPtr** pVal)
     {
         std._Nonscalar_ptr_iterator_tag iteratorTag = default(std._Nonscalar_ptr_iterator_tag);
         return iteratorTag;
     }
 
-    unsafe internal static int* itt(boost.InterfaceImplSharedPtr* self)
+    unsafe internal static int* InterfaceImplDifferenceType(boost.InterfaceImplSharedPtr* self)
     {
         return default(int*);
     }
 
-    unsafe internal static void itu(boost.InterfaceImplSharedPtr* _First, boost.InterfaceImplSharedPtr* _Mid, boost.InterfaceImplSharedPtr* _Last, int* unusedDistance, boost.InterfaceImplSharedPtr* unusedValue)
+    unsafe internal static void RotateInterfaceImpls(boost.InterfaceImplSharedPtr* _First, boost.InterfaceImplSharedPtr* _Mid, boost.InterfaceImplSharedPtr* _Last, int* unusedDistance, boost.InterfaceImplSharedPtr* unusedValue)
     {
         boost.InterfaceImplSharedPtr* next;
         int cycles;
@@ -975,17 +975,17 @@ internal partial class Module1
         }
     }
 
-    unsafe internal static void itv(boost.InterfaceImplSharedPtr* _First, boost.InterfaceImplSharedPtr* _Last, int* _Off, std.random_access_iterator_tag iteratorTag)
+    unsafe internal static void AddInterfaceImplDistance(boost.InterfaceImplSharedPtr* _First, boost.InterfaceImplSharedPtr* _Last, int* _Off, std.random_access_iterator_tag iteratorTag)
     {
         *(uint*)_Off += (uint)_Last - (uint)_First >> 3;
     }
 
-    unsafe internal static void itw(boost.InterfaceImplSharedPtr** _Where, int _Off, std.random_access_iterator_tag iteratorTag)
+    unsafe internal static void AdvanceInterfaceImpl(boost.InterfaceImplSharedPtr** _Where, int _Off, std.random_access_iterator_tag iteratorTag)
     {
         *(sbyte**)_Where += _Off << 3;
     }
 
-    unsafe internal static void itx(boost.InterfaceImplSharedPtr* _Left, boost.InterfaceImplSharedPtr* _Right)
+    unsafe internal static void SwapInterfaceImpls(boost.InterfaceImplSharedPtr* _Left, boost.InterfaceImplSharedPtr* _Right)
     {
         boost.detail.sp_counted_base* counter;
         CInterface* pointer = *(CInterface**)_Left;
@@ -996,7 +996,7 @@ internal partial class Module1
         *(boost.detail.sp_counted_base**)((sbyte*)_Left + 4u) = counter;
     }
 
-    unsafe internal static void ity(boost.InterfaceImplSharedPtr* self, boost.InterfaceImplSharedPtr* other)
+    unsafe internal static void SwapInterfaceImplPointers(boost.InterfaceImplSharedPtr* self, boost.InterfaceImplSharedPtr* other)
     {
         boost.detail.sp_counted_base* counter;
         CInterface* pointer = *(CInterface**)self;
@@ -1012,23 +1012,23 @@ internal partial class Module1
         return SetEnvironmentVariableA(lpName, lpValue);
     }
 
-    unsafe internal static CTLManager.CInitAgency* iuq(CTLManager.CInitAgency* self, CTLManager* objGenTLManager, std.StringVector* vecCtiFiles)
+    unsafe internal static CTLManager.CInitAgency* TLManagerInitAgencyConstruct(CTLManager.CInitAgency* self, CTLManager* objGenTLManager, std.StringVector* vecCtiFiles)
     {
         *(sbyte*)self = 1;
         *(CTLManager**)((sbyte*)self + 4u) = objGenTLManager;
-        ium(objGenTLManager, vecCtiFiles);
+        TLManagerInitialize(objGenTLManager, vecCtiFiles);
         return self;
     }
 
-    unsafe internal static void iur(CTLManager.CInitAgency* self)
+    unsafe internal static void TLManagerInitAgencyDestruct(CTLManager.CInitAgency* self)
     {
         if (*(byte*)self != 0u)
         {
-            iup(*(CTLManager**)((sbyte*)self + 4u));
+            TLManagerUninitialize(*(CTLManager**)((sbyte*)self + 4u));
         }
     }
 
-    unsafe internal static std.TLLibPairVector* ivb(std.TLLibPairVector* self)
+    unsafe internal static std.TLLibPairVector* TLLibPairVectorConstruct(std.TLLibPairVector* self)
     {
         *(int*)self = 0;
         *(int*)((sbyte*)self + 4u) = 0;

@@ -7,38 +7,38 @@ using System.Security;
 internal partial class Module1
 {
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool jfg(std.UpdaterConstIterator* self, std.UpdaterConstIterator* _Right)
+    internal unsafe static bool UpdaterConstIteratorEqual(std.UpdaterConstIterator* self, std.UpdaterConstIterator* _Right)
     {
         return *(int*)self == *(int*)_Right;
     }
 
-    internal unsafe static std.UpdaterConstIterator* jfi(std.UpdaterConstIterator* self, boost.UpdaterSharedPtr* _Parg, std._Container_base0* _Pvector)
+    internal unsafe static std.UpdaterConstIterator* UpdaterConstIteratorConstruct(std.UpdaterConstIterator* self, boost.UpdaterSharedPtr* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)self = (int)_Parg;
         return self;
     }
 
-    internal unsafe static void jfj(std.UpdaterConstIterator* self, std.UpdaterConstIterator* other)
+    internal unsafe static void UpdaterConstIteratorCompat(std.UpdaterConstIterator* self, std.UpdaterConstIterator* other)
     {
     }
 
-    internal unsafe static boost.TLSharedPtr* jfo(std.TLConstIterator _First, std.TLConstIterator _Last, boost.TLSharedPtr* _Dest, std.TLAllocator* _Al)
+    internal unsafe static boost.TLSharedPtr* TLUninitializedCopy(std.TLConstIterator _First, std.TLConstIterator _Last, boost.TLSharedPtr* _Dest, std.TLAllocator* _Al)
     {
         std._Nonscalar_ptr_iterator_tag iteratorTag = new std._Nonscalar_ptr_iterator_tag();
-        return Module1.jgm(_First, _Last, _Dest, _Al, iteratorTag);
+        return Module1.TLUninitializedCopy(_First, _Last, _Dest, _Al, iteratorTag);
     }
 
-    internal unsafe static boost.GevInterfaceSharedPtr* jfp(boost.GevInterfaceSharedPtr* _Arg)
+    internal unsafe static boost.GevInterfaceSharedPtr* GevInterfaceMove(boost.GevInterfaceSharedPtr* _Arg)
     {
         return _Arg;
     }
 
-    internal unsafe static boost.GevInterfaceSharedPtr* jfr(boost.GevInterfaceSharedPtr* _Arg)
+    internal unsafe static boost.GevInterfaceSharedPtr* GevInterfaceMoveArgument(boost.GevInterfaceSharedPtr* _Arg)
     {
         return _Arg;
     }
 
-    internal unsafe static std._Nonscalar_ptr_iterator_tag jfs(boost.UpdaterSharedPtr* left, boost.UpdaterSharedPtr* right)
+    internal unsafe static std._Nonscalar_ptr_iterator_tag UpdaterPointerCategory(boost.UpdaterSharedPtr* left, boost.UpdaterSharedPtr* right)
     {
         std._Nonscalar_ptr_iterator_tag objNonscalarptr = new std._Nonscalar_ptr_iterator_tag();
         return objNonscalarptr;
@@ -47,83 +47,83 @@ internal partial class Module1
     /// <summary>
     /// Destroys each 8-byte element in [_First, _Last). An empty range does nothing.
     /// </summary>
-    internal unsafe static void jdz(boost.UpdaterSharedPtr* _First, boost.UpdaterSharedPtr* _Last, std.UpdaterAllocator* _Al, std._Nonscalar_ptr_iterator_tag iteratorTag)
+    internal unsafe static void UpdaterDestroyRange(boost.UpdaterSharedPtr* _First, boost.UpdaterSharedPtr* _Last, std.UpdaterAllocator* _Al, std._Nonscalar_ptr_iterator_tag iteratorTag)
     {
         boost.UpdaterSharedPtr* pObject = _First;
         if (pObject != _Last)
         {
             do
             {
-                Module1.jbf(pObject);
+                Module1.UpdaterSharedPtrDestruct(pObject);
                 pObject = (boost.UpdaterSharedPtr*)((byte*)pObject + 8);
             }
             while (pObject != _Last);
         }
     }
 
-    internal unsafe static boost.GevInterfaceSharedPtr* jft(boost.GevInterfaceSharedPtr* _First, boost.GevInterfaceSharedPtr* _Last, boost.GevInterfaceSharedPtr* _Dest, std.GevInterfaceAllocator* _Al)
+    internal unsafe static boost.GevInterfaceSharedPtr* GevInterfaceUninitializedMove(boost.GevInterfaceSharedPtr* _First, boost.GevInterfaceSharedPtr* _Last, boost.GevInterfaceSharedPtr* _Dest, std.GevInterfaceAllocator* _Al)
     {
         std._Nonscalar_ptr_iterator_tag iteratorTag = new std._Nonscalar_ptr_iterator_tag();
-        return Module1.jgp(_First, _Last, _Dest, _Al, 0, iteratorTag);
+        return Module1.GevInterfaceUninitializedMove(_First, _Last, _Dest, _Al, 0, iteratorTag);
     }
 
-    internal unsafe static std._Nonscalar_ptr_iterator_tag jfu(boost.GevInterfaceSharedPtr* left, boost.GevInterfaceSharedPtr* right)
+    internal unsafe static std._Nonscalar_ptr_iterator_tag GevInterfacePointerCategory(boost.GevInterfaceSharedPtr* left, boost.GevInterfaceSharedPtr* right)
     {
         std._Nonscalar_ptr_iterator_tag objNonscalarptr = new std._Nonscalar_ptr_iterator_tag();
         return objNonscalarptr;
     }
 
-    internal unsafe static void jeb(boost.GevInterfaceSharedPtr* _First, boost.GevInterfaceSharedPtr* _Last, std.GevInterfaceAllocator* _Al, std._Nonscalar_ptr_iterator_tag iteratorTag)
+    internal unsafe static void GevInterfaceDestroyRange(boost.GevInterfaceSharedPtr* _First, boost.GevInterfaceSharedPtr* _Last, std.GevInterfaceAllocator* _Al, std._Nonscalar_ptr_iterator_tag iteratorTag)
     {
         boost.GevInterfaceSharedPtr* p = _First;
         if (p != _Last)
         {
             do
             {
-                Module1.edf(p);
+                Module1.GevInterfaceSharedPtrDestruct(p);
                 p = (boost.GevInterfaceSharedPtr*)((byte*)p + 8);
             }
             while (p != _Last);
         }
     }
 
-    internal unsafe static std.UpdaterVector* jfv(std.UpdaterVector* _Arg)
+    internal unsafe static std.UpdaterVector* UpdaterVectorMove(std.UpdaterVector* _Arg)
     {
         return _Arg;
     }
 
-    internal unsafe static boost.UpdaterSharedPtr* jfw(boost.UpdaterSharedPtr* _Val)
+    internal unsafe static boost.UpdaterSharedPtr* UpdaterForward(boost.UpdaterSharedPtr* _Val)
     {
         return _Val;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool jga(std.UpdaterAllocator* _Left, std.UpdaterAllocator* _Right)
+    internal unsafe static bool UpdaterAllocatorNotEqual(std.UpdaterAllocator* _Left, std.UpdaterAllocator* _Right)
     {
         return false;
     }
 
-    internal unsafe static boost.UpdaterSharedPtr* jgb(boost.UpdaterSharedPtr* _Arg)
+    internal unsafe static boost.UpdaterSharedPtr* UpdaterMove(boost.UpdaterSharedPtr* _Arg)
     {
         return _Arg;
     }
 
-    internal unsafe static boost.UpdaterSharedPtr* jgc(boost.UpdaterSharedPtr* _Val)
+    internal unsafe static boost.UpdaterSharedPtr* UpdaterForwardArgument(boost.UpdaterSharedPtr* _Val)
     {
         return _Val;
     }
 
-    internal unsafe static boost.UpdaterSharedPtr* jge(std.UpdaterVector* self, boost.UpdaterSharedPtr* _First, boost.UpdaterSharedPtr* _Last, boost.UpdaterSharedPtr* _Ptr)
+    internal unsafe static boost.UpdaterSharedPtr* UpdaterVectorUninitializedMove(std.UpdaterVector* self, boost.UpdaterSharedPtr* _First, boost.UpdaterSharedPtr* _Last, boost.UpdaterSharedPtr* _Ptr)
     {
         std._Nonscalar_ptr_iterator_tag iteratorTag = new std._Nonscalar_ptr_iterator_tag();
-        return Module1.jhi(_First, _Last, _Ptr, (std.UpdaterAllocator*)((byte*)self + 12), 0, iteratorTag);
+        return Module1.UpdaterUninitializedMove(_First, _Last, _Ptr, (std.UpdaterAllocator*)((byte*)self + 12), 0, iteratorTag);
     }
 
     /// <summary>
     /// Copy-constructs the elements of [_First, _Last) into _Dest one 8-byte step at a time, and
     /// returns the end of the destination. _Dest must have room for the whole range.
     /// </summary>
-    internal unsafe static boost.UpdaterSharedPtr* jgf(boost.UpdaterSharedPtr* _First, boost.UpdaterSharedPtr* _Last, boost.UpdaterSharedPtr* _Dest)
+    internal unsafe static boost.UpdaterSharedPtr* UpdaterUninitializedCopy(boost.UpdaterSharedPtr* _First, boost.UpdaterSharedPtr* _Last, boost.UpdaterSharedPtr* _Dest)
     {
         boost.UpdaterSharedPtr* pObject = _Dest;
         boost.UpdaterSharedPtr* _First2 = _First;
@@ -131,7 +131,7 @@ internal partial class Module1
         {
             do
             {
-                Module1.jgy(pObject, _First2);
+                Module1.UpdaterSharedPtrCopyConstruct(pObject, _First2);
                 pObject = (boost.UpdaterSharedPtr*)((byte*)pObject + 8);
                 _First2 = (boost.UpdaterSharedPtr*)((byte*)_First2 + 8);
             }
@@ -140,50 +140,50 @@ internal partial class Module1
         return pObject;
     }
 
-    internal unsafe static std._Nonscalar_ptr_iterator_tag jgl(std.TLConstIterator* iterator, boost.TLSharedPtr** pointer)
+    internal unsafe static std._Nonscalar_ptr_iterator_tag TLCopyCategory(std.TLConstIterator* iterator, boost.TLSharedPtr** pointer)
     {
         std._Nonscalar_ptr_iterator_tag objNonscalarptr = new std._Nonscalar_ptr_iterator_tag();
         return objNonscalarptr;
     }
 
-    internal unsafe static void jgn(std.UpdaterAllocator* _Alval, boost.UpdaterSharedPtr* _Pdest)
+    internal unsafe static void UpdaterDestroyValue(std.UpdaterAllocator* _Alval, boost.UpdaterSharedPtr* _Pdest)
     {
-        Module1.jbf(_Pdest);
+        Module1.UpdaterSharedPtrDestruct(_Pdest);
     }
 
-    internal unsafe static boost.GevInterfaceSharedPtr* jgo(boost.GevInterfaceSharedPtr* self)
+    internal unsafe static boost.GevInterfaceSharedPtr* GevInterfaceNullPointer(boost.GevInterfaceSharedPtr* self)
     {
         return null;
     }
 
-    internal unsafe static void jgq(std.GevInterfaceAllocator* _Alval, boost.GevInterfaceSharedPtr* _Pdest)
+    internal unsafe static void GevInterfaceDestroyValue(std.GevInterfaceAllocator* _Alval, boost.GevInterfaceSharedPtr* _Pdest)
     {
-        Module1.edf(_Pdest);
+        Module1.GevInterfaceSharedPtrDestruct(_Pdest);
     }
 
-    internal unsafe static boost.UpdaterSharedPtr* jgr(boost.UpdaterSharedPtr* _Arg)
+    internal unsafe static boost.UpdaterSharedPtr* UpdaterMoveArgument(boost.UpdaterSharedPtr* _Arg)
     {
         return _Arg;
     }
 
-    internal unsafe static boost.UpdaterSharedPtr* jgt(boost.UpdaterSharedPtr* _Arg)
+    internal unsafe static boost.UpdaterSharedPtr* UpdaterMoveValue(boost.UpdaterSharedPtr* _Arg)
     {
         return _Arg;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool jgu(std.UpdaterAllocator* left, std.UpdaterAllocator* right)
+    internal unsafe static bool UpdaterAllocatorEqual(std.UpdaterAllocator* left, std.UpdaterAllocator* right)
     {
         return true;
     }
 
-    internal unsafe static boost.UpdaterSharedPtr* jgv(boost.UpdaterSharedPtr* _First, boost.UpdaterSharedPtr* _Last, boost.UpdaterSharedPtr* _Dest, std.UpdaterAllocator* _Al)
+    internal unsafe static boost.UpdaterSharedPtr* UpdaterUninitializedMove(boost.UpdaterSharedPtr* _First, boost.UpdaterSharedPtr* _Last, boost.UpdaterSharedPtr* _Dest, std.UpdaterAllocator* _Al)
     {
         std._Nonscalar_ptr_iterator_tag iteratorTag = new std._Nonscalar_ptr_iterator_tag();
-        return Module1.jhi(_First, _Last, _Dest, _Al, 0, iteratorTag);
+        return Module1.UpdaterUninitializedMove(_First, _Last, _Dest, _Al, 0, iteratorTag);
     }
 
-    internal unsafe static boost.UpdaterSharedPtr* jgf(boost.UpdaterSharedPtr* _First, boost.UpdaterSharedPtr* _Last, boost.UpdaterSharedPtr* _Dest, std._Nonscalar_ptr_iterator_tag iteratorTag)
+    internal unsafe static boost.UpdaterSharedPtr* UpdaterUninitializedCopy(boost.UpdaterSharedPtr* _First, boost.UpdaterSharedPtr* _Last, boost.UpdaterSharedPtr* _Dest, std._Nonscalar_ptr_iterator_tag iteratorTag)
     {
         boost.UpdaterSharedPtr* pObject = _Dest;
         boost.UpdaterSharedPtr* _First2 = _First;
@@ -191,7 +191,7 @@ internal partial class Module1
         {
             do
             {
-                Module1.jgy(pObject, _First2);
+                Module1.UpdaterSharedPtrCopyConstruct(pObject, _First2);
                 pObject = (boost.UpdaterSharedPtr*)((byte*)pObject + 8);
                 _First2 = (boost.UpdaterSharedPtr*)((byte*)_First2 + 8);
             }
@@ -200,21 +200,21 @@ internal partial class Module1
         return pObject;
     }
 
-    internal unsafe static void jgx(std.UpdaterAllocator* allocator, boost.UpdaterSharedPtr* _Ptr)
+    internal unsafe static void UpdaterAllocatorDestroy(std.UpdaterAllocator* allocator, boost.UpdaterSharedPtr* _Ptr)
     {
-        Module1.jbf(_Ptr);
+        Module1.UpdaterSharedPtrDestruct(_Ptr);
     }
 
-    internal unsafe static void jgz(std.GevInterfaceAllocator* allocator, boost.GevInterfaceSharedPtr* _Ptr)
+    internal unsafe static void GevInterfaceAllocatorDestroy(std.GevInterfaceAllocator* allocator, boost.GevInterfaceSharedPtr* _Ptr)
     {
-        Module1.edf(_Ptr);
+        Module1.GevInterfaceSharedPtrDestruct(_Ptr);
     }
 
     /// <summary>
     /// Swaps both 32-bit words of the two 8-byte objects: the pointee at offset 0 and the
     /// sp_counted_base count at offset 4. No reference count changes.
     /// </summary>
-    internal unsafe static void jha(boost.UpdaterSharedPtr* self, boost.UpdaterSharedPtr* _Other)
+    internal unsafe static void UpdaterSharedPointerSwap(boost.UpdaterSharedPtr* self, boost.UpdaterSharedPtr* _Other)
     {
         boost.detail.sp_counted_base* objSpcountedbase;
         IUpdater* v1 = (IUpdater*)*(int*)self;
@@ -225,42 +225,42 @@ internal partial class Module1
         *(int*)((byte*)self + 4) = (int)objSpcountedbase;
     }
 
-    internal unsafe static boost.detail.sp_any_pointer* jhc(boost.detail.sp_any_pointer* self, boost.UpdaterSharedPtr* pointer)
+    internal unsafe static boost.detail.sp_any_pointer* AnyPointerFromUpdaterShared(boost.detail.sp_any_pointer* self, boost.UpdaterSharedPtr* pointer)
     {
         return self;
     }
 
-    internal unsafe static boost.detail.sp_any_pointer* jhd(boost.detail.sp_any_pointer* self, CTLUpdater* updater)
+    internal unsafe static boost.detail.sp_any_pointer* AnyPointerFromTLUpdater(boost.detail.sp_any_pointer* self, CTLUpdater* updater)
     {
         return self;
     }
 
-    internal unsafe static boost.detail.sp_any_pointer* jhf(boost.detail.sp_any_pointer* self, CIFUpdater* updater)
+    internal unsafe static boost.detail.sp_any_pointer* AnyPointerFromIFUpdater(boost.detail.sp_any_pointer* self, CIFUpdater* updater)
     {
         return self;
     }
 
-    internal unsafe static boost.UpdaterSharedPtr* jhh(boost.UpdaterSharedPtr* self)
+    internal unsafe static boost.UpdaterSharedPtr* UpdaterNullPointer(boost.UpdaterSharedPtr* self)
     {
         return null;
     }
 
-    internal unsafe static boost.UpdaterSharedPtr* jhj(boost.UpdaterSharedPtr* _Arg)
+    internal unsafe static boost.UpdaterSharedPtr* UpdaterMoveElement(boost.UpdaterSharedPtr* _Arg)
     {
         return _Arg;
     }
 
-    internal unsafe static void jhk(boost.UpdaterSharedPtr* _Ptr)
+    internal unsafe static void UpdaterDestroy(boost.UpdaterSharedPtr* _Ptr)
     {
-        Module1.jbf(_Ptr);
+        Module1.UpdaterSharedPtrDestruct(_Ptr);
     }
 
-    internal unsafe static void jhl(boost.GevInterfaceSharedPtr* _Ptr)
+    internal unsafe static void GevInterfaceDestroy(boost.GevInterfaceSharedPtr* _Ptr)
     {
-        Module1.edf(_Ptr);
+        Module1.GevInterfaceSharedPtrDestruct(_Ptr);
     }
 
-    internal unsafe static void jhm(IUpdater** _Left, IUpdater** _Right)
+    internal unsafe static void UpdaterPointerSwap(IUpdater** _Left, IUpdater** _Right)
     {
         IUpdater* v1 = (IUpdater*)*(int*)_Left;
         *(int*)_Left = *(int*)_Right;
@@ -268,12 +268,12 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Runs the destructor jbf, and frees the memory only when bit 0 of the flags is set. The
+    /// Runs the destructor UpdaterSharedPtrDestruct, and frees the memory only when bit 0 of the flags is set. The
     /// pointer is returned either way.
     /// </summary>
-    internal unsafe static void* jhn(boost.UpdaterSharedPtr* self, uint uintFlags)
+    internal unsafe static void* UpdaterSharedPointerScalarDelete(boost.UpdaterSharedPtr* self, uint uintFlags)
     {
-        Module1.jbf(self);
+        Module1.UpdaterSharedPtrDestruct(self);
         if ((uintFlags & 1) != 0)
         {
             Module1.delete((void*)self);
@@ -281,9 +281,9 @@ internal partial class Module1
         return (void*)self;
     }
 
-    internal unsafe static void* jho(boost.GevInterfaceSharedPtr* self, uint uintFlags)
+    internal unsafe static void* GevInterfaceSharedPointerScalarDelete(boost.GevInterfaceSharedPtr* self, uint uintFlags)
     {
-        Module1.edf(self);
+        Module1.GevInterfaceSharedPtrDestruct(self);
         if ((uintFlags & 1) != 0)
         {
             Module1.delete((void*)self);
@@ -291,91 +291,91 @@ internal partial class Module1
         return (void*)self;
     }
 
-    internal unsafe static void* jhr(boost.detail.aur* self, type_info* typeInfo)
+    internal unsafe static void* UpdaterCounterGetDeleter(boost.detail.aur* self, type_info* typeInfo)
     {
         return null;
     }
 
-    internal unsafe static void* jhs(boost.detail.aur* self)
+    internal unsafe static void* UpdaterCounterGetUntypedDeleter(boost.detail.aur* self)
     {
         return null;
     }
 
-    internal unsafe static void* jhv(boost.detail.aus* self, type_info* typeInfo)
+    internal unsafe static void* UpdaterCounterGetDeleter(boost.detail.aus* self, type_info* typeInfo)
     {
         return null;
     }
 
-    internal unsafe static void* jhw(boost.detail.aus* self)
+    internal unsafe static void* UpdaterCounterGetUntypedDeleter(boost.detail.aus* self)
     {
         return null;
     }
 
-    internal unsafe static boost.GevInterfaceSharedPtr* jid(boost.GevInterfaceSharedPtr* _Arg)
+    internal unsafe static boost.GevInterfaceSharedPtr* GevInterfaceMoveElement(boost.GevInterfaceSharedPtr* _Arg)
     {
         return _Arg;
     }
 
-    internal unsafe static IUpdater** jie(IUpdater** _Arg)
+    internal unsafe static IUpdater** UpdaterPointerMove(IUpdater** _Arg)
     {
         return _Arg;
     }
 
-    internal unsafe static void jii(GenApi_3_0.IPort* self)
+    internal unsafe static void IPortDestruct(GenApi_3_0.IPort* self)
     {
     }
 
-    internal unsafe static GenApi_3_0._EAccessMode jir(CPort* self)
+    internal unsafe static GenApi_3_0._EAccessMode PortGetAccessMode(CPort* self)
     {
         return GenApi_3_0._EAccessMode.RW;
     }
 
-    internal unsafe static GenApi_3_0.CNodeMapRef* jjb(CXMLAnalyzer* self)
+    internal unsafe static GenApi_3_0.CNodeMapRef* XmlAnalyzerGetNodeMapRef(CXMLAnalyzer* self)
     {
         return (GenApi_3_0.CNodeMapRef*)*(int*)((byte*)self + 32);
     }
 
     /// <summary>
-    /// Any exception from jjd, including a corrupted-state exception, runs jje and is then passed
+    /// Any exception from XmlAnalyzerCleanupBody, including a corrupted-state exception, runs XmlAnalyzerCleanupUnwind and is then passed
     /// on to the caller.
     /// </summary>
     [HandleProcessCorruptedStateExceptions]
-    internal unsafe static void jjc(CXMLAnalyzer* self)
+    internal unsafe static void XmlAnalyzerCleanup(CXMLAnalyzer* self)
     {
         try
         {
-            Module1.jjd(self);
+            Module1.XmlAnalyzerCleanupBody(self);
         }
         catch
         {
-            Module1.jje(self);
+            Module1.XmlAnalyzerCleanupUnwind(self);
             throw;
         }
     }
 
-    internal unsafe static std.NodeMapRefPtr* jjf(std.NodeMapRefPtr* self, GenApi_3_0.CNodeMapRef* _Ptr)
+    internal unsafe static std.NodeMapRefPtr* NodeMapRefPtrConstruct(std.NodeMapRefPtr* self, GenApi_3_0.CNodeMapRef* _Ptr)
     {
         *(int*)self = (int)_Ptr;
         return self;
     }
 
-    internal unsafe static GenApi_3_0.CNodeMapRef* jji(std.NodeMapRefPtr* self)
+    internal unsafe static GenApi_3_0.CNodeMapRef* NodeMapRefPtrGet(std.NodeMapRefPtr* self)
     {
         return (GenApi_3_0.CNodeMapRef*)*(int*)self;
     }
 
-    internal unsafe static GenApi_3_0.CNodeMapRef* jjj(std.NodeMapRefPtr* self)
+    internal unsafe static GenApi_3_0.CNodeMapRef* NodeMapRefPtrRaw(std.NodeMapRefPtr* self)
     {
         return (GenApi_3_0.CNodeMapRef*)*(int*)self;
     }
 
-    internal unsafe static std.PortPtr* jjl(std.PortPtr* self, CPort* _Ptr)
+    internal unsafe static std.PortPtr* PortPtrConstruct(std.PortPtr* self, CPort* _Ptr)
     {
         *(int*)self = (int)_Ptr;
         return self;
     }
 
-    internal unsafe static CPort* jjo(std.PortPtr* self)
+    internal unsafe static CPort* PortPtrGet(std.PortPtr* self)
     {
         return (CPort*)*(int*)self;
     }
@@ -384,27 +384,27 @@ internal partial class Module1
     /// Hands over ownership: the pointer goes to _Right and the source is set to null, so only one
     /// holder will free it.
     /// </summary>
-    internal unsafe static std.PortPtrRef* jjr(std.PortPtr* self, std.PortPtrRef* _Right)
+    internal unsafe static std.PortPtrRef* PortPtrReleaseToRef(std.PortPtr* self, std.PortPtrRef* _Right)
     {
         *(int*)_Right = *(int*)self;
         *(int*)self = 0;
         return _Right;
     }
 
-    internal unsafe static std.NodeMapRefPtrRef* jjs(std.NodeMapRefPtr* self, std.NodeMapRefPtrRef* _Right)
+    internal unsafe static std.NodeMapRefPtrRef* NodeMapRefPtrReleaseToRef(std.NodeMapRefPtr* self, std.NodeMapRefPtrRef* _Right)
     {
         *(int*)_Right = *(int*)self;
         *(int*)self = 0;
         return _Right;
     }
 
-    internal unsafe static std.PortPtrRef* jjt(std.PortPtrRef* self, CPort* _Right)
+    internal unsafe static std.PortPtrRef* PortPtrRefConstruct(std.PortPtrRef* self, CPort* _Right)
     {
         *(int*)self = (int)_Right;
         return self;
     }
 
-    internal unsafe static std.NodeMapRefPtrRef* jju(std.NodeMapRefPtrRef* self, GenApi_3_0.CNodeMapRef* _Right)
+    internal unsafe static std.NodeMapRefPtrRef* NodeMapRefPtrRefConstruct(std.NodeMapRefPtrRef* self, GenApi_3_0.CNodeMapRef* _Right)
     {
         *(int*)self = (int)_Right;
         return self;
@@ -415,7 +415,7 @@ internal partial class Module1
     /// must be freed. It then goes back to the 15-character inline buffer with length 0 and an
     /// empty first character.
     /// </summary>
-    internal unsafe static void jjy(CXMLLoader.URL_LOCAL_INFO* self)
+    internal unsafe static void UrlLocalInfoDestruct(CXMLLoader.URL_LOCAL_INFO* self)
     {
         int* pCapacity = (int*)((byte*)self + 20);
         if (16u <= (uint)*pCapacity)
@@ -427,7 +427,7 @@ internal partial class Module1
         *(sbyte*)self = 0;
     }
 
-    internal unsafe static void jjz(CXMLLoader.URL_FILE_INFO* self)
+    internal unsafe static void UrlFileInfoDestruct(CXMLLoader.URL_FILE_INFO* self)
     {
         int* pCapacity = (int*)((byte*)self + 20);
         if (16u <= (uint)*pCapacity)
@@ -439,39 +439,39 @@ internal partial class Module1
         *(sbyte*)self = 0;
     }
 
-    internal unsafe static CXMLLoader* jka(CXMLLoader* self, CGenTLLib* objGenTLLib, void* hPort)
+    internal unsafe static CXMLLoader* XmlLoaderConstruct(CXMLLoader* self, CGenTLLib* objGenTLLib, void* hPort)
     {
         *(int*)((byte*)self + 4) = (int)objGenTLLib;
         *(int*)self = (int)hPort;
         return self;
     }
 
-    internal unsafe static CXMLLoader.URL_FILE_INFO* jkg(CXMLLoader.URL_FILE_INFO* self, CXMLLoader.URL_FILE_INFO* _Right)
+    internal unsafe static CXMLLoader.URL_FILE_INFO* UrlFileInfoAssign(CXMLLoader.URL_FILE_INFO* self, CXMLLoader.URL_FILE_INFO* _Right)
     {
-        Module1.drk((std.String*)self, (std.String*)_Right, 0, unchecked((uint)(-1)));
+        Module1.StringAssignCore((std.String*)self, (std.String*)_Right, 0, unchecked((uint)(-1)));
         return self;
     }
 
-    internal unsafe static CXMLLoader.URL_LOCAL_INFO* jkh(CXMLLoader.URL_LOCAL_INFO* self, CXMLLoader.URL_LOCAL_INFO* _Right)
+    internal unsafe static CXMLLoader.URL_LOCAL_INFO* UrlLocalInfoAssign(CXMLLoader.URL_LOCAL_INFO* self, CXMLLoader.URL_LOCAL_INFO* _Right)
     {
         // Beyond the string, also copies the 8 bytes at offset 32 and the 4 bytes at offset 40.
-        Module1.drk((std.String*)self, (std.String*)_Right, 0, unchecked((uint)(-1)));
+        Module1.StringAssignCore((std.String*)self, (std.String*)_Right, 0, unchecked((uint)(-1)));
         *(long*)((byte*)self + 32) = *(long*)((byte*)_Right + 32);
         *(int*)((byte*)self + 40) = *(int*)((byte*)_Right + 40);
         return self;
     }
 
     /// <summary>
-    /// Sets up an empty inline string before copying, so drk never reads uninitialised capacity or
+    /// Sets up an empty inline string before copying, so StringAssignCore never reads uninitialised capacity or
     /// length.
     /// </summary>
     [SpecialName]
-    internal unsafe static CXMLLoader.URL_FILE_INFO* jjw(CXMLLoader.URL_FILE_INFO* self, CXMLLoader.URL_FILE_INFO* _Right)
+    internal unsafe static CXMLLoader.URL_FILE_INFO* UrlFileInfoCopyConstruct(CXMLLoader.URL_FILE_INFO* self, CXMLLoader.URL_FILE_INFO* _Right)
     {
         *(int*)((byte*)self + 20) = 15;
         *(int*)((byte*)self + 16) = 0;
         *(sbyte*)self = 0;
-        Module1.drk((std.String*)self, (std.String*)_Right, 0, unchecked((uint)(-1)));
+        Module1.StringAssignCore((std.String*)self, (std.String*)_Right, 0, unchecked((uint)(-1)));
         return self;
     }
 
@@ -479,7 +479,7 @@ internal partial class Module1
     /// Finds the length of the zero-terminated _Ptr, then calls the overload that takes an explicit
     /// length. An empty string gives length 0.
     /// </summary>
-    internal unsafe static uint ffs(std.String* self, sbyte* _Ptr, uint _Off)
+    internal unsafe static uint StringFind(std.String* self, sbyte* _Ptr, uint _Off)
     {
         sbyte* pEnd = _Ptr;
         if (*_Ptr != 0)
@@ -491,16 +491,16 @@ internal partial class Module1
             while (*pEnd != 0);
         }
         int length = (int)(pEnd - _Ptr);
-        return Module1.ffs(self, _Ptr, _Off, (uint)length);
+        return Module1.StringFind(self, _Ptr, _Off, (uint)length);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool jkn(std.InputFileStream* self)
+    internal unsafe static bool InputFileStreamIsOpen(std.InputFileStream* self)
     {
         return *(int*)((byte*)self + 100) != 0;
     }
 
-    internal unsafe static std.ByteVector* jkq(std.ByteVector* self)
+    internal unsafe static std.ByteVector* ByteVectorConstruct(std.ByteVector* self)
     {
         *(int*)self = 0;
         *(int*)((byte*)self + 4) = 0;
@@ -512,11 +512,11 @@ internal partial class Module1
     /// Releases the buffer only when it was allocated. All three pointers are cleared afterwards,
     /// so calling this twice is harmless.
     /// </summary>
-    internal unsafe static void jkr(std.ByteVector* self)
+    internal unsafe static void ByteVectorDestruct(std.ByteVector* self)
     {
         if (*(int*)self != 0)
         {
-            Module1.jps((std._Container_base0*)self);
+            Module1.ContainerBaseOrphanAll((std._Container_base0*)self);
             Module1.delete((void*)*(int*)self);
         }
         *(int*)self = 0;
@@ -525,16 +525,16 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool jks(std.FileBuffer* self)
+    internal unsafe static bool FileBufferIsOpen(std.FileBuffer* self)
     {
         return *(int*)((byte*)self + 84) != 0;
     }
 
-    internal unsafe static void jkt(std.ByteVector* self)
+    internal unsafe static void ByteVectorTidy(std.ByteVector* self)
     {
         if (*(int*)self != 0)
         {
-            Module1.jps((std._Container_base0*)self);
+            Module1.ContainerBaseOrphanAll((std._Container_base0*)self);
             Module1.delete((void*)*(int*)self);
         }
         *(int*)self = 0;
@@ -542,7 +542,7 @@ internal partial class Module1
         *(int*)((byte*)self + 8) = 0;
     }
 
-    internal unsafe static std.ByteVectorVal* jku(std.ByteVectorVal* self, std.ByteAllocator* _Al)
+    internal unsafe static std.ByteVectorVal* ByteVectorValConstruct(std.ByteVectorVal* self, std.ByteAllocator* _Al)
     {
         *(int*)self = 0;
         *(int*)((byte*)self + 4) = 0;
@@ -550,117 +550,117 @@ internal partial class Module1
         return self;
     }
 
-    internal unsafe static void jkv(std.ByteVectorVal* self)
+    internal unsafe static void ByteVectorValDestruct(std.ByteVectorVal* self)
     {
     }
 
-    internal unsafe static std.ByteAllocator* jkw(std.ByteAllocator* self)
+    internal unsafe static std.ByteAllocator* ByteAllocatorConstruct(std.ByteAllocator* self)
     {
         return self;
     }
 
     [SpecialName]
-    internal unsafe static std.ByteAllocator* jkw(std.ByteAllocator* self, std.ByteAllocator* _Right)
+    internal unsafe static std.ByteAllocator* ByteAllocatorConstruct(std.ByteAllocator* self, std.ByteAllocator* _Right)
     {
         return self;
     }
 
-    internal unsafe static void jkx(std.ByteVector* self, sbyte* _First, sbyte* _Last)
+    internal unsafe static void ByteVectorConstructFromRange(std.ByteVector* self, sbyte* _First, sbyte* _Last)
     {
         std.input_iterator_tag iteratorTag = new std.input_iterator_tag();
-        Module1.jla(self, _First, _Last, iteratorTag);
+        Module1.ByteVectorConstructFromRange(self, _First, _Last, iteratorTag);
     }
 
-    internal unsafe static std.String* jky(std.String* self, std.ByteVectorIterator _First, std.ByteVectorIterator _Last)
+    internal unsafe static std.String* StringConstructFromByteRange(std.String* self, std.ByteVectorIterator _First, std.ByteVectorIterator _Last)
     {
         *(int*)((byte*)self + 20) = 15;
         *(int*)((byte*)self + 16) = 0;
         *(sbyte*)self = 0;
         std.forward_iterator_tag iteratorTag = new std.forward_iterator_tag();
-        Module1.jlc(self, _First, _Last, iteratorTag);
+        Module1.StringConstructFromByteRange(self, _First, _Last, iteratorTag);
         return self;
     }
 
-    internal unsafe static std.random_access_iterator_tag* jkz(std.random_access_iterator_tag* self, sbyte** iterator)
+    internal unsafe static std.random_access_iterator_tag* CharPointerIteratorCategory(std.random_access_iterator_tag* self, sbyte** iterator)
     {
         return self;
     }
 
-    internal unsafe static std.random_access_iterator_tag* jlb(std.random_access_iterator_tag* self, std.ByteVectorIterator* iterator)
+    internal unsafe static std.random_access_iterator_tag* ByteVectorIteratorCategory(std.random_access_iterator_tag* self, std.ByteVectorIterator* iterator)
     {
         return self;
     }
 
-    internal unsafe static byte* jld(std.ByteVectorIterator* self)
+    internal unsafe static byte* ByteVectorIteratorDereference(std.ByteVectorIterator* self)
     {
         return (byte*)*(int*)self;
     }
 
-    internal unsafe static std.ByteVectorIterator* jle(std.ByteVectorIterator* self)
+    internal unsafe static std.ByteVectorIterator* ByteVectorIteratorIncrement(std.ByteVectorIterator* self)
     {
         *(int*)self = *(int*)self + 1;
         return self;
     }
 
-    internal unsafe static void jlf(std.ByteVector* self, std.ByteVectorConstIterator _Where, sbyte* _First, sbyte* _Last)
+    internal unsafe static void ByteVectorInsertRange(std.ByteVector* self, std.ByteVectorConstIterator _Where, sbyte* _First, sbyte* _Last)
     {
         std.forward_iterator_tag iteratorTag = new std.forward_iterator_tag();
-        Module1.jlh(self, _Where, _First, _Last, iteratorTag);
+        Module1.ByteVectorInsertRange(self, _Where, _First, _Last, iteratorTag);
     }
 
-    internal unsafe static int jlj(std.ByteVectorIterator* self, std.ByteVectorConstIterator* _Right)
+    internal unsafe static int ByteVectorIteratorDifference(std.ByteVectorIterator* self, std.ByteVectorConstIterator* _Right)
     {
         return *(int*)self - *(int*)_Right;
     }
 
-    internal unsafe static void jlk(sbyte* _First, sbyte* _Last, uint* _Off)
+    internal unsafe static void CharPointerDistance(sbyte* _First, sbyte* _Last, uint* _Off)
     {
         *(int*)_Off = (int)(*(int*)_Off + (_Last - _First));
     }
 
-    internal unsafe static byte* jll(std.ByteVector* self, sbyte* _First, sbyte* _Last, byte* _Ptr)
+    internal unsafe static byte* ByteVectorUninitializedCopy(std.ByteVector* self, sbyte* _First, sbyte* _Last, byte* _Ptr)
     {
         std._Nonscalar_ptr_iterator_tag iteratorTag = new std._Nonscalar_ptr_iterator_tag();
-        return Module1.jlp(_First, _Last, _Ptr, (std.ByteAllocator*)((byte*)self + 12), iteratorTag);
+        return Module1.CharToByteUninitializedCopy(_First, _Last, _Ptr, (std.ByteAllocator*)((byte*)self + 12), iteratorTag);
     }
 
-    internal unsafe static void jlm(sbyte* _First, sbyte* _Last, uint* _Off, std.random_access_iterator_tag iteratorTag)
+    internal unsafe static void CharPointerDistance(sbyte* _First, sbyte* _Last, uint* _Off, std.random_access_iterator_tag iteratorTag)
     {
         *(int*)_Off = (int)(*(int*)_Off + (_Last - _First));
     }
 
-    internal unsafe static byte* jln(sbyte* _First, sbyte* _Last, byte* _Dest, std.ByteAllocator* _Al)
+    internal unsafe static byte* CharToByteUninitializedCopy(sbyte* _First, sbyte* _Last, byte* _Dest, std.ByteAllocator* _Al)
     {
         std._Nonscalar_ptr_iterator_tag iteratorTag = new std._Nonscalar_ptr_iterator_tag();
-        return Module1.jlp(_First, _Last, _Dest, _Al, iteratorTag);
+        return Module1.CharToByteUninitializedCopy(_First, _Last, _Dest, _Al, iteratorTag);
     }
 
-    internal unsafe static std._Nonscalar_ptr_iterator_tag jlo(sbyte* source, byte* destination)
+    internal unsafe static std._Nonscalar_ptr_iterator_tag CharToBytePointerCategory(sbyte* source, byte* destination)
     {
         std._Nonscalar_ptr_iterator_tag objNonscalarptr = new std._Nonscalar_ptr_iterator_tag();
         return objNonscalarptr;
     }
 
-    internal unsafe static GenTLZip* jlr(GenTLZip* self)
+    internal unsafe static GenTLZip* GenTLZipConstruct(GenTLZip* self)
     {
         return self;
     }
 
-    internal unsafe static void jls(GenTLZip* self)
+    internal unsafe static void GenTLZipDestruct(GenTLZip* self)
     {
     }
 
     internal static double pow(double _X, int _Y)
     {
-        return Module1.jmo(_X, _Y);
+        return Module1.PowImpl(_X, _Y);
     }
 
-    internal static double kap(double _X, int _Y)
+    internal static double PowInt(double _X, int _Y)
     {
-        return Module1.jmp(_X, _Y);
+        return Module1.PowIntImpl(_X, _Y);
     }
 
-    internal unsafe static int jlw(Cipcalc* self, uint dwIP, uint dwMask)
+    internal unsafe static int GetSubnetBits(Cipcalc* self, uint dwIP, uint dwMask)
     {
         int n = 0;
         int i = 0;
@@ -710,13 +710,13 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Derives a count from the bits that jlw returns: 2^n - 2, or 1 when that result is zero.
-    /// Example: 8 bits gives 256 - 2 = 254. A -1 from jlw (class D or E) gives (uint)0.5 - 2, which
+    /// Derives a count from the bits that GetSubnetBits returns: 2^n - 2, or 1 when that result is zero.
+    /// Example: 8 bits gives 256 - 2 = 254. A -1 from GetSubnetBits (class D or E) gives (uint)0.5 - 2, which
     /// is -2.
     /// </summary>
-    internal unsafe static int jly(Cipcalc* self, uint dwIP, uint dwMask)
+    internal unsafe static int GetSubnetCount(Cipcalc* self, uint dwIP, uint dwMask)
     {
-        int eff_bits = Module1.jlw(self, dwIP, dwMask);
+        int eff_bits = Module1.GetSubnetBits(self, dwIP, dwMask);
         int n;
         if (eff_bits == 0)
         {
@@ -724,16 +724,16 @@ internal partial class Module1
         }
         else
         {
-            n = (int)((uint)Module1.kap(2, eff_bits)) - 2;
+            n = (int)((uint)Module1.PowInt(2, eff_bits)) - 2;
         }
         return n;
     }
 
     /// <summary>
-    /// Uses 32 - classBits - jlw as the exponent, so the result is 2^n - 2. Example: class C with a
-    /// /26 mask gives classBits 24 and jlw 2, so 2^6 - 2 = 62.
+    /// Uses 32 - classBits - GetSubnetBits as the exponent, so the result is 2^n - 2. Example: class C with a
+    /// /26 mask gives classBits 24 and GetSubnetBits 2, so 2^6 - 2 = 62.
     /// </summary>
-    internal unsafe static int jlz(Cipcalc* self, uint dwIP, uint dwMask)
+    internal unsafe static int GetHostsPerSubnet(Cipcalc* self, uint dwIP, uint dwMask)
     {
         sbyte CLASS;
         if ((dwIP & 2147483648) == 0)
@@ -764,10 +764,10 @@ internal partial class Module1
         {
             return -1;
         }
-        return (int)Module1.kap(2, 32 - theMask_bits - Module1.jlw(self, dwIP, dwMask)) - 2;
+        return (int)Module1.PowInt(2, 32 - theMask_bits - Module1.GetSubnetBits(self, dwIP, dwMask)) - 2;
     }
 
-    internal unsafe static sbyte jmc(Cipcalc* self, uint dwIP)
+    internal unsafe static sbyte GetAddressClass(Cipcalc* self, uint dwIP)
     {
         if ((dwIP & 2147483648) == 0)
         {
@@ -789,9 +789,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Counts set bits with no check that they are contiguous; jmf checks contiguity on its own.
+    /// Counts set bits with no check that they are contiguous; IsValidSubnetMask checks contiguity on its own.
     /// </summary>
-    internal unsafe static int jme(Cipcalc* self, uint dwMask)
+    internal unsafe static int CountMaskBits(Cipcalc* self, uint dwMask)
     {
         int n = 0;
         int i = 0;
@@ -814,12 +814,12 @@ internal partial class Module1
     /// and /10 pass.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool jmf(Cipcalc* self, uint dwIP, uint themask)
+    internal unsafe static bool IsValidSubnetMask(Cipcalc* self, uint dwIP, uint themask)
     {
         int lsb = 31;
         if (themask != 0 && themask != unchecked((uint)(-1)))
         {
-            int mask_bits = Module1.jme(self, themask);
+            int mask_bits = Module1.CountMaskBits(self, themask);
             if (mask_bits > 30)
             {
                 return false;
@@ -853,7 +853,7 @@ internal partial class Module1
             {
                 return false;
             }
-            switch (Module1.jmc(self, dwIP))
+            switch (Module1.GetAddressClass(self, dwIP))
             {
                 case 65:
                     if (mask_bits == 8)
@@ -904,7 +904,7 @@ internal partial class Module1
     /// Splits the address into four ints, most significant octet first. Example: 0xC0A80101 gives
     /// 192, 168, 1, 1.
     /// </summary>
-    internal unsafe static void jmg(Cipcalc* self, uint dwIP, int* nField)
+    internal unsafe static void AddressToOctets(Cipcalc* self, uint dwIP, int* nField)
     {
         *nField = (int)((uint)dwIP >> 24);
         *(int*)((byte*)nField + 4) = (int)((uint)((uint)dwIP >> 16 & 255));
@@ -912,7 +912,7 @@ internal partial class Module1
         *(int*)((byte*)nField + 12) = ((int)dwIP & 255);
     }
 
-    internal unsafe static void jmh(Cipcalc* self, uint dwIP, int bits, int* first_ip_bytes, int* last_ip_bytes)
+    internal unsafe static void GetHostRange(Cipcalc* self, uint dwIP, int bits, int* first_ip_bytes, int* last_ip_bytes)
     {
         int tmp;
         int tmp2;
@@ -933,12 +933,12 @@ internal partial class Module1
         *(int*)((byte*)last_ip_bytes + 12) = *(int*)((byte*)last_ip_bytes + 12) + -1;
     }
 
-    internal unsafe static uint jmi(Cipcalc* self, uint dwIP, uint dwMask)
+    internal unsafe static uint GetNetworkAddress(Cipcalc* self, uint dwIP, uint dwMask)
     {
         return dwIP & dwMask;
     }
 
-    internal unsafe static uint jmj(Cipcalc* self, uint dwIP, uint dwMask)
+    internal unsafe static uint GetBroadcastAddress(Cipcalc* self, uint dwIP, uint dwMask)
     {
         int i;
         uint network = dwIP & dwMask;
@@ -953,7 +953,7 @@ internal partial class Module1
             i = i + 1;
         }
         while (i < 32);
-        return network + (uint)Module1.kap(2, 32 - mask_bits) - 1;
+        return network + (uint)Module1.PowInt(2, 32 - mask_bits) - 1;
     }
 
     /// <summary>
@@ -962,7 +962,7 @@ internal partial class Module1
     /// right, starting with the last octet, and each octet's least significant bit goes in its
     /// rightmost position.
     /// </summary>
-    internal unsafe static void jmk(Cipcalc* self, int* nField, sbyte* binIp)
+    internal unsafe static void OctetsToBinaryString(Cipcalc* self, int* nField, sbyte* binIp)
     {
         int i = 34;
         int i2 = 3;
@@ -989,27 +989,27 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Joins four octets into one address with the first octet highest. It is the inverse of jmg
+    /// Joins four octets into one address with the first octet highest. It is the inverse of AddressToOctets
     /// for values from 0 to 255.
     /// </summary>
-    internal unsafe static uint jml(Cipcalc* self, int* nField)
+    internal unsafe static uint OctetsToAddress(Cipcalc* self, int* nField)
     {
         return (uint)(((*nField * 256 + *(int*)((byte*)nField + 4)) * 256 + *(int*)((byte*)nField + 8)) * 256 + *(int*)((byte*)nField + 12));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool jmm(Cipcalc* self, uint dwIP1, uint dwIP2, uint dwMask)
+    internal unsafe static bool IsSameSubnet(Cipcalc* self, uint dwIP1, uint dwIP2, uint dwMask)
     {
         return (dwIP1 & dwMask) == (dwIP2 & dwMask);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool jmn(Cipcalc* self, uint dwIP, uint dwMask)
+    internal unsafe static bool IsValidHostAddress(Cipcalc* self, uint dwIP, uint dwMask)
     {
         if (dwIP - 16777216u <= 4261412864u)
         {
             int IPinvalid;
-            if (dwIP != (dwIP & dwMask) && dwIP != Module1.jmj(self, dwIP, dwMask))
+            if (dwIP != (dwIP & dwMask) && dwIP != Module1.GetBroadcastAddress(self, dwIP, dwMask))
             {
                 IPinvalid = 1;
             }
@@ -1024,9 +1024,9 @@ internal partial class Module1
 
     /// <summary>
     /// Exponentiation by squaring, taking O(log |y|) multiplications. A negative exponent returns
-    /// the reciprocal. jmp is the same routine.
+    /// the reciprocal. PowIntImpl is the same routine.
     /// </summary>
-    internal static double jmo(double _X, int _Y)
+    internal static double PowImpl(double _X, int _Y)
     {
         uint idx;
         if (_Y >= 0)
@@ -1058,7 +1058,7 @@ internal partial class Module1
         return value;
     }
 
-    internal static double jmp(double _X, int _Y)
+    internal static double PowIntImpl(double _X, int _Y)
     {
         uint idx;
         if (_Y >= 0)
@@ -1091,31 +1091,31 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool jmq()
+    internal static bool IsNativeDllMainReasonSet()
     {
         return __native_dllmain_reason != unchecked((uint)(-1));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool jmr()
+    internal static bool IsNativeDllMainAttach()
     {
         return __native_dllmain_reason == 1;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool jms()
+    internal static bool IsNativeDllMainDetach()
     {
         return __native_dllmain_reason == 0;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool jmt()
+    internal static bool IsNativeVcclritReasonSet()
     {
         return __native_vcclrit_reason != unchecked((uint)(-1));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool jmu()
+    internal static bool IsOutsideDllMainAttachDetach()
     {
         if (__native_dllmain_reason == unchecked((uint)(-1)))
         {
@@ -1131,34 +1131,34 @@ internal partial class Module1
         return __native_dllmain_reason != 1 && __native_dllmain_reason != 0;
     }
 
-    internal static void jmv(Exception innerException, Exception nestedException)
+    internal static void ThrowNestedModuleLoadException(Exception innerException, Exception nestedException)
     {
         throw new ModuleStartup.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
     }
 
-    internal static void jmw(string errorMessage)
+    internal static void ThrowModuleLoadException(string errorMessage)
     {
         throw new ModuleStartup.ModuleLoadException(errorMessage);
     }
 
-    internal static void jmw(string errorMessage, Exception innerException)
+    internal static void ThrowModuleLoadException(string errorMessage, Exception innerException)
     {
         throw new ModuleStartup.ModuleLoadException(errorMessage, innerException);
     }
 
-    internal static void jmx(EventHandler handler)
+    internal static void RegisterModuleUninitializer(EventHandler handler)
     {
         ModuleStartup.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
     }
 
     [SecuritySafeCritical]
-    internal unsafe static Guid jmy(_GUID* guid)
+    internal unsafe static Guid ToManagedGuid(_GUID* guid)
     {
         return new Guid(*(uint*)guid, *(ushort*)((byte*)guid + 4), *(ushort*)((byte*)guid + 6), *((byte*)guid + 8), *((byte*)guid + 9), *((byte*)guid + 10), *((byte*)guid + 11), *((byte*)guid + 12), *((byte*)guid + 13), *((byte*)guid + 14), *((byte*)guid + 15));
     }
 
     [SecuritySafeCritical]
-    internal unsafe static int jnb(void* cookie)
+    internal unsafe static int NoOpCookieCallback(void* cookie)
     {
         GC.KeepAlive(int.MaxValue);
         return 0;
@@ -1166,11 +1166,11 @@ internal partial class Module1
 
     [SecuritySafeCritical]
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool jne()
+    internal static bool NeedsNativeInitialization()
     {
-        // True when the first test holds and dou is clear, or when the second test holds, dow is
-        // clear and native startup state is 0.
-        return jnc() && !Module1.dou || jnd() && !Module1.dow && (int)__native_startup_state == 0;
+        // True when the first test holds and ms_bPerProcessInitialized is clear, or when the second
+        // test holds, ms_bNativeInitialized is clear and native startup state is 0.
+        return HasPerProcessInitializers() && !Module1.ms_bPerProcessInitialized || HasNativeInitializers() && !Module1.ms_bNativeInitialized && (int)__native_startup_state == 0;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]

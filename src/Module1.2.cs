@@ -14,7 +14,7 @@ internal partial class Module1
 			// constructed element.
 			for (ptr = _First; ptr != _Last; ptr += 1)
 			{
-				Module1.drk(ptr2, ptr);
+				Module1.StringAssignCore(ptr2, ptr);
 				ptr2 += 1;
 			}
 			return ptr2;
@@ -28,7 +28,7 @@ internal partial class Module1
 			// the slot just past the last copied element. An empty range returns _Dest.
 			for (ptr = _First; ptr != _Last; ptr += 8 / sizeof(boost.GevTLSharedPtr))
 			{
-				Module1.eyh(ptr2, ptr);
+				Module1.GevTLSharedPtrCopyConstruct(ptr2, ptr);
 				ptr2 += 8 / sizeof(boost.GevTLSharedPtr);
 			}
 			return ptr2;
@@ -40,7 +40,7 @@ internal partial class Module1
 			boost.InterfaceSharedPtr* ptr2 = _Dest;
 			for (ptr = _First; ptr != _Last; ptr += 8 / sizeof(boost.InterfaceSharedPtr))
 			{
-				Module1.eye(ptr2, ptr);
+				Module1.InterfaceSharedPtrCopyConstruct(ptr2, ptr);
 				ptr2 += 8 / sizeof(boost.InterfaceSharedPtr);
 			}
 			return ptr2;
@@ -50,13 +50,13 @@ internal partial class Module1
 		{
 			std._Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
 			// The allocator handed on lives 12 bytes into the vector object.
-			return Module1.ezc(_First, _Last, _Ptr, (std.StringAllocator*)((byte*)vector + 12), null, nonscalar_ptr_iterator_tag);
+			return Module1.StringUninitializedMove(_First, _Last, _Ptr, (std.StringAllocator*)((byte*)vector + 12), null, nonscalar_ptr_iterator_tag);
 		}
 
 		internal unsafe static boost.InterfaceSharedPtr* VectorUmove(std.InterfaceVector* vector, boost.InterfaceSharedPtr* _First, boost.InterfaceSharedPtr* _Last, boost.InterfaceSharedPtr* _Ptr)
 		{
 			std._Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
-			return Module1.eze(_First, _Last, _Ptr, (std.InterfaceAllocator*)((byte*)vector + 12), null, nonscalar_ptr_iterator_tag);
+			return Module1.InterfaceSharedPtrUninitializedMove(_First, _Last, _Ptr, (std.InterfaceAllocator*)((byte*)vector + 12), null, nonscalar_ptr_iterator_tag);
 		}
 
 		internal unsafe static void ConstructString(std.StringAllocator* allocator, std.String* _Ptr, std.String* _Val)
@@ -66,21 +66,21 @@ internal partial class Module1
 			try
 			{
 				// The target is first put in the empty inline state (capacity 15, length 0, first
-				// byte 0), so it is a well-formed string before drk writes into it. A null target
+				// byte 0), so it is a well-formed string before StringAssignCore writes into it. A null target
 				// skips all of this but still counts as success.
 				if (_Ptr != null)
 				{
 					*(int*)((byte*)_Ptr + 20) = 15;
 					*(int*)((byte*)_Ptr + 16) = 0;
 					*(sbyte*)_Ptr = 0;
-					Module1.drk(_Ptr, _Val);
+					Module1.StringAssignCore(_Ptr, _Val);
 				}
 				flag = true;
 			}
 			finally
 			{
-				// flag turns true only after drk returns, so the two-argument delete on the same
-				// address runs only when drk throws. The exception still propagates.
+				// flag turns true only after StringAssignCore returns, so the two-argument delete on the same
+				// address runs only when StringAssignCore throws. The exception still propagates.
 				if (!flag)
 				{
 					Module1.delete(ptr, _Ptr);
@@ -136,7 +136,7 @@ internal partial class Module1
 			{
 				do
 				{
-					Module1.eok(_Dest, _First);
+					Module1.DeviceSharedPtrCopyAddRef(_Dest, _First);
 					_Dest += 8 / sizeof(boost.DeviceSharedPtr);
 					_First += 8 / sizeof(boost.DeviceSharedPtr);
 				}
@@ -166,7 +166,7 @@ internal partial class Module1
 		internal unsafe static boost.TLSharedPtr* UninitializedMove(boost.TLSharedPtr* _First, boost.TLSharedPtr* _Last, boost.TLSharedPtr* _Dest, std.TLAllocator* _Al)
 		{
 			std._Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
-			return Module1.eyp(_First, _Last, _Dest, _Al, null, nonscalar_ptr_iterator_tag);
+			return Module1.TLSharedPtrUninitializedMove(_First, _Last, _Dest, _Al, null, nonscalar_ptr_iterator_tag);
 		}
 
 		/// <summary>
@@ -185,7 +185,7 @@ internal partial class Module1
 			{
 				do
 				{
-					Module1.eny(_First);
+					Module1.TLSharedPtrDestruct(_First);
 					_First += 8 / sizeof(boost.TLSharedPtr);
 				}
 				while (_First != _Last);
@@ -195,13 +195,13 @@ internal partial class Module1
 		internal unsafe static boost.DeviceSharedPtr* UninitializedMove(boost.DeviceSharedPtr* _First, boost.DeviceSharedPtr* _Last, boost.DeviceSharedPtr* _Dest, std.DeviceAllocator* _Al)
 		{
 			std._Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
-			return Module1.eys(_First, _Last, _Dest, _Al, null, nonscalar_ptr_iterator_tag);
+			return Module1.DeviceSharedPtrUninitializedMove(_First, _Last, _Dest, _Al, null, nonscalar_ptr_iterator_tag);
 		}
 
 		internal unsafe static boost.GevTLSharedPtr* UninitializedMove(boost.GevTLSharedPtr* _First, boost.GevTLSharedPtr* _Last, boost.GevTLSharedPtr* _Dest, std.GevTLAllocator* _Al)
 		{
 			std._Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
-			return Module1.eyu(_First, _Last, _Dest, _Al, null, nonscalar_ptr_iterator_tag);
+			return Module1.GevTLSharedPtrUninitializedMove(_First, _Last, _Dest, _Al, null, nonscalar_ptr_iterator_tag);
 		}
 
 		internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(boost.GevTLSharedPtr* first, boost.GevTLSharedPtr* last)
@@ -216,7 +216,7 @@ internal partial class Module1
 			{
 				do
 				{
-					Module1.eoc(_First);
+					Module1.GevTLSharedPtrDestruct(_First);
 					_First += 8 / sizeof(boost.GevTLSharedPtr);
 				}
 				while (_First != _Last);
@@ -235,7 +235,7 @@ internal partial class Module1
 			{
 				do
 				{
-					Module1.ecn(_First);
+					Module1.InterfaceSharedPtrDestruct(_First);
 					_First += 8 / sizeof(boost.InterfaceSharedPtr);
 				}
 				while (_First != _Last);
@@ -248,7 +248,7 @@ internal partial class Module1
 			{
 				do
 				{
-					Module1.eyf(_Dest, _First);
+					Module1.TLSharedPtrCopyConstruct(_Dest, _First);
 					_Dest += 8 / sizeof(boost.TLSharedPtr);
 					_First += 8 / sizeof(boost.TLSharedPtr);
 				}
@@ -263,7 +263,7 @@ internal partial class Module1
 			{
 				do
 				{
-					Module1.drk(_Dest, _First);
+					Module1.StringAssignCore(_Dest, _First);
 					// 28 / sizeof(std.String) is one element, since a string is 28 bytes.
 					_Dest += 28 / sizeof(std.String);
 					_First += 28 / sizeof(std.String);
@@ -279,7 +279,7 @@ internal partial class Module1
 			{
 				do
 				{
-					Module1.eyh(_Dest, _First);
+					Module1.GevTLSharedPtrCopyConstruct(_Dest, _First);
 					_Dest += 8 / sizeof(boost.GevTLSharedPtr);
 					_First += 8 / sizeof(boost.GevTLSharedPtr);
 				}
@@ -294,7 +294,7 @@ internal partial class Module1
 			{
 				do
 				{
-					Module1.eye(_Dest, _First);
+					Module1.InterfaceSharedPtrCopyConstruct(_Dest, _First);
 					_Dest += 8 / sizeof(boost.InterfaceSharedPtr);
 					_First += 8 / sizeof(boost.InterfaceSharedPtr);
 				}
@@ -306,13 +306,13 @@ internal partial class Module1
 		internal unsafe static std.String* UninitializedMove(std.String* _First, std.String* _Last, std.String* _Dest, std.StringAllocator* _Al)
 		{
 			std._Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
-			return Module1.ezc(_First, _Last, _Dest, _Al, null, nonscalar_ptr_iterator_tag);
+			return Module1.StringUninitializedMove(_First, _Last, _Dest, _Al, null, nonscalar_ptr_iterator_tag);
 		}
 
 		internal unsafe static boost.InterfaceSharedPtr* UninitializedMove(boost.InterfaceSharedPtr* _First, boost.InterfaceSharedPtr* _Last, boost.InterfaceSharedPtr* _Dest, std.InterfaceAllocator* _Al)
 		{
 			std._Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
-			return Module1.eze(_First, _Last, _Dest, _Al, null, nonscalar_ptr_iterator_tag);
+			return Module1.InterfaceSharedPtrUninitializedMove(_First, _Last, _Dest, _Al, null, nonscalar_ptr_iterator_tag);
 		}
 
 		/// <summary>
@@ -380,7 +380,7 @@ internal partial class Module1
 
 		internal unsafe static void DestroyElement(std.TLAllocator* _Alval, boost.TLSharedPtr* _Pdest)
 		{
-			Module1.eny(_Pdest);
+			Module1.TLSharedPtrDestruct(_Pdest);
 		}
 
 		internal unsafe static boost.DeviceSharedPtr* NullOf(boost.DeviceSharedPtr* _Arg)
@@ -395,12 +395,12 @@ internal partial class Module1
 
 		internal unsafe static void DestroyElement(std.GevTLAllocator* _Alval, boost.GevTLSharedPtr* _Pdest)
 		{
-			Module1.eoc(_Pdest);
+			Module1.GevTLSharedPtrDestruct(_Pdest);
 		}
 
 		internal unsafe static void DestroyElement(std.InterfaceAllocator* _Alval, boost.InterfaceSharedPtr* _Pdest)
 		{
-			Module1.ecn(_Pdest);
+			Module1.InterfaceSharedPtrDestruct(_Pdest);
 		}
 
 		internal unsafe static boost.TLSharedPtr* AddressOf(boost.TLSharedPtr* _Arg)
@@ -456,17 +456,17 @@ internal partial class Module1
 
 		internal unsafe static void Destroy(std.TLAllocator* _Al, boost.TLSharedPtr* _Ptr)
 		{
-			Module1.eny(_Ptr);
+			Module1.TLSharedPtrDestruct(_Ptr);
 		}
 
 		internal unsafe static void Destroy(std.GevTLAllocator* _Al, boost.GevTLSharedPtr* _Ptr)
 		{
-			Module1.eoc(_Ptr);
+			Module1.GevTLSharedPtrDestruct(_Ptr);
 		}
 
 		internal unsafe static void Destroy(std.InterfaceAllocator* _Al, boost.InterfaceSharedPtr* _Ptr)
 		{
-			Module1.ecn(_Ptr);
+			Module1.InterfaceSharedPtrDestruct(_Ptr);
 		}
 
 		internal unsafe static IInterface** Move(IInterface** _Arg)
@@ -486,22 +486,22 @@ internal partial class Module1
 
 		internal unsafe static void Destroy(boost.TLSharedPtr* _Ptr)
 		{
-			Module1.eny(_Ptr);
+			Module1.TLSharedPtrDestruct(_Ptr);
 		}
 
 		internal unsafe static void Destroy(boost.GevTLSharedPtr* _Ptr)
 		{
-			Module1.eoc(_Ptr);
+			Module1.GevTLSharedPtrDestruct(_Ptr);
 		}
 
 		internal unsafe static void Destroy(boost.InterfaceSharedPtr* _Ptr)
 		{
-			Module1.ecn(_Ptr);
+			Module1.InterfaceSharedPtrDestruct(_Ptr);
 		}
 
 		internal unsafe static void* DeletingDestructor(boost.TLSharedPtr* _This, uint flags)
 		{
-			Module1.eny(_This);
+			Module1.TLSharedPtrDestruct(_This);
 			// Bit 0 of flags decides whether memory is freed after destruction. The same address
 			// is returned either way.
 			if ((flags & 1u) != 0u)
@@ -513,7 +513,7 @@ internal partial class Module1
 
 		internal unsafe static void* DeletingDestructor(boost.GevTLSharedPtr* _This, uint flags)
 		{
-			Module1.eoc(_This);
+			Module1.GevTLSharedPtrDestruct(_This);
 			if ((flags & 1u) != 0u)
 			{
 				Module1.delete(_This);
@@ -523,7 +523,7 @@ internal partial class Module1
 
 		internal unsafe static void* DeletingDestructor(boost.InterfaceSharedPtr* _This, uint flags)
 		{
-			Module1.ecn(_This);
+			Module1.InterfaceSharedPtrDestruct(_This);
 			if ((flags & 1u) != 0u)
 			{
 				Module1.delete(_This);
@@ -536,7 +536,7 @@ internal partial class Module1
 		/// </summary>
 		internal unsafe static void DestroyTypeError(CErrorTypeError* _This)
 		{
-			Module1.dvw((CGxException*)_This);
+			Module1.GxExceptionDestructNative((CGxException*)_This);
 		}
 
 		/// <summary>
@@ -723,7 +723,7 @@ internal partial class Module1
 		}
 
 		/// <summary>
-		/// The first of the three words at 0, 4 and 8 is the buffer. If a buffer exists, jps runs
+		/// The first of the three words at 0, 4 and 8 is the buffer. If a buffer exists, ContainerBaseOrphanAll runs
 		/// on the container before the buffer is freed. All three words are then zeroed, so a
 		/// second call finds 0 and does nothing.
 		/// </summary>
@@ -731,7 +731,7 @@ internal partial class Module1
 		{
 			if (*(int*)_This != 0)
 			{
-				Module1.jps((std._Container_base0*)_This);
+				Module1.ContainerBaseOrphanAll((std._Container_base0*)_This);
 				Module1.delete((void*)*(int*)_This);
 			}
 			*(int*)_This = 0;
@@ -751,7 +751,7 @@ internal partial class Module1
 		{
 			if (*(int*)_This != 0)
 			{
-				Module1.jps((std._Container_base0*)_This);
+				Module1.ContainerBaseOrphanAll((std._Container_base0*)_This);
 				Module1.delete((void*)*(int*)_This);
 			}
 			*(int*)_This = 0;
@@ -769,14 +769,14 @@ internal partial class Module1
 		}
 
 		/// <summary>
-		/// ebg runs before the memory is released. An owner holding null does nothing.
+		/// RemoteDeviceParamsLockedAgencyDestruct runs before the memory is released. An owner holding null does nothing.
 		/// </summary>
 		internal unsafe static void DestroyOwner(std.RemoteDeviceParamsLockedAgencyPtr* _This)
 		{
 			CRemoteDeviceTLParamsLockedAgency* ptr = (CRemoteDeviceTLParamsLockedAgency*)*(int*)_This;
 			if (ptr != null)
 			{
-				Module1.ebg(ptr);
+				Module1.RemoteDeviceParamsLockedAgencyDestruct(ptr);
 				Module1.delete(ptr);
 			}
 		}
@@ -797,7 +797,7 @@ internal partial class Module1
 			CStartDataStreamAcqusitionAgency* ptr = (CStartDataStreamAcqusitionAgency*)*(int*)_This;
 			if (ptr != null)
 			{
-				Module1.ebi(ptr);
+				Module1.StartDataStreamAcquisitionAgencyDestruct(ptr);
 				Module1.delete(ptr);
 			}
 		}
@@ -809,7 +809,7 @@ internal partial class Module1
 
 		internal unsafe static void* DeletingDestructor(CRemoteDeviceTLParamsLockedAgency* _This, uint flags)
 		{
-			Module1.ebg(_This);
+			Module1.RemoteDeviceParamsLockedAgencyDestruct(_This);
 			if ((flags & 1u) != 0u)
 			{
 				Module1.delete(_This);
@@ -819,7 +819,7 @@ internal partial class Module1
 
 		internal unsafe static void* DeletingDestructor(CStartDataStreamAcqusitionAgency* _This, uint flags)
 		{
-			Module1.ebi(_This);
+			Module1.StartDataStreamAcquisitionAgencyDestruct(_This);
 			if ((flags & 1u) != 0u)
 			{
 				Module1.delete(_This);
@@ -834,7 +834,7 @@ internal partial class Module1
 		{
 			if (*(int*)_This != 0)
 			{
-				Module1.jps((std._Container_base0*)_This);
+				Module1.ContainerBaseOrphanAll((std._Container_base0*)_This);
 				Module1.delete((void*)*(int*)_This);
 			}
 			*(int*)_This = 0;
@@ -863,7 +863,7 @@ internal partial class Module1
 		{
 			if (*(int*)_This != 0)
 			{
-				Module1.jps((std._Container_base0*)_This);
+				Module1.ContainerBaseOrphanAll((std._Container_base0*)_This);
 				Module1.delete((void*)*(int*)_This);
 			}
 			*(int*)_This = 0;
@@ -983,7 +983,7 @@ internal partial class Module1
 		{
 			// The CGxLog object itself is passed as a std.String, so the path string fills bytes 0–27.
 			// The enable flag at offset 28 sits right after it.
-			Module1.drk((std.String*)_This, strFilePathName, 0u, uint.MaxValue);
+			Module1.StringAssignCore((std.String*)_This, strFilePathName, 0u, uint.MaxValue);
 		}
 
 		internal unsafe static std.StringListIterator* Begin(std.StringList* _This, std.StringListIterator* _Dest)
@@ -1019,7 +1019,7 @@ internal partial class Module1
 
 		internal unsafe static void DestroyList(std.StringList* _This)
 		{
-			Module1.fec(_This);
+			Module1.StringListTidy(_This);
 		}
 
 		internal unsafe static void FreeHead(std.StringListVal* _This)
@@ -1079,7 +1079,7 @@ internal partial class Module1
 
 		internal unsafe static std.StringListNodeBase._Node* Allocate(std.StringListNodeAllocator* _This, uint _Count)
 		{
-			return Module1.ffe(_Count, null);
+			return Module1.AllocateStringListNodes(_Count, null);
 		}
 
 		internal unsafe static std.StringListConstIterator* ConstructIterator(std.StringListConstIterator* _This, std.StringListNodeBase._Node* _Pnode, std.StringListVal* _Plist)
@@ -1144,7 +1144,7 @@ internal partial class Module1
 		}
 
 		/// <summary>
-		/// Same setup and failure handling as ConstructString, with drk given start 0 and count
+		/// Same setup and failure handling as ConstructString, with StringAssignCore given start 0 and count
 		/// uint.MaxValue. ptr and ptr2 hold the same address.
 		/// </summary>
 		internal unsafe static void ConstructStringCopy(std.StringAllocator* _Alval, std.String* _Pdest, std.String* _Src)
@@ -1159,7 +1159,7 @@ internal partial class Module1
 					*(int*)((byte*)_Pdest + 20) = 15;
 					*(int*)((byte*)_Pdest + 16) = 0;
 					*(sbyte*)_Pdest = 0;
-					Module1.drk(_Pdest, _Src, 0u, uint.MaxValue);
+					Module1.StringAssignCore(_Pdest, _Src, 0u, uint.MaxValue);
 				}
 				flag = true;
 			}
@@ -1179,7 +1179,7 @@ internal partial class Module1
 
 		internal unsafe static std.String* Insert(std.String* _This, uint _Off, std.String* _Right)
 		{
-			return Module1.fff(_This, _Off, _Right, 0u, uint.MaxValue);
+			return Module1.StringInsert(_This, _Off, _Right, 0u, uint.MaxValue);
 		}
 
 		/// <summary>
@@ -1197,7 +1197,7 @@ internal partial class Module1
 					*(int*)((byte*)_Ptr + 20) = 15;
 					*(int*)((byte*)_Ptr + 16) = 0;
 					*(sbyte*)_Ptr = 0;
-					Module1.drk(_Ptr, _Val, 0u, uint.MaxValue);
+					Module1.StringAssignCore(_Ptr, _Val, 0u, uint.MaxValue);
 				}
 				flag = true;
 			}
@@ -1245,7 +1245,7 @@ internal partial class Module1
 					*(int*)((byte*)_Ptr + 20) = 15;
 					*(int*)((byte*)_Ptr + 16) = 0;
 					*(sbyte*)_Ptr = 0;
-					Module1.drk(_Ptr, _Val, 0u, uint.MaxValue);
+					Module1.StringAssignCore(_Ptr, _Val, 0u, uint.MaxValue);
 				}
 				flag = true;
 			}

@@ -4,14 +4,14 @@ using System.Runtime.InteropServices;
 internal partial class Module1
 {
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool fmf(
+    internal static unsafe bool OfflineCallbackConstIteratorEquals(
         std.OfflineCallbackConstIterator* a,
         std.OfflineCallbackConstIterator* _Right)
     {
         return *(int*)a == (int)(*(int*)_Right) ? true : false;
     }
 
-    internal static unsafe uint fmh(
+    internal static unsafe uint OfflineCallbackVectorCapacity(
         std.OfflineCallbackVector* a)
     {
         // Capacity counts 4-byte slots between the storage start at +0 and the capacity end at +8.
@@ -19,13 +19,13 @@ internal partial class Module1
         return (uint)(*(int*)((IntPtr)a + 8) - (int)(*(int*)(IntPtr)a) >> 2);
     }
 
-    internal static unsafe uint fmi(
+    internal static unsafe uint OfflineCallbackVectorMaxSize(
         std.OfflineCallbackVector* a)
     {
         return 0x3FFFFFFFu;
     }
 
-    internal static unsafe uint fmj(
+    internal static unsafe uint OfflineCallbackVectorGrowTo(
         std.OfflineCallbackVector* a,
         uint _Count)
     {
@@ -53,7 +53,7 @@ internal partial class Module1
         return num4;
     }
 
-    internal static unsafe void fml(
+    internal static unsafe void OfflineCallbackAllocatorDeallocate(
         std.OfflineCallbackAllocator* a,
         IDeviceOfflineCallback** _Ptr,
         uint __unnamed001)
@@ -64,7 +64,7 @@ internal partial class Module1
     /// <summary>
     /// This moves the iterator back by _Off pointer slots, 4 bytes each.
     /// </summary>
-    internal static unsafe std.OfflineCallbackIterator* fmm(
+    internal static unsafe std.OfflineCallbackIterator* OfflineCallbackIteratorSubtractAssign(
         std.OfflineCallbackIterator* a,
         int _Off)
     {
@@ -72,7 +72,7 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe std.OfflineCallbackConstIterator* fmd(
+    internal static unsafe std.OfflineCallbackConstIterator* OfflineCallbackConstIteratorConstruct(
         std.OfflineCallbackConstIterator* a,
         IDeviceOfflineCallback** _Parg,
         std._Container_base0* _Pvector)
@@ -81,26 +81,26 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe void fmn(
+    internal static unsafe void OfflineCallbackConstIteratorCompat(
         std.OfflineCallbackConstIterator* a,
         std.OfflineCallbackConstIterator* b)
     {
     }
 
-    internal static unsafe IDeviceOfflineCallback** fmo(
+    internal static unsafe IDeviceOfflineCallback** OfflineCallbackAllocatorAllocate(
         std.OfflineCallbackAllocator* a,
         uint _Count)
     {
-        return fnd(_Count, (uint)(0));
+        return AllocateOfflineCallbacks(_Count, (uint)(0));
     }
 
-    internal static unsafe uint fmp(
+    internal static unsafe uint OfflineCallbackAllocatorMaxSize(
         std.OfflineCallbackAllocator* a)
     {
         return 0x3FFFFFFFu;
     }
 
-    internal static unsafe std.OfflineCallbackIterator* fmq(
+    internal static unsafe std.OfflineCallbackIterator* OfflineCallbackIteratorAddAssign(
         std.OfflineCallbackIterator* a,
         int _Off)
     {
@@ -108,7 +108,7 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe std.OfflineCallbackConstIterator* fmr(
+    internal static unsafe std.OfflineCallbackConstIterator* OfflineCallbackConstIteratorAddAssign(
         std.OfflineCallbackConstIterator* a,
         int _Off)
     {
@@ -120,7 +120,7 @@ internal partial class Module1
     /// This moves ownership out: the pointer goes to b and the source is nulled, so only one holder
     /// frees it.
     /// </summary>
-    internal static unsafe std.VxEventPtrRef* fms(
+    internal static unsafe std.VxEventPtrRef* VxEventPtrReleaseToRef(
         std.VxEventPtr* a,
         std.VxEventPtrRef* b)
     {
@@ -129,7 +129,7 @@ internal partial class Module1
         return b;
     }
 
-    internal static unsafe std.VxThreadPtrRef* fmt(
+    internal static unsafe std.VxThreadPtrRef* VxThreadPtrReleaseToRef(
         std.VxThreadPtr* a,
         std.VxThreadPtrRef* b)
     {
@@ -138,13 +138,13 @@ internal partial class Module1
         return b;
     }
 
-    internal static unsafe IDeviceOfflineCallback** fmx(
+    internal static unsafe IDeviceOfflineCallback** OfflineCallbackForward(
         IDeviceOfflineCallback** _Val)
     {
         return _Val;
     }
 
-    internal static unsafe void fmy(
+    internal static unsafe void OfflineCallbackConsValue(
         std.OfflineCallbackAllocator* _Alval,
         IDeviceOfflineCallback** _Pdest,
         IDeviceOfflineCallback** _Src)
@@ -174,7 +174,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void fmz(
+    internal static unsafe void OfflineCallbackConsValueMoved(
         std.OfflineCallbackAllocator* _Alval,
         IDeviceOfflineCallback** _Pdest,
         IDeviceOfflineCallback** _Src)
@@ -203,7 +203,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe IDeviceOfflineCallback** fna(
+    internal static unsafe IDeviceOfflineCallback** OfflineCallbackUninitializedCopy(
         IDeviceOfflineCallback** _First,
         IDeviceOfflineCallback** _Last,
         IDeviceOfflineCallback** _Dest)
@@ -215,14 +215,14 @@ internal partial class Module1
         return (IDeviceOfflineCallback**)((IntPtr)(void*)_Dest + num);
     }
 
-    internal static unsafe void fnb(
+    internal static unsafe void OfflineCallbackDestroyRange(
         IDeviceOfflineCallback** _First,
         IDeviceOfflineCallback** _Last,
         std.OfflineCallbackAllocator* _Al)
     {
     }
 
-    internal static unsafe IDeviceOfflineCallback** fnc(
+    internal static unsafe IDeviceOfflineCallback** OfflineCallbackVectorUninitializedMove(
         std.OfflineCallbackVector* a,
         IDeviceOfflineCallback** _First,
         IDeviceOfflineCallback** _Last,
@@ -234,7 +234,7 @@ internal partial class Module1
         return (IDeviceOfflineCallback**)((IntPtr)(memmove((void*)_Ptr, (void*)_First, (uint)num)) + (int)num);
     }
 
-    internal static unsafe void fne(
+    internal static unsafe void OfflineCallbackAllocatorConstructElement(
         std.OfflineCallbackAllocator* a,
         IDeviceOfflineCallback** _Ptr,
         IDeviceOfflineCallback** _Val)
@@ -263,7 +263,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.VxEventPtrRef* fnf(
+    internal static unsafe std.VxEventPtrRef* VxEventPtrRefConstruct(
         std.VxEventPtrRef* a,
         TLClass.CVxEvent* _Right)
     {
@@ -271,7 +271,7 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe std.VxThreadPtrRef* fng(
+    internal static unsafe std.VxThreadPtrRef* VxThreadPtrRefConstruct(
         std.VxThreadPtrRef* a,
         TLClass.CVxThread* _Right)
     {
@@ -279,7 +279,7 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe IDeviceOfflineCallback** fni(
+    internal static unsafe IDeviceOfflineCallback** OfflineCallbackFind(
         IDeviceOfflineCallback** _First,
         IDeviceOfflineCallback** _Last,
         void** _Val)
@@ -302,7 +302,7 @@ internal partial class Module1
         return _First;
     }
 
-    internal static unsafe std.OfflineCallbackIterator* fnj(
+    internal static unsafe std.OfflineCallbackIterator* OfflineCallbackIteratorRecheck(
         std.OfflineCallbackIterator* _Iter,
         IDeviceOfflineCallback** _Right)
     {
@@ -310,7 +310,7 @@ internal partial class Module1
         return _Iter;
     }
 
-    internal static unsafe IDeviceOfflineCallback** fnk(
+    internal static unsafe IDeviceOfflineCallback** OfflineCallbackRemove(
         IDeviceOfflineCallback** _First,
         IDeviceOfflineCallback** _Last,
         void** _Val)
@@ -339,12 +339,12 @@ internal partial class Module1
         return ptr;
     }
 
-    internal static unsafe IDeviceOfflineCallback** fnm(
+    internal static unsafe IDeviceOfflineCallback** OfflineCallbackRemove(
         IDeviceOfflineCallback** _First,
         IDeviceOfflineCallback** _Last,
         IDeviceOfflineCallback** _Val)
     {
-        // This follows the same compaction as fnk. The first element is always kept, and later
+        // This follows the same compaction as OfflineCallbackRemove. The first element is always kept, and later
         // elements equal to *_Val are dropped.
         IDeviceOfflineCallback** ptr = _First;
         _First = (IDeviceOfflineCallback**)((IntPtr)(void*)_First + 4);
@@ -367,13 +367,13 @@ internal partial class Module1
         return ptr;
     }
 
-    internal static unsafe IDeviceOfflineCallback** fnn(
+    internal static unsafe IDeviceOfflineCallback** OfflineCallbackForwardArgument(
         IDeviceOfflineCallback** _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe void fno(
+    internal static unsafe void OfflineCallbackAllocatorConstructElementForwarded(
         std.OfflineCallbackAllocator* a,
         IDeviceOfflineCallback** _Ptr,
         IDeviceOfflineCallback** _Val)
@@ -401,20 +401,20 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe IDeviceOfflineCallback** fnp(
+    internal static unsafe IDeviceOfflineCallback** OfflineCallbackMove(
         IDeviceOfflineCallback** _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe std._Scalar_ptr_iterator_tag fnq(
+    internal static unsafe std._Scalar_ptr_iterator_tag OfflineCallbackPtrIteratorCategory(
         IDeviceOfflineCallback** a,
         IDeviceOfflineCallback** b)
     {
         return new std._Scalar_ptr_iterator_tag();
     }
 
-    internal static unsafe IDeviceOfflineCallback** fna(
+    internal static unsafe IDeviceOfflineCallback** OfflineCallbackUninitializedCopy(
         IDeviceOfflineCallback** _First,
         IDeviceOfflineCallback** _Last,
         IDeviceOfflineCallback** _Dest,
@@ -425,7 +425,7 @@ internal partial class Module1
         return (IDeviceOfflineCallback**)((IntPtr)(void*)_Dest + num);
     }
 
-    internal static unsafe void fnb(
+    internal static unsafe void OfflineCallbackDestroyRange(
         IDeviceOfflineCallback** _First,
         IDeviceOfflineCallback** _Last,
         std.OfflineCallbackAllocator* _Al,
@@ -433,7 +433,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe IDeviceOfflineCallback** fnr(
+    internal static unsafe IDeviceOfflineCallback** OfflineCallbackUninitializedMove(
         IDeviceOfflineCallback** _First,
         IDeviceOfflineCallback** _Last,
         IDeviceOfflineCallback** _Dest,
@@ -443,7 +443,7 @@ internal partial class Module1
         return (IDeviceOfflineCallback**)((IntPtr)(void*)((IntPtr)(memmove((void*)_Dest, (void*)_First, (uint)num))) + (int)num);
     }
 
-    internal static unsafe void fns(
+    internal static unsafe void OfflineCallbackConstructInPlace(
         IDeviceOfflineCallback** _Ptr,
         IDeviceOfflineCallback** _Val)
     {
@@ -471,7 +471,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.OfflineCallbackIterator* fnt(
+    internal static unsafe std.OfflineCallbackIterator* OfflineCallbackIteratorSet(
         std.OfflineCallbackIterator* a,
         IDeviceOfflineCallback** _Right)
     {
@@ -479,19 +479,19 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe IDeviceOfflineCallback** fnu(
+    internal static unsafe IDeviceOfflineCallback** OfflineCallbackIteratorGetPointer(
         std.OfflineCallbackIterator* a)
     {
         return (IDeviceOfflineCallback**)(*(int*)a);
     }
 
-    internal static unsafe IDeviceOfflineCallback** fnv(
+    internal static unsafe IDeviceOfflineCallback** OfflineCallbackUnwrap(
         IDeviceOfflineCallback** _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe IDeviceOfflineCallback** fnw(
+    internal static unsafe IDeviceOfflineCallback** OfflineCallbackFind(
         IDeviceOfflineCallback** _First,
         IDeviceOfflineCallback** _Last,
         IDeviceOfflineCallback** _Val)
@@ -512,13 +512,13 @@ internal partial class Module1
         return _First;
     }
 
-    internal static unsafe IDeviceOfflineCallback** fnx(
+    internal static unsafe IDeviceOfflineCallback** OfflineCallbackNullPointer(
         IDeviceOfflineCallback** a)
     {
         return null;
     }
 
-    internal static unsafe IDeviceOfflineCallback** fny(
+    internal static unsafe IDeviceOfflineCallback** OfflineCallbackUncheckedCopy(
         IDeviceOfflineCallback** _First,
         IDeviceOfflineCallback** _Last,
         IDeviceOfflineCallback** _Dest,
@@ -531,10 +531,10 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// This stores the library pointer at +0 and zeroes the two words after it. foe relies on the
+    /// This stores the library pointer at +0 and zeroes the two words after it. NativeDeviceOfflineEventIsRegistered relies on the
     /// word at +8 starting at 0.
     /// </summary>
-    internal static unsafe CNativeDeviceOfflineEvent* fob(
+    internal static unsafe CNativeDeviceOfflineEvent* NativeDeviceOfflineEventConstruct(
         CNativeDeviceOfflineEvent* a,
         CGenTLLib* objGenTLLib)
     {
@@ -544,21 +544,21 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe void foc(
+    internal static unsafe void NativeDeviceOfflineEventDestruct(
         CNativeDeviceOfflineEvent* a)
     {
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool foe(
+    internal static unsafe bool NativeDeviceOfflineEventIsRegistered(
         CNativeDeviceOfflineEvent* a)
     {
-        // The word at +8 is non-zero only after fob has cleared it and something else has set it,
+        // The word at +8 is non-zero only after NativeDeviceOfflineEventConstruct has cleared it and something else has set it,
         // so this reports whether it is set.
         return !(0 == *(int*)((IntPtr)a + 8)) ? true : false;
     }
 
-    internal static unsafe std.NativeOfflineRegisterEventAgencyPtr* fok(
+    internal static unsafe std.NativeOfflineRegisterEventAgencyPtr* NativeOfflineRegisterEventAgencyPtrConstruct(
         std.NativeOfflineRegisterEventAgencyPtr* a,
         CNativeDeviceOfflineEvent.CNativeGCRegisterEventAgency* _Ptr)
     {
@@ -566,19 +566,19 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe CNativeDeviceOfflineEvent.CNativeGCRegisterEventAgency* fon(
+    internal static unsafe CNativeDeviceOfflineEvent.CNativeGCRegisterEventAgency* NativeOfflineRegisterEventAgencyPtrGet(
         std.NativeOfflineRegisterEventAgencyPtr* a)
     {
         return (CNativeDeviceOfflineEvent.CNativeGCRegisterEventAgency*)(*(int*)a);
     }
 
-    internal static unsafe CNativeDeviceOfflineEvent.CNativeGCRegisterEventAgency* fop(
+    internal static unsafe CNativeDeviceOfflineEvent.CNativeGCRegisterEventAgency* NativeOfflineRegisterEventAgencyPtrArrow(
         std.NativeOfflineRegisterEventAgencyPtr* a)
     {
         return (CNativeDeviceOfflineEvent.CNativeGCRegisterEventAgency*)(*(int*)a);
     }
 
-    internal static unsafe std.NativeOfflineRegisterEventAgencyPtrRef* fos(
+    internal static unsafe std.NativeOfflineRegisterEventAgencyPtrRef* NativeOfflineRegisterEventAgencyPtrReleaseToRef(
         std.NativeOfflineRegisterEventAgencyPtr* a,
         std.NativeOfflineRegisterEventAgencyPtrRef* b)
     {
@@ -587,7 +587,7 @@ internal partial class Module1
         return b;
     }
 
-    internal static unsafe std.NativeOfflineRegisterEventAgencyPtrRef* fot(
+    internal static unsafe std.NativeOfflineRegisterEventAgencyPtrRef* NativeOfflineRegisterEventAgencyPtrRefConstruct(
         std.NativeOfflineRegisterEventAgencyPtrRef* a,
         CNativeDeviceOfflineEvent.CNativeGCRegisterEventAgency* _Right)
     {
@@ -595,27 +595,27 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe void foz(
+    internal static unsafe void NativeNewBufferEventStartGetNewBuffer(
         CNativeNewBufferEvent* a,
         void* hDataStream,
         TLClass.IBufferInitInfo* objBufferInitInfo,
         GenApi_3_0.CChunkAdapterGeneric* objChunkAdapter)
     {
         // The byte at +12 marks the event as set up, so a second call will not overwrite the
-        // buffer info or the chunk adapter until fpb resets it.
+        // buffer info or the chunk adapter until NativeNewBufferEventStopGetNewBuffer resets it.
         if (*(sbyte*)((IntPtr)a + 12) == 0)
         {
-            fou((TLClass.CBufferInitInfo*)((IntPtr)a + 16), objBufferInitInfo);
+            BufferInitInfoCopyFrom((TLClass.CBufferInitInfo*)((IntPtr)a + 16), objBufferInitInfo);
             *(int*)((IntPtr)a + 56) = (int)objChunkAdapter;
-            fpo((std.ChunkVector*)((IntPtr)a + 60));
+            ChunkVectorClear((std.ChunkVector*)((IntPtr)a + 60));
             *(sbyte*)((IntPtr)a + 12) = 1;
         }
     }
 
-    internal static unsafe void fpb(
+    internal static unsafe void NativeNewBufferEventStopGetNewBuffer(
         CNativeNewBufferEvent* a)
     {
-        // This undoes foz only when the event was set up. It clears the adapter pointer and the
+        // This undoes NativeNewBufferEventStartGetNewBuffer only when the event was set up. It clears the adapter pointer and the
         // copied buffer-info fields, then drops the set-up flag last.
         if (*(sbyte*)((IntPtr)a + 12) != 0)
         {
@@ -631,13 +631,13 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void* fph(
+    internal static unsafe void* NativeNewBufferRegisterEventAgencyGetHandle(
         CNativeNewBufferEvent.CGCRegisterEventAgency* a)
     {
         return (void*)(*(int*)((IntPtr)a + 12));
     }
 
-    internal static unsafe std.ChunkVector* fpj(
+    internal static unsafe std.ChunkVector* ChunkVectorConstruct(
         std.ChunkVector* a)
     {
         *(int*)a = (int)(IntPtr)(0);
@@ -646,14 +646,14 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe void fpk(
+    internal static unsafe void ChunkVectorDestruct(
         std.ChunkVector* a)
     {
         // The storage is freed only when it was allocated. The three words are always zeroed
         // afterward, so a second call is harmless.
         if (*(int*)a != (int)(IntPtr)(0))
         {
-            jps((std._Container_base0*)a);
+            ContainerBaseOrphanAll((std._Container_base0*)a);
             delete((void*)(*(int*)a));
         }
 
@@ -662,7 +662,7 @@ internal partial class Module1
         *(int*)((IntPtr)a + 8) = (int)(IntPtr)(0);
     }
 
-    internal static unsafe std.ChunkVector* fpl(
+    internal static unsafe std.ChunkVector* ChunkVectorAssign(
         std.ChunkVector* a,
         std.ChunkVector* _Right)
     {
@@ -675,15 +675,15 @@ internal partial class Module1
         // before it is read.
         if (a != _Right)
         {
-            jps((std._Container_base0*)a);
+            ContainerBaseOrphanAll((std._Container_base0*)a);
             int num5 = *((int*)_Right + 1);
             num2 = *(int*)_Right;
             // Chunk records are 16 bytes each, so each byte span is shifted by 4 to count records.
             num3 = num5 - num2 >> 4;
-            // An empty source only clears the target by way of fpo. The existing storage is kept.
+            // An empty source only clears the target by way of ChunkVectorClear. The existing storage is kept.
             if (num3 == 0)
             {
-                fpo(a);
+                ChunkVectorClear(a);
             }
             else
             {
@@ -693,28 +693,28 @@ internal partial class Module1
                 // the end is set to the start plus the source count times 16.
                 if ((uint)num3 <= (uint)num4)
                 {
-                    fqp((GenTL.Client.S_SINGLE_CHUNK_DATA*)num2, (GenTL.Client.S_SINGLE_CHUNK_DATA*)num5, (GenTL.Client.S_SINGLE_CHUNK_DATA*)num);
+                    ChunkCopy((GenTL.Client.S_SINGLE_CHUNK_DATA*)num2, (GenTL.Client.S_SINGLE_CHUNK_DATA*)num5, (GenTL.Client.S_SINGLE_CHUNK_DATA*)num);
                     *((int*)a + 1) = (*((int*)_Right + 1) - *(int*)_Right >> 4) * 16 + *(int*)a;
                 }
                 else if ((uint)num3 <= (uint)(*((int*)a + 2) - num >> 4))
                 {
                     ptr = (GenTL.Client.S_SINGLE_CHUNK_DATA*)(num4 * 16 + num2);
-                    fqp((GenTL.Client.S_SINGLE_CHUNK_DATA*)num2, ptr, (GenTL.Client.S_SINGLE_CHUNK_DATA*)num);
-                    *((int*)a + 1) = (int)fqq(a, ptr, (GenTL.Client.S_SINGLE_CHUNK_DATA*)(*((int*)_Right + 1)), (GenTL.Client.S_SINGLE_CHUNK_DATA*)(*((int*)a + 1)));
+                    ChunkCopy((GenTL.Client.S_SINGLE_CHUNK_DATA*)num2, ptr, (GenTL.Client.S_SINGLE_CHUNK_DATA*)num);
+                    *((int*)a + 1) = (int)ChunkVectorUninitializedCopy(a, ptr, (GenTL.Client.S_SINGLE_CHUNK_DATA*)(*((int*)_Right + 1)), (GenTL.Client.S_SINGLE_CHUNK_DATA*)(*((int*)a + 1)));
                 }
                 else
                 {
-                    // Case three: the buffer is too small. The old block is freed before fpx
-                    // reallocates for num6 records. If fpx reports failure, no records are copied.
+                    // Case three: the buffer is too small. The old block is freed before ChunkVectorBuy
+                    // reallocates for num6 records. If ChunkVectorBuy reports failure, no records are copied.
                     if (num != (int)(IntPtr)(0))
                     {
                         delete((void*)num);
                     }
 
                     uint num6 = (uint)(*((int*)_Right + 1) - *(int*)_Right >> 4);
-                    if (fpx(a, num6))
+                    if (ChunkVectorBuy(a, num6))
                     {
-                        *((int*)a + 1) = (int)fqq(a, (GenTL.Client.S_SINGLE_CHUNK_DATA*)(*(int*)_Right), (GenTL.Client.S_SINGLE_CHUNK_DATA*)(*((int*)_Right + 1)), (GenTL.Client.S_SINGLE_CHUNK_DATA*)(*(int*)a));
+                        *((int*)a + 1) = (int)ChunkVectorUninitializedCopy(a, (GenTL.Client.S_SINGLE_CHUNK_DATA*)(*(int*)_Right), (GenTL.Client.S_SINGLE_CHUNK_DATA*)(*((int*)_Right + 1)), (GenTL.Client.S_SINGLE_CHUNK_DATA*)(*(int*)a));
                     }
                 }
             }
@@ -723,13 +723,13 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe uint fpm(
+    internal static unsafe uint ChunkVectorSize(
         std.ChunkVector* a)
     {
         return (uint)(*(int*)((IntPtr)a + 4) - *(int*)a >> 4);
     }
 
-    internal static unsafe GenTL.Client.S_SINGLE_CHUNK_DATA* fpn(
+    internal static unsafe GenTL.Client.S_SINGLE_CHUNK_DATA* ChunkVectorAt(
         std.ChunkVector* a,
         uint _Pos)
     {
@@ -737,7 +737,7 @@ internal partial class Module1
         return (GenTL.Client.S_SINGLE_CHUNK_DATA*)((int)(_Pos * 16u) + *(int*)a);
     }
 
-    internal static unsafe std.NativeNewBufferRegisterEventAgencyPtr* fpp(
+    internal static unsafe std.NativeNewBufferRegisterEventAgencyPtr* NativeNewBufferRegisterEventAgencyPtrConstruct(
         std.NativeNewBufferRegisterEventAgencyPtr* a,
         CNativeNewBufferEvent.CGCRegisterEventAgency* _Ptr)
     {
@@ -745,20 +745,20 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe CNativeNewBufferEvent.CGCRegisterEventAgency* fpr(
+    internal static unsafe CNativeNewBufferEvent.CGCRegisterEventAgency* NativeNewBufferRegisterEventAgencyPtrGet(
         std.NativeNewBufferRegisterEventAgencyPtr* a)
     {
         return (CNativeNewBufferEvent.CGCRegisterEventAgency*)(*(int*)a);
     }
 
-    internal static unsafe uint fpt(
+    internal static unsafe uint ChunkVectorCapacity(
         std.ChunkVector* a)
     {
         // Capacity in 16-byte records, taken from the start at +0 to the capacity end at +8.
         return (uint)(*(int*)((IntPtr)a + 8) - *(int*)a >> 4);
     }
 
-    internal static unsafe std.ChunkIterator* fpu(
+    internal static unsafe std.ChunkIterator* ChunkVectorBegin(
         std.ChunkVector* a,
         std.ChunkIterator* b)
     {
@@ -766,7 +766,7 @@ internal partial class Module1
         return b;
     }
 
-    internal static unsafe std.ChunkIterator* fpv(
+    internal static unsafe std.ChunkIterator* ChunkVectorEnd(
         std.ChunkVector* a,
         std.ChunkIterator* b)
     {
@@ -774,19 +774,19 @@ internal partial class Module1
         return b;
     }
 
-    internal static unsafe void fpy(
+    internal static unsafe void ChunkVectorDestroyRange(
         std.ChunkVector* a,
         GenTL.Client.S_SINGLE_CHUNK_DATA* _First,
         GenTL.Client.S_SINGLE_CHUNK_DATA* _Last)
     {
     }
 
-    internal static unsafe void fpz(
+    internal static unsafe void ChunkVectorTidy(
         std.ChunkVector* a)
     {
         if (*(int*)a != (int)(IntPtr)(0))
         {
-            jps((std._Container_base0*)a);
+            ContainerBaseOrphanAll((std._Container_base0*)a);
             delete((void*)(*(int*)a));
         }
 
@@ -795,7 +795,7 @@ internal partial class Module1
         *(int*)((IntPtr)a + 8) = (int)(IntPtr)(0);
     }
 
-    internal static unsafe std.ChunkVectorVal* fqa(
+    internal static unsafe std.ChunkVectorVal* ChunkVectorValConstruct(
         std.ChunkVectorVal* a,
         std.ChunkAllocator* _Al)
     {
@@ -805,25 +805,25 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe void fqb(
+    internal static unsafe void ChunkVectorValDestruct(
         std.ChunkVectorVal* a)
     {
     }
 
-    internal static unsafe std.ChunkAllocator* fqc(
+    internal static unsafe std.ChunkAllocator* ChunkAllocatorConstruct(
         std.ChunkAllocator* a)
     {
         return a;
     }
 
-    internal static unsafe std.ChunkAllocator* fqc(
+    internal static unsafe std.ChunkAllocator* ChunkAllocatorConstruct(
         std.ChunkAllocator* a,
         std.ChunkAllocator* b)
     {
         return a;
     }
 
-    internal static unsafe void fqd(
+    internal static unsafe void ChunkAllocatorDeallocate(
         std.ChunkAllocator* a,
         GenTL.Client.S_SINGLE_CHUNK_DATA* _Ptr,
         uint __unnamed001)
@@ -831,26 +831,26 @@ internal partial class Module1
         delete((void*)_Ptr);
     }
 
-    internal static unsafe CNativeNewBufferEvent.CGCRegisterEventAgency* fqe(
+    internal static unsafe CNativeNewBufferEvent.CGCRegisterEventAgency* NativeNewBufferRegisterEventAgencyPtrRaw(
         std.NativeNewBufferRegisterEventAgencyPtr* a)
     {
         return (CNativeNewBufferEvent.CGCRegisterEventAgency*)(*(int*)a);
     }
 
-    internal static unsafe uint fqg(
+    internal static unsafe uint ChunkVectorMaxSize(
         std.ChunkVector* a)
     {
         return 0x0FFFFFFFu;
     }
 
-    internal static unsafe GenTL.Client.S_SINGLE_CHUNK_DATA* fqi(
+    internal static unsafe GenTL.Client.S_SINGLE_CHUNK_DATA* ChunkAllocatorAllocate(
         std.ChunkAllocator* a,
         uint _Count)
     {
-        return fqt(_Count, (uint)(0));
+        return AllocateChunks(_Count, (uint)(0));
     }
 
-    internal static unsafe std.ChunkIterator* fqj(
+    internal static unsafe std.ChunkIterator* ChunkIteratorConstruct(
         std.ChunkIterator* a,
         GenTL.Client.S_SINGLE_CHUNK_DATA* _Parg,
         std._Container_base0* _Pvector)
@@ -860,20 +860,20 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool fqk(
+    internal static unsafe bool ChunkConstIteratorNotEqual(
         std.ChunkConstIterator* a,
         std.ChunkConstIterator* _Right)
     {
         return !(*(int*)a == (int)(*(int*)_Right)) ? true : false;
     }
 
-    internal static unsafe uint fql(
+    internal static unsafe uint ChunkAllocatorMaxSize(
         std.ChunkAllocator* a)
     {
         return 0x0FFFFFFFu;
     }
 
-    internal static unsafe std.ChunkConstIterator* fqm(
+    internal static unsafe std.ChunkConstIterator* ChunkConstIteratorConstruct(
         std.ChunkConstIterator* a,
         GenTL.Client.S_SINGLE_CHUNK_DATA* _Parg,
         std._Container_base0* _Pvector)
@@ -883,37 +883,37 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool fqn(
+    internal static unsafe bool ChunkConstIteratorEqual(
         std.ChunkConstIterator* a,
         std.ChunkConstIterator* _Right)
     {
         return *(int*)a == (int)(*(int*)_Right) ? true : false;
     }
 
-    internal static unsafe void fqo(
+    internal static unsafe void ChunkConstIteratorCompat(
         std.ChunkConstIterator* a,
         std.ChunkConstIterator* b)
     {
     }
 
-    internal static unsafe GenTL.Client.S_SINGLE_CHUNK_DATA* fqq(
+    internal static unsafe GenTL.Client.S_SINGLE_CHUNK_DATA* ChunkVectorUninitializedCopy(
         std.ChunkVector* a,
         GenTL.Client.S_SINGLE_CHUNK_DATA* _First,
         GenTL.Client.S_SINGLE_CHUNK_DATA* _Last,
         GenTL.Client.S_SINGLE_CHUNK_DATA* _Ptr)
     {
         std._Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
-        return fqw(_First, _Last, _Ptr, (std.ChunkAllocator*)((IntPtr)a + 12), nonscalar_ptr_iterator_tag);
+        return ChunkUninitializedCopy(_First, _Last, _Ptr, (std.ChunkAllocator*)((IntPtr)a + 12), nonscalar_ptr_iterator_tag);
     }
 
-    internal static unsafe void fqs(
+    internal static unsafe void ChunkDestroyRange(
         GenTL.Client.S_SINGLE_CHUNK_DATA* _First,
         GenTL.Client.S_SINGLE_CHUNK_DATA* _Last,
         std.ChunkAllocator* _Al)
     {
     }
 
-    internal static unsafe std._Nonscalar_ptr_iterator_tag fqu(
+    internal static unsafe std._Nonscalar_ptr_iterator_tag ChunkPtrIteratorCategory(
         GenTL.Client.S_SINGLE_CHUNK_DATA* a,
         GenTL.Client.S_SINGLE_CHUNK_DATA* b)
     {
@@ -921,17 +921,17 @@ internal partial class Module1
         return nonscalar_ptr_iterator_tag;
     }
 
-    internal static unsafe GenTL.Client.S_SINGLE_CHUNK_DATA* fqv(
+    internal static unsafe GenTL.Client.S_SINGLE_CHUNK_DATA* ChunkUninitializedCopyRange(
         GenTL.Client.S_SINGLE_CHUNK_DATA* _First,
         GenTL.Client.S_SINGLE_CHUNK_DATA* _Last,
         GenTL.Client.S_SINGLE_CHUNK_DATA* _Dest,
         std.ChunkAllocator* _Al)
     {
         std._Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(std._Nonscalar_ptr_iterator_tag);
-        return fqw(_First, _Last, _Dest, _Al, nonscalar_ptr_iterator_tag);
+        return ChunkUninitializedCopy(_First, _Last, _Dest, _Al, nonscalar_ptr_iterator_tag);
     }
 
-    internal static unsafe void fqs(
+    internal static unsafe void ChunkDestroyRange(
         GenTL.Client.S_SINGLE_CHUNK_DATA* _First,
         GenTL.Client.S_SINGLE_CHUNK_DATA* _Last,
         std.ChunkAllocator* _Al,
@@ -939,42 +939,42 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe GenTL.Client.S_SINGLE_CHUNK_DATA* fqx(
+    internal static unsafe GenTL.Client.S_SINGLE_CHUNK_DATA* ChunkMove(
         GenTL.Client.S_SINGLE_CHUNK_DATA* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe void fqy(
+    internal static unsafe void ChunkDestroyValue(
         std.ChunkAllocator* _Alval,
         GenTL.Client.S_SINGLE_CHUNK_DATA* _Pdest)
     {
     }
 
-    internal static unsafe void fqz(
+    internal static unsafe void ChunkAllocatorDestroy(
         std.ChunkAllocator* a,
         GenTL.Client.S_SINGLE_CHUNK_DATA* _Ptr)
     {
     }
 
-    internal static unsafe void frb(
+    internal static unsafe void ChunkDestroy(
         GenTL.Client.S_SINGLE_CHUNK_DATA* _Ptr)
     {
     }
 
-    internal static unsafe GenTL.Client.S_SINGLE_CHUNK_DATA* frc(
+    internal static unsafe GenTL.Client.S_SINGLE_CHUNK_DATA* ChunkAddressOf(
         GenTL.Client.S_SINGLE_CHUNK_DATA* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe uint fre(
+    internal static unsafe uint NewBufferEventGetThreadId(
         CNewBufferEvent* a)
     {
-        return fgp(*(int*)((IntPtr)a + 28));
+        return VxThreadGetId(*(int*)((IntPtr)a + 28));
     }
 
-    internal static unsafe CNativeNewBufferEvent* frf(
+    internal static unsafe CNativeNewBufferEvent* NewBufferEventGetNativeEvent(
         CNewBufferEvent* a)
     {
         // The native event is stored inline at +32 of CNewBufferEvent, so no separate allocation
@@ -982,7 +982,7 @@ internal partial class Module1
         return (CNativeNewBufferEvent*)((IntPtr)a + 32);
     }
 
-    internal static unsafe void frj(
+    internal static unsafe void NewBufferEventStopGetNewBuffer(
         CNewBufferEvent* a,
         [MarshalAs(UnmanagedType.U1)] bool bIsCloseDataStream)
     {
@@ -991,64 +991,64 @@ internal partial class Module1
         if (*(sbyte*)((IntPtr)a + 16) != 0)
         {
             *(sbyte*)((IntPtr)a + 18) = 1;
-            fgz(*(int*)((IntPtr)a + 24));
+            NewBufferEventWake(*(int*)((IntPtr)a + 24));
             CNewBufferEvent* ptr = (CNewBufferEvent*)((IntPtr)a + 32);
-            fpd((CNativeNewBufferEvent*)ptr);
-            // The handle at +28 is passed to fgr only when the caller asks for the data stream to
-            // be closed. The handle at +24 is always passed to fgz.
+            NativeNewBufferEventCancelWait((CNativeNewBufferEvent*)ptr);
+            // The handle at +28 is passed to VxThreadCancel only when the caller asks for the data stream to
+            // be closed. The handle at +24 is always passed to NewBufferEventWake.
             if (bIsCloseDataStream)
             {
-                fgr(*(int*)((IntPtr)a + 28));
+                VxThreadCancel(*(int*)((IntPtr)a + 28));
             }
 
-            // fpb runs after fpd and the optional stream close, so the native event state is
+            // NativeNewBufferEventStopGetNewBuffer runs after NativeNewBufferEventCancelWait and the optional stream close, so the native event state is
             // cleared last.
-            fpb((CNativeNewBufferEvent*)ptr);
+            NativeNewBufferEventStopGetNewBuffer((CNativeNewBufferEvent*)ptr);
             *(sbyte*)((IntPtr)a + 16) = 0;
         }
     }
 
-    internal static unsafe CBuffer* frk(
+    internal static unsafe CBuffer* NewBufferEventGetBuffer(
         CNewBufferEvent* a,
         BUFFER_INFO* stBufferInfo,
         uint nTimeOut,
         [MarshalAs(UnmanagedType.U1)] bool bIsThrowError)
     {
-        return fpf((CNativeNewBufferEvent*)((IntPtr)a + 32), stBufferInfo, nTimeOut, bIsThrowError);
+        return NativeNewBufferEventGetBuffer((CNativeNewBufferEvent*)((IntPtr)a + 32), stBufferInfo, nTimeOut, bIsThrowError);
     }
 
-    internal static unsafe void frn(
+    internal static unsafe void NewBufferEventRegisterEvent(
         CNewBufferEvent* a,
         void* hDataStream)
     {
-        fpa((CNativeNewBufferEvent*)((IntPtr)a + 32), hDataStream);
+        NativeNewBufferEventRegister((CNativeNewBufferEvent*)((IntPtr)a + 32), hDataStream);
     }
 
-    internal static unsafe void fro(
+    internal static unsafe void NewBufferEventUnregisterEvent(
         CNewBufferEvent* a)
     {
-        fpc((CNativeNewBufferEvent*)((IntPtr)a + 32));
+        NativeNewBufferEventUnregister((CNativeNewBufferEvent*)((IntPtr)a + 32));
     }
 
-    internal static unsafe TLClass.CVxEvent* frs(
+    internal static unsafe TLClass.CVxEvent* VxEventPtrGet(
         std.VxEventPtr* a)
     {
         return (TLClass.CVxEvent*)(*(int*)a);
     }
 
-    internal static unsafe TLClass.CVxEvent* frt(
+    internal static unsafe TLClass.CVxEvent* VxEventPtrArrow(
         std.VxEventPtr* a)
     {
         return (TLClass.CVxEvent*)(*(int*)a);
     }
 
-    internal static unsafe uint fru(
+    internal static unsafe uint RemoteDeviceEventGetThreadId(
         CRemoteDeviceEvent* a)
     {
-        return fgp(*(int*)((IntPtr)a + 12));
+        return VxThreadGetId(*(int*)((IntPtr)a + 12));
     }
 
-    internal static unsafe std.RemoteEventAttachNodeMapAgencyPtr* fsg(
+    internal static unsafe std.RemoteEventAttachNodeMapAgencyPtr* RemoteEventAttachNodeMapAgencyPtrConstruct(
         std.RemoteEventAttachNodeMapAgencyPtr* a,
         CRemoteDeviceEvent.CAttachNodeMapAgency* _Ptr)
     {
@@ -1056,25 +1056,25 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe void fsh(
+    internal static unsafe void RemoteEventAttachNodeMapAgencyPtrDestruct(
         std.RemoteEventAttachNodeMapAgencyPtr* a)
     {
         CRemoteDeviceEvent.CAttachNodeMapAgency* ptr = (CRemoteDeviceEvent.CAttachNodeMapAgency*)(*(int*)a);
         if (ptr != null)
         {
-            // fsd runs before the block is freed. A null pointer is skipped.
-            fsd(ptr);
+            // RemoteEventAttachNodeMapAgencyDestruct runs before the block is freed. A null pointer is skipped.
+            RemoteEventAttachNodeMapAgencyDestruct(ptr);
             delete((void*)ptr);
         }
     }
 
-    internal static unsafe CRemoteDeviceEvent.CAttachNodeMapAgency* fsi(
+    internal static unsafe CRemoteDeviceEvent.CAttachNodeMapAgency* RemoteEventAttachNodeMapAgencyPtrGet(
         std.RemoteEventAttachNodeMapAgencyPtr* a)
     {
         return (CRemoteDeviceEvent.CAttachNodeMapAgency*)(*(int*)a);
     }
 
-    internal static unsafe std.RemoteEventRegisterEventAgencyPtr* fsj(
+    internal static unsafe std.RemoteEventRegisterEventAgencyPtr* RemoteEventRegisterEventAgencyPtrConstruct(
         std.RemoteEventRegisterEventAgencyPtr* a,
         CRemoteDeviceEvent.CGCRegisterEventAgency* _Ptr)
     {
@@ -1082,18 +1082,18 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe CRemoteDeviceEvent.CGCRegisterEventAgency* fsm(
+    internal static unsafe CRemoteDeviceEvent.CGCRegisterEventAgency* RemoteEventRegisterEventAgencyPtrGet(
         std.RemoteEventRegisterEventAgencyPtr* a)
     {
         return (CRemoteDeviceEvent.CGCRegisterEventAgency*)(*(int*)a);
     }
 
-    internal static unsafe void* fsn(
+    internal static unsafe void* RemoteEventAttachNodeMapAgencyScalarDelete(
         CRemoteDeviceEvent.CAttachNodeMapAgency* a,
         uint b)
     {
-        fsd(a);
-        // Bit 0 of b chooses whether to free a after fsd. Either way the now-invalid a is
+        RemoteEventAttachNodeMapAgencyDestruct(a);
+        // Bit 0 of b chooses whether to free a after RemoteEventAttachNodeMapAgencyDestruct. Either way the now-invalid a is
         // returned.
         if ((b & 1) != 0)
         {
@@ -1103,19 +1103,19 @@ internal partial class Module1
         return (void*)a;
     }
 
-    internal static unsafe CRemoteDeviceEvent.CAttachNodeMapAgency* fsp(
+    internal static unsafe CRemoteDeviceEvent.CAttachNodeMapAgency* RemoteEventAttachNodeMapAgencyPtrRaw(
         std.RemoteEventAttachNodeMapAgencyPtr* a)
     {
         return (CRemoteDeviceEvent.CAttachNodeMapAgency*)(*(int*)a);
     }
 
-    internal static unsafe CRemoteDeviceEvent.CGCRegisterEventAgency* fsq(
+    internal static unsafe CRemoteDeviceEvent.CGCRegisterEventAgency* RemoteEventRegisterEventAgencyPtrRaw(
         std.RemoteEventRegisterEventAgencyPtr* a)
     {
         return (CRemoteDeviceEvent.CGCRegisterEventAgency*)(*(int*)a);
     }
 
-    internal static unsafe std.RemoteEventRegisterEventAgencyPtrRef* fss(
+    internal static unsafe std.RemoteEventRegisterEventAgencyPtrRef* RemoteEventRegisterEventAgencyPtrReleaseToRef(
         std.RemoteEventRegisterEventAgencyPtr* a,
         std.RemoteEventRegisterEventAgencyPtrRef* b)
     {
@@ -1124,7 +1124,7 @@ internal partial class Module1
         return b;
     }
 
-    internal static unsafe std.RemoteEventRegisterEventAgencyPtrRef* fst(
+    internal static unsafe std.RemoteEventRegisterEventAgencyPtrRef* RemoteEventRegisterEventAgencyPtrRefConstruct(
         std.RemoteEventRegisterEventAgencyPtrRef* a,
         CRemoteDeviceEvent.CGCRegisterEventAgency* _Right)
     {
@@ -1132,7 +1132,7 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe CCommonDeviceFeature* fsw(
+    internal static unsafe CCommonDeviceFeature* CommonDeviceFeatureConstruct(
         CCommonDeviceFeature* a,
         IFeatureControl* objFeatureControl)
     {
@@ -1140,16 +1140,16 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe COMMON_DEVICE_INFO* fsz(
+    internal static unsafe COMMON_DEVICE_INFO* CommonDeviceInfoAssign(
         COMMON_DEVICE_INFO* a,
         COMMON_DEVICE_INFO* b)
     {
-        // Each drk call assigns the whole string at that offset, from position 0 with count
+        // Each StringAssignCore call assigns the whole string at that offset, from position 0 with count
         // uint.MaxValue, so no part of the source is cut off. The three single strings sit at
         // offsets 4, 32 and 60, which are 28 bytes apart.
-        drk((std.String*)((IntPtr)a + 4), (std.String*)((IntPtr)b + 4), (uint)(0), uint.MaxValue);
-        drk((std.String*)((IntPtr)a + 32), (std.String*)((IntPtr)b + 32), (uint)(0), uint.MaxValue);
-        drk((std.String*)((IntPtr)a + 60), (std.String*)((IntPtr)b + 60), (uint)(0), uint.MaxValue);
+        StringAssignCore((std.String*)((IntPtr)a + 4), (std.String*)((IntPtr)b + 4), (uint)(0), uint.MaxValue);
+        StringAssignCore((std.String*)((IntPtr)a + 32), (std.String*)((IntPtr)b + 32), (uint)(0), uint.MaxValue);
+        StringAssignCore((std.String*)((IntPtr)a + 60), (std.String*)((IntPtr)b + 60), (uint)(0), uint.MaxValue);
         COMMON_DEVICE_INFO* ptr = (COMMON_DEVICE_INFO*)((IntPtr)a + 88);
         // The loop walks a but reads through b at the same relative offset, so a and b must be the
         // same record type with the same layout. The offset may be negative when b lies below a.
@@ -1159,7 +1159,7 @@ internal partial class Module1
         uint num = 3u;
         do
         {
-            drk((std.String*)ptr, (std.String*)((byte*)ptr + offset),
+            StringAssignCore((std.String*)ptr, (std.String*)((byte*)ptr + offset),
                 (uint)(0), uint.MaxValue);
             ptr = (COMMON_DEVICE_INFO*)((IntPtr)(void*)ptr + 28);
             num--;
@@ -1174,18 +1174,18 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe COMMON_INFO* fta(
+    internal static unsafe COMMON_INFO* CommonInfoAssign(
         COMMON_INFO* a,
         COMMON_INFO* b)
     {
         return a;
     }
 
-    internal static unsafe COMMON_INTERFACE_INFO* ftc(
+    internal static unsafe COMMON_INTERFACE_INFO* CommonInterfaceInfoAssign(
         COMMON_INTERFACE_INFO* a,
         COMMON_INTERFACE_INFO* b)
     {
-        drk((std.String*)((IntPtr)a + 4), (std.String*)((IntPtr)b + 4), (uint)(0), uint.MaxValue);
+        StringAssignCore((std.String*)((IntPtr)a + 4), (std.String*)((IntPtr)b + 4), (uint)(0), uint.MaxValue);
         COMMON_INTERFACE_INFO* ptr = (COMMON_INTERFACE_INFO*)((IntPtr)a + 32);
         // The same paired-offset walk as in the device-info copy. Only one string sits at offset 4
         // here. The three slots from offset 32 end at 32 + 3 * 28 = 116, where four single bytes
@@ -1194,7 +1194,7 @@ internal partial class Module1
         uint num = 3u;
         do
         {
-            drk((std.String*)ptr, (std.String*)((byte*)ptr + offset),
+            StringAssignCore((std.String*)ptr, (std.String*)((byte*)ptr + offset),
                 (uint)(0), uint.MaxValue);
             ptr = (COMMON_INTERFACE_INFO*)((IntPtr)(void*)ptr + 28);
             num--;
@@ -1207,7 +1207,7 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe std.CommonDeviceInfoVector* fte(
+    internal static unsafe std.CommonDeviceInfoVector* CommonDeviceInfoVectorConstruct(
         std.CommonDeviceInfoVector* a)
     {
         *(int*)a = (int)(IntPtr)(0);
@@ -1216,7 +1216,7 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe std.CommonDeviceInfoVector* fte(
+    internal static unsafe std.CommonDeviceInfoVector* CommonDeviceInfoVectorConstruct(
         std.CommonDeviceInfoVector* a,
         std.CommonDeviceInfoVector* _Right)
     {
@@ -1224,12 +1224,12 @@ internal partial class Module1
         *(int*)((IntPtr)a + 4) = (int)(IntPtr)(0);
         *(int*)((IntPtr)a + 8) = (int)(IntPtr)(0);
         // The target is first set to empty. When the two differ, any old storage is released by
-        // ftk and the three words of _Right are taken over. _Right is then left empty, so the
+        // DeviceInfoVectorTidyCore and the three words of _Right are taken over. _Right is then left empty, so the
         // storage has one owner only.
         if ((IntPtr)a != (IntPtr)_Right)
         {
-            ftk(a);
-            jsa((std._Container_base0*)a, (std._Container_base0*)_Right);
+            DeviceInfoVectorTidyCore(a);
+            ContainerBaseSwapAll((std._Container_base0*)a, (std._Container_base0*)_Right);
             *(int*)a = *(int*)_Right;
             *((int*)a + 1) = *((int*)_Right + 1);
             *((int*)a + 2) = *((int*)_Right + 2);
@@ -1241,9 +1241,9 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe void ftf(
+    internal static unsafe void CommonDeviceInfoVectorDestruct(
         std.CommonDeviceInfoVector* a)
     {
-        ftk(a);
+        DeviceInfoVectorTidyCore(a);
     }
 }

@@ -21,14 +21,14 @@ unsafe internal partial class Module1
     [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "?_Orphan_all@_Container_base0@std@@QAEXXZ")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern void jps(global::std._Container_base0* self);
+    internal static extern void ContainerBaseOrphanAll(global::std._Container_base0* self);
 
     [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "?clear@_Root_node@std@@QAEXXZ")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern void jqm(global::std.BasicIos* self);
+    internal static extern void BasicIosDestruct(global::std.BasicIos* self);
 
-    internal static global::CFeatureControl.IFeatureCallbackHandle** fzy(global::std.CallbackVector* self, global::CFeatureControl.IFeatureCallbackHandle** _First, global::CFeatureControl.IFeatureCallbackHandle** _Last, global::CFeatureControl.IFeatureCallbackHandle** _Ptr)
+    internal static global::CFeatureControl.IFeatureCallbackHandle** CallbackVectorUninitializedMove(global::std.CallbackVector* self, global::CFeatureControl.IFeatureCallbackHandle** _First, global::CFeatureControl.IFeatureCallbackHandle** _Last, global::CFeatureControl.IFeatureCallbackHandle** _Ptr)
     {
         uint _Count;
         // Byte count for the move. The pointer distance is turned into an element count (>> 2) and
@@ -40,20 +40,20 @@ unsafe internal partial class Module1
         return (global::CFeatureControl.IFeatureCallbackHandle**)((IntPtr)Module1.memmove((void*)_Ptr, (void*)_First, _Count) + (int)_Count);
     }
 
-    internal static global::FEATURE_ENUM_ENTRY_INFORMATION* fzz(global::std.EnumEntryVector* self, global::FEATURE_ENUM_ENTRY_INFORMATION* _First, global::FEATURE_ENUM_ENTRY_INFORMATION* _Last, global::FEATURE_ENUM_ENTRY_INFORMATION* _Ptr)
+    internal static global::FEATURE_ENUM_ENTRY_INFORMATION* EnumEntryVectorUninitializedMove(global::std.EnumEntryVector* self, global::FEATURE_ENUM_ENTRY_INFORMATION* _First, global::FEATURE_ENUM_ENTRY_INFORMATION* _Last, global::FEATURE_ENUM_ENTRY_INFORMATION* _Ptr)
     {
         global::std._Nonscalar_ptr_iterator_tag tag = default(global::std._Nonscalar_ptr_iterator_tag);
         // The allocator lives at offset 12 of the container.
-        return Module1.gbk(_First, _Last, _Ptr, (global::std.EnumEntryAllocator*)((IntPtr)self + 12), 0, tag);
+        return Module1.EnumEntryUninitializedCopy(_First, _Last, _Ptr, (global::std.EnumEntryAllocator*)((IntPtr)self + 12), 0, tag);
     }
 
-    internal static void gab(global::FEATURE_ENUM_ENTRY_INFORMATION* _First, global::FEATURE_ENUM_ENTRY_INFORMATION* _Last, global::std.EnumEntryAllocator* _Al)
+    internal static void EnumEntryDestroyRange(global::FEATURE_ENUM_ENTRY_INFORMATION* _First, global::FEATURE_ENUM_ENTRY_INFORMATION* _Last, global::std.EnumEntryAllocator* _Al)
     {
         global::std._Nonscalar_ptr_iterator_tag tag = default(global::std._Nonscalar_ptr_iterator_tag);
-        Module1.gab(_First, _Last, _Al, tag);
+        Module1.EnumEntryDestroyRange(_First, _Last, _Al, tag);
     }
 
-    internal static uint gad(global::std.String* self)
+    internal static uint StringCapacity(global::std.String* self)
     {
         // Returns the capacity field at offset 20 of the string. Values of 16 and above mean the
         // characters are on the heap.
@@ -64,7 +64,7 @@ unsafe internal partial class Module1
     /// Copies the 32-bit handle into the slot only when the slot pointer is non-null. The finally
     /// branch runs delete only if the copy did not complete.
     /// </summary>
-    internal static void gae(global::std.CallbackAllocator* self, global::CFeatureControl.IFeatureCallbackHandle** _Ptr, global::CFeatureControl.IFeatureCallbackHandle** _Val)
+    internal static void CallbackAllocatorConstructElement(global::std.CallbackAllocator* self, global::CFeatureControl.IFeatureCallbackHandle** _Ptr, global::CFeatureControl.IFeatureCallbackHandle** _Val)
     {
         global::CFeatureControl.IFeatureCallbackHandle** target;
         void* memory = (void*)_Ptr;
@@ -87,16 +87,16 @@ unsafe internal partial class Module1
         }
     }
 
-    internal static void gaf(global::std.EnumEntryAllocator* self, global::FEATURE_ENUM_ENTRY_INFORMATION* _Ptr, global::FEATURE_ENUM_ENTRY_INFORMATION* _Val)
+    internal static void EnumEntryAllocatorConstructElement(global::std.EnumEntryAllocator* self, global::FEATURE_ENUM_ENTRY_INFORMATION* _Ptr, global::FEATURE_ENUM_ENTRY_INFORMATION* _Val)
     {
-        Module1.gax(_Ptr, _Val);
+        Module1.EnumEntryConstructInPlace(_Ptr, _Val);
     }
 
     /// <summary>
     /// Linear search over 4-byte handle slots, comparing only the raw 32-bit value. It returns the
     /// first match, or _Last if none is found; an empty range returns _First at once.
     /// </summary>
-    internal static global::CFeatureControl.IFeatureCallbackHandle** gai(global::CFeatureControl.IFeatureCallbackHandle** _First, global::CFeatureControl.IFeatureCallbackHandle** _Last, global::CFeatureControl.CFeatureCallbackHandle** _Val)
+    internal static global::CFeatureControl.IFeatureCallbackHandle** CallbackHandleFind(global::CFeatureControl.IFeatureCallbackHandle** _First, global::CFeatureControl.IFeatureCallbackHandle** _Last, global::CFeatureControl.CFeatureCallbackHandle** _Val)
     {
         if (_First != _Last)
         {
@@ -114,7 +114,7 @@ unsafe internal partial class Module1
         return _First;
     }
 
-    internal static global::std.CallbackIterator* gaj(global::std.CallbackIterator* _Iter, global::CFeatureControl.IFeatureCallbackHandle** _Right)
+    internal static global::std.CallbackIterator* CallbackIteratorRecheck(global::std.CallbackIterator* _Iter, global::CFeatureControl.IFeatureCallbackHandle** _Right)
     {
         *(int*)_Iter = (int)_Right;
         return _Iter;
@@ -126,7 +126,7 @@ unsafe internal partial class Module1
     /// compared, so callers must pass _First already pointing at a match, as a preceding find
     /// would.
     /// </summary>
-    internal static global::CFeatureControl.IFeatureCallbackHandle** gak(global::CFeatureControl.IFeatureCallbackHandle** _First, global::CFeatureControl.IFeatureCallbackHandle** _Last, global::CFeatureControl.CFeatureCallbackHandle** _Val)
+    internal static global::CFeatureControl.IFeatureCallbackHandle** CallbackHandleRemove(global::CFeatureControl.IFeatureCallbackHandle** _First, global::CFeatureControl.IFeatureCallbackHandle** _Last, global::CFeatureControl.CFeatureCallbackHandle** _Val)
     {
         global::CFeatureControl.IFeatureCallbackHandle** _Result;
         _Result = _First;
@@ -149,9 +149,9 @@ unsafe internal partial class Module1
     }
 
     /// <summary>
-    /// Same compaction as gak, but the value to remove is given as an interface handle.
+    /// Same compaction as CallbackHandleRemove, but the value to remove is given as an interface handle.
     /// </summary>
-    internal static global::CFeatureControl.IFeatureCallbackHandle** gam(global::CFeatureControl.IFeatureCallbackHandle** _First, global::CFeatureControl.IFeatureCallbackHandle** _Last, global::CFeatureControl.IFeatureCallbackHandle** _Val)
+    internal static global::CFeatureControl.IFeatureCallbackHandle** CallbackHandleRemove(global::CFeatureControl.IFeatureCallbackHandle** _First, global::CFeatureControl.IFeatureCallbackHandle** _Last, global::CFeatureControl.IFeatureCallbackHandle** _Val)
     {
         global::CFeatureControl.IFeatureCallbackHandle** _Result;
         _Result = _First;
@@ -173,12 +173,12 @@ unsafe internal partial class Module1
         return _Result;
     }
 
-    internal static global::CFeatureControl.IFeatureCallbackHandle** gan(global::CFeatureControl.IFeatureCallbackHandle** _Arg)
+    internal static global::CFeatureControl.IFeatureCallbackHandle** CallbackHandleForwardArgument(global::CFeatureControl.IFeatureCallbackHandle** _Arg)
     {
         return _Arg;
     }
 
-    internal static void gao(global::std.CallbackAllocator* self, global::CFeatureControl.IFeatureCallbackHandle** _Ptr, global::CFeatureControl.IFeatureCallbackHandle** _Val)
+    internal static void CallbackAllocatorConstructElementForwarded(global::std.CallbackAllocator* self, global::CFeatureControl.IFeatureCallbackHandle** _Ptr, global::CFeatureControl.IFeatureCallbackHandle** _Val)
     {
         global::CFeatureControl.IFeatureCallbackHandle** target = _Ptr;
         bool constructed = false;
@@ -199,12 +199,12 @@ unsafe internal partial class Module1
         }
     }
 
-    internal static global::CFeatureControl.IFeatureCallbackHandle** gap(global::CFeatureControl.IFeatureCallbackHandle** _Arg)
+    internal static global::CFeatureControl.IFeatureCallbackHandle** CallbackHandleMove(global::CFeatureControl.IFeatureCallbackHandle** _Arg)
     {
         return _Arg;
     }
 
-    internal static global::CFeatureControl.IFeatureCallbackHandle** fzu(global::CFeatureControl.IFeatureCallbackHandle** _First, global::CFeatureControl.IFeatureCallbackHandle** _Last, global::CFeatureControl.IFeatureCallbackHandle** _Dest, global::std._Scalar_ptr_iterator_tag tag)
+    internal static global::CFeatureControl.IFeatureCallbackHandle** CopyCallbackHandles(global::CFeatureControl.IFeatureCallbackHandle** _First, global::CFeatureControl.IFeatureCallbackHandle** _Last, global::CFeatureControl.IFeatureCallbackHandle** _Dest, global::std._Scalar_ptr_iterator_tag tag)
     {
         uint _Count;
         _Count = (uint)((int)((((long)_Last - (long)_First) >> 2) * 4));
@@ -212,30 +212,30 @@ unsafe internal partial class Module1
         return (global::CFeatureControl.IFeatureCallbackHandle**)((IntPtr)_Dest + (int)_Count);
     }
 
-    internal static global::FEATURE_ENUM_ENTRY_INFORMATION* gaq(global::FEATURE_ENUM_ENTRY_INFORMATION* _Arg)
+    internal static global::FEATURE_ENUM_ENTRY_INFORMATION* EnumEntryForwardArgument(global::FEATURE_ENUM_ENTRY_INFORMATION* _Arg)
     {
         return _Arg;
     }
 
-    internal static global::FEATURE_ENUM_ENTRY_INFORMATION* gas(global::FEATURE_ENUM_ENTRY_INFORMATION* _Arg)
+    internal static global::FEATURE_ENUM_ENTRY_INFORMATION* EnumEntryMove(global::FEATURE_ENUM_ENTRY_INFORMATION* _Arg)
     {
         return _Arg;
     }
 
-    internal static global::CFeatureControl.IFeatureCallbackHandle** gat(global::CFeatureControl.IFeatureCallbackHandle** _First, global::CFeatureControl.IFeatureCallbackHandle** _Last, global::CFeatureControl.IFeatureCallbackHandle** _Dest, global::std.CallbackAllocator* _Al)
+    internal static global::CFeatureControl.IFeatureCallbackHandle** CallbackHandleUninitializedMove(global::CFeatureControl.IFeatureCallbackHandle** _First, global::CFeatureControl.IFeatureCallbackHandle** _Last, global::CFeatureControl.IFeatureCallbackHandle** _Dest, global::std.CallbackAllocator* _Al)
     {
         uint _Count;
         _Count = (uint)((int)((((long)_Last - (long)_First) >> 2) * 4));
         return (global::CFeatureControl.IFeatureCallbackHandle**)((IntPtr)Module1.memmove((void*)_Dest, (void*)_First, _Count) + (int)_Count);
     }
 
-    internal static global::FEATURE_ENUM_ENTRY_INFORMATION* gau(global::FEATURE_ENUM_ENTRY_INFORMATION* _First, global::FEATURE_ENUM_ENTRY_INFORMATION* _Last, global::FEATURE_ENUM_ENTRY_INFORMATION* _Dest, global::std.EnumEntryAllocator* _Al)
+    internal static global::FEATURE_ENUM_ENTRY_INFORMATION* EnumEntryUninitializedMove(global::FEATURE_ENUM_ENTRY_INFORMATION* _First, global::FEATURE_ENUM_ENTRY_INFORMATION* _Last, global::FEATURE_ENUM_ENTRY_INFORMATION* _Dest, global::std.EnumEntryAllocator* _Al)
     {
         global::std._Nonscalar_ptr_iterator_tag tag = default(global::std._Nonscalar_ptr_iterator_tag);
-        return Module1.gbk(_First, _Last, _Dest, _Al, 0, tag);
+        return Module1.EnumEntryUninitializedCopy(_First, _Last, _Dest, _Al, 0, tag);
     }
 
-    internal static global::std._Nonscalar_ptr_iterator_tag gav(global::FEATURE_ENUM_ENTRY_INFORMATION* first, global::FEATURE_ENUM_ENTRY_INFORMATION* last)
+    internal static global::std._Nonscalar_ptr_iterator_tag EnumEntryPtrIteratorCategory(global::FEATURE_ENUM_ENTRY_INFORMATION* first, global::FEATURE_ENUM_ENTRY_INFORMATION* last)
     {
         return default(global::std._Nonscalar_ptr_iterator_tag);
     }
@@ -245,7 +245,7 @@ unsafe internal partial class Module1
     /// entry. After each reset the string is empty: capacity 15, length 0, first char 0. An empty
     /// range does nothing.
     /// </summary>
-    internal static void gab(global::FEATURE_ENUM_ENTRY_INFORMATION* _First, global::FEATURE_ENUM_ENTRY_INFORMATION* _Last, global::std.EnumEntryAllocator* _Al, global::std._Nonscalar_ptr_iterator_tag tag)
+    internal static void EnumEntryDestroyRange(global::FEATURE_ENUM_ENTRY_INFORMATION* _First, global::FEATURE_ENUM_ENTRY_INFORMATION* _Last, global::std.EnumEntryAllocator* _Al, global::std._Nonscalar_ptr_iterator_tag tag)
     {
         if (_First != _Last)
         {
@@ -270,7 +270,7 @@ unsafe internal partial class Module1
         }
     }
 
-    internal static void gaw(global::CFeatureControl.IFeatureCallbackHandle** _Ptr, global::CFeatureControl.IFeatureCallbackHandle** _Val)
+    internal static void CallbackHandleConstructInPlace(global::CFeatureControl.IFeatureCallbackHandle** _Ptr, global::CFeatureControl.IFeatureCallbackHandle** _Val)
     {
         global::CFeatureControl.IFeatureCallbackHandle** target;
         void* memory = (void*)_Ptr;
@@ -293,23 +293,23 @@ unsafe internal partial class Module1
         }
     }
 
-    internal static global::std.CallbackIterator* gay(global::std.CallbackIterator* _Pnext, global::CFeatureControl.IFeatureCallbackHandle** _Right)
+    internal static global::std.CallbackIterator* CallbackIteratorSet(global::std.CallbackIterator* _Pnext, global::CFeatureControl.IFeatureCallbackHandle** _Right)
     {
         *(int*)_Pnext = (int)_Right;
         return _Pnext;
     }
 
-    internal static global::CFeatureControl.IFeatureCallbackHandle** gaz(global::std.CallbackIterator* self)
+    internal static global::CFeatureControl.IFeatureCallbackHandle** CallbackIteratorGetPointer(global::std.CallbackIterator* self)
     {
         return (global::CFeatureControl.IFeatureCallbackHandle**)*(int*)self;
     }
 
-    internal static global::CFeatureControl.IFeatureCallbackHandle** gbf(global::CFeatureControl.IFeatureCallbackHandle** _Arg)
+    internal static global::CFeatureControl.IFeatureCallbackHandle** CallbackHandleUnwrap(global::CFeatureControl.IFeatureCallbackHandle** _Arg)
     {
         return _Arg;
     }
 
-    internal static global::CFeatureControl.IFeatureCallbackHandle** gbg(global::CFeatureControl.IFeatureCallbackHandle** _First, global::CFeatureControl.IFeatureCallbackHandle** _Last, global::CFeatureControl.IFeatureCallbackHandle** _Val)
+    internal static global::CFeatureControl.IFeatureCallbackHandle** CallbackHandleFind(global::CFeatureControl.IFeatureCallbackHandle** _First, global::CFeatureControl.IFeatureCallbackHandle** _Last, global::CFeatureControl.IFeatureCallbackHandle** _Val)
     {
         if (_First != _Last)
         {
@@ -327,28 +327,28 @@ unsafe internal partial class Module1
         return _First;
     }
 
-    internal static global::CFeatureControl.IFeatureCallbackHandle** gbh(global::CFeatureControl.IFeatureCallbackHandle** value)
+    internal static global::CFeatureControl.IFeatureCallbackHandle** CallbackHandleNullPointer(global::CFeatureControl.IFeatureCallbackHandle** value)
     {
         return null;
     }
 
-    internal static global::CFeatureControl.IFeatureCallbackHandle** gbi(global::CFeatureControl.IFeatureCallbackHandle** _First, global::CFeatureControl.IFeatureCallbackHandle** _Last, global::CFeatureControl.IFeatureCallbackHandle** _Dest, global::std.CallbackAllocator* _Al, global::CFeatureControl.IFeatureCallbackHandle** valueType, global::std._Scalar_ptr_iterator_tag tag)
+    internal static global::CFeatureControl.IFeatureCallbackHandle** CallbackHandleUncheckedCopy(global::CFeatureControl.IFeatureCallbackHandle** _First, global::CFeatureControl.IFeatureCallbackHandle** _Last, global::CFeatureControl.IFeatureCallbackHandle** _Dest, global::std.CallbackAllocator* _Al, global::CFeatureControl.IFeatureCallbackHandle** valueType, global::std._Scalar_ptr_iterator_tag tag)
     {
         uint _Count;
         _Count = (uint)((int)((((long)_Last - (long)_First) >> 2) * 4));
         return (global::CFeatureControl.IFeatureCallbackHandle**)((IntPtr)Module1.memmove((void*)_Dest, (void*)_First, _Count) + (int)_Count);
     }
 
-    internal static global::FEATURE_ENUM_ENTRY_INFORMATION* gbj(global::FEATURE_ENUM_ENTRY_INFORMATION* value)
+    internal static global::FEATURE_ENUM_ENTRY_INFORMATION* EnumEntryNullPointer(global::FEATURE_ENUM_ENTRY_INFORMATION* value)
     {
         return null;
     }
 
     /// <summary>
-    /// Resets a single entry's string at offset 8 to the empty inline state. gbm and gbo do the
+    /// Resets a single entry's string at offset 8 to the empty inline state. EnumEntryAllocatorDestroy and EnumEntryDestroy do the
     /// same.
     /// </summary>
-    internal static void gbl(global::std.EnumEntryAllocator* _Alval, global::FEATURE_ENUM_ENTRY_INFORMATION* _Pdest)
+    internal static void EnumEntryDestroyValue(global::std.EnumEntryAllocator* _Alval, global::FEATURE_ENUM_ENTRY_INFORMATION* _Pdest)
     {
         global::std.String* _Pval;
         _Pval = (global::std.String*)((IntPtr)_Pdest + 8);
@@ -361,7 +361,7 @@ unsafe internal partial class Module1
         *(sbyte*)_Pval = 0;
     }
 
-    internal static void gbm(global::std.EnumEntryAllocator* self, global::FEATURE_ENUM_ENTRY_INFORMATION* _Ptr)
+    internal static void EnumEntryAllocatorDestroy(global::std.EnumEntryAllocator* self, global::FEATURE_ENUM_ENTRY_INFORMATION* _Ptr)
     {
         global::std.String* _Pval;
         _Pval = (global::std.String*)((IntPtr)_Ptr + 8);
@@ -374,12 +374,12 @@ unsafe internal partial class Module1
         *(sbyte*)_Pval = 0;
     }
 
-    internal static void gbn(global::std.EnumEntryAllocator* _Alval, global::FEATURE_ENUM_ENTRY_INFORMATION* _Pdest, global::FEATURE_ENUM_ENTRY_INFORMATION* _Src)
+    internal static void EnumEntryConsValueMoved(global::std.EnumEntryAllocator* _Alval, global::FEATURE_ENUM_ENTRY_INFORMATION* _Pdest, global::FEATURE_ENUM_ENTRY_INFORMATION* _Src)
     {
-        Module1.jzl(_Alval, _Pdest, _Src);
+        Module1.EnumEntryCopyConstruct(_Alval, _Pdest, _Src);
     }
 
-    internal static void gbo(global::FEATURE_ENUM_ENTRY_INFORMATION* _Ptr)
+    internal static void EnumEntryDestroy(global::FEATURE_ENUM_ENTRY_INFORMATION* _Ptr)
     {
         global::std.String* _Pval;
         _Pval = (global::std.String*)((IntPtr)_Ptr + 8);
@@ -397,7 +397,7 @@ unsafe internal partial class Module1
     /// when bit 0 of flags is set. The returned pointer is the same address even after it has been
     /// freed, so it must not be read.
     /// </summary>
-    internal static void* gbp(global::FEATURE_ENUM_ENTRY_INFORMATION* self, uint flags)
+    internal static void* EnumEntryScalarDelete(global::FEATURE_ENUM_ENTRY_INFORMATION* self, uint flags)
     {
         global::std.String* _Pval;
         _Pval = (global::std.String*)((IntPtr)self + 8);
@@ -415,37 +415,37 @@ unsafe internal partial class Module1
         return (void*)self;
     }
 
-    internal static global::FEATURE_ENUM_ENTRY_INFORMATION* gbq(global::FEATURE_ENUM_ENTRY_INFORMATION* _Arg)
+    internal static global::FEATURE_ENUM_ENTRY_INFORMATION* EnumEntryAddressOf(global::FEATURE_ENUM_ENTRY_INFORMATION* _Arg)
     {
         return _Arg;
     }
 
-    internal static sbyte gbr(int* _Meta)
+    internal static sbyte CharTraitsToCharType(int* _Meta)
     {
         return (sbyte)(*_Meta);
     }
 
-    internal static int gbs(sbyte* _Ch)
+    internal static int CharTraitsToIntType(sbyte* _Ch)
     {
         return (byte)(*_Ch);
     }
 
     /// <summary>
-    /// Clears the tree rooted at offset 96. gcw runs before the root node itself is cleared.
+    /// Clears the tree rooted at offset 96. StringStreamTidyBuffer runs before the root node itself is cleared.
     /// </summary>
-    internal static void gcg(global::std.StringStream* self)
+    internal static void StringStreamDestruct(global::std.StringStream* self)
     {
         global::std.StringStream* _Myroot;
         _Myroot = (global::std.StringStream*)((IntPtr)self + 96);
-        Module1.gcw(_Myroot);
-        Module1.jqm((global::std.BasicIos*)_Myroot);
+        Module1.StringStreamTidyBuffer(_Myroot);
+        Module1.BasicIosDestruct((global::std.BasicIos*)_Myroot);
     }
 
     /// <summary>
     /// Finds the length of the null-terminated _Ptr by scanning to its terminator, then forwards to
-    /// the overload of gcp that takes an explicit length. An empty string gives length 0.
+    /// the overload of StringFindFirstOf that takes an explicit length. An empty string gives length 0.
     /// </summary>
-    internal static uint gcp(global::std.String* self, sbyte* _Ptr, uint _Off)
+    internal static uint StringFindFirstOf(global::std.String* self, sbyte* _Ptr, uint _Off)
     {
         sbyte* _End = _Ptr;
         if (*_Ptr != 0)
@@ -456,10 +456,10 @@ unsafe internal partial class Module1
             } while (*_End != 0);
         }
         int _Length = (int)(_End - _Ptr);
-        return Module1.gcp(self, _Ptr, _Off, (uint)_Length);
+        return Module1.StringFindFirstOf(self, _Ptr, _Off, (uint)_Length);
     }
 
-    internal static uint gcq(global::std.String* self, sbyte* _Ptr, uint _Off)
+    internal static uint StringFindLastOf(global::std.String* self, sbyte* _Ptr, uint _Off)
     {
         sbyte* _End = _Ptr;
         if (*_Ptr != 0)
@@ -470,7 +470,7 @@ unsafe internal partial class Module1
             } while (*_End != 0);
         }
         int _Length = (int)(_End - _Ptr);
-        return Module1.gcq(self, _Ptr, _Off, (uint)_Length);
+        return Module1.StringFindLastOf(self, _Ptr, _Off, (uint)_Length);
     }
 
     /// <summary>
@@ -478,13 +478,13 @@ unsafe internal partial class Module1
     /// first, then the characters are copied using _Newstr's length at offset 16. The data pointer
     /// is the inline storage when the capacity is below 16, and the heap pointer otherwise.
     /// </summary>
-    internal static void jzm(global::std.StringStream* self, global::std.String* _Newstr)
+    internal static void StringStreamSetString(global::std.StringStream* self, global::std.String* _Newstr)
     {
         global::std.StringBuffer* _Stringbuf;
         uint _Size;
         sbyte* _Ptr;
         _Stringbuf = (global::std.StringBuffer*)((IntPtr)self + 24);
-        Module1.efi(_Stringbuf);
+        Module1.StringBufferClear(_Stringbuf);
         _Size = (uint)(*(int*)((IntPtr)_Newstr + 16));
         if (16 <= (uint)(*(int*)((IntPtr)_Newstr + 20)))
         {
@@ -494,10 +494,10 @@ unsafe internal partial class Module1
         {
             _Ptr = (sbyte*)_Newstr;
         }
-        Module1.egy(_Stringbuf, _Ptr, _Size, *(int*)((IntPtr)_Stringbuf + 64));
+        Module1.StringBufferInit(_Stringbuf, _Ptr, _Size, *(int*)((IntPtr)_Stringbuf + 64));
     }
 
-    internal static global::std.NodeMapVector* gcy(global::std.NodeMapVector* self)
+    internal static global::std.NodeMapVector* NodeMapVectorConstruct(global::std.NodeMapVector* self)
     {
         *(int*)self = 0;
         *(int*)((IntPtr)self + 4) = 0;
@@ -509,11 +509,11 @@ unsafe internal partial class Module1
     /// Frees the storage when first is non-null, orphaning iterators beforehand. All three pointers
     /// are then set to null, so calling this twice is harmless.
     /// </summary>
-    internal static void gcz(global::std.NodeMapVector* self)
+    internal static void NodeMapVectorDestruct(global::std.NodeMapVector* self)
     {
         if (*(int*)self != 0)
         {
-            Module1.jps((global::std._Container_base0*)self);
+            Module1.ContainerBaseOrphanAll((global::std._Container_base0*)self);
             Module1.delete((void*)*(int*)self);
         }
         *(int*)self = 0;
@@ -521,13 +521,13 @@ unsafe internal partial class Module1
         *(int*)((IntPtr)self + 8) = 0;
     }
 
-    internal static global::std.NodeMapIterator* gda(global::std.NodeMapVector* self, global::std.NodeMapIterator* result)
+    internal static global::std.NodeMapIterator* NodeMapVectorBegin(global::std.NodeMapVector* self, global::std.NodeMapIterator* result)
     {
         *(int*)result = *(int*)self;
         return result;
     }
 
-    internal static global::std.NodeMapIterator* gdb(global::std.NodeMapVector* self, global::std.NodeMapIterator* result)
+    internal static global::std.NodeMapIterator* NodeMapVectorEnd(global::std.NodeMapVector* self, global::std.NodeMapIterator* result)
     {
         *(int*)result = *(int*)((IntPtr)self + 4);
         return result;
@@ -536,9 +536,9 @@ unsafe internal partial class Module1
     /// <summary>
     /// Appends *_Val to the node map vector laid out as {first, last, end} at offsets 0, 4 and 8.
     /// If _Val points into the vector's own storage, its index is saved before any growth, because
-    /// gdn can reallocate and leave _Val pointing at freed memory.
+    /// NodeMapVectorReserve can reallocate and leave _Val pointing at freed memory.
     /// </summary>
-    internal static void gdc(global::std.NodeMapVector* self, global::GenApi_3_0.INodeMap** _Val)
+    internal static void NodeMapVectorPushBack(global::std.NodeMapVector* self, global::GenApi_3_0.INodeMap** _Val)
     {
         void* _Tmp;
         global::GenApi_3_0.INodeMap** _Tmp0;
@@ -551,7 +551,7 @@ unsafe internal partial class Module1
             _Idx = ((int)_Val - *(int*)self) >> 2;
             if (_Cap == *(int*)((IntPtr)self + 8))
             {
-                Module1.gdn(self, 1u);
+                Module1.NodeMapVectorReserve(self, 1u);
             }
             global::GenApi_3_0.INodeMap** _Source;
             // The source is rebuilt from the saved index and the possibly new first pointer.
@@ -581,7 +581,7 @@ unsafe internal partial class Module1
         {
             if (_Cap == *(int*)((IntPtr)self + 8))
             {
-                Module1.gdn(self, 1u);
+                Module1.NodeMapVectorReserve(self, 1u);
             }
             global::GenApi_3_0.INodeMap** _Target;
             _Tmp = (void*)*(int*)((IntPtr)self + 4);
@@ -606,61 +606,61 @@ unsafe internal partial class Module1
         }
     }
 
-    internal static global::std.String* gdd(global::std.StringVector* self)
+    internal static global::std.String* StringVectorFront(global::std.StringVector* self)
     {
         return (global::std.String*)*(int*)self;
     }
 
-    internal static global::std.NodeMapIterator* gde(global::std.NodeMapIterator* self)
+    internal static global::std.NodeMapIterator* NodeMapIteratorConstruct(global::std.NodeMapIterator* self)
     {
         *(int*)self = 0;
         return self;
     }
 
-    internal static global::GenApi_3_0.INodeMap** gdf(global::std.NodeMapIterator* self)
+    internal static global::GenApi_3_0.INodeMap** NodeMapIteratorDereference(global::std.NodeMapIterator* self)
     {
         return (global::GenApi_3_0.INodeMap**)*(int*)self;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool gdh(global::std.NodeMapConstIterator* self, global::std.NodeMapConstIterator* _Right)
+    internal static bool NodeMapConstIteratorNotEquals(global::std.NodeMapConstIterator* self, global::std.NodeMapConstIterator* _Right)
     {
         // Inequality of the two iterators, comparing only the stored pointers.
         return (((byte)(*(int*)self == *(int*)_Right ? 1 : 0) == 0) ? 1 : 0) != 0;
     }
 
-    internal static global::std.sr* euo(global::std.sr* self)
+    internal static global::std.sr* StringVectorConstIteratorConstruct(global::std.sr* self)
     {
         *(int*)self = 0;
         return self;
     }
 
-    internal static global::std.uy* eto(global::std.uy* self)
+    internal static global::std.uy* StringVectorIteratorConstruct(global::std.uy* self)
     {
         *(int*)self = 0;
         return self;
     }
 
-    internal static i64 gdj(global::std.StreamPos* self)
+    internal static i64 StreamPosToOffset(global::std.StreamPos* self)
     {
         // Adds the low 32 bits of the value at offset 8, sign-extended, to the 64-bit value at
         // offset 0. Any high bits of the offset-8 value are dropped.
         return (int)(*(i64*)((IntPtr)self + 8)) + *(i64*)self;
     }
 
-    internal static global::std.String* dty(global::std.String* self, sbyte _Ch)
+    internal static global::std.String* StringAppendChar(global::std.String* self, sbyte _Ch)
     {
-        return Module1.due(self, 1u, _Ch);
+        return Module1.StringAppend(self, 1u, _Ch);
     }
 
     /// <summary>
-    /// Same as jzm, acting on the stream buffer directly.
+    /// Same as StringStreamSetString, acting on the stream buffer directly.
     /// </summary>
-    internal static void jyn(global::std.StringBuffer* self, global::std.String* _Newstr)
+    internal static void StringBufferSetString(global::std.StringBuffer* self, global::std.String* _Newstr)
     {
         uint _Size;
         sbyte* _Ptr;
-        Module1.efi(self);
+        Module1.StringBufferClear(self);
         _Size = (uint)(*(int*)((IntPtr)_Newstr + 16));
         if (16 <= (uint)(*(int*)((IntPtr)_Newstr + 20)))
         {
@@ -670,11 +670,11 @@ unsafe internal partial class Module1
         {
             _Ptr = (sbyte*)_Newstr;
         }
-        Module1.egy(self, _Ptr, _Size, *(int*)((IntPtr)self + 64));
+        Module1.StringBufferInit(self, _Ptr, _Size, *(int*)((IntPtr)self + 64));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool gdm(global::std.NodeMapVector* self, global::GenApi_3_0.INodeMap** _Ptr)
+    internal static bool NodeMapVectorInside(global::std.NodeMapVector* self, global::GenApi_3_0.INodeMap** _Ptr)
     {
         int _Inside;
         if (((uint)_Ptr < (uint)(*(int*)((IntPtr)self + 4))) && ((uint)(*(int*)self) <= (uint)_Ptr))
@@ -688,11 +688,11 @@ unsafe internal partial class Module1
         return (byte)_Inside != 0;
     }
 
-    internal static void gdo(global::std.NodeMapVector* self)
+    internal static void NodeMapVectorTidy(global::std.NodeMapVector* self)
     {
         if (*(int*)self != 0)
         {
-            Module1.jps((global::std._Container_base0*)self);
+            Module1.ContainerBaseOrphanAll((global::std._Container_base0*)self);
             Module1.delete((void*)*(int*)self);
         }
         *(int*)self = 0;
@@ -700,11 +700,11 @@ unsafe internal partial class Module1
         *(int*)((IntPtr)self + 8) = 0;
     }
 
-    internal static void gdp(global::std.NodeMapVector* self, global::GenApi_3_0.INodeMap** first, global::GenApi_3_0.INodeMap** last)
+    internal static void NodeMapVectorOrphanRange(global::std.NodeMapVector* self, global::GenApi_3_0.INodeMap** first, global::GenApi_3_0.INodeMap** last)
     {
     }
 
-    internal static global::std.NodeMapVectorVal* gdq(global::std.NodeMapVectorVal* self, global::std.NodeMapAllocator* _Al)
+    internal static global::std.NodeMapVectorVal* NodeMapVectorValConstruct(global::std.NodeMapVectorVal* self, global::std.NodeMapAllocator* _Al)
     {
         *(int*)self = 0;
         *(int*)((IntPtr)self + 4) = 0;
@@ -712,76 +712,76 @@ unsafe internal partial class Module1
         return self;
     }
 
-    internal static void gdr(global::std.NodeMapVectorVal* self)
+    internal static void NodeMapVectorValDestruct(global::std.NodeMapVectorVal* self)
     {
     }
 
-    internal static global::std.NodeMapAllocator* gds(global::std.NodeMapAllocator* self)
+    internal static global::std.NodeMapAllocator* NodeMapAllocatorConstruct(global::std.NodeMapAllocator* self)
     {
         return self;
     }
 
     [SpecialName]
-    internal static global::std.NodeMapAllocator* gds(global::std.NodeMapAllocator* self, global::std.NodeMapAllocator* other)
+    internal static global::std.NodeMapAllocator* NodeMapAllocatorConstruct(global::std.NodeMapAllocator* self, global::std.NodeMapAllocator* other)
     {
         return self;
     }
 
-    internal static global::std.NodeMapIterator* gde(global::std.NodeMapIterator* self, global::GenApi_3_0.INodeMap** _Parg, global::std._Container_base0* _Pvector)
+    internal static global::std.NodeMapIterator* NodeMapIteratorConstruct(global::std.NodeMapIterator* self, global::GenApi_3_0.INodeMap** _Parg, global::std._Container_base0* _Pvector)
     {
         *(int*)self = (int)_Parg;
         return self;
     }
 
-    internal static global::std.NodeMapIterator* gdg(global::std.NodeMapIterator* self)
+    internal static global::std.NodeMapIterator* NodeMapIteratorIncrement(global::std.NodeMapIterator* self)
     {
         *(int*)self = *(int*)self + 4;
         return self;
     }
 
-    internal static global::std.NodeMapConstIterator* gdt(global::std.NodeMapConstIterator* self)
+    internal static global::std.NodeMapConstIterator* NodeMapConstIteratorConstruct(global::std.NodeMapConstIterator* self)
     {
         *(int*)self = 0;
         return self;
     }
 
-    internal static global::GenApi_3_0.INodeMap** gdu(global::std.NodeMapConstIterator* self)
+    internal static global::GenApi_3_0.INodeMap** NodeMapConstIteratorDereference(global::std.NodeMapConstIterator* self)
     {
         return (global::GenApi_3_0.INodeMap**)*(int*)self;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool gdv(global::std.NodeMapConstIterator* self, global::std.NodeMapConstIterator* _Right)
+    internal static bool NodeMapConstIteratorEquals(global::std.NodeMapConstIterator* self, global::std.NodeMapConstIterator* _Right)
     {
         return (byte)(*(int*)self == *(int*)_Right ? 1 : 0) != 0;
     }
 
-    internal static global::std.uy* gdw(global::std.uy* self, int _Off)
+    internal static global::std.uy* StringVectorIteratorAddAssign(global::std.uy* self, int _Off)
     {
         *(int*)self = (int)(*(int*)self) + _Off * 28;
         return self;
     }
 
-    internal static uint gdy(global::std.NodeMapVector* self)
+    internal static uint NodeMapVectorCapacity(global::std.NodeMapVector* self)
     {
         // Capacity in elements: end minus first, divided by 4.
         return (uint)(*(int*)((IntPtr)self + 8) - *(int*)self >> 2);
     }
 
-    internal static uint gdz(global::std.NodeMapVector* self)
+    internal static uint NodeMapVectorSize(global::std.NodeMapVector* self)
     {
         // Size in elements: last minus first, divided by 4.
         return (uint)(*(int*)((IntPtr)self + 4) - *(int*)self >> 2);
     }
 
-    internal static uint gea(global::std.NodeMapVector* self)
+    internal static uint NodeMapVectorMaxSize(global::std.NodeMapVector* self)
     {
         // Largest element count for 4-byte slots, which is 0x3FFFFFFF. A larger count would
         // overflow a 32-bit byte size when multiplied by 4.
         return 1073741823u;
     }
 
-    internal static void geb(global::std.NodeMapVector* self, global::GenApi_3_0.INodeMap** _First, global::GenApi_3_0.INodeMap** _Last)
+    internal static void NodeMapVectorDestroyRange(global::std.NodeMapVector* self, global::GenApi_3_0.INodeMap** _First, global::GenApi_3_0.INodeMap** _Last)
     {
     }
 
@@ -790,7 +790,7 @@ unsafe internal partial class Module1
     /// For example, capacity 10 gives 15, and a request of 20 gives 20. If adding half would pass
     /// the 1073741823 limit, the grown value becomes 0, so the result falls back to _Count.
     /// </summary>
-    internal static uint gec(global::std.NodeMapVector* self, uint _Count)
+    internal static uint NodeMapVectorGrowTo(global::std.NodeMapVector* self, uint _Count)
     {
         uint _Grown;
         uint _Half;
@@ -814,42 +814,42 @@ unsafe internal partial class Module1
         return _Newsize;
     }
 
-    internal static void gee(global::std.NodeMapAllocator* self, global::GenApi_3_0.INodeMap** _Ptr, uint count)
+    internal static void NodeMapAllocatorDeallocate(global::std.NodeMapAllocator* self, global::GenApi_3_0.INodeMap** _Ptr, uint count)
     {
         Module1.delete((void*)_Ptr);
     }
 
-    internal static global::std.NodeMapConstIterator* gdt(global::std.NodeMapConstIterator* self, global::GenApi_3_0.INodeMap** _Parg, global::std._Container_base0* _Pvector)
+    internal static global::std.NodeMapConstIterator* NodeMapConstIteratorConstruct(global::std.NodeMapConstIterator* self, global::GenApi_3_0.INodeMap** _Parg, global::std._Container_base0* _Pvector)
     {
         *(int*)self = (int)_Parg;
         return self;
     }
 
-    internal static global::std.NodeMapConstIterator* gef(global::std.NodeMapConstIterator* self)
+    internal static global::std.NodeMapConstIterator* NodeMapConstIteratorIncrement(global::std.NodeMapConstIterator* self)
     {
         *(int*)self = *(int*)self + 4;
         return self;
     }
 
-    internal static void geg(global::std.NodeMapConstIterator* self, global::std.NodeMapConstIterator* other)
+    internal static void NodeMapConstIteratorCompat(global::std.NodeMapConstIterator* self, global::std.NodeMapConstIterator* other)
     {
     }
 
     /// <summary>
-    /// Moves forward by _Off elements of 28 bytes each, like gdw.
+    /// Moves forward by _Off elements of 28 bytes each, like StringVectorIteratorAddAssign.
     /// </summary>
-    internal static global::std.sr* geh(global::std.sr* self, int _Off)
+    internal static global::std.sr* StringVectorConstIteratorAddAssign(global::std.sr* self, int _Off)
     {
         *(int*)self = (int)(*(int*)self) + _Off * 28;
         return self;
     }
 
-    internal static global::GenApi_3_0.INodeMap** gei(global::std.NodeMapAllocator* self, uint _Count)
+    internal static global::GenApi_3_0.INodeMap** NodeMapAllocatorAllocate(global::std.NodeMapAllocator* self, uint _Count)
     {
-        return Module1.ger(_Count, 0);
+        return Module1.AllocateNodeMaps(_Count, 0);
     }
 
-    internal static uint gej(global::std.NodeMapAllocator* self)
+    internal static uint NodeMapAllocatorMaxSize(global::std.NodeMapAllocator* self)
     {
         return 1073741823u;
     }
@@ -860,7 +860,7 @@ unsafe internal partial class Module1
     /// differ.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool eva(global::std.String* _Left, global::std.String* _Right)
+    internal static bool StringNotEquals(global::std.String* _Left, global::std.String* _Right)
     {
         sbyte* _Rptr;
         uint _Rsize;
@@ -873,19 +873,19 @@ unsafe internal partial class Module1
         {
             _Rptr = (sbyte*)_Right;
         }
-        return Module1.eoi(_Left, 0u, (uint)(*(int*)((IntPtr)_Left + 16)), _Rptr, _Rsize) != 0;
+        return Module1.StringCompareCore(_Left, 0u, (uint)(*(int*)((IntPtr)_Left + 16)), _Rptr, _Rsize) != 0;
     }
 
-    internal static global::GenApi_3_0.INodeMap** gem(global::GenApi_3_0.INodeMap** _Val)
+    internal static global::GenApi_3_0.INodeMap** NodeMapForward(global::GenApi_3_0.INodeMap** _Val)
     {
         return _Val;
     }
 
     /// <summary>
-    /// Stores *_Src into the slot only when _Pdest is non-null. gen, geo, ges, gew and gfa all
+    /// Stores *_Src into the slot only when _Pdest is non-null. NodeMapConsValue, NodeMapConsValueMoved, NodeMapAllocatorConstructElement, NodeMapAllocatorConstructElementForwarded and NodeMapConstructInPlace all
     /// share this pattern.
     /// </summary>
-    internal static void gen(global::std.NodeMapAllocator* _Alval, global::GenApi_3_0.INodeMap** _Pdest, global::GenApi_3_0.INodeMap** _Src)
+    internal static void NodeMapConsValue(global::std.NodeMapAllocator* _Alval, global::GenApi_3_0.INodeMap** _Pdest, global::GenApi_3_0.INodeMap** _Src)
     {
         global::GenApi_3_0.INodeMap** target = _Pdest;
         bool constructed = false;
@@ -906,7 +906,7 @@ unsafe internal partial class Module1
         }
     }
 
-    internal static void geo(global::std.NodeMapAllocator* _Alval, global::GenApi_3_0.INodeMap** _Pdest, global::GenApi_3_0.INodeMap** _Src)
+    internal static void NodeMapConsValueMoved(global::std.NodeMapAllocator* _Alval, global::GenApi_3_0.INodeMap** _Pdest, global::GenApi_3_0.INodeMap** _Src)
     {
         global::GenApi_3_0.INodeMap** target;
         void* memory = (void*)_Pdest;
@@ -933,18 +933,18 @@ unsafe internal partial class Module1
     /// Moves [_First, _Last) to _Ptr, with overlap allowed, and returns the new end. The byte count
     /// is the element count times 4.
     /// </summary>
-    internal static global::GenApi_3_0.INodeMap** gep(global::std.NodeMapVector* self, global::GenApi_3_0.INodeMap** _First, global::GenApi_3_0.INodeMap** _Last, global::GenApi_3_0.INodeMap** _Ptr)
+    internal static global::GenApi_3_0.INodeMap** NodeMapVectorUninitializedMove(global::std.NodeMapVector* self, global::GenApi_3_0.INodeMap** _First, global::GenApi_3_0.INodeMap** _Last, global::GenApi_3_0.INodeMap** _Ptr)
     {
         uint _Count;
         _Count = (uint)((int)((((long)_Last - (long)_First) >> 2) * 4));
         return (global::GenApi_3_0.INodeMap**)((IntPtr)Module1.memmove((void*)_Ptr, (void*)_First, _Count) + (int)_Count);
     }
 
-    internal static void geq(global::GenApi_3_0.INodeMap** _First, global::GenApi_3_0.INodeMap** _Last, global::std.NodeMapAllocator* _Al)
+    internal static void NodeMapDestroyRange(global::GenApi_3_0.INodeMap** _First, global::GenApi_3_0.INodeMap** _Last, global::std.NodeMapAllocator* _Al)
     {
     }
 
-    internal static void ges(global::std.NodeMapAllocator* self, global::GenApi_3_0.INodeMap** _Ptr, global::GenApi_3_0.INodeMap** _Val)
+    internal static void NodeMapAllocatorConstructElement(global::std.NodeMapAllocator* self, global::GenApi_3_0.INodeMap** _Ptr, global::GenApi_3_0.INodeMap** _Val)
     {
         global::GenApi_3_0.INodeMap** target;
         void* memory = (void*)_Ptr;
@@ -967,17 +967,17 @@ unsafe internal partial class Module1
         }
     }
 
-    internal static global::std.bw* geu(global::std.bw* _Arg)
+    internal static global::std.bw* Forward(global::std.bw* _Arg)
     {
         return _Arg;
     }
 
-    internal static global::GenApi_3_0.INodeMap** gev(global::GenApi_3_0.INodeMap** _Arg)
+    internal static global::GenApi_3_0.INodeMap** NodeMapForwardArgument(global::GenApi_3_0.INodeMap** _Arg)
     {
         return _Arg;
     }
 
-    internal static void gew(global::std.NodeMapAllocator* self, global::GenApi_3_0.INodeMap** _Ptr, global::GenApi_3_0.INodeMap** _Val)
+    internal static void NodeMapAllocatorConstructElementForwarded(global::std.NodeMapAllocator* self, global::GenApi_3_0.INodeMap** _Ptr, global::GenApi_3_0.INodeMap** _Val)
     {
         global::GenApi_3_0.INodeMap** target = _Ptr;
         bool constructed = false;
@@ -998,28 +998,28 @@ unsafe internal partial class Module1
         }
     }
 
-    internal static global::GenApi_3_0.INodeMap** gex(global::GenApi_3_0.INodeMap** _Arg)
+    internal static global::GenApi_3_0.INodeMap** NodeMapMove(global::GenApi_3_0.INodeMap** _Arg)
     {
         return _Arg;
     }
 
-    internal static global::GenApi_3_0.INodeMap** gey(global::GenApi_3_0.INodeMap** _First, global::GenApi_3_0.INodeMap** _Last, global::GenApi_3_0.INodeMap** _Dest, global::std.NodeMapAllocator* _Al)
+    internal static global::GenApi_3_0.INodeMap** NodeMapUninitializedMove(global::GenApi_3_0.INodeMap** _First, global::GenApi_3_0.INodeMap** _Last, global::GenApi_3_0.INodeMap** _Dest, global::std.NodeMapAllocator* _Al)
     {
         uint _Count;
         _Count = (uint)((int)((((long)_Last - (long)_First) >> 2) * 4));
         return (global::GenApi_3_0.INodeMap**)((IntPtr)Module1.memmove((void*)_Dest, (void*)_First, _Count) + (int)_Count);
     }
 
-    internal static global::std._Scalar_ptr_iterator_tag gez(global::GenApi_3_0.INodeMap** first, global::GenApi_3_0.INodeMap** last)
+    internal static global::std._Scalar_ptr_iterator_tag NodeMapPtrIteratorCategory(global::GenApi_3_0.INodeMap** first, global::GenApi_3_0.INodeMap** last)
     {
         return default(global::std._Scalar_ptr_iterator_tag);
     }
 
-    internal static void geq(global::GenApi_3_0.INodeMap** _First, global::GenApi_3_0.INodeMap** _Last, global::std.NodeMapAllocator* _Al, global::std._Scalar_ptr_iterator_tag tag)
+    internal static void NodeMapDestroyRange(global::GenApi_3_0.INodeMap** _First, global::GenApi_3_0.INodeMap** _Last, global::std.NodeMapAllocator* _Al, global::std._Scalar_ptr_iterator_tag tag)
     {
     }
 
-    internal static void gfa(global::GenApi_3_0.INodeMap** _Ptr, global::GenApi_3_0.INodeMap** _Val)
+    internal static void NodeMapConstructInPlace(global::GenApi_3_0.INodeMap** _Ptr, global::GenApi_3_0.INodeMap** _Val)
     {
         global::GenApi_3_0.INodeMap** target;
         void* memory = (void*)_Ptr;
@@ -1042,12 +1042,12 @@ unsafe internal partial class Module1
         }
     }
 
-    internal static global::GenApi_3_0.INodeMap** gfb(global::GenApi_3_0.INodeMap** value)
+    internal static global::GenApi_3_0.INodeMap** NodeMapNullPointer(global::GenApi_3_0.INodeMap** value)
     {
         return null;
     }
 
-    internal static global::GenApi_3_0.INodeMap** gfc(global::GenApi_3_0.INodeMap** _First, global::GenApi_3_0.INodeMap** _Last, global::GenApi_3_0.INodeMap** _Dest, global::std.NodeMapAllocator* _Al, global::GenApi_3_0.INodeMap** valueType, global::std._Scalar_ptr_iterator_tag tag)
+    internal static global::GenApi_3_0.INodeMap** NodeMapUncheckedCopy(global::GenApi_3_0.INodeMap** _First, global::GenApi_3_0.INodeMap** _Last, global::GenApi_3_0.INodeMap** _Dest, global::std.NodeMapAllocator* _Al, global::GenApi_3_0.INodeMap** valueType, global::std._Scalar_ptr_iterator_tag tag)
     {
         uint _Count;
         _Count = (uint)((int)((((long)_Last - (long)_First) >> 2) * 4));
@@ -1058,7 +1058,7 @@ unsafe internal partial class Module1
     /// Stores only the feature-control pointer in the first 4 bytes; the object does not take
     /// ownership of it.
     /// </summary>
-    internal static global::CGevDeviceFeature* gfd(global::CGevDeviceFeature* self, global::IFeatureControl* objFeatureControl)
+    internal static global::CGevDeviceFeature* GevDeviceFeatureConstruct(global::CGevDeviceFeature* self, global::IFeatureControl* objFeatureControl)
     {
         *(int*)self = (int)objFeatureControl;
         return self;
@@ -1069,7 +1069,7 @@ unsafe internal partial class Module1
     /// four single bytes. The first 8 bytes of the destination are never written, so whatever they
     /// held stays.
     /// </summary>
-    internal static global::GEV_IF_INFO* gfj(global::GEV_IF_INFO* self, global::GEV_IF_INFO* source)
+    internal static global::GEV_IF_INFO* GevIfInfoAssign(global::GEV_IF_INFO* self, global::GEV_IF_INFO* source)
     {
         *(i64*)((IntPtr)self + 8) = *(i64*)((IntPtr)source + 8);
         *(i64*)((IntPtr)self + 16) = *(i64*)((IntPtr)source + 16);
@@ -1085,16 +1085,16 @@ unsafe internal partial class Module1
     /// <summary>
     /// Returns the destination as is; nothing is copied from source.
     /// </summary>
-    internal static global::SPECIAL_INFO* gfk(global::SPECIAL_INFO* self, global::SPECIAL_INFO* source)
+    internal static global::SPECIAL_INFO* SpecialInfoAssign(global::SPECIAL_INFO* self, global::SPECIAL_INFO* source)
     {
         return self;
     }
 
     /// <summary>
-    /// Same copy pattern as gfj for the device record: offsets 8 to 39 as four 8-byte values, then
+    /// Same copy pattern as GevIfInfoAssign for the device record: offsets 8 to 39 as four 8-byte values, then
     /// four single bytes at 40 to 43. The first 8 bytes of the destination keep their old value.
     /// </summary>
-    internal static global::GEV_DEV_INFO* gfm(global::GEV_DEV_INFO* self, global::GEV_DEV_INFO* source)
+    internal static global::GEV_DEV_INFO* GevDevInfoAssign(global::GEV_DEV_INFO* self, global::GEV_DEV_INFO* source)
     {
         *(i64*)((IntPtr)self + 8) = *(i64*)((IntPtr)source + 8);
         *(i64*)((IntPtr)self + 16) = *(i64*)((IntPtr)source + 16);
@@ -1111,7 +1111,7 @@ unsafe internal partial class Module1
     /// Copies two 8-byte values at offsets 8 and 16 and two bytes at 24 and 25. The first 8 bytes
     /// of the destination keep their old value.
     /// </summary>
-    internal static global::GEV_TL_INFO* gfo(global::GEV_TL_INFO* self, global::GEV_TL_INFO* source)
+    internal static global::GEV_TL_INFO* GevTLInfoAssign(global::GEV_TL_INFO* self, global::GEV_TL_INFO* source)
     {
         *(i64*)((IntPtr)self + 8) = *(i64*)((IntPtr)source + 8);
         *(i64*)((IntPtr)self + 16) = *(i64*)((IntPtr)source + 16);
@@ -1120,7 +1120,7 @@ unsafe internal partial class Module1
         return self;
     }
 
-    internal static global::std.IfInfoVector* gfr(global::std.IfInfoVector* self)
+    internal static global::std.IfInfoVector* IfInfoVectorConstruct(global::std.IfInfoVector* self)
     {
         *(int*)self = 0;
         *(int*)((IntPtr)self + 4) = 0;

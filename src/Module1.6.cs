@@ -12,8 +12,8 @@ internal partial class Module1
         fields[2] = null;
         if (vector != other)
         {
-            ggf(vector);
-            jsa((std._Container_base0*)vector, (std._Container_base0*)other);
+            IfInfoVectorTidy(vector);
+            ContainerBaseSwapAll((std._Container_base0*)vector, (std._Container_base0*)other);
             fields[0] = otherFields[0];
             fields[1] = otherFields[1];
             fields[2] = otherFields[2];
@@ -26,7 +26,7 @@ internal partial class Module1
 
     internal static unsafe void IfInfoVectorDestroy(std.IfInfoVector* vector)
     {
-        ggf(vector);
+        IfInfoVectorTidy(vector);
     }
 
     internal static unsafe void IfInfoVectorPushBack(std.IfInfoVector* vector, GEV_IF_INFO* value)
@@ -40,13 +40,13 @@ internal partial class Module1
             long index = ((byte*)value - (byte*)fields[0]) / 48;
             if (oldLast == fields[2])
             {
-                gge(vector, 1u);
+                IfInfoVectorReserve(vector, 1u);
             }
             source = (GEV_IF_INFO*)((byte*)fields[0] + index * 48);
         }
         else if (oldLast == fields[2])
         {
-            gge(vector, 1u);
+            IfInfoVectorReserve(vector, 1u);
         }
 
         GEV_IF_INFO* destination = fields[1];
@@ -55,7 +55,7 @@ internal partial class Module1
         {
             if (destination != null)
             {
-                ecy(destination, source);
+                IfInfoCopyConstruct(destination, source);
             }
             constructed = true;
         }
@@ -87,8 +87,8 @@ internal partial class Module1
         fields[2] = null;
         if (vector != other)
         {
-            ega(vector);
-            jsa((std._Container_base0*)vector, (std._Container_base0*)other);
+            DevInfoVectorTidy(vector);
+            ContainerBaseSwapAll((std._Container_base0*)vector, (std._Container_base0*)other);
             fields[0] = otherFields[0];
             fields[1] = otherFields[1];
             fields[2] = otherFields[2];
@@ -101,7 +101,7 @@ internal partial class Module1
 
     internal static unsafe void DevInfoVectorDestroy(std.DevInfoVector* vector)
     {
-        ega(vector);
+        DevInfoVectorTidy(vector);
     }
 
     internal static unsafe void DevInfoVectorPushBack(std.DevInfoVector* vector, GEV_DEV_INFO* value)
@@ -115,13 +115,13 @@ internal partial class Module1
             long index = ((byte*)value - (byte*)fields[0]) / 48;
             if (oldLast == fields[2])
             {
-                ggq(vector, 1u);
+                DevInfoVectorReserve(vector, 1u);
             }
             source = (GEV_DEV_INFO*)((byte*)fields[0] + index * 48);
         }
         else if (oldLast == fields[2])
         {
-            ggq(vector, 1u);
+            DevInfoVectorReserve(vector, 1u);
         }
 
         GEV_DEV_INFO* destination = fields[1];
@@ -130,7 +130,7 @@ internal partial class Module1
         {
             if (destination != null)
             {
-                ekx(destination, source);
+                DevInfoCopyConstruct(destination, source);
             }
             constructed = true;
         }
@@ -150,8 +150,8 @@ internal partial class Module1
         {
             GEV_IF_INFO** fields = (GEV_IF_INFO**)vector;
             GEV_IF_INFO** otherFields = (GEV_IF_INFO**)other;
-            ggf(vector);
-            jsa((std._Container_base0*)vector, (std._Container_base0*)other);
+            IfInfoVectorTidy(vector);
+            ContainerBaseSwapAll((std._Container_base0*)vector, (std._Container_base0*)other);
             fields[0] = otherFields[0];
             fields[1] = otherFields[1];
             fields[2] = otherFields[2];
@@ -220,7 +220,7 @@ internal partial class Module1
 
     internal static unsafe GEV_IF_INFO* IfInfoAllocatorAllocate(std.IfInfoAllocator* allocator, uint count)
     {
-        return gid(count, null);
+        return AllocateIfInfos(count, null);
     }
 
     internal static unsafe void DevInfoVectorMoveAssign(std.DevInfoVector* vector, std.DevInfoVector* other)
@@ -229,8 +229,8 @@ internal partial class Module1
         {
             GEV_DEV_INFO** fields = (GEV_DEV_INFO**)vector;
             GEV_DEV_INFO** otherFields = (GEV_DEV_INFO**)other;
-            ega(vector);
-            jsa((std._Container_base0*)vector, (std._Container_base0*)other);
+            DevInfoVectorTidy(vector);
+            ContainerBaseSwapAll((std._Container_base0*)vector, (std._Container_base0*)other);
             fields[0] = otherFields[0];
             fields[1] = otherFields[1];
             fields[2] = otherFields[2];
@@ -272,13 +272,13 @@ internal partial class Module1
             long index = ((byte*)value - (byte*)fields[0]) / 48;
             if (oldLast == fields[2])
             {
-                gge(vector, 1u);
+                IfInfoVectorReserve(vector, 1u);
             }
             source = (GEV_IF_INFO*)((byte*)fields[0] + index * 48);
         }
         else if (oldLast == fields[2])
         {
-            gge(vector, 1u);
+            IfInfoVectorReserve(vector, 1u);
         }
 
         GEV_IF_INFO* destination = fields[1];
@@ -287,7 +287,7 @@ internal partial class Module1
         {
             if (destination != null)
             {
-                ecy(destination, source);
+                IfInfoCopyConstruct(destination, source);
             }
             constructed = true;
         }
@@ -342,13 +342,13 @@ internal partial class Module1
             long index = ((byte*)value - (byte*)fields[0]) / 48;
             if (oldLast == fields[2])
             {
-                ggq(vector, 1u);
+                DevInfoVectorReserve(vector, 1u);
             }
             source = (GEV_DEV_INFO*)((byte*)fields[0] + index * 48);
         }
         else if (oldLast == fields[2])
         {
-            ggq(vector, 1u);
+            DevInfoVectorReserve(vector, 1u);
         }
 
         GEV_DEV_INFO* destination = fields[1];
@@ -357,7 +357,7 @@ internal partial class Module1
         {
             if (destination != null)
             {
-                ekx(destination, source);
+                DevInfoCopyConstruct(destination, source);
             }
             constructed = true;
         }
@@ -472,7 +472,7 @@ internal partial class Module1
     internal static unsafe GEV_IF_INFO* IfInfoVectorUninitializedMove(std.IfInfoVector* vector, GEV_IF_INFO* first, GEV_IF_INFO* last, GEV_IF_INFO* destination)
     {
         std._Nonscalar_ptr_iterator_tag category = default(std._Nonscalar_ptr_iterator_tag);
-        return giz(first, last, destination, (std.IfInfoAllocator*)((byte*)vector + 12), null, category);
+        return IfInfoUninitializedMove(first, last, destination, (std.IfInfoAllocator*)((byte*)vector + 12), null, category);
     }
 
     internal static unsafe GEV_IF_INFO* ForwardIfInfo(GEV_IF_INFO* value)
@@ -487,7 +487,7 @@ internal partial class Module1
         {
             if (destination != null)
             {
-                ecy(destination, source);
+                IfInfoCopyConstruct(destination, source);
             }
             constructed = true;
         }
@@ -507,7 +507,7 @@ internal partial class Module1
         {
             if (destination != null)
             {
-                ecy(destination, source);
+                IfInfoCopyConstruct(destination, source);
             }
             constructed = true;
         }
@@ -528,7 +528,7 @@ internal partial class Module1
     internal static unsafe GEV_DEV_INFO* DevInfoVectorUninitializedMove(std.DevInfoVector* vector, GEV_DEV_INFO* first, GEV_DEV_INFO* last, GEV_DEV_INFO* destination)
     {
         std._Nonscalar_ptr_iterator_tag category = default(std._Nonscalar_ptr_iterator_tag);
-        return gjb(first, last, destination, (std.DevInfoAllocator*)((byte*)vector + 12), null, category);
+        return DevInfoUninitializedMove(first, last, destination, (std.DevInfoAllocator*)((byte*)vector + 12), null, category);
     }
 
     internal static unsafe GEV_DEV_INFO* ForwardDevInfo(GEV_DEV_INFO* value)
@@ -543,7 +543,7 @@ internal partial class Module1
         {
             if (destination != null)
             {
-                ekx(destination, source);
+                DevInfoCopyConstruct(destination, source);
             }
             constructed = true;
         }
@@ -590,7 +590,7 @@ internal partial class Module1
         {
             if (destination != null)
             {
-                ecy(destination, source);
+                IfInfoCopyConstruct(destination, source);
             }
             constructed = true;
         }
@@ -615,7 +615,7 @@ internal partial class Module1
         {
             if (destination != null)
             {
-                ekx(destination, source);
+                DevInfoCopyConstruct(destination, source);
             }
             constructed = true;
         }
@@ -647,7 +647,7 @@ internal partial class Module1
         {
             if (pointer != null)
             {
-                ecy(pointer, value);
+                IfInfoCopyConstruct(pointer, value);
             }
             constructed = true;
         }
@@ -667,7 +667,7 @@ internal partial class Module1
         {
             if (pointer != null)
             {
-                ecy(pointer, value);
+                IfInfoCopyConstruct(pointer, value);
             }
             constructed = true;
         }
@@ -687,7 +687,7 @@ internal partial class Module1
         {
             if (pointer != null)
             {
-                ekx(pointer, value);
+                DevInfoCopyConstruct(pointer, value);
             }
             constructed = true;
         }
@@ -703,7 +703,7 @@ internal partial class Module1
     internal static unsafe GEV_IF_INFO* IfInfoUninitializedMove(GEV_IF_INFO* first, GEV_IF_INFO* last, GEV_IF_INFO* destination, std.IfInfoAllocator* allocator)
     {
         std._Nonscalar_ptr_iterator_tag category = default(std._Nonscalar_ptr_iterator_tag);
-        return giz(first, last, destination, allocator, null, category);
+        return IfInfoUninitializedMove(first, last, destination, allocator, null, category);
     }
 
     internal static unsafe GEV_IF_INFO* IfInfoUnchecked(GEV_IF_INFO* pointer)
@@ -718,7 +718,7 @@ internal partial class Module1
         {
             if (pointer != null)
             {
-                ecy(pointer, value);
+                IfInfoCopyConstruct(pointer, value);
             }
             constructed = true;
         }
@@ -739,7 +739,7 @@ internal partial class Module1
     internal static unsafe GEV_DEV_INFO* DevInfoUninitializedMove(GEV_DEV_INFO* first, GEV_DEV_INFO* last, GEV_DEV_INFO* destination, std.DevInfoAllocator* allocator)
     {
         std._Nonscalar_ptr_iterator_tag category = default(std._Nonscalar_ptr_iterator_tag);
-        return gjb(first, last, destination, allocator, null, category);
+        return DevInfoUninitializedMove(first, last, destination, allocator, null, category);
     }
 
     internal static unsafe GEV_DEV_INFO* DevInfoUnchecked(GEV_DEV_INFO* pointer)
@@ -754,7 +754,7 @@ internal partial class Module1
         {
             if (pointer != null)
             {
-                ekx(pointer, value);
+                DevInfoCopyConstruct(pointer, value);
             }
             constructed = true;
         }
@@ -827,7 +827,7 @@ internal partial class Module1
         {
             if (pointer != null)
             {
-                ecy(pointer, value);
+                IfInfoCopyConstruct(pointer, value);
             }
             constructed = true;
         }
@@ -887,7 +887,7 @@ internal partial class Module1
         // Five text fields of 28 bytes each.
         for (int offset = 0; offset <= 112; offset += 28)
         {
-            drk((std.String*)(to + offset), (std.String*)(from + offset), 0u, uint.MaxValue);
+            StringAssignCore((std.String*)(to + offset), (std.String*)(from + offset), 0u, uint.MaxValue);
         }
         for (int offset = 140; offset <= 160; offset += 4)
         {
@@ -918,8 +918,8 @@ internal partial class Module1
         fields[2] = null;
         if (vector != other)
         {
-            gjz(vector);
-            jsa((std._Container_base0*)vector, (std._Container_base0*)other);
+            DeviceInfoVectorTidy(vector);
+            ContainerBaseSwapAll((std._Container_base0*)vector, (std._Container_base0*)other);
             fields[0] = otherFields[0];
             fields[1] = otherFields[1];
             fields[2] = otherFields[2];
@@ -932,6 +932,6 @@ internal partial class Module1
 
     internal static unsafe void DeviceInfoVectorDestroy(std.DeviceInfoVector* vector)
     {
-        gjz(vector);
+        DeviceInfoVectorTidy(vector);
     }
 }

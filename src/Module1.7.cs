@@ -10,7 +10,7 @@ using Microsoft.VisualC;
 
 internal partial class Module1
 {
-    internal static unsafe bool** gti(bool** first, bool** last, bool** destination, std.BoolPtrAllocator* allocator)
+    internal static unsafe bool** BoolPtrUninitializedMove(bool** first, bool** last, bool** destination, std.BoolPtrAllocator* allocator)
     {
         // Elements are 4-byte pointers, so the byte count is the element count times 4; three
         // elements move 12 bytes. Memmove allows overlapping ranges, and the returned pointer is
@@ -19,92 +19,92 @@ internal partial class Module1
         return (bool**)((byte*)memmove(destination, first, byteCount) + byteCount);
     }
 
-    internal static unsafe std._Scalar_ptr_iterator_tag gtj(bool** first, bool** last)
+    internal static unsafe std._Scalar_ptr_iterator_tag BoolPtrPointerCategory(bool** first, bool** last)
     {
         return default(std._Scalar_ptr_iterator_tag);
     }
 
-    internal static unsafe void gsu(bool** first, bool** last, std.BoolPtrAllocator* allocator, std._Scalar_ptr_iterator_tag category)
+    internal static unsafe void BoolPtrDestroyRange(bool** first, bool** last, std.BoolPtrAllocator* allocator, std._Scalar_ptr_iterator_tag category)
     {
     }
 
-    internal static unsafe uint** gtk(uint** first, uint** last, uint** destination, std.UIntPtrAllocator* allocator)
+    internal static unsafe uint** UIntPtrUninitializedMove(uint** first, uint** last, uint** destination, std.UIntPtrAllocator* allocator)
     {
         uint byteCount = (uint)(last - first) * 4u;
         return (uint**)((byte*)memmove(destination, first, byteCount) + byteCount);
     }
 
-    internal static unsafe std._Scalar_ptr_iterator_tag gtl(uint** first, uint** last)
+    internal static unsafe std._Scalar_ptr_iterator_tag UIntPtrPointerCategory(uint** first, uint** last)
     {
         return default(std._Scalar_ptr_iterator_tag);
     }
 
-    internal static unsafe void gsw(uint** first, uint** last, std.UIntPtrAllocator* allocator, std._Scalar_ptr_iterator_tag category)
+    internal static unsafe void UIntPtrDestroyRange(uint** first, uint** last, std.UIntPtrAllocator* allocator, std._Scalar_ptr_iterator_tag category)
     {
     }
 
-    internal static unsafe int* gtm(int* pointer)
+    internal static unsafe int* IntValueTypePointer(int* pointer)
     {
         return null;
     }
 
-    internal static unsafe int* gtn(int* first, int* last, int* destination, std.IntAllocator* allocator, int* valueType, std._Scalar_ptr_iterator_tag category)
+    internal static unsafe int* IntUninitializedMoveScalar(int* first, int* last, int* destination, std.IntAllocator* allocator, int* valueType, std._Scalar_ptr_iterator_tag category)
     {
         uint byteCount = (uint)(last - first) * 4u;
         return (int*)((byte*)memmove(destination, first, byteCount) + byteCount);
     }
 
-    internal static unsafe std.String** gto(std.String** pointer)
+    internal static unsafe std.String** StringPtrValueTypePointer(std.String** pointer)
     {
         return null;
     }
 
-    internal static unsafe std.String** gtp(std.String** first, std.String** last, std.String** destination, std.StringPtrAllocator* allocator, std.String** valueType, std._Scalar_ptr_iterator_tag category)
+    internal static unsafe std.String** StringPtrUninitializedMoveScalar(std.String** first, std.String** last, std.String** destination, std.StringPtrAllocator* allocator, std.String** valueType, std._Scalar_ptr_iterator_tag category)
     {
         uint byteCount = (uint)(last - first) * 4u;
         return (std.String**)((byte*)memmove(destination, first, byteCount) + byteCount);
     }
 
-    internal static unsafe bool** gtq(bool** pointer)
+    internal static unsafe bool** BoolPtrValueTypePointer(bool** pointer)
     {
         return null;
     }
 
-    internal static unsafe bool** gtr(bool** first, bool** last, bool** destination, std.BoolPtrAllocator* allocator, bool** valueType, std._Scalar_ptr_iterator_tag category)
+    internal static unsafe bool** BoolPtrUninitializedMoveScalar(bool** first, bool** last, bool** destination, std.BoolPtrAllocator* allocator, bool** valueType, std._Scalar_ptr_iterator_tag category)
     {
         uint byteCount = (uint)(last - first) * 4u;
         return (bool**)((byte*)memmove(destination, first, byteCount) + byteCount);
     }
 
-    internal static unsafe uint** gts(uint** pointer)
+    internal static unsafe uint** UIntPtrValueTypePointer(uint** pointer)
     {
         return null;
     }
 
-    internal static unsafe uint** gtt(uint** first, uint** last, uint** destination, std.UIntPtrAllocator* allocator, uint** valueType, std._Scalar_ptr_iterator_tag category)
+    internal static unsafe uint** UIntPtrUninitializedMoveScalar(uint** first, uint** last, uint** destination, std.UIntPtrAllocator* allocator, uint** valueType, std._Scalar_ptr_iterator_tag category)
     {
         uint byteCount = (uint)(last - first) * 4u;
         return (uint**)((byte*)memmove(destination, first, byteCount) + byteCount);
     }
 
-    internal static unsafe int gtv(CDeviceID* self, sbyte* pID, uint* pSize)
+    internal static unsafe int DeviceIDGetID(CDeviceID* self, sbyte* pID, uint* pSize)
     {
         // Forwards the fields stored at offsets 12, 4 and 8 to the device ID query; pSize carries
         // the buffer size in and the needed size out.
-        return gzd(*(int*)((byte*)self + 12), *(int*)((byte*)self + 4), *(uint*)((byte*)self + 8), pID, pSize);
+        return GenTLLibGetDeviceID(*(int*)((byte*)self + 12), *(int*)((byte*)self + 4), *(uint*)((byte*)self + 8), pID, pSize);
     }
 
-    internal static unsafe void gty(CDeviceInformationFromHandle* self)
+    internal static unsafe void DeviceInformationFromHandleDestruct(CDeviceInformationFromHandle* self)
     {
-        gvk((CGxInformation*)self);
+        GxInformationDestruct((CGxInformation*)self);
     }
 
-    internal static unsafe int gtz(CDeviceInformationFromHandle* self, int nInfoCmd, int* pType, void* pBuffer, uint* pSize)
+    internal static unsafe int DeviceInformationFromHandleGetInfo(CDeviceInformationFromHandle* self, int nInfoCmd, int* pType, void* pBuffer, uint* pSize)
     {
-        return gzl(*(int*)((byte*)self + 8), *(int*)((byte*)self + 4), nInfoCmd, pType, pBuffer, pSize);
+        return GenTLLibGetDeviceInfo(*(int*)((byte*)self + 8), *(int*)((byte*)self + 4), nInfoCmd, pType, pBuffer, pSize);
     }
 
-    internal static unsafe std.IntPtrVector* gub(std.IntPtrVector* self)
+    internal static unsafe std.IntPtrVector* IntPtrVectorConstruct(std.IntPtrVector* self)
     {
         *(int*)self = 0;
         *(int*)((byte*)self + 4) = 0;
@@ -116,7 +116,7 @@ internal partial class Module1
     /// Appends one element to the vector of int pointers, laid out as first, last and
     /// end-of-capacity at offsets 0, 4 and 8.
     /// </summary>
-    internal static unsafe void guc(std.IntPtrVector* self, int** value)
+    internal static unsafe void IntPtrVectorPushBack(std.IntPtrVector* self, int** value)
     {
         int** first = *(int***)self;
         int** last = *(int***)((byte*)self + 4);
@@ -130,7 +130,7 @@ internal partial class Module1
             // the source is then re-read through the saved index from the new storage.
             if (last == *(int***)((byte*)self + 8))
             {
-                guf(self, 1u);
+                IntPtrVectorReserve(self, 1u);
             }
             int** source = *(int***)self + index;
             int** slot = *(int***)((byte*)self + 4);
@@ -143,7 +143,7 @@ internal partial class Module1
         {
             if (last == *(int***)((byte*)self + 8))
             {
-                guf(self, 1u);
+                IntPtrVectorReserve(self, 1u);
             }
             // The value lies outside the vector, so growing cannot move it and it is copied
             // directly.
@@ -160,11 +160,11 @@ internal partial class Module1
     /// Releases the storage and resets all three pointers to null, leaving an empty vector; an
     /// already empty vector only has its pointers zeroed.
     /// </summary>
-    internal static unsafe void gud(std.IntPtrVector* self)
+    internal static unsafe void IntPtrVectorDestruct(std.IntPtrVector* self)
     {
         if (*(void**)self != null)
         {
-            jps((std._Container_base0*)self);
+            ContainerBaseOrphanAll((std._Container_base0*)self);
             delete(*(void**)self);
         }
         *(int*)self = 0;
@@ -173,17 +173,17 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool gue(std.IntPtrVector* self, int** pointer)
+    internal static unsafe bool IntPtrVectorInside(std.IntPtrVector* self, int** pointer)
     {
         // True only when the pointer lies in the range from first up to but not including last.
         return pointer < *(int***)((byte*)self + 4) && *(int***)self <= pointer;
     }
 
-    internal static unsafe void gug(std.IntPtrVector* self)
+    internal static unsafe void IntPtrVectorTidy(std.IntPtrVector* self)
     {
         if (*(void**)self != null)
         {
-            jps((std._Container_base0*)self);
+            ContainerBaseOrphanAll((std._Container_base0*)self);
             delete(*(void**)self);
         }
         *(int*)self = 0;
@@ -191,11 +191,11 @@ internal partial class Module1
         *(int*)((byte*)self + 8) = 0;
     }
 
-    internal static unsafe void guh(std.IntPtrVector* self, int** first, int** last)
+    internal static unsafe void IntPtrVectorDestroyRange(std.IntPtrVector* self, int** first, int** last)
     {
     }
 
-    internal static unsafe std.IntPtrVectorVal* gui(std.IntPtrVectorVal* self, std.IntPtrAllocator* allocator)
+    internal static unsafe std.IntPtrVectorVal* IntPtrVectorValConstruct(std.IntPtrVectorVal* self, std.IntPtrAllocator* allocator)
     {
         *(int*)self = 0;
         *(int*)((byte*)self + 4) = 0;
@@ -203,39 +203,39 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void guj(std.IntPtrVectorVal* self)
+    internal static unsafe void IntPtrVectorValDestruct(std.IntPtrVectorVal* self)
     {
     }
 
-    internal static unsafe std.IntPtrAllocator* guk(std.IntPtrAllocator* self)
+    internal static unsafe std.IntPtrAllocator* IntPtrAllocatorConstruct(std.IntPtrAllocator* self)
     {
         return self;
     }
 
     [SpecialName]
-    internal static unsafe std.IntPtrAllocator* guk(std.IntPtrAllocator* self, std.IntPtrAllocator* other)
+    internal static unsafe std.IntPtrAllocator* IntPtrAllocatorConstruct(std.IntPtrAllocator* self, std.IntPtrAllocator* other)
     {
         return self;
     }
 
-    internal static unsafe uint gum(std.IntPtrVector* self)
+    internal static unsafe uint IntPtrVectorCapacity(std.IntPtrVector* self)
     {
         // Capacity in elements, taken from end-of-capacity minus first.
         return (uint)(*(int***)((byte*)self + 8) - *(int***)self);
     }
 
-    internal static unsafe uint gun(std.IntPtrVector* self)
+    internal static unsafe uint IntPtrVectorSize(std.IntPtrVector* self)
     {
         // Number of stored elements, taken from last minus first.
         return (uint)(*(int***)((byte*)self + 4) - *(int***)self);
     }
 
-    internal static unsafe uint guo(std.IntPtrVector* self)
+    internal static unsafe uint IntPtrVectorMaxSize(std.IntPtrVector* self)
     {
         return 1073741823u;
     }
 
-    internal static unsafe void gup(std.IntPtrVector* self, int** first, int** last)
+    internal static unsafe void IntPtrVectorOrphanRange(std.IntPtrVector* self, int** first, int** last)
     {
     }
 
@@ -244,7 +244,7 @@ internal partial class Module1
     /// requested count. With capacity 10 and count 11, half is 5 and the result is 15; with
     /// capacity 0 and count 1 the result is 1.
     /// </summary>
-    internal static unsafe uint guq(std.IntPtrVector* self, uint count)
+    internal static unsafe uint IntPtrVectorGrowTo(std.IntPtrVector* self, uint count)
     {
         uint capacity = (uint)(*(int***)((byte*)self + 8) - *(int***)self);
         uint half = capacity >> 1;
@@ -266,32 +266,32 @@ internal partial class Module1
         return newCapacity;
     }
 
-    internal static unsafe void gus(std.IntPtrAllocator* self, int** pointer, uint count)
+    internal static unsafe void IntPtrAllocatorDeallocate(std.IntPtrAllocator* self, int** pointer, uint count)
     {
         delete(pointer);
     }
 
-    internal static unsafe int** gut(std.IntPtrAllocator* self, uint count)
+    internal static unsafe int** IntPtrAllocatorAllocate(std.IntPtrAllocator* self, uint count)
     {
-        return gva(count, 0);
+        return AllocateIntPointers(count, 0);
     }
 
-    internal static unsafe uint guu(std.IntPtrAllocator* self)
+    internal static unsafe uint IntPtrAllocatorMaxSize(std.IntPtrAllocator* self)
     {
         return 1073741823u;
     }
 
-    internal static unsafe int** guv(int** value)
+    internal static unsafe int** IntPtrForward(int** value)
     {
         return value;
     }
 
-    internal static unsafe int** guw(int** argument)
+    internal static unsafe int** IntPtrMove(int** argument)
     {
         return argument;
     }
 
-    internal static unsafe void gux(std.IntPtrAllocator* allocator, int** destination, int** source)
+    internal static unsafe void IntPtrConsValue(std.IntPtrAllocator* allocator, int** destination, int** source)
     {
         if (destination != null)
         {
@@ -299,17 +299,17 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe int** guy(std.IntPtrVector* self, int** first, int** last, int** destination)
+    internal static unsafe int** IntPtrVectorUninitializedMove(std.IntPtrVector* self, int** first, int** last, int** destination)
     {
         uint byteCount = (uint)(last - first) * 4u;
         return (int**)((byte*)memmove(destination, first, byteCount) + byteCount);
     }
 
-    internal static unsafe void guz(int** first, int** last, std.IntPtrAllocator* allocator)
+    internal static unsafe void IntPtrDestroyRange(int** first, int** last, std.IntPtrAllocator* allocator)
     {
     }
 
-    internal static unsafe void gvb(std.IntPtrAllocator* self, int** destination, int** value)
+    internal static unsafe void IntPtrAllocatorConstructElement(std.IntPtrAllocator* self, int** destination, int** value)
     {
         if (destination != null)
         {
@@ -317,33 +317,33 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe int** gvc(int** first, int** last, int** destination, std.IntPtrAllocator* allocator)
+    internal static unsafe int** IntPtrUninitializedMove(int** first, int** last, int** destination, std.IntPtrAllocator* allocator)
     {
         uint byteCount = (uint)(last - first) * 4u;
         return (int**)((byte*)memmove(destination, first, byteCount) + byteCount);
     }
 
-    internal static unsafe std._Scalar_ptr_iterator_tag gvd(int** first, int** last)
+    internal static unsafe std._Scalar_ptr_iterator_tag IntPtrPointerCategory(int** first, int** last)
     {
         return default(std._Scalar_ptr_iterator_tag);
     }
 
-    internal static unsafe void guz(int** first, int** last, std.IntPtrAllocator* allocator, std._Scalar_ptr_iterator_tag category)
+    internal static unsafe void IntPtrDestroyRange(int** first, int** last, std.IntPtrAllocator* allocator, std._Scalar_ptr_iterator_tag category)
     {
     }
 
-    internal static unsafe int** gve(int** pointer)
+    internal static unsafe int** IntPtrValueTypePointer(int** pointer)
     {
         return null;
     }
 
-    internal static unsafe int** gvf(int** first, int** last, int** destination, std.IntPtrAllocator* allocator, int** valueType, std._Scalar_ptr_iterator_tag category)
+    internal static unsafe int** IntPtrUninitializedMoveScalar(int** first, int** last, int** destination, std.IntPtrAllocator* allocator, int** valueType, std._Scalar_ptr_iterator_tag category)
     {
         uint byteCount = (uint)(last - first) * 4u;
         return (int**)((byte*)memmove(destination, first, byteCount) + byteCount);
     }
 
-    internal static unsafe int gvi(CDeviceInformationFromID* self, int nInfoCmd, int* pType, void* pBuffer, uint* pSize)
+    internal static unsafe int DeviceInformationFromIDGetInfo(CDeviceInformationFromID* self, int nInfoCmd, int* pType, void* pBuffer, uint* pSize)
     {
         // The ID string sits inline at offset 8. A capacity of 16 or more at offset 20 means the
         // text is on the heap behind the pointer; smaller strings are stored in place.
@@ -358,90 +358,90 @@ internal partial class Module1
             text = (sbyte*)id;
         }
         // The field at offset 36 follows the 28-byte string that starts at offset 8.
-        return gzf(*(int*)((byte*)self + 36), *(int*)((byte*)self + 4), text, nInfoCmd, pType, pBuffer, pSize);
+        return GenTLLibGetDeviceInfoByID(*(int*)((byte*)self + 36), *(int*)((byte*)self + 4), text, nInfoCmd, pType, pBuffer, pSize);
     }
 
-    internal static unsafe int* gvt(std.IntVector* self, uint position)
+    internal static unsafe int* IntVectorAt(std.IntVector* self, uint position)
     {
         return *(int**)self + position;
     }
 
-    internal static unsafe uint** gvu(std.UIntPtrVector* self, uint position)
+    internal static unsafe uint** UIntPtrVectorAt(std.UIntPtrVector* self, uint position)
     {
         return *(uint***)self + position;
     }
 
-    internal static unsafe bool** gvv(std.BoolPtrVector* self, uint position)
+    internal static unsafe bool** BoolPtrVectorAt(std.BoolPtrVector* self, uint position)
     {
         return *(bool***)self + position;
     }
 
-    internal static unsafe bool** jzv(std.BoolPtrVector* self, uint position)
+    internal static unsafe bool** BoolPtrVectorAtConst(std.BoolPtrVector* self, uint position)
     {
         return *(bool***)self + position;
     }
 
-    internal static unsafe int** gvw(std.IntPtrVector* self, uint position)
+    internal static unsafe int** IntPtrVectorAt(std.IntPtrVector* self, uint position)
     {
         return *(int***)self + position;
     }
 
-    internal static unsafe uint gvx(std.UInt64PtrVector* self)
+    internal static unsafe uint UInt64PtrVectorSize(std.UInt64PtrVector* self)
     {
         return (uint)(*(ulong***)((byte*)self + 4) - *(ulong***)self);
     }
 
-    internal static unsafe ulong** gvy(std.UInt64PtrVector* self, uint position)
+    internal static unsafe ulong** UInt64PtrVectorAt(std.UInt64PtrVector* self, uint position)
     {
         return *(ulong***)self + position;
     }
 
-    internal static unsafe uint gvz(std.VoidPtrPtrVector* self)
+    internal static unsafe uint VoidPtrPtrVectorSize(std.VoidPtrPtrVector* self)
     {
         return (uint)(*(void****)((byte*)self + 4) - *(void****)self);
     }
 
-    internal static unsafe void*** gwa(std.VoidPtrPtrVector* self, uint position)
+    internal static unsafe void*** VoidPtrPtrVectorAt(std.VoidPtrPtrVector* self, uint position)
     {
         return *(void****)self + position;
     }
 
-    internal static unsafe std.String** gwb(std.StringPtrVector* self, uint position)
+    internal static unsafe std.String** StringPtrVectorAt(std.StringPtrVector* self, uint position)
     {
         return *(std.String***)self + position;
     }
 
-    internal static unsafe void gwd(CTLInfomationFromEmpty* self)
+    internal static unsafe void TLInfomationFromEmptyDestruct(CTLInfomationFromEmpty* self)
     {
-        gvk((CGxInformation*)self);
+        GxInformationDestruct((CGxInformation*)self);
     }
 
-    internal static unsafe void gwf(CTLInfomationFromHandle* self)
+    internal static unsafe void TLInfomationFromHandleDestruct(CTLInfomationFromHandle* self)
     {
-        gvk((CGxInformation*)self);
+        GxInformationDestruct((CGxInformation*)self);
     }
 
-    internal static unsafe void gwi(CInterfaceInformationFromHandle* self)
+    internal static unsafe void InterfaceInformationFromHandleDestruct(CInterfaceInformationFromHandle* self)
     {
-        gvk((CGxInformation*)self);
+        GxInformationDestruct((CGxInformation*)self);
     }
 
-    internal static unsafe void gwp(CPortInformationFromHandle* self)
+    internal static unsafe void PortInformationFromHandleDestruct(CPortInformationFromHandle* self)
     {
-        gvk((CGxInformation*)self);
+        GxInformationDestruct((CGxInformation*)self);
     }
 
-    internal static unsafe int gws(CInterfaceID* self, sbyte* pID, uint* pSize)
+    internal static unsafe int InterfaceIDGetID(CInterfaceID* self, sbyte* pID, uint* pSize)
     {
-        return gyw(*(int*)((byte*)self + 12), *(int*)((byte*)self + 4), *(uint*)((byte*)self + 8), pID, pSize);
+        return GenTLLibGetInterfaceID(*(int*)((byte*)self + 12), *(int*)((byte*)self + 4), *(uint*)((byte*)self + 8), pID, pSize);
     }
 
-    internal static unsafe int gwv(CInterfaceInformationFromHandle* self, int nInfoCmd, int* pType, void* pBuffer, uint* pSize)
+    internal static unsafe int InterfaceInformationFromHandleGetInfo(CInterfaceInformationFromHandle* self, int nInfoCmd, int* pType, void* pBuffer, uint* pSize)
     {
-        return gzb(*(int*)((byte*)self + 8), *(int*)((byte*)self + 4), nInfoCmd, pType, pBuffer, pSize);
+        return GenTLLibGetInterfaceInfo(*(int*)((byte*)self + 8), *(int*)((byte*)self + 4), nInfoCmd, pType, pBuffer, pSize);
     }
 
-    internal static unsafe int gwz(CInterfaceInformationFromID* self, int nInfoCmd, int* pType, void* pBuffer, uint* pSize)
+    internal static unsafe int InterfaceInformationFromIDGetInfo(CInterfaceInformationFromID* self, int nInfoCmd, int* pType, void* pBuffer, uint* pSize)
     {
         std.String* id = (std.String*)((byte*)self + 8);
         sbyte* text;
@@ -453,74 +453,74 @@ internal partial class Module1
         {
             text = (sbyte*)id;
         }
-        return gyx(*(int*)((byte*)self + 36), *(int*)((byte*)self + 4), text, nInfoCmd, pType, pBuffer, pSize);
+        return GenTLLibGetInterfaceInfoByID(*(int*)((byte*)self + 36), *(int*)((byte*)self + 4), text, nInfoCmd, pType, pBuffer, pSize);
     }
 
-    internal static unsafe int gxi(CPortInformationFromHandle* self, int nInfoCmd, int* pType, void* pBuffer, uint* pSize)
+    internal static unsafe int PortInformationFromHandleGetInfo(CPortInformationFromHandle* self, int nInfoCmd, int* pType, void* pBuffer, uint* pSize)
     {
-        return gyk(*(int*)((byte*)self + 8), *(int*)((byte*)self + 4), nInfoCmd, pType, pBuffer, pSize);
+        return GenTLLibGetPortInfo(*(int*)((byte*)self + 8), *(int*)((byte*)self + 4), nInfoCmd, pType, pBuffer, pSize);
     }
 
-    internal static unsafe int gxm(CTLInfomationFromEmpty* self, int nInfoCmd, int* pType, void* pBuffer, uint* pSize)
+    internal static unsafe int TLInfomationFromEmptyGetInfo(CTLInfomationFromEmpty* self, int nInfoCmd, int* pType, void* pBuffer, uint* pSize)
     {
-        return gyd(*(int*)((byte*)self + 4), nInfoCmd, pType, pBuffer, pSize);
+        return GenTLLibGetInfo(*(int*)((byte*)self + 4), nInfoCmd, pType, pBuffer, pSize);
     }
 
-    internal static unsafe int gxq(CTLInfomationFromHandle* self, int nInfoCmd, int* pType, void* pBuffer, uint* pSize)
+    internal static unsafe int TLInfomationFromHandleGetInfo(CTLInfomationFromHandle* self, int nInfoCmd, int* pType, void* pBuffer, uint* pSize)
     {
-        return gyu(*(int*)((byte*)self + 8), *(int*)((byte*)self + 4), nInfoCmd, pType, pBuffer, pSize);
+        return GenTLLibGetTLInfo(*(int*)((byte*)self + 8), *(int*)((byte*)self + 4), nInfoCmd, pType, pBuffer, pSize);
     }
 
-    internal static unsafe void gxu(CNotFoundTLError* self)
+    internal static unsafe void NotFoundTLErrorDestruct(CNotFoundTLError* self)
     {
-        dvw((CGxException*)self);
+        GxExceptionDestructNative((CGxException*)self);
     }
 
-    internal static unsafe std.String* jym(std.StringVector* self, uint position)
+    internal static unsafe std.String* StringVectorAtConst(std.StringVector* self, uint position)
     {
         // String elements are 28 bytes apiece, so element 2 starts 56 bytes in.
         return (std.String*)(*(byte**)self + position * 28u);
     }
 
-    internal static unsafe void gya(std.StringBoolMap* self)
+    internal static unsafe void StringBoolMapDestruct(std.StringBoolMap* self)
     {
-        hal((std.StringBoolTree*)self);
+        StringBoolTreeDestruct((std.StringBoolTree*)self);
     }
 
-    internal static unsafe std.GxLibraryPtr* hag(std.GxLibraryPtr* self, CGxLibrary* pointer)
+    internal static unsafe std.GxLibraryPtr* GxLibraryPtrConstruct(std.GxLibraryPtr* self, CGxLibrary* pointer)
     {
         *(CGxLibrary**)self = pointer;
         return self;
     }
 
-    internal static unsafe void hai(std.GxLibraryPtr* self)
+    internal static unsafe void GxLibraryPtrDestruct(std.GxLibraryPtr* self)
     {
         delete(*(void**)self);
     }
 
-    internal static unsafe CGxLibrary* haj(std.GxLibraryPtr* self)
+    internal static unsafe CGxLibrary* GxLibraryPtrArrow(std.GxLibraryPtr* self)
     {
         return *(CGxLibrary**)self;
     }
 
-    internal static unsafe std.StringBoolMapIterator* ham(std.StringBoolTree* self, std.StringBoolMapIterator* result)
+    internal static unsafe std.StringBoolMapIterator* StringBoolTreeEnd(std.StringBoolTree* self, std.StringBoolMapIterator* result)
     {
         *(void**)result = *(void**)((byte*)self + 4);
         return result;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool hao(std.StringBoolMapIterator* self, std.StringBoolMapIterator* right)
+    internal static unsafe bool StringBoolMapIteratorNotEquals(std.StringBoolMapIterator* self, std.StringBoolMapIterator* right)
     {
         return *(void**)self != *(void**)right;
     }
 
-    internal static unsafe std.StringBoolPair* hap(std.StringBoolMapIteratorBase* self)
+    internal static unsafe std.StringBoolPair* StringBoolMapIteratorArrow(std.StringBoolMapIteratorBase* self)
     {
         return (std.StringBoolPair*)(*(byte**)self + 12);
     }
 
-    internal static unsafe CGxLibrary* haq(std.GxLibraryPtr* self)
+    internal static unsafe CGxLibrary* GxLibraryPtrGet(std.GxLibraryPtr* self)
     {
         return *(CGxLibrary**)self;
     }
@@ -529,7 +529,7 @@ internal partial class Module1
     /// Replaces the owned library object; the old one is deleted only when it differs from the new
     /// one, so resetting to the same pointer does not free it.
     /// </summary>
-    internal static unsafe void har(std.GxLibraryPtr* self, CGxLibrary* pointer)
+    internal static unsafe void GxLibraryPtrReset(std.GxLibraryPtr* self, CGxLibrary* pointer)
     {
         CGxLibrary* current = *(CGxLibrary**)self;
         if (pointer != current)
@@ -539,29 +539,29 @@ internal partial class Module1
         *(CGxLibrary**)self = pointer;
     }
 
-    internal static unsafe std.StringBoolMapIterator* hat(std.StringBoolTree* self, std.StringBoolMapIterator* result, std.String* key)
+    internal static unsafe std.StringBoolMapIterator* StringBoolTreeLowerBound(std.StringBoolTree* self, std.StringBoolMapIterator* result, std.String* key)
     {
-        *(std.StringBoolMapNodeBase._Node**)result = hbf(self, key);
+        *(std.StringBoolMapNodeBase._Node**)result = StringBoolTreeLowerBoundNode(self, key);
         return result;
     }
 
-    internal static unsafe void hav(std.StringBoolMapVal* self)
+    internal static unsafe void StringBoolMapValFreeHead(std.StringBoolMapVal* self)
     {
         delete(*(void**)((byte*)self + 4));
     }
 
-    internal static unsafe std.String* haw(std.StringBoolMapNodeBase._Node* node)
+    internal static unsafe std.String* StringBoolMapNodeKey(std.StringBoolMapNodeBase._Node* node)
     {
         return (std.String*)((byte*)node + 12);
     }
 
-    internal static unsafe std.StringBoolPairAllocator* hax(std.StringBoolPairAllocator* self)
+    internal static unsafe std.StringBoolPairAllocator* StringBoolPairAllocatorConstruct(std.StringBoolPairAllocator* self)
     {
         return self;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool hay(std.StringLess* self, std.String* left, std.String* right)
+    internal static unsafe bool StringLessInvoke(std.StringLess* self, std.String* left, std.String* right)
     {
         // Orders map keys as strings: true when left sorts before right. Both size and text
         // pointer follow the inline-or-heap rule at offsets 16 and 20.
@@ -575,65 +575,65 @@ internal partial class Module1
         {
             rightText = (sbyte*)right;
         }
-        return eoi(left, 0u, *(uint*)((byte*)left + 16), rightText, rightSize) < 0;
+        return StringCompareCore(left, 0u, *(uint*)((byte*)left + 16), rightText, rightSize) < 0;
     }
 
-    internal static unsafe std.StringBoolMapIterator* haz(std.StringBoolMapIterator* self, std.StringBoolMapNodeBase._Node* node, std.StringBoolMapVal* list)
+    internal static unsafe std.StringBoolMapIterator* StringBoolMapIteratorConstruct(std.StringBoolMapIterator* self, std.StringBoolMapNodeBase._Node* node, std.StringBoolMapVal* list)
     {
         *(std.StringBoolMapNodeBase._Node**)self = node;
         return self;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool hba(std.StringBoolMapIterator* self, std.StringBoolMapIterator* right)
+    internal static unsafe bool StringBoolMapIteratorEquals(std.StringBoolMapIterator* self, std.StringBoolMapIterator* right)
     {
         return *(void**)self == *(void**)right;
     }
 
-    internal static unsafe std.StringBoolPair* hbb(std.StringBoolMapIteratorBase* self)
+    internal static unsafe std.StringBoolPair* StringBoolMapIteratorDereference(std.StringBoolMapIteratorBase* self)
     {
         return (std.StringBoolPair*)(*(byte**)self + 12);
     }
 
-    internal static unsafe std.StringBoolMapNodeBase._Node* hbc(std.StringBoolMapIteratorBase* self)
+    internal static unsafe std.StringBoolMapNodeBase._Node* StringBoolMapIteratorNode(std.StringBoolMapIteratorBase* self)
     {
         return *(std.StringBoolMapNodeBase._Node**)self;
     }
 
-    internal static unsafe std.StringBoolMapConstIterator* ham(std.StringBoolTree* self, std.StringBoolMapConstIterator* result)
+    internal static unsafe std.StringBoolMapConstIterator* StringBoolTreeEnd(std.StringBoolTree* self, std.StringBoolMapConstIterator* result)
     {
         *(void**)result = *(void**)((byte*)self + 4);
         return result;
     }
 
-    internal static unsafe std.StringBoolPair* hbh(std.StringBoolMapNodeBase._Node* node)
+    internal static unsafe std.StringBoolPair* StringBoolMapNodeValue(std.StringBoolMapNodeBase._Node* node)
     {
         return (std.StringBoolPair*)((byte*)node + 12);
     }
 
     [SpecialName]
-    internal static unsafe std.StringBoolPairAllocator* hax(std.StringBoolPairAllocator* self, std.StringBoolPairAllocator* other)
+    internal static unsafe std.StringBoolPairAllocator* StringBoolPairAllocatorConstruct(std.StringBoolPairAllocator* self, std.StringBoolPairAllocator* other)
     {
         return self;
     }
 
-    internal static unsafe void hbi(std.StringBoolMapNodeAllocator* self, std.StringBoolMapNodeBase._Node* pointer, uint count)
+    internal static unsafe void StringBoolMapNodeAllocatorDeallocate(std.StringBoolMapNodeAllocator* self, std.StringBoolMapNodeBase._Node* pointer, uint count)
     {
         delete(pointer);
     }
 
-    internal static unsafe std.StringBoolMapIteratorBase* hbj(std.StringBoolMapIteratorBase* self, std.StringBoolMapNodeBase._Node* node, std.StringBoolMapVal* list)
+    internal static unsafe std.StringBoolMapIteratorBase* StringBoolMapIteratorBaseConstruct(std.StringBoolMapIteratorBase* self, std.StringBoolMapNodeBase._Node* node, std.StringBoolMapVal* list)
     {
         *(std.StringBoolMapNodeBase._Node**)self = node;
         return self;
     }
 
-    internal static unsafe std.StringBoolMapNodeBase._Node** hbl(std.StringBoolTree* self)
+    internal static unsafe std.StringBoolMapNodeBase._Node** StringBoolTreeLeftmost(std.StringBoolTree* self)
     {
         return (std.StringBoolMapNodeBase._Node**)*(byte**)((byte*)self + 4);
     }
 
-    internal static unsafe std.StringBoolMapNodeBase._Node** hbm(std.StringBoolTree* self)
+    internal static unsafe std.StringBoolMapNodeBase._Node** StringBoolTreeRoot(std.StringBoolTree* self)
     {
         return (std.StringBoolMapNodeBase._Node**)(*(byte**)((byte*)self + 4) + 4);
     }
@@ -641,12 +641,12 @@ internal partial class Module1
     /// <summary>
     /// Byte at offset 44 of the node; offset 45 holds the sentinel flag.
     /// </summary>
-    internal static unsafe sbyte* hbn(std.StringBoolMapNodeBase._Node* node)
+    internal static unsafe sbyte* StringBoolMapNodeColor(std.StringBoolMapNodeBase._Node* node)
     {
         return (sbyte*)((byte*)node + 44);
     }
 
-    internal static unsafe sbyte* hbo(std.StringBoolMapNodeBase._Node* node)
+    internal static unsafe sbyte* StringBoolMapNodeIsNil(std.StringBoolMapNodeBase._Node* node)
     {
         return (sbyte*)((byte*)node + 45);
     }
@@ -654,32 +654,32 @@ internal partial class Module1
     /// <summary>
     /// Node links sit at offsets 0, 4 and 8, and the stored value starts at offset 12.
     /// </summary>
-    internal static unsafe std.StringBoolMapNodeBase._Node** hbp(std.StringBoolMapNodeBase._Node* node)
+    internal static unsafe std.StringBoolMapNodeBase._Node** StringBoolMapNodeLeft(std.StringBoolMapNodeBase._Node* node)
     {
         return (std.StringBoolMapNodeBase._Node**)node;
     }
 
-    internal static unsafe std.StringBoolMapNodeBase._Node** hbq(std.StringBoolMapNodeBase._Node* node)
+    internal static unsafe std.StringBoolMapNodeBase._Node** StringBoolMapNodeParent(std.StringBoolMapNodeBase._Node* node)
     {
         return (std.StringBoolMapNodeBase._Node**)((byte*)node + 4);
     }
 
-    internal static unsafe std.StringBoolMapNodeBase._Node** hbr(std.StringBoolMapNodeBase._Node* node)
+    internal static unsafe std.StringBoolMapNodeBase._Node** StringBoolMapNodeRight(std.StringBoolMapNodeBase._Node* node)
     {
         return (std.StringBoolMapNodeBase._Node**)((byte*)node + 8);
     }
 
-    internal static unsafe std.StringBoolMapNodeBase* hbs(std.StringBoolMapNodeBase* self, std.StringLess* comparer, std.StringBoolPairAllocator* allocator)
+    internal static unsafe std.StringBoolMapNodeBase* StringBoolMapNodeBaseConstruct(std.StringBoolMapNodeBase* self, std.StringLess* comparer, std.StringBoolPairAllocator* allocator)
     {
         return self;
     }
 
-    internal static unsafe std.StringBoolMapNodeBase._Node* hbt(std.StringBoolMapNodeAllocator* self, uint count)
+    internal static unsafe std.StringBoolMapNodeBase._Node* StringBoolMapNodeAllocatorAllocate(std.StringBoolMapNodeAllocator* self, uint count)
     {
-        return hcu(count, 0);
+        return AllocateStringBoolMapNodes(count, 0);
     }
 
-    internal static unsafe std.StringBoolMapConstIterator* hbu(std.StringBoolMapConstIterator* self, std.StringBoolMapNodeBase._Node* node, std.StringBoolMapVal* list)
+    internal static unsafe std.StringBoolMapConstIterator* StringBoolMapConstIteratorConstruct(std.StringBoolMapConstIterator* self, std.StringBoolMapNodeBase._Node* node, std.StringBoolMapVal* list)
     {
         *(std.StringBoolMapNodeBase._Node**)self = node;
         return self;
@@ -690,12 +690,12 @@ internal partial class Module1
     /// so recursion depth tracks only right links. A nonzero byte at offset 45 marks the sentinel
     /// node where the walk stops.
     /// </summary>
-    internal static unsafe void hbw(std.StringBoolTree* self, std.StringBoolMapNodeBase._Node* rootNode)
+    internal static unsafe void StringBoolTreeEraseSubtree(std.StringBoolTree* self, std.StringBoolMapNodeBase._Node* rootNode)
     {
         std.StringBoolMapNodeBase._Node* node = rootNode;
         while (*((sbyte*)node + 45) == 0)
         {
-            hbw(self, *(std.StringBoolMapNodeBase._Node**)((byte*)node + 8));
+            StringBoolTreeEraseSubtree(self, *(std.StringBoolMapNodeBase._Node**)((byte*)node + 8));
             std.StringBoolMapNodeBase._Node* next = *(std.StringBoolMapNodeBase._Node**)node;
             std.StringBoolPair* value = (std.StringBoolPair*)((byte*)node + 12);
             // Heap text is freed only when capacity is 16 or more; the string is then reset to the
@@ -713,19 +713,19 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.StringBoolMapNodeBase._Node** hby(std.StringBoolTree* self)
+    internal static unsafe std.StringBoolMapNodeBase._Node** StringBoolTreeRightmost(std.StringBoolTree* self)
     {
         return (std.StringBoolMapNodeBase._Node**)(*(byte**)((byte*)self + 4) + 8);
     }
 
-    internal static unsafe std.StringBoolMapTraits* hcc(std.StringBoolMapTraits* self, std.StringLess comparer)
+    internal static unsafe std.StringBoolMapTraits* StringBoolMapTraitsConstruct(std.StringBoolMapTraits* self, std.StringLess comparer)
     {
         return self;
     }
 
-    internal static unsafe std.StringBoolMapIterator* hbv(std.StringBoolMapIterator* self)
+    internal static unsafe std.StringBoolMapIterator* StringBoolMapIteratorDecrement(std.StringBoolMapIterator* self)
     {
-        hcd((std.StringBoolMapIteratorBase*)self);
+        StringBoolMapIteratorBaseDecrement((std.StringBoolMapIteratorBase*)self);
         return self;
     }
 
@@ -733,44 +733,44 @@ internal partial class Module1
     /// Hands ownership over to the result and clears the source, so only one holder deletes the
     /// object.
     /// </summary>
-    internal static unsafe std.GxLibraryPtrRef* hce(std.GxLibraryPtr* self, std.GxLibraryPtrRef* result)
+    internal static unsafe std.GxLibraryPtrRef* GxLibraryPtrReleaseToRef(std.GxLibraryPtr* self, std.GxLibraryPtrRef* result)
     {
         *(void**)result = *(void**)self;
         *(void**)self = null;
         return result;
     }
 
-    internal static unsafe std.StringBoolMapInsertResult* hcg(std.StringBoolTree* self, std.StringBoolMapInsertResult* result, std.akv* value)
+    internal static unsafe std.StringBoolMapInsertResult* StringBoolTreeInsert(std.StringBoolTree* self, std.StringBoolMapInsertResult* result, std.akv* value)
     {
-        hcv(self, result, hdj((std.StringBoolMapVal*)self, value), false);
+        StringBoolTreeInsertNode(self, result, StringBoolMapBuyNode((std.StringBoolMapVal*)self, value), false);
         return result;
     }
 
-    internal static unsafe std.StringBoolMapInsertResult* hci(std.StringBoolTree* self, std.StringBoolMapInsertResult* result, std.akx* value)
+    internal static unsafe std.StringBoolMapInsertResult* StringBoolTreeInsert(std.StringBoolTree* self, std.StringBoolMapInsertResult* result, std.akx* value)
     {
-        hcv(self, result, hdn((std.StringBoolMapVal*)self, value), false);
+        StringBoolTreeInsertNode(self, result, StringBoolMapBuyNode((std.StringBoolMapVal*)self, value), false);
         return result;
     }
 
-    internal static unsafe std.StringBoolMapInsertResult* hck(std.StringBoolTree* self, std.StringBoolMapInsertResult* result, std.aky* value)
+    internal static unsafe std.StringBoolMapInsertResult* StringBoolTreeInsert(std.StringBoolTree* self, std.StringBoolMapInsertResult* result, std.aky* value)
     {
-        hcv(self, result, hdr((std.StringBoolMapVal*)self, value), false);
+        StringBoolTreeInsertNode(self, result, StringBoolMapBuyNode((std.StringBoolMapVal*)self, value), false);
         return result;
     }
 
-    internal static unsafe std.StringBoolMapInsertResult* hcn(std.StringBoolTree* self, std.StringBoolMapInsertResult* result, std.akz* value)
+    internal static unsafe std.StringBoolMapInsertResult* StringBoolTreeInsert(std.StringBoolTree* self, std.StringBoolMapInsertResult* result, std.akz* value)
     {
-        hcv(self, result, hdv((std.StringBoolMapVal*)self, value), false);
+        StringBoolTreeInsertNode(self, result, StringBoolMapBuyNode((std.StringBoolMapVal*)self, value), false);
         return result;
     }
 
-    internal static unsafe std.String* hco(std.StringBoolPair* value)
+    internal static unsafe std.String* StringBoolPairKey(std.StringBoolPair* value)
     {
         return (std.String*)value;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool hcp(std.String* left, std.String* right)
+    internal static unsafe bool StringLessThan(std.String* left, std.String* right)
     {
         sbyte* rightText;
         uint rightSize = *(uint*)((byte*)right + 16);
@@ -782,22 +782,22 @@ internal partial class Module1
         {
             rightText = (sbyte*)right;
         }
-        return eoi(left, 0u, *(uint*)((byte*)left + 16), rightText, rightSize) < 0;
+        return StringCompareCore(left, 0u, *(uint*)((byte*)left + 16), rightText, rightSize) < 0;
     }
 
-    internal static unsafe void hcq(sbyte* left, sbyte* right)
+    internal static unsafe void SwapChars(sbyte* left, sbyte* right)
     {
         sbyte temporary = *left;
         *left = *right;
         *right = temporary;
     }
 
-    internal static unsafe std.StringBoolPair* hcr(std.StringBoolPair* value)
+    internal static unsafe std.StringBoolPair* StringBoolPairAddressOf(std.StringBoolPair* value)
     {
         return value;
     }
 
-    internal static unsafe void hcs(std.StringBoolPairAllocator* allocator, std.StringBoolPair* destination)
+    internal static unsafe void StringBoolPairDestroyValue(std.StringBoolPairAllocator* allocator, std.StringBoolPair* destination)
     {
         uint* capacity = (uint*)((byte*)destination + 20);
         if (16u <= *capacity)
@@ -809,12 +809,12 @@ internal partial class Module1
         *(sbyte*)destination = 0;
     }
 
-    internal static unsafe std.StringBoolMapNodeAllocator* hct(std.StringBoolMapNodeAllocator* self, std.StringBoolPairAllocator* allocator)
+    internal static unsafe std.StringBoolMapNodeAllocator* StringBoolMapNodeAllocatorConstruct(std.StringBoolMapNodeAllocator* self, std.StringBoolPairAllocator* allocator)
     {
         return self;
     }
 
-    internal static unsafe void hcw(std.StringBoolPairAllocator* self, std.StringBoolPair* pointer)
+    internal static unsafe void StringBoolPairAllocatorDestroy(std.StringBoolPairAllocator* self, std.StringBoolPair* pointer)
     {
         uint* capacity = (uint*)((byte*)pointer + 20);
         if (16u <= *capacity)
@@ -826,60 +826,60 @@ internal partial class Module1
         *(sbyte*)pointer = 0;
     }
 
-    internal static unsafe std.GxLibraryPtrRef* hcx(std.GxLibraryPtrRef* self, CGxLibrary* right)
+    internal static unsafe std.GxLibraryPtrRef* GxLibraryPtrRefConstruct(std.GxLibraryPtrRef* self, CGxLibrary* right)
     {
         *(CGxLibrary**)self = right;
         return self;
     }
 
-    internal static unsafe std.StringBoolMapConstIterator* hda(std.StringBoolMapConstIterator* self)
+    internal static unsafe std.StringBoolMapConstIterator* StringBoolMapConstIteratorIncrement(std.StringBoolMapConstIterator* self)
     {
-        hdf((std.StringBoolMapIteratorBase*)self);
+        StringBoolMapIteratorBaseIncrement((std.StringBoolMapIteratorBase*)self);
         return self;
     }
 
-    internal static unsafe uint hdb(std.StringBoolTree* self)
+    internal static unsafe uint StringBoolTreeMaxSize(std.StringBoolTree* self)
     {
         return 134217727u;
     }
 
-    internal static unsafe std.StringBoolMapIterator* hdd(std.StringBoolMapIterator* self)
+    internal static unsafe std.StringBoolMapIterator* StringBoolMapIteratorIncrement(std.StringBoolMapIterator* self)
     {
-        hdf((std.StringBoolMapIteratorBase*)self);
+        StringBoolMapIteratorBaseIncrement((std.StringBoolMapIteratorBase*)self);
         return self;
     }
 
-    internal static unsafe uint hde(std.StringBoolPairAllocator* self)
+    internal static unsafe uint StringBoolPairAllocatorMaxSize(std.StringBoolPairAllocator* self)
     {
         return 134217727u;
     }
 
-    internal static unsafe std.akv* hdi(std.akv* argument)
+    internal static unsafe std.akv* StringBoolSourcePairForward(std.akv* argument)
     {
         return argument;
     }
 
-    internal static unsafe std.akx* hdm(std.akx* argument)
+    internal static unsafe std.akx* StringBoolSourcePairForward(std.akx* argument)
     {
         return argument;
     }
 
-    internal static unsafe std.aky* hdq(std.aky* argument)
+    internal static unsafe std.aky* StringBoolSourcePairForward(std.aky* argument)
     {
         return argument;
     }
 
-    internal static unsafe std.akz* hdu(std.akz* argument)
+    internal static unsafe std.akz* StringBoolSourcePairForward(std.akz* argument)
     {
         return argument;
     }
 
-    internal static unsafe sbyte* hdw(sbyte* argument)
+    internal static unsafe sbyte* CharArrayForward(sbyte* argument)
     {
         return argument;
     }
 
-    internal static unsafe void hdy(std.StringBoolPair* pointer)
+    internal static unsafe void StringBoolPairDestroy(std.StringBoolPair* pointer)
     {
         uint* capacity = (uint*)((byte*)pointer + 20);
         if (16u <= *capacity)
@@ -891,17 +891,17 @@ internal partial class Module1
         *(sbyte*)pointer = 0;
     }
 
-    internal static unsafe std.StringBoolMapConstIterator* hdz(std.StringBoolMapConstIterator* argument)
+    internal static unsafe std.StringBoolMapConstIterator* StringBoolMapConstIteratorForward(std.StringBoolMapConstIterator* argument)
     {
         return argument;
     }
 
-    internal static unsafe bool* hea(bool* argument)
+    internal static unsafe bool* BoolForward(bool* argument)
     {
         return argument;
     }
 
-    internal static unsafe void* heb(std.StringBoolPair* self, uint flags)
+    internal static unsafe void* StringBoolPairScalarDelete(std.StringBoolPair* self, uint flags)
     {
         uint* capacity = (uint*)((byte*)self + 20);
         if (16u <= *capacity)
@@ -919,7 +919,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void hec(std.StringBoolPair* self)
+    internal static unsafe void StringBoolPairDestruct(std.StringBoolPair* self)
     {
         uint* capacity = (uint*)((byte*)self + 20);
         if (16u <= *capacity)
@@ -931,7 +931,7 @@ internal partial class Module1
         *(sbyte*)self = 0;
     }
 
-    internal static unsafe void hed(std.alb* self)
+    internal static unsafe void StringBoolPairBaseDestruct(std.alb* self)
     {
         uint* capacity = (uint*)((byte*)self + 20);
         if (16u <= *capacity)
@@ -943,29 +943,29 @@ internal partial class Module1
         *(sbyte*)self = 0;
     }
 
-    internal static unsafe sbyte** hef(sbyte** argument)
+    internal static unsafe sbyte** CharPtrForward(sbyte** argument)
     {
         return argument;
     }
 
-    internal static unsafe std.StringBoolMapConstIterator* heo(std.StringBoolMapConstIterator* argument)
+    internal static unsafe std.StringBoolMapConstIterator* StringBoolMapConstIteratorMove(std.StringBoolMapConstIterator* argument)
     {
         return argument;
     }
 
-    internal static unsafe bool* hep(bool* argument)
+    internal static unsafe bool* BoolMove(bool* argument)
     {
         return argument;
     }
 
-    internal static unsafe CGxLibrary* hfh(CGxLibrary* self)
+    internal static unsafe CGxLibrary* GxLibraryConstruct(CGxLibrary* self)
     {
         *(void**)self = null;
         return self;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool hfj(CGxLibrary* self)
+    internal static unsafe bool GxLibraryFree(CGxLibrary* self)
     {
         HINSTANCE__* module = *(HINSTANCE__**)self;
         if (module == null)
@@ -980,45 +980,45 @@ internal partial class Module1
         return freed;
     }
 
-    internal static unsafe void hfn(CFeaturePersistance* self)
+    internal static unsafe void FeaturePersistanceDestruct(CFeaturePersistance* self)
     {
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool hfq(std.DataStreamVector* self)
+    internal static unsafe bool DataStreamVectorEmpty(std.DataStreamVector* self)
     {
         // Empty when the first and last pointers are equal.
         return *(void**)self == *(void**)((byte*)self + 4);
     }
 
-    internal static unsafe boost.StreamSharedPtr* hfr(std.DataStreamVector* self)
+    internal static unsafe boost.StreamSharedPtr* DataStreamVectorFront(std.DataStreamVector* self)
     {
         return *(boost.StreamSharedPtr**)self;
     }
 
-    internal static unsafe std.DataStreamIterator* hfs(std.DataStreamVector* self, std.DataStreamIterator* result)
+    internal static unsafe std.DataStreamIterator* DataStreamVectorBegin(std.DataStreamVector* self, std.DataStreamIterator* result)
     {
         *(void**)result = *(void**)self;
         return result;
     }
 
-    internal static unsafe boost.StreamSharedPtr* hft(std.DataStreamIterator* self)
+    internal static unsafe boost.StreamSharedPtr* DataStreamIteratorDereference(std.DataStreamIterator* self)
     {
         return *(boost.StreamSharedPtr**)self;
     }
 
-    internal static unsafe std.DataStreamIterator* hfu(std.DataStreamIterator* self, boost.StreamSharedPtr* pointer, std._Container_base0* vector)
+    internal static unsafe std.DataStreamIterator* DataStreamIteratorConstruct(std.DataStreamIterator* self, boost.StreamSharedPtr* pointer, std._Container_base0* vector)
     {
         *(boost.StreamSharedPtr**)self = pointer;
         return self;
     }
 
-    internal static unsafe boost.StreamSharedPtr* hfv(std.DataStreamConstIterator* self)
+    internal static unsafe boost.StreamSharedPtr* DataStreamConstIteratorDereference(std.DataStreamConstIterator* self)
     {
         return *(boost.StreamSharedPtr**)self;
     }
 
-    internal static unsafe std.DataStreamConstIterator* hfw(std.DataStreamConstIterator* self, boost.StreamSharedPtr* pointer, std._Container_base0* vector)
+    internal static unsafe std.DataStreamConstIterator* DataStreamConstIteratorConstruct(std.DataStreamConstIterator* self, boost.StreamSharedPtr* pointer, std._Container_base0* vector)
     {
         *(boost.StreamSharedPtr**)self = pointer;
         return self;
@@ -1028,7 +1028,7 @@ internal partial class Module1
     /// Stores the library and data stream handle; the buffer handle at offset 8 and the data
     /// pointer and size at offsets 12 and 16 start at zero.
     /// </summary>
-    internal static unsafe CBuffer* hfx(CBuffer* self, CGenTLLib* objGenTLLib, void* hDataStream)
+    internal static unsafe CBuffer* BufferConstruct(CBuffer* self, CGenTLLib* objGenTLLib, void* hDataStream)
     {
         *(CGenTLLib**)self = objGenTLLib;
         *(void**)((byte*)self + 4) = hDataStream;
@@ -1042,64 +1042,64 @@ internal partial class Module1
     /// The buffer is handed back through the transport layer before its data memory is freed, and
     /// the pointer and size are then zeroed so nothing refers to freed memory.
     /// </summary>
-    internal static unsafe void hfy(CBuffer* self)
+    internal static unsafe void BufferDestruct(CBuffer* self)
     {
-        hgc(self);
+        BufferRevoke(self);
         delete(*(void**)((byte*)self + 12));
         *(int*)((byte*)self + 12) = 0;
         *(int*)((byte*)self + 16) = 0;
     }
 
-    internal static unsafe void hga(CBuffer* self)
+    internal static unsafe void BufferFreeData(CBuffer* self)
     {
         delete(*(void**)((byte*)self + 12));
         *(int*)((byte*)self + 12) = 0;
         *(int*)((byte*)self + 16) = 0;
     }
 
-    internal static unsafe BUFFER_INFO* hge(CBuffer* self, BUFFER_INFO* result)
+    internal static unsafe BUFFER_INFO* BufferGetInfo(CBuffer* self, BUFFER_INFO* result)
     {
-        gwn(result, *(CGenTLLib**)self, *(void**)((byte*)self + 4), *(void**)((byte*)self + 8));
+        GenTLLibQueryBufferInfo(result, *(CGenTLLib**)self, *(void**)((byte*)self + 4), *(void**)((byte*)self + 8));
         return result;
     }
 
-    internal static unsafe void hgi(CBuffer* self, GenApi_3_0.CChunkAdapterGeneric* objChunkAdapter)
+    internal static unsafe void BufferAttachChunkAdapter(CBuffer* self, GenApi_3_0.CChunkAdapterGeneric* objChunkAdapter)
     {
         // Attaches the chunk adapter to the data held at offset 12.
-        jtq((GenApi_3_0.CChunkAdapter*)objChunkAdapter, *(byte**)((byte*)self + 12));
+        ChunkAdapterAttachBuffer((GenApi_3_0.CChunkAdapter*)objChunkAdapter, *(byte**)((byte*)self + 12));
     }
 
     /// <summary>
     /// The vector is set to empty before copying, so the copy starts from a known state.
     /// </summary>
-    internal static unsafe std.ChunkVector* fpj(std.ChunkVector* self, std.ChunkVector* right)
+    internal static unsafe std.ChunkVector* ChunkVectorConstructCopy(std.ChunkVector* self, std.ChunkVector* right)
     {
         *(int*)self = 0;
         *(int*)((byte*)self + 4) = 0;
         *(int*)((byte*)self + 8) = 0;
-        hgo(self, right);
+        ChunkVectorCopyElements(self, right);
         return self;
     }
 
-    internal static unsafe std.ChunkConstIterator* fpu(std.ChunkVector* self, std.ChunkConstIterator* result)
+    internal static unsafe std.ChunkConstIterator* ChunkVectorConstBegin(std.ChunkVector* self, std.ChunkConstIterator* result)
     {
         *(void**)result = *(void**)self;
         return result;
     }
 
-    internal static unsafe std.ChunkConstIterator* fpv(std.ChunkVector* self, std.ChunkConstIterator* result)
+    internal static unsafe std.ChunkConstIterator* ChunkVectorConstEnd(std.ChunkVector* self, std.ChunkConstIterator* result)
     {
         *(void**)result = *(void**)((byte*)self + 4);
         return result;
     }
 
-    internal static unsafe GenTL.Client.S_SINGLE_CHUNK_DATA* jzi(std.ChunkVector* self, uint position)
+    internal static unsafe GenTL.Client.S_SINGLE_CHUNK_DATA* ChunkVectorAtConst(std.ChunkVector* self, uint position)
     {
         // Chunk entries are 16 bytes apiece; entry 3 starts 48 bytes in.
         return (GenTL.Client.S_SINGLE_CHUNK_DATA*)(*(byte**)self + position * 16u);
     }
 
-    internal static unsafe GenTL.Client.S_SINGLE_CHUNK_DATA* hgm(std.ChunkConstIterator* self)
+    internal static unsafe GenTL.Client.S_SINGLE_CHUNK_DATA* ChunkConstIteratorArrow(std.ChunkConstIterator* self)
     {
         return *(GenTL.Client.S_SINGLE_CHUNK_DATA**)self;
     }

@@ -13,7 +13,7 @@ unsafe internal partial class Module1
             // Storage is released only when a buffer was allocated.
             if (*(int*)self != 0)
             {
-                jps((std._Container_base0*)self);
+                ContainerBaseOrphanAll((std._Container_base0*)self);
                 delete((void*)(*(int*)self));
             }
             *(int*)self = 0;
@@ -21,7 +21,7 @@ unsafe internal partial class Module1
             *(int*)((nint)self + 8) = 0;
             // The three words are copied only after this vector has been reset, so no old storage
             // leaks.
-            jsa((std._Container_base0*)self, (std._Container_base0*)_Right);
+            ContainerBaseSwapAll((std._Container_base0*)self, (std._Container_base0*)_Right);
             *(int*)self = *(int*)(_Right);
             *(int*)((nint)self + 4) = *(int*)((nint)_Right + 4);
             *(int*)((nint)self + 8) = *(int*)((nint)_Right + 8);
@@ -134,7 +134,7 @@ unsafe internal partial class Module1
     {
         std._Nonscalar_ptr_iterator_tag iteratorCategory = default(std._Nonscalar_ptr_iterator_tag);
 
-        hhl(_First, _Count, _Pval, _Al, 0U, iteratorCategory);
+        ChunkUninitializedFill(_First, _Count, _Pval, _Al, 0U, iteratorCategory);
     }
 
     internal static bool ChunkAllocatorNotEqual(std.ChunkAllocator* _Left, std.ChunkAllocator* _Right)
@@ -156,7 +156,7 @@ unsafe internal partial class Module1
     {
         std._Nonscalar_ptr_iterator_tag iteratorCategory = default(std._Nonscalar_ptr_iterator_tag);
 
-        return hho(_First, _Last, _Ptr, (std.ChunkAllocator*)((nint)self + 12), 0U, iteratorCategory);
+        return ChunkUninitializedCopy(_First, _Last, _Ptr, (std.ChunkAllocator*)((nint)self + 12), 0U, iteratorCategory);
     }
 
     internal static GenTL.Client.S_SINGLE_CHUNK_DATA* ChunkNullPointer(GenTL.Client.S_SINGLE_CHUNK_DATA* pointer)
@@ -173,22 +173,22 @@ unsafe internal partial class Module1
     {
         std._Nonscalar_ptr_iterator_tag iteratorCategory = default(std._Nonscalar_ptr_iterator_tag);
 
-        return hho(_First, _Last, _Dest, _Al, 0U, iteratorCategory);
+        return ChunkUninitializedCopy(_First, _Last, _Dest, _Al, 0U, iteratorCategory);
     }
 
     internal static void DestroyDataStreamObject(IDataStream* dataStream)
     {
-        hwi((CGcObject*)dataStream);
+        GcObjectDestruct((CGcObject*)dataStream);
     }
 
     internal static bool NewBufferEventTestSignal(CNewBufferEvent* newBufferEvent)
     {
-        return fgq(*(int*)((nint)newBufferEvent + 28));
+        return IsThreadStarted(*(int*)((nint)newBufferEvent + 28));
     }
 
     internal static void NewBufferEventSignal(CNewBufferEvent* newBufferEvent)
     {
-        fgr(*(int*)((nint)newBufferEvent + 28));
+        VxThreadCancel(*(int*)((nint)newBufferEvent + 28));
     }
 
     /// <summary>
@@ -236,7 +236,7 @@ unsafe internal partial class Module1
         if (*(int*)((nint)dataStream + 168) == 0)
         {
             CNewBufferEvent* previousEvent;
-            CNewBufferEvent* newBufferEvent = dwf(dwe(), *(int*)((nint)dataStream + 92));
+            CNewBufferEvent* newBufferEvent = NewBufferEventConstruct(NewBufferEventAllocate(), *(int*)((nint)dataStream + 92));
             int previousAddress = *(int*)((nint)dataStream + 168);
             // Replacing the slot destroys any previous event first, unless it is the same object.
             if (newBufferEvent != (CNewBufferEvent*)previousAddress)
@@ -244,7 +244,7 @@ unsafe internal partial class Module1
                 previousEvent = (CNewBufferEvent*)previousAddress;
                 if (previousEvent != null)
                 {
-                    frh(previousEvent);
+                    NewBufferEventDestruct(previousEvent);
                     delete((void*)previousEvent);
                 }
             }
@@ -252,17 +252,17 @@ unsafe internal partial class Module1
         }
         // This runs only after the slot holds an event, since the next call reads offset 168.
         hjs(dataStream, false);
-        frl(*(int*)((nint)dataStream + 168), objNewBufferCallback);
+        NewBufferEventRegisterCaptureCallback(*(int*)((nint)dataStream + 168), objNewBufferCallback);
     }
 
     internal static void DataStreamUnregisterCaptureCallback(CDataStream* dataStream)
     {
-        frm(*(int*)((nint)dataStream + 168));
+        NewBufferEventUnregisterCaptureCallback(*(int*)((nint)dataStream + 168));
     }
 
     internal static bool DataStreamHasCaptureCallback(CDataStream* dataStream)
     {
-        return frp(*(int*)((nint)dataStream + 168));
+        return NewBufferEventHasCaptureCallback(*(int*)((nint)dataStream + 168));
     }
 
     /// <summary>
@@ -271,7 +271,7 @@ unsafe internal partial class Module1
     /// </summary>
     internal static CBuffer* DataStreamGetBuffer(CDataStream* dataStream, BUFFER_INFO* stBufferInfo, uint nTimeOut, bool bIsThrowError)
     {
-        return frk((CNewBufferEvent*)*(int*)((nint)dataStream + 168), stBufferInfo, nTimeOut, bIsThrowError);
+        return NewBufferEventGetBuffer((CNewBufferEvent*)*(int*)((nint)dataStream + 168), stBufferInfo, nTimeOut, bIsThrowError);
     }
 
     /// <summary>
@@ -280,7 +280,7 @@ unsafe internal partial class Module1
     /// </summary>
     internal static void* BufferScalarDelete(CBuffer* buffer, uint flags)
     {
-        hfy(buffer);
+        BufferDestruct(buffer);
         if ((flags & 1U) != 0U)
         {
             delete((void*)buffer);
@@ -371,7 +371,7 @@ unsafe internal partial class Module1
     {
         *(sbyte*)agency = 1;
         *(int*)((nint)agency + 4) = (int)objChunkAdapter;
-        jtr((GenApi_3_0.CChunkAdapter*)objChunkAdapter, objNodeMap);
+        ChunkAdapterAttachNodeMap((GenApi_3_0.CChunkAdapter*)objChunkAdapter, objNodeMap);
         return agency;
     }
 
@@ -379,7 +379,7 @@ unsafe internal partial class Module1
     {
         *(sbyte*)agency = 1;
         *(int*)((nint)agency + 4) = (int)pobjNewBufferEvent;
-        fri(pobjNewBufferEvent, hDataStream, objBufferInitInfo, objChunkAdapter);
+        NewBufferEventStartGetNewBuffer(pobjNewBufferEvent, hDataStream, objBufferInitInfo, objChunkAdapter);
         return agency;
     }
 
@@ -390,7 +390,7 @@ unsafe internal partial class Module1
     {
         if (*(sbyte*)agency != 0)
         {
-            frj((CNewBufferEvent*)*(int*)((nint)agency + 4), true);
+            NewBufferEventStopGetNewBuffer((CNewBufferEvent*)*(int*)((nint)agency + 4), true);
         }
     }
 
@@ -398,7 +398,7 @@ unsafe internal partial class Module1
     {
         *(sbyte*)agency = 1;
         *(int*)((nint)agency + 4) = (int)objDataStream;
-        hiy(objDataStream);
+        DataStreamAnnounceBuffers(objDataStream);
         return agency;
     }
 
@@ -406,7 +406,7 @@ unsafe internal partial class Module1
     {
         if (*(sbyte*)agency != 0)
         {
-            hiz(*(int*)((nint)agency + 4));
+            DataStreamRevokeBuffers(*(int*)((nint)agency + 4));
         }
     }
 
@@ -414,7 +414,7 @@ unsafe internal partial class Module1
     {
         *(sbyte*)agency = 1;
         *(int*)((nint)agency + 4) = (int)objNewBufferEvent;
-        frn(objNewBufferEvent, hDataStream);
+        NewBufferEventRegisterEvent(objNewBufferEvent, hDataStream);
         return agency;
     }
 
@@ -422,7 +422,7 @@ unsafe internal partial class Module1
     {
         if (*(sbyte*)agency != 0)
         {
-            fro((CNewBufferEvent*)*(int*)((nint)agency + 4));
+            NewBufferEventUnregisterEvent((CNewBufferEvent*)*(int*)((nint)agency + 4));
         }
     }
 
@@ -431,7 +431,7 @@ unsafe internal partial class Module1
     /// </summary>
     internal static void* NewBufferEventScalarDelete(CNewBufferEvent* newBufferEvent, uint flags)
     {
-        frh(newBufferEvent);
+        NewBufferEventDestruct(newBufferEvent);
         if ((flags & 1U) != 0U)
         {
             delete((void*)newBufferEvent);
@@ -470,7 +470,7 @@ unsafe internal partial class Module1
     {
         if (*(int*)(vector) != 0)
         {
-            jps((std._Container_base0*)vector);
+            ContainerBaseOrphanAll((std._Container_base0*)vector);
             delete((void*)(*(int*)(vector)));
         }
         *(int*)(vector) = 0;
@@ -523,7 +523,7 @@ unsafe internal partial class Module1
             // Growth happens only when last has reached the end of capacity.
             if (last == *(int*)((nint)vector + 8))
             {
-                hmp(vector, 1U);
+                BufferVectorReserve(vector, 1U);
             }
             source = (CBuffer**)(index * 4 + *(int*)(vector));
         }
@@ -531,7 +531,7 @@ unsafe internal partial class Module1
         {
             if (last == *(int*)((nint)vector + 8))
             {
-                hmp(vector, 1U);
+                BufferVectorReserve(vector, 1U);
             }
         }
         // The new element goes at last, which is read again after any growth.
@@ -569,7 +569,7 @@ unsafe internal partial class Module1
         CNewBufferEvent* newBufferEvent = (CNewBufferEvent*)(*(int*)(pointer));
         if (newBufferEvent != null)
         {
-            frh(newBufferEvent);
+            NewBufferEventDestruct(newBufferEvent);
             delete((void*)newBufferEvent);
         }
     }
@@ -606,7 +606,7 @@ unsafe internal partial class Module1
             current = (CNewBufferEvent*)(*(int*)(pointer));
             if (current != null)
             {
-                frh(current);
+                NewBufferEventDestruct(current);
                 delete((void*)current);
             }
         }
@@ -664,7 +664,7 @@ unsafe internal partial class Module1
             // The storage is full only when last equals the end of capacity.
             if (last == *(int*)((nint)vector + 8))
             {
-                hna(vector, 1U);
+                NewBufferEventVectorReserve(vector, 1U);
             }
             source = (CNewBufferEvent**)(index * 4 + *(int*)(vector));
         }
@@ -672,7 +672,7 @@ unsafe internal partial class Module1
         {
             if (last == *(int*)((nint)vector + 8))
             {
-                hna(vector, 1U);
+                NewBufferEventVectorReserve(vector, 1U);
             }
         }
         CNewBufferEvent** slot = (CNewBufferEvent**)(*(int*)((nint)vector + 4));
@@ -717,7 +717,7 @@ unsafe internal partial class Module1
         MainModule.CXMLLoadAgency* agency = (MainModule.CXMLLoadAgency*)(*(int*)(pointer));
         if (agency != null)
         {
-            hwb(agency);
+            XmlLoadAgencyDestruct(agency);
             delete((void*)agency);
         }
     }
@@ -743,7 +743,7 @@ unsafe internal partial class Module1
         {
             if (*(sbyte*)agency != 0)
             {
-                fro((CNewBufferEvent*)*(int*)((nint)agency + 4));
+                NewBufferEventUnregisterEvent((CNewBufferEvent*)*(int*)((nint)agency + 4));
             }
             delete((void*)agency);
         }
@@ -765,7 +765,7 @@ unsafe internal partial class Module1
         CDataStream.CStreamTLParamsLockedAgency* agency = (CDataStream.CStreamTLParamsLockedAgency*)(*(int*)(pointer));
         if (agency != null)
         {
-            hjh(agency);
+            StreamParamsLockedAgencyDestruct(agency);
             delete((void*)agency);
         }
     }
@@ -791,7 +791,7 @@ unsafe internal partial class Module1
         {
             if (*(sbyte*)agency != 0)
             {
-                frj((CNewBufferEvent*)*(int*)((nint)agency + 4), true);
+                NewBufferEventStopGetNewBuffer((CNewBufferEvent*)*(int*)((nint)agency + 4), true);
             }
             delete((void*)agency);
         }
@@ -818,7 +818,7 @@ unsafe internal partial class Module1
         {
             if (*(sbyte*)agency != 0)
             {
-                hiz(*(int*)((nint)agency + 4));
+                DataStreamRevokeBuffers(*(int*)((nint)agency + 4));
             }
             delete((void*)agency);
         }
@@ -895,7 +895,7 @@ unsafe internal partial class Module1
 
     internal static void* XmlLoadAgencyScalarDelete(MainModule.CXMLLoadAgency* agency, uint flags)
     {
-        hwb(agency);
+        XmlLoadAgencyDestruct(agency);
         if ((flags & 1U) != 0U)
         {
             delete((void*)agency);
@@ -911,7 +911,7 @@ unsafe internal partial class Module1
     {
         if (*(sbyte*)agency != 0)
         {
-            fro((CNewBufferEvent*)*(int*)((nint)agency + 4));
+            NewBufferEventUnregisterEvent((CNewBufferEvent*)*(int*)((nint)agency + 4));
         }
         if ((flags & 1U) != 0U)
         {
@@ -922,7 +922,7 @@ unsafe internal partial class Module1
 
     internal static void* StreamParamsLockedAgencyScalarDelete(CDataStream.CStreamTLParamsLockedAgency* agency, uint flags)
     {
-        hjh(agency);
+        StreamParamsLockedAgencyDestruct(agency);
         if ((flags & 1U) != 0U)
         {
             delete((void*)agency);
@@ -934,7 +934,7 @@ unsafe internal partial class Module1
     {
         if (*(sbyte*)agency != 0)
         {
-            frj((CNewBufferEvent*)*(int*)((nint)agency + 4), true);
+            NewBufferEventStopGetNewBuffer((CNewBufferEvent*)*(int*)((nint)agency + 4), true);
         }
         if ((flags & 1U) != 0U)
         {
@@ -947,7 +947,7 @@ unsafe internal partial class Module1
     {
         if (*(sbyte*)agency != 0)
         {
-            hiz(*(int*)((nint)agency + 4));
+            DataStreamRevokeBuffers(*(int*)((nint)agency + 4));
         }
         if ((flags & 1U) != 0U)
         {
@@ -991,7 +991,7 @@ unsafe internal partial class Module1
     {
         if (*(int*)(vector) != 0)
         {
-            jps((std._Container_base0*)vector);
+            ContainerBaseOrphanAll((std._Container_base0*)vector);
             delete((void*)(*(int*)(vector)));
         }
         *(int*)(vector) = 0;
@@ -1243,7 +1243,7 @@ unsafe internal partial class Module1
 
     internal static CBuffer** BufferAllocatorAllocate(std.BufferAllocator* allocator, uint _Count)
     {
-        return hox(_Count, 0U);
+        return AllocateBuffers(_Count, 0U);
     }
 
     internal static uint BufferAllocatorMaxSize(std.BufferAllocator* allocator)
@@ -1253,7 +1253,7 @@ unsafe internal partial class Module1
 
     internal static CNewBufferEvent** NewBufferEventAllocatorAllocate(std.NewBufferEventAllocator* allocator, uint _Count)
     {
-        return hoy(_Count, 0U);
+        return AllocateNewBufferEvents(_Count, 0U);
     }
 
     internal static uint NewBufferEventAllocatorMaxSize(std.NewBufferEventAllocator* allocator)

@@ -40,7 +40,7 @@ internal partial class Module1
     {
         *(byte*)agency = 1;
         *(CXMLAnalyzer**)((byte*)agency + 4) = objXMLAnalyzer;
-        jiy(objXMLAnalyzer, hPort);
+        XmlAnalyzerLoad(objXMLAnalyzer, hPort);
         return agency;
     }
 
@@ -49,7 +49,7 @@ internal partial class Module1
         // Release runs only when the flag set by init is still nonzero.
         if (*(byte*)agency != 0)
         {
-            jiz(*(CXMLAnalyzer**)((byte*)agency + 4));
+            XmlAnalyzerRelease(*(CXMLAnalyzer**)((byte*)agency + 4));
         }
     }
 
@@ -64,7 +64,7 @@ internal partial class Module1
         {
             if (stream != null)
             {
-                result = hic(stream, objTLLib, objParent, hDevice, stID);
+                result = DataStreamConstruct(stream, objTLLib, objParent, hDevice, stID);
             }
             else
             {
@@ -74,7 +74,7 @@ internal partial class Module1
         }
         finally
         {
-            // Reached only when hic threw, so the raw 224-byte block would otherwise leak.
+            // Reached only when DataStreamConstruct threw, so the raw 224-byte block would otherwise leak.
             if (!constructed)
             {
                 delete((void*)stream);
@@ -90,7 +90,7 @@ internal partial class Module1
 
     internal static unsafe GenApi_3_0.CNodeMapRef* GetNodeMapRef(CGcObject* gcObject)
     {
-        return jjb((CXMLAnalyzer*)((byte*)gcObject + 8));
+        return XmlAnalyzerGetNodeMapRef((CXMLAnalyzer*)((byte*)gcObject + 8));
     }
 
     internal static unsafe std.ObjectVector* InitObjectVector(std.ObjectVector* vector)
@@ -133,22 +133,22 @@ internal partial class Module1
             // constructing the new element at end.
             if (last == *(boost.GcObjectSharedPtr**)((byte*)vector + 8))
             {
-                hxi(vector, 1u);
+                ObjectVectorReserve(vector, 1u);
             }
             // The source is re-derived from the possibly new base pointer after growth, never
             // taken from the original value pointer.
-            hyf((std.ObjectAllocator*)((byte*)vector + 12), *(boost.GcObjectSharedPtr**)((byte*)vector + 4), (boost.GcObjectSharedPtr*)(*(byte**)vector + index * 8u));
+            ObjectAllocatorConstructElement((std.ObjectAllocator*)((byte*)vector + 12), *(boost.GcObjectSharedPtr**)((byte*)vector + 4), (boost.GcObjectSharedPtr*)(*(byte**)vector + index * 8u));
             *(byte**)((byte*)vector + 4) += 8;
         }
         else
         {
             if (last == *(boost.GcObjectSharedPtr**)((byte*)vector + 8))
             {
-                hxi(vector, 1u);
+                ObjectVectorReserve(vector, 1u);
             }
             // Value lies outside the vector, so it stays valid across growth and is copied
             // straight into the slot at end.
-            hyg((std.ObjectAllocator*)((byte*)vector + 12), *(boost.GcObjectSharedPtr**)((byte*)vector + 4), value);
+            ObjectConsValue((std.ObjectAllocator*)((byte*)vector + 12), *(boost.GcObjectSharedPtr**)((byte*)vector + 4), value);
             *(byte**)((byte*)vector + 4) += 8;
         }
     }
@@ -184,7 +184,7 @@ internal partial class Module1
         {
             do
             {
-                edb(current);
+                GcObjectSharedPtrDestruct(current);
                 current = (boost.GcObjectSharedPtr*)((byte*)current + 8);
             } while (current != last);
         }
@@ -204,14 +204,14 @@ internal partial class Module1
     {
         if (*(void**)vector != null)
         {
-            jps((std._Container_base0*)vector);
+            ContainerBaseOrphanAll((std._Container_base0*)vector);
             boost.GcObjectSharedPtr* end = *(boost.GcObjectSharedPtr**)((byte*)vector + 4);
             boost.GcObjectSharedPtr* current = *(boost.GcObjectSharedPtr**)vector;
             if (current != end)
             {
                 do
                 {
-                    edb(current);
+                    GcObjectSharedPtrDestruct(current);
                     current = (boost.GcObjectSharedPtr*)((byte*)current + 8);
                 } while (current != end);
             }
@@ -311,7 +311,7 @@ internal partial class Module1
 
     internal static unsafe boost.GcObjectSharedPtr* AllocateObjects(std.ObjectAllocator* allocator, uint count)
     {
-        return hyk(count, null);
+        return AllocateGcObjectPointers(count, null);
     }
 
     internal static unsafe std.ObjectConstIterator* InitObjectConstIterator(std.ObjectConstIterator* iterator, boost.GcObjectSharedPtr* target, std._Container_base0* container)
@@ -344,7 +344,7 @@ internal partial class Module1
         {
             do
             {
-                hyz(target, source);
+                GcObjectSharedPtrCopyConstruct(target, source);
                 target = (boost.GcObjectSharedPtr*)((byte*)target + 8);
                 source = (boost.GcObjectSharedPtr*)((byte*)source + 8);
             } while (source != last);
@@ -354,7 +354,7 @@ internal partial class Module1
 
     internal static unsafe boost.GcObjectSharedPtr* ObjectVectorMoveInto(std.ObjectVector* vector, boost.GcObjectSharedPtr* first, boost.GcObjectSharedPtr* last, boost.GcObjectSharedPtr* destination)
     {
-        return hze(first, last, destination, (std.ObjectAllocator*)((byte*)vector + 12), default(std._Nonscalar_ptr_iterator_tag));
+        return UninitializedMoveObjects(first, last, destination, (std.ObjectAllocator*)((byte*)vector + 12), default(std._Nonscalar_ptr_iterator_tag));
     }
 
     internal static unsafe boost.GcObjectSharedPtr* UnwrapObject(boost.GcObjectSharedPtr* value)
@@ -371,7 +371,7 @@ internal partial class Module1
         {
             do
             {
-                kac(target, source);
+                GcObjectSharedPtrAssign(target, source);
                 target = (boost.GcObjectSharedPtr*)((byte*)target + 8);
                 source = (boost.GcObjectSharedPtr*)((byte*)source + 8);
             } while (source != last);
@@ -386,7 +386,7 @@ internal partial class Module1
         {
             do
             {
-                edb(current);
+                GcObjectSharedPtrDestruct(current);
                 current = (boost.GcObjectSharedPtr*)((byte*)current + 8);
             } while (current != last);
         }
@@ -394,7 +394,7 @@ internal partial class Module1
 
     internal static unsafe boost.GcObjectSharedPtr* ObjectVectorCopyInto(std.ObjectVector* vector, boost.GcObjectSharedPtr* first, boost.GcObjectSharedPtr* last, boost.GcObjectSharedPtr* destination)
     {
-        return hzi(first, last, destination, (std.ObjectAllocator*)((byte*)vector + 12), 0, default(std._Nonscalar_ptr_iterator_tag));
+        return UninitializedCopyObjects(first, last, destination, (std.ObjectAllocator*)((byte*)vector + 12), 0, default(std._Nonscalar_ptr_iterator_tag));
     }
 
     /// <summary>
@@ -414,7 +414,7 @@ internal partial class Module1
                 {
                     boost.GcObjectSharedPtr* target = next;
                     next = (boost.GcObjectSharedPtr*)((byte*)next + 8);
-                    kac(target, first);
+                    GcObjectSharedPtrAssign(target, first);
                 }
                 first = (boost.GcObjectSharedPtr*)((byte*)first + 8);
             } while (first != last);
@@ -439,7 +439,7 @@ internal partial class Module1
         {
             do
             {
-                hyz(destination, first);
+                GcObjectSharedPtrCopyConstruct(destination, first);
                 destination = (boost.GcObjectSharedPtr*)((byte*)destination + 8);
                 first = (boost.GcObjectSharedPtr*)((byte*)first + 8);
             } while (first != last);
@@ -449,7 +449,7 @@ internal partial class Module1
 
     internal static unsafe boost.GcObjectSharedPtr* UninitializedMoveObjects(boost.GcObjectSharedPtr* first, boost.GcObjectSharedPtr* last, boost.GcObjectSharedPtr* destination, std.ObjectAllocator* allocator)
     {
-        return hze(first, last, destination, allocator, default(std._Nonscalar_ptr_iterator_tag));
+        return UninitializedMoveObjects(first, last, destination, allocator, default(std._Nonscalar_ptr_iterator_tag));
     }
 
     internal static unsafe boost.GcObjectSharedPtr* MoveObject(boost.GcObjectSharedPtr* value)
@@ -468,7 +468,7 @@ internal partial class Module1
         {
             do
             {
-                kac(destination, first);
+                GcObjectSharedPtrAssign(destination, first);
                 destination = (boost.GcObjectSharedPtr*)((byte*)destination + 8);
                 first = (boost.GcObjectSharedPtr*)((byte*)first + 8);
             } while (first != last);
@@ -482,7 +482,7 @@ internal partial class Module1
         {
             do
             {
-                edb(first);
+                GcObjectSharedPtrDestruct(first);
                 first = (boost.GcObjectSharedPtr*)((byte*)first + 8);
             } while (first != last);
         }
@@ -490,7 +490,7 @@ internal partial class Module1
 
     internal static unsafe boost.GcObjectSharedPtr* UninitializedCopyObjects(boost.GcObjectSharedPtr* first, boost.GcObjectSharedPtr* last, boost.GcObjectSharedPtr* destination, std.ObjectAllocator* allocator)
     {
-        return hzi(first, last, destination, allocator, 0, default(std._Nonscalar_ptr_iterator_tag));
+        return UninitializedCopyObjects(first, last, destination, allocator, 0, default(std._Nonscalar_ptr_iterator_tag));
     }
 
     internal static unsafe std.ObjectIterator* InitObjectIteratorAt(std.ObjectIterator* iterator, boost.GcObjectSharedPtr* target)
@@ -553,7 +553,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyObjectAt(std.ObjectAllocator* allocator, boost.GcObjectSharedPtr* destination)
     {
-        edb(destination);
+        GcObjectSharedPtrDestruct(destination);
     }
 
     internal static unsafe boost.GcObjectSharedPtr* NullObjectPointer(boost.GcObjectSharedPtr* pointer)
@@ -570,7 +570,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyAllocatedObject(std.ObjectAllocator* allocator, boost.GcObjectSharedPtr* pointer)
     {
-        edb(pointer);
+        GcObjectSharedPtrDestruct(pointer);
     }
 
     internal static unsafe CGcObject** MoveObjectHandle(CGcObject** handle)
@@ -580,7 +580,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyObjectPointer(boost.GcObjectSharedPtr* pointer)
     {
-        edb(pointer);
+        GcObjectSharedPtrDestruct(pointer);
     }
 
     /// <summary>
@@ -589,7 +589,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void* DeleteObjectPointer(boost.GcObjectSharedPtr* pointer, uint flags)
     {
-        edb(pointer);
+        GcObjectSharedPtrDestruct(pointer);
         if ((flags & 1u) != 0u)
         {
             delete((void*)pointer);
@@ -625,8 +625,8 @@ internal partial class Module1
         *(void**)((byte*)vector + 8) = null;
         if (vector != right)
         {
-            eqv(vector);
-            jsa((std._Container_base0*)vector, (std._Container_base0*)right);
+            InterfaceVectorTidy(vector);
+            ContainerBaseSwapAll((std._Container_base0*)vector, (std._Container_base0*)right);
             *(void**)vector = *(void**)right;
             *(void**)((byte*)vector + 4) = *(void**)((byte*)right + 4);
             *(void**)((byte*)vector + 8) = *(void**)((byte*)right + 8);
@@ -639,12 +639,12 @@ internal partial class Module1
 
     internal static unsafe void InterfaceVectorInsertRange(std.InterfaceVector* vector, std.InterfaceConstIterator where, std.InterfaceIterator first, std.InterfaceIterator last)
     {
-        iac(vector, where, first, last, default(std.forward_iterator_tag));
+        InterfaceVectorInsertRange(vector, where, first, last, default(std.forward_iterator_tag));
     }
 
     internal static unsafe void DeviceVectorInsertRange(std.DeviceVector* vector, std.DeviceConstIterator where, std.DeviceIterator first, std.DeviceIterator last)
     {
-        iae(vector, where, first, last, default(std.forward_iterator_tag));
+        DeviceVectorInsertRange(vector, where, first, last, default(std.forward_iterator_tag));
     }
 
     internal static unsafe std.random_access_iterator_tag* GetInterfaceIteratorCategory(std.random_access_iterator_tag* category, std.InterfaceIterator* iterator)
@@ -659,7 +659,7 @@ internal partial class Module1
 
     internal static unsafe boost.InterfaceSharedPtr* InterfaceVectorCopyInto(std.InterfaceVector* vector, std.InterfaceIterator first, std.InterfaceIterator last, boost.InterfaceSharedPtr* destination)
     {
-        return ibe(first, last, destination, (std.InterfaceAllocator*)((byte*)vector + 12), default(std._Nonscalar_ptr_iterator_tag));
+        return UninitializedCopyInterfaces(first, last, destination, (std.InterfaceAllocator*)((byte*)vector + 12), default(std._Nonscalar_ptr_iterator_tag));
     }
 
     internal static unsafe boost.InterfaceSharedPtr* RotateInterfaces(boost.InterfaceSharedPtr* first, boost.InterfaceSharedPtr* mid, boost.InterfaceSharedPtr* last)
@@ -676,7 +676,7 @@ internal partial class Module1
 
     internal static unsafe boost.DeviceSharedPtr* DeviceVectorCopyInto(std.DeviceVector* vector, std.DeviceIterator first, std.DeviceIterator last, boost.DeviceSharedPtr* destination)
     {
-        return ibk(first, last, destination, (std.DeviceAllocator*)((byte*)vector + 12), default(std._Nonscalar_ptr_iterator_tag));
+        return UninitializedCopyDevices(first, last, destination, (std.DeviceAllocator*)((byte*)vector + 12), default(std._Nonscalar_ptr_iterator_tag));
     }
 
     internal static unsafe boost.DeviceSharedPtr* RotateDevices(boost.DeviceSharedPtr* first, boost.DeviceSharedPtr* mid, boost.DeviceSharedPtr* last)
@@ -693,7 +693,7 @@ internal partial class Module1
 
     internal static unsafe boost.InterfaceSharedPtr* UninitializedCopyInterfaces(std.InterfaceIterator first, std.InterfaceIterator last, boost.InterfaceSharedPtr* destination, std.InterfaceAllocator* allocator)
     {
-        return ibe(first, last, destination, allocator, default(std._Nonscalar_ptr_iterator_tag));
+        return UninitializedCopyInterfaces(first, last, destination, allocator, default(std._Nonscalar_ptr_iterator_tag));
     }
 
     internal static unsafe boost.InterfaceSharedPtr* InterfaceAddress(boost.InterfaceSharedPtr* source)
@@ -723,7 +723,7 @@ internal partial class Module1
 
     internal static unsafe boost.DeviceSharedPtr* UninitializedCopyDevices(std.DeviceIterator first, std.DeviceIterator last, boost.DeviceSharedPtr* destination, std.DeviceAllocator* allocator)
     {
-        return ibk(first, last, destination, allocator, default(std._Nonscalar_ptr_iterator_tag));
+        return UninitializedCopyDevices(first, last, destination, allocator, default(std._Nonscalar_ptr_iterator_tag));
     }
 
     internal static unsafe boost.DeviceSharedPtr* DeviceAddress(boost.DeviceSharedPtr* source)
@@ -1012,7 +1012,7 @@ internal partial class Module1
         *(void**)vector = null;
         *(void**)((byte*)vector + 4) = null;
         *(void**)((byte*)vector + 8) = null;
-        icz(vector, right);
+        SpecialInfoVectorCopyElements(vector, right);
         return vector;
     }
 
@@ -1026,7 +1026,7 @@ internal partial class Module1
             long index = ((byte*)value - *(byte**)vector) >> 2;
             if (last == *(SPECIAL_INFO***)((byte*)vector + 8))
             {
-                idb(vector, 1u);
+                SpecialInfoVectorReserve(vector, 1u);
             }
             // Rebuilt from the current base pointer after any growth, so the copy reads from live
             // storage.
@@ -1056,7 +1056,7 @@ internal partial class Module1
         {
             if (last == *(SPECIAL_INFO***)((byte*)vector + 8))
             {
-                idb(vector, 1u);
+                SpecialInfoVectorReserve(vector, 1u);
             }
             SPECIAL_INFO** slot = *(SPECIAL_INFO***)((byte*)vector + 4);
             bool stored = false;
@@ -1087,7 +1087,7 @@ internal partial class Module1
     {
         if (*(void**)vector != null)
         {
-            jps((std._Container_base0*)vector);
+            ContainerBaseOrphanAll((std._Container_base0*)vector);
             delete(*(void**)vector);
         }
         *(void**)vector = null;
@@ -1101,8 +1101,8 @@ internal partial class Module1
         // right's buffer.
         if (vector != right)
         {
-            ega(vector);
-            jsa((std._Container_base0*)vector, (std._Container_base0*)right);
+            DevInfoVectorTidy(vector);
+            ContainerBaseSwapAll((std._Container_base0*)vector, (std._Container_base0*)right);
             *(void**)vector = *(void**)right;
             *(void**)((byte*)vector + 4) = *(void**)((byte*)right + 4);
             *(void**)((byte*)vector + 8) = *(void**)((byte*)right + 8);
@@ -1115,7 +1115,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyEntryVector(std.GevDeviceVector* vector)
     {
-        idh(vector);
+        EntryVectorTidy(vector);
     }
 
     internal static unsafe uint EntryVectorSize(std.GevDeviceVector* vector)

@@ -26,39 +26,39 @@ internal unsafe partial class Module1
     internal static uint __native_vcclrit_reason = uint.MaxValue;
 
     /// <summary>
-    /// 0 until native start-up has begun; jne starts native initialization only while it is 0.
+    /// 0 until native start-up has begun; NeedsNativeInitialization starts native initialization only while it is 0.
     /// </summary>
     internal static int __native_startup_state;
 
     internal static int dom;
 
     /// <summary>
-    /// Set once the per-process initializers have run; jne then no longer asks for them.
+    /// Set once the per-process initializers have run; NeedsNativeInitialization then no longer asks for them.
     /// </summary>
-    internal static bool dou;
+    internal static bool ms_bPerProcessInitialized;
 
     internal static bool dov;
 
     /// <summary>
-    /// Set once the native initializers have run; jne then no longer asks for them.
+    /// Set once the native initializers have run; NeedsNativeInitialization then no longer asks for them.
     /// </summary>
-    internal static bool dow;
+    internal static bool ms_bNativeInitialized;
 
     /// <summary>
-    /// The first test of jne: whether the module holds per-process initializers. Every initializer
+    /// The first test of NeedsNativeInitialization: whether the module holds per-process initializers. Every initializer
     /// of this assembly is managed, so there is none.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool jnc()
+    internal static bool HasPerProcessInitializers()
     {
         return false;
     }
 
     /// <summary>
-    /// The second test of jne: whether the module holds native initializers. There is none here.
+    /// The second test of NeedsNativeInitialization: whether the module holds native initializers. There is none here.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool jnd()
+    internal static bool HasNativeInitializers()
     {
         return false;
     }
@@ -82,179 +82,179 @@ internal unsafe partial class Module1
     #region Shared pointers (8 bytes: object at 0, count block at 4)
 
     /// <summary>
-    /// Copy construction, the same as hyz: every shared pointer here has the same two words.
+    /// Copy construction, the same as GcObjectSharedPtrCopyConstruct: every shared pointer here has the same two words.
     /// </summary>
-    internal static unsafe void irx(boost.InterfaceImplSharedPtr* self, boost.InterfaceImplSharedPtr* _Right)
+    internal static unsafe void InterfaceImplSharedPtrCopyConstruct(boost.InterfaceImplSharedPtr* self, boost.InterfaceImplSharedPtr* _Right)
     {
-        hyz((boost.GcObjectSharedPtr*)self, (boost.GcObjectSharedPtr*)_Right);
+        GcObjectSharedPtrCopyConstruct((boost.GcObjectSharedPtr*)self, (boost.GcObjectSharedPtr*)_Right);
     }
 
     /// <summary>
-    /// Release, the same as edb.
+    /// Release, the same as GcObjectSharedPtrDestruct.
     /// </summary>
-    internal static unsafe void hqs(boost.InterfaceImplSharedPtr* self)
+    internal static unsafe void InterfaceImplSharedPtrDestruct(boost.InterfaceImplSharedPtr* self)
     {
-        edb((boost.GcObjectSharedPtr*)self);
+        GcObjectSharedPtrDestruct((boost.GcObjectSharedPtr*)self);
     }
 
     /// <summary>
-    /// Copy assignment, the same as kac.
+    /// Copy assignment, the same as GcObjectSharedPtrAssign.
     /// </summary>
-    internal static unsafe void iyi(boost.TLImplSharedPtr* self, boost.TLImplSharedPtr* _Right)
+    internal static unsafe void TLImplSharedPtrAssign(boost.TLImplSharedPtr* self, boost.TLImplSharedPtr* _Right)
     {
-        kac((boost.GcObjectSharedPtr*)self, (boost.GcObjectSharedPtr*)_Right);
+        GcObjectSharedPtrAssign((boost.GcObjectSharedPtr*)self, (boost.GcObjectSharedPtr*)_Right);
     }
 
-    internal static unsafe void iyj(boost.GenTLLibSharedPtr* self, boost.GenTLLibSharedPtr* _Right)
+    internal static unsafe void GenTLLibSharedPtrAssign(boost.GenTLLibSharedPtr* self, boost.GenTLLibSharedPtr* _Right)
     {
-        iyi((boost.TLImplSharedPtr*)self, (boost.TLImplSharedPtr*)_Right);
+        TLImplSharedPtrAssign((boost.TLImplSharedPtr*)self, (boost.TLImplSharedPtr*)_Right);
     }
 
-    internal static unsafe void kai(boost.InterfaceImplSharedPtr* self, boost.InterfaceImplSharedPtr* _Right)
+    internal static unsafe void InterfaceImplSharedPtrCopy(boost.InterfaceImplSharedPtr* self, boost.InterfaceImplSharedPtr* _Right)
     {
-        irx(self, _Right);
+        InterfaceImplSharedPtrCopyConstruct(self, _Right);
     }
 
-    internal static unsafe void iqt(std.CInterfaceAllocator* _Alval, boost.InterfaceImplSharedPtr* _Pdest, boost.InterfaceImplSharedPtr* _Src)
+    internal static unsafe void CInterfaceAllocatorConstructFromElement(std.CInterfaceAllocator* _Alval, boost.InterfaceImplSharedPtr* _Pdest, boost.InterfaceImplSharedPtr* _Src)
     {
-        irx(_Pdest, _Src);
+        InterfaceImplSharedPtrCopyConstruct(_Pdest, _Src);
     }
 
-    internal static unsafe void iqu(std.CInterfaceAllocator* _Alval, boost.InterfaceImplSharedPtr* _Pdest, boost.InterfaceImplSharedPtr* _Src)
+    internal static unsafe void CInterfaceAllocatorConstructFromValue(std.CInterfaceAllocator* _Alval, boost.InterfaceImplSharedPtr* _Pdest, boost.InterfaceImplSharedPtr* _Src)
     {
-        irx(_Pdest, _Src);
+        InterfaceImplSharedPtrCopyConstruct(_Pdest, _Src);
     }
 
-    internal static unsafe void ibp(std.InterfaceAllocator* _Alval, boost.InterfaceSharedPtr* _Pdest, boost.InterfaceSharedPtr* _Src)
+    internal static unsafe void InterfaceAllocatorConstructFromElement(std.InterfaceAllocator* _Alval, boost.InterfaceSharedPtr* _Pdest, boost.InterfaceSharedPtr* _Src)
     {
-        irx((boost.InterfaceImplSharedPtr*)_Pdest, (boost.InterfaceImplSharedPtr*)_Src);
+        InterfaceImplSharedPtrCopyConstruct((boost.InterfaceImplSharedPtr*)_Pdest, (boost.InterfaceImplSharedPtr*)_Src);
     }
 
-    internal static unsafe void irw(std.InterfaceAllocator* _Alval, boost.InterfaceSharedPtr* _Pdest, boost.InterfaceSharedPtr* _Src)
+    internal static unsafe void InterfaceAllocatorConstructFromValue(std.InterfaceAllocator* _Alval, boost.InterfaceSharedPtr* _Pdest, boost.InterfaceSharedPtr* _Src)
     {
-        irx((boost.InterfaceImplSharedPtr*)_Pdest, (boost.InterfaceImplSharedPtr*)_Src);
+        InterfaceImplSharedPtrCopyConstruct((boost.InterfaceImplSharedPtr*)_Pdest, (boost.InterfaceImplSharedPtr*)_Src);
     }
 
-    internal static unsafe void jdx(std.GevInterfaceAllocator* _Alval, boost.GevInterfaceSharedPtr* _Pdest, boost.GevInterfaceSharedPtr* _Src)
+    internal static unsafe void GevInterfaceAllocatorConstructFromElement(std.GevInterfaceAllocator* _Alval, boost.GevInterfaceSharedPtr* _Pdest, boost.GevInterfaceSharedPtr* _Src)
     {
-        irx((boost.InterfaceImplSharedPtr*)_Pdest, (boost.InterfaceImplSharedPtr*)_Src);
+        InterfaceImplSharedPtrCopyConstruct((boost.InterfaceImplSharedPtr*)_Pdest, (boost.InterfaceImplSharedPtr*)_Src);
     }
 
-    internal static unsafe void jdy(std.GevInterfaceAllocator* _Alval, boost.GevInterfaceSharedPtr* _Pdest, boost.GevInterfaceSharedPtr* _Src)
+    internal static unsafe void GevInterfaceAllocatorConstructFromValue(std.GevInterfaceAllocator* _Alval, boost.GevInterfaceSharedPtr* _Pdest, boost.GevInterfaceSharedPtr* _Src)
     {
-        irx((boost.InterfaceImplSharedPtr*)_Pdest, (boost.InterfaceImplSharedPtr*)_Src);
+        InterfaceImplSharedPtrCopyConstruct((boost.InterfaceImplSharedPtr*)_Pdest, (boost.InterfaceImplSharedPtr*)_Src);
     }
 
-    internal static unsafe void jfx(std.UpdaterAllocator* _Alval, boost.UpdaterSharedPtr* _Pdest, boost.UpdaterSharedPtr* _Src)
+    internal static unsafe void UpdaterAllocatorConstructFromElement(std.UpdaterAllocator* _Alval, boost.UpdaterSharedPtr* _Pdest, boost.UpdaterSharedPtr* _Src)
     {
-        irx((boost.InterfaceImplSharedPtr*)_Pdest, (boost.InterfaceImplSharedPtr*)_Src);
+        InterfaceImplSharedPtrCopyConstruct((boost.InterfaceImplSharedPtr*)_Pdest, (boost.InterfaceImplSharedPtr*)_Src);
     }
 
-    internal static unsafe void jfy(std.UpdaterAllocator* _Alval, boost.UpdaterSharedPtr* _Pdest, boost.UpdaterSharedPtr* _Src)
+    internal static unsafe void UpdaterAllocatorConstructFromValue(std.UpdaterAllocator* _Alval, boost.UpdaterSharedPtr* _Pdest, boost.UpdaterSharedPtr* _Src)
     {
-        irx((boost.InterfaceImplSharedPtr*)_Pdest, (boost.InterfaceImplSharedPtr*)_Src);
+        InterfaceImplSharedPtrCopyConstruct((boost.InterfaceImplSharedPtr*)_Pdest, (boost.InterfaceImplSharedPtr*)_Src);
     }
 
-    internal static unsafe void jgy(boost.UpdaterSharedPtr* self, boost.UpdaterSharedPtr* _Right)
+    internal static unsafe void UpdaterSharedPtrCopyConstruct(boost.UpdaterSharedPtr* self, boost.UpdaterSharedPtr* _Right)
     {
-        irx((boost.InterfaceImplSharedPtr*)self, (boost.InterfaceImplSharedPtr*)_Right);
+        InterfaceImplSharedPtrCopyConstruct((boost.InterfaceImplSharedPtr*)self, (boost.InterfaceImplSharedPtr*)_Right);
     }
 
-    internal static unsafe void hus(std.DataStreamAllocator* _Alval, boost.StreamSharedPtr* _Pdest, boost.StreamSharedPtr* _Src)
+    internal static unsafe void DataStreamAllocatorConstructFromElement(std.DataStreamAllocator* _Alval, boost.StreamSharedPtr* _Pdest, boost.StreamSharedPtr* _Src)
     {
-        irx((boost.InterfaceImplSharedPtr*)_Pdest, (boost.InterfaceImplSharedPtr*)_Src);
+        InterfaceImplSharedPtrCopyConstruct((boost.InterfaceImplSharedPtr*)_Pdest, (boost.InterfaceImplSharedPtr*)_Src);
     }
 
-    internal static unsafe void hut(std.DataStreamAllocator* _Alval, boost.StreamSharedPtr* _Pdest, boost.StreamSharedPtr* _Src)
+    internal static unsafe void DataStreamAllocatorConstructFromValue(std.DataStreamAllocator* _Alval, boost.StreamSharedPtr* _Pdest, boost.StreamSharedPtr* _Src)
     {
-        irx((boost.InterfaceImplSharedPtr*)_Pdest, (boost.InterfaceImplSharedPtr*)_Src);
+        InterfaceImplSharedPtrCopyConstruct((boost.InterfaceImplSharedPtr*)_Pdest, (boost.InterfaceImplSharedPtr*)_Src);
     }
 
-    internal static unsafe void fac(boost.StreamSharedPtr* self, boost.StreamSharedPtr* _Right)
+    internal static unsafe void StreamSharedPtrCopyConstruct(boost.StreamSharedPtr* self, boost.StreamSharedPtr* _Right)
     {
-        irx((boost.InterfaceImplSharedPtr*)self, (boost.InterfaceImplSharedPtr*)_Right);
+        InterfaceImplSharedPtrCopyConstruct((boost.InterfaceImplSharedPtr*)self, (boost.InterfaceImplSharedPtr*)_Right);
     }
 
-    internal static unsafe void hvr(std.DeviceAllocator* _Alval, boost.DeviceSharedPtr* _Pdest, boost.DeviceSharedPtr* _Src)
+    internal static unsafe void DeviceAllocatorConstructFromElement(std.DeviceAllocator* _Alval, boost.DeviceSharedPtr* _Pdest, boost.DeviceSharedPtr* _Src)
     {
-        irx((boost.InterfaceImplSharedPtr*)_Pdest, (boost.InterfaceImplSharedPtr*)_Src);
+        InterfaceImplSharedPtrCopyConstruct((boost.InterfaceImplSharedPtr*)_Pdest, (boost.InterfaceImplSharedPtr*)_Src);
     }
 
-    internal static unsafe void eik(std.DeviceAllocator* _Alval, boost.DeviceSharedPtr* _Pdest, boost.DeviceSharedPtr* _Src)
+    internal static unsafe void DeviceAllocatorConstructFromValue(std.DeviceAllocator* _Alval, boost.DeviceSharedPtr* _Pdest, boost.DeviceSharedPtr* _Src)
     {
-        irx((boost.InterfaceImplSharedPtr*)_Pdest, (boost.InterfaceImplSharedPtr*)_Src);
+        InterfaceImplSharedPtrCopyConstruct((boost.InterfaceImplSharedPtr*)_Pdest, (boost.InterfaceImplSharedPtr*)_Src);
     }
 
-    internal static unsafe void edf(boost.GevInterfaceSharedPtr* self)
+    internal static unsafe void GevInterfaceSharedPtrDestruct(boost.GevInterfaceSharedPtr* self)
     {
-        hqs((boost.InterfaceImplSharedPtr*)self);
+        InterfaceImplSharedPtrDestruct((boost.InterfaceImplSharedPtr*)self);
     }
 
-    internal static unsafe void jbf(boost.UpdaterSharedPtr* self)
+    internal static unsafe void UpdaterSharedPtrDestruct(boost.UpdaterSharedPtr* self)
     {
-        hqs((boost.InterfaceImplSharedPtr*)self);
+        InterfaceImplSharedPtrDestruct((boost.InterfaceImplSharedPtr*)self);
     }
 
     /// <summary>
     /// Constructs the 16-byte pair at self from its two halves: the CTL pointer at offset 0 and
     /// the library pointer at offset 8, each copied as a shared pointer.
     /// </summary>
-    internal static unsafe void iyh(std.TLLibPairBase* self, boost.TLImplSharedPtr* _Val1, boost.GenTLLibSharedPtr* _Val2)
+    internal static unsafe void TLLibPairBaseConstruct(std.TLLibPairBase* self, boost.TLImplSharedPtr* _Val1, boost.GenTLLibSharedPtr* _Val2)
     {
-        irx((boost.InterfaceImplSharedPtr*)self, (boost.InterfaceImplSharedPtr*)_Val1);
-        irx((boost.InterfaceImplSharedPtr*)((byte*)self + 8), (boost.InterfaceImplSharedPtr*)_Val2);
+        InterfaceImplSharedPtrCopyConstruct((boost.InterfaceImplSharedPtr*)self, (boost.InterfaceImplSharedPtr*)_Val1);
+        InterfaceImplSharedPtrCopyConstruct((boost.InterfaceImplSharedPtr*)((byte*)self + 8), (boost.InterfaceImplSharedPtr*)_Val2);
     }
 
-    internal static unsafe void iyt(std.TLLibPairBase* self, boost.TLImplSharedPtr* _Val1, boost.GenTLLibSharedPtr* _Val2)
+    internal static unsafe void TLLibPairBaseConstructForwarded(std.TLLibPairBase* self, boost.TLImplSharedPtr* _Val1, boost.GenTLLibSharedPtr* _Val2)
     {
-        iyh(self, _Val1, _Val2);
+        TLLibPairBaseConstruct(self, _Val1, _Val2);
     }
 
     #endregion
 
     #region Allocation (operator new for _Count elements)
 
-    internal static unsafe boost.InterfaceImplSharedPtr* iqy(uint _Count, uint unused)
+    internal static unsafe boost.InterfaceImplSharedPtr* AllocateInterfaceImpls(uint _Count, uint unused)
     {
         return (boost.InterfaceImplSharedPtr*)@new(_Count * 8u);
     }
 
-    internal static unsafe std.TLLibPair* ixs(uint _Count, int unused)
+    internal static unsafe std.TLLibPair* AllocateTLLibPairs(uint _Count, int unused)
     {
         return (std.TLLibPair*)@new(_Count * 16u);
     }
 
-    internal static unsafe boost.GevInterfaceSharedPtr* jec(uint _Count, int unused)
+    internal static unsafe boost.GevInterfaceSharedPtr* AllocateGevInterfaces(uint _Count, int unused)
     {
         return (boost.GevInterfaceSharedPtr*)@new(_Count * 8u);
     }
 
-    internal static unsafe boost.UpdaterSharedPtr* jgg(uint _Count, int unused)
+    internal static unsafe boost.UpdaterSharedPtr* AllocateUpdaters(uint _Count, int unused)
     {
         return (boost.UpdaterSharedPtr*)@new(_Count * 8u);
     }
 
-    internal static unsafe boost.StreamSharedPtr* huh(uint _Count, boost.StreamSharedPtr* unused)
+    internal static unsafe boost.StreamSharedPtr* AllocateDataStreams(uint _Count, boost.StreamSharedPtr* unused)
     {
         return (boost.StreamSharedPtr*)@new(_Count * 8u);
     }
 
-    internal static unsafe int* gsx(uint _Count, int unused)
+    internal static unsafe int* AllocateInts(uint _Count, int unused)
     {
         return (int*)@new(_Count * 4u);
     }
 
-    internal static unsafe std.String** gsy(uint _Count, int unused)
+    internal static unsafe std.String** AllocateStringPointers(uint _Count, int unused)
     {
         return (std.String**)@new(_Count * 4u);
     }
 
-    internal static unsafe bool** gsz(uint _Count, int unused)
+    internal static unsafe bool** AllocateBoolPointers(uint _Count, int unused)
     {
         return (bool**)@new(_Count * 4u);
     }
 
-    internal static unsafe uint** gta(uint _Count, int unused)
+    internal static unsafe uint** AllocateUIntPointers(uint _Count, int unused)
     {
         return (uint**)@new(_Count * 4u);
     }
@@ -288,87 +288,87 @@ internal unsafe partial class Module1
     /// Copy-constructs the shared pointers of [_First, _Last), given as two vector iterators that
     /// each hold an element address, into raw memory at _Dest; returns the end of the copies.
     /// </summary>
-    internal static unsafe boost.InterfaceImplSharedPtr* isn(std.CInterfaceConstIterator _First, std.CInterfaceConstIterator _Last, boost.InterfaceImplSharedPtr* _Dest, std.CInterfaceAllocator* _Al, std._Nonscalar_ptr_iterator_tag iteratorTag)
+    internal static unsafe boost.InterfaceImplSharedPtr* CInterfaceUninitializedCopy(std.CInterfaceConstIterator _First, std.CInterfaceConstIterator _Last, boost.InterfaceImplSharedPtr* _Dest, std.CInterfaceAllocator* _Al, std._Nonscalar_ptr_iterator_tag iteratorTag)
     {
         for (int source = *(int*)&_First; source != *(int*)&_Last; source += 8)
         {
-            irx(_Dest, (boost.InterfaceImplSharedPtr*)source);
+            InterfaceImplSharedPtrCopyConstruct(_Dest, (boost.InterfaceImplSharedPtr*)source);
             _Dest = (boost.InterfaceImplSharedPtr*)((byte*)_Dest + 8);
         }
         return _Dest;
     }
 
-    internal static unsafe boost.InterfaceImplSharedPtr* its(std.CInterfaceIterator _First, std.CInterfaceIterator _Last, boost.InterfaceImplSharedPtr* _Dest, std.CInterfaceAllocator* _Al, std._Nonscalar_ptr_iterator_tag iteratorTag)
+    internal static unsafe boost.InterfaceImplSharedPtr* CInterfaceUninitializedCopy(std.CInterfaceIterator _First, std.CInterfaceIterator _Last, boost.InterfaceImplSharedPtr* _Dest, std.CInterfaceAllocator* _Al, std._Nonscalar_ptr_iterator_tag iteratorTag)
     {
         for (int source = *(int*)&_First; source != *(int*)&_Last; source += 8)
         {
-            irx(_Dest, (boost.InterfaceImplSharedPtr*)source);
+            InterfaceImplSharedPtrCopyConstruct(_Dest, (boost.InterfaceImplSharedPtr*)source);
             _Dest = (boost.InterfaceImplSharedPtr*)((byte*)_Dest + 8);
         }
         return _Dest;
     }
 
-    internal static unsafe boost.InterfaceImplSharedPtr* iso(boost.InterfaceImplSharedPtr* _First, boost.InterfaceImplSharedPtr* _Last, boost.InterfaceImplSharedPtr* _Dest, std.CInterfaceAllocator* _Al, std._Nonscalar_ptr_iterator_tag iteratorTag)
+    internal static unsafe boost.InterfaceImplSharedPtr* CInterfaceUninitializedCopy(boost.InterfaceImplSharedPtr* _First, boost.InterfaceImplSharedPtr* _Last, boost.InterfaceImplSharedPtr* _Dest, std.CInterfaceAllocator* _Al, std._Nonscalar_ptr_iterator_tag iteratorTag)
     {
-        return iqp(_First, _Last, _Dest, iteratorTag);
+        return InterfaceImplUninitializedCopy(_First, _Last, _Dest, iteratorTag);
     }
 
     /// <summary>
     /// The move form copies: the caller destroys the sources afterwards, so each count ends where
     /// it started.
     /// </summary>
-    internal static unsafe boost.InterfaceImplSharedPtr* isq(boost.InterfaceImplSharedPtr* _First, boost.InterfaceImplSharedPtr* _Last, boost.InterfaceImplSharedPtr* _Dest, std.CInterfaceAllocator* _Al, uint unused, std._Nonscalar_ptr_iterator_tag iteratorTag)
+    internal static unsafe boost.InterfaceImplSharedPtr* CInterfaceUninitializedMove(boost.InterfaceImplSharedPtr* _First, boost.InterfaceImplSharedPtr* _Last, boost.InterfaceImplSharedPtr* _Dest, std.CInterfaceAllocator* _Al, uint unused, std._Nonscalar_ptr_iterator_tag iteratorTag)
     {
-        return iqp(_First, _Last, _Dest, iteratorTag);
+        return InterfaceImplUninitializedCopy(_First, _Last, _Dest, iteratorTag);
     }
 
-    internal static unsafe boost.TLSharedPtr* jgm(std.TLConstIterator _First, std.TLConstIterator _Last, boost.TLSharedPtr* _Dest, std.TLAllocator* _Al, std._Nonscalar_ptr_iterator_tag iteratorTag)
+    internal static unsafe boost.TLSharedPtr* TLUninitializedCopy(std.TLConstIterator _First, std.TLConstIterator _Last, boost.TLSharedPtr* _Dest, std.TLAllocator* _Al, std._Nonscalar_ptr_iterator_tag iteratorTag)
     {
         for (int source = *(int*)&_First; source != *(int*)&_Last; source += 8)
         {
-            irx((boost.InterfaceImplSharedPtr*)_Dest, (boost.InterfaceImplSharedPtr*)source);
+            InterfaceImplSharedPtrCopyConstruct((boost.InterfaceImplSharedPtr*)_Dest, (boost.InterfaceImplSharedPtr*)source);
             _Dest = (boost.TLSharedPtr*)((byte*)_Dest + 8);
         }
         return _Dest;
     }
 
-    internal static unsafe boost.GevInterfaceSharedPtr* jgp(boost.GevInterfaceSharedPtr* _First, boost.GevInterfaceSharedPtr* _Last, boost.GevInterfaceSharedPtr* _Dest, std.GevInterfaceAllocator* _Al, int unused, std._Nonscalar_ptr_iterator_tag iteratorTag)
+    internal static unsafe boost.GevInterfaceSharedPtr* GevInterfaceUninitializedMove(boost.GevInterfaceSharedPtr* _First, boost.GevInterfaceSharedPtr* _Last, boost.GevInterfaceSharedPtr* _Dest, std.GevInterfaceAllocator* _Al, int unused, std._Nonscalar_ptr_iterator_tag iteratorTag)
     {
-        return (boost.GevInterfaceSharedPtr*)iqp((boost.InterfaceImplSharedPtr*)_First, (boost.InterfaceImplSharedPtr*)_Last, (boost.InterfaceImplSharedPtr*)_Dest, iteratorTag);
+        return (boost.GevInterfaceSharedPtr*)InterfaceImplUninitializedCopy((boost.InterfaceImplSharedPtr*)_First, (boost.InterfaceImplSharedPtr*)_Last, (boost.InterfaceImplSharedPtr*)_Dest, iteratorTag);
     }
 
-    internal static unsafe boost.UpdaterSharedPtr* jhi(boost.UpdaterSharedPtr* _First, boost.UpdaterSharedPtr* _Last, boost.UpdaterSharedPtr* _Dest, std.UpdaterAllocator* _Al, int unused, std._Nonscalar_ptr_iterator_tag iteratorTag)
+    internal static unsafe boost.UpdaterSharedPtr* UpdaterUninitializedMove(boost.UpdaterSharedPtr* _First, boost.UpdaterSharedPtr* _Last, boost.UpdaterSharedPtr* _Dest, std.UpdaterAllocator* _Al, int unused, std._Nonscalar_ptr_iterator_tag iteratorTag)
     {
-        return jgf(_First, _Last, _Dest, iteratorTag);
+        return UpdaterUninitializedCopy(_First, _Last, _Dest, iteratorTag);
     }
 
-    internal static unsafe boost.StreamSharedPtr* hvb(boost.StreamSharedPtr* _First, boost.StreamSharedPtr* _Last, boost.StreamSharedPtr* _Dest, std.DataStreamAllocator* _Al, boost.StreamSharedPtr* unused, std._Nonscalar_ptr_iterator_tag iteratorTag)
+    internal static unsafe boost.StreamSharedPtr* DataStreamUninitializedMove(boost.StreamSharedPtr* _First, boost.StreamSharedPtr* _Last, boost.StreamSharedPtr* _Dest, std.DataStreamAllocator* _Al, boost.StreamSharedPtr* unused, std._Nonscalar_ptr_iterator_tag iteratorTag)
     {
-        return huf(_First, _Last, _Dest, iteratorTag);
+        return StreamSharedPtrUninitializedCopy(_First, _Last, _Dest, iteratorTag);
     }
 
     /// <summary>
-    /// Constructs each 16-byte pair of [_First, _Last) at _Dest with iyh and returns the end of the
+    /// Constructs each 16-byte pair of [_First, _Last) at _Dest with TLLibPairBaseConstruct and returns the end of the
     /// copies.
     /// </summary>
-    internal static unsafe std.TLLibPair* iyy(std.TLLibPair* _First, std.TLLibPair* _Last, std.TLLibPair* _Dest, std.TLLibPairAllocator* _Al, int unused, std._Nonscalar_ptr_iterator_tag iteratorTag)
+    internal static unsafe std.TLLibPair* TLLibPairUninitializedMove(std.TLLibPair* _First, std.TLLibPair* _Last, std.TLLibPair* _Dest, std.TLLibPairAllocator* _Al, int unused, std._Nonscalar_ptr_iterator_tag iteratorTag)
     {
         for (; _First != _Last; _First = (std.TLLibPair*)((byte*)_First + 16))
         {
-            iyh((std.TLLibPairBase*)_Dest, (boost.TLImplSharedPtr*)_First, (boost.GenTLLibSharedPtr*)((byte*)_First + 8));
+            TLLibPairBaseConstruct((std.TLLibPairBase*)_Dest, (boost.TLImplSharedPtr*)_First, (boost.GenTLLibSharedPtr*)((byte*)_First + 8));
             _Dest = (std.TLLibPair*)((byte*)_Dest + 16);
         }
         return _Dest;
     }
 
     /// <summary>
-    /// Assigns each pair of [_First, _Last) over the live pair at _Dest with iyg.
+    /// Assigns each pair of [_First, _Last) over the live pair at _Dest with TLLibPairAssign.
     /// </summary>
-    internal static unsafe std.TLLibPair* ixp(std.TLLibPair* _First, std.TLLibPair* _Last, std.TLLibPair* _Dest, std._Nonscalar_ptr_iterator_tag iteratorTag)
+    internal static unsafe std.TLLibPair* TLLibPairCopy(std.TLLibPair* _First, std.TLLibPair* _Last, std.TLLibPair* _Dest, std._Nonscalar_ptr_iterator_tag iteratorTag)
     {
         for (; _First != _Last; _First = (std.TLLibPair*)((byte*)_First + 16))
         {
-            iyg(_Dest, _First);
+            TLLibPairAssign(_Dest, _First);
             _Dest = (std.TLLibPair*)((byte*)_Dest + 16);
         }
         return _Dest;
@@ -378,20 +378,20 @@ internal unsafe partial class Module1
     /// Destroys each pair of [_First, _Last): the library pointer at offset 8 first, then the CTL
     /// pointer at offset 0.
     /// </summary>
-    internal static unsafe void ixq(std.TLLibPair* _First, std.TLLibPair* _Last, std.TLLibPairAllocator* _Al, std._Nonscalar_ptr_iterator_tag iteratorTag)
+    internal static unsafe void TLLibPairDestroyRange(std.TLLibPair* _First, std.TLLibPair* _Last, std.TLLibPairAllocator* _Al, std._Nonscalar_ptr_iterator_tag iteratorTag)
     {
         for (; _First != _Last; _First = (std.TLLibPair*)((byte*)_First + 16))
         {
-            hqs((boost.InterfaceImplSharedPtr*)((byte*)_First + 8));
-            hqs((boost.InterfaceImplSharedPtr*)_First);
+            InterfaceImplSharedPtrDestruct((boost.InterfaceImplSharedPtr*)((byte*)_First + 8));
+            InterfaceImplSharedPtrDestruct((boost.InterfaceImplSharedPtr*)_First);
         }
     }
 
-    internal static unsafe IF_INFO* goo(IF_INFO* _First, IF_INFO* _Last, IF_INFO* _Dest, std.InterfaceInfoAllocator* _Al, int unused, std._Nonscalar_ptr_iterator_tag iteratorTag)
+    internal static unsafe IF_INFO* InterfaceInfoUninitializedMove(IF_INFO* _First, IF_INFO* _Last, IF_INFO* _Dest, std.InterfaceInfoAllocator* _Al, int unused, std._Nonscalar_ptr_iterator_tag iteratorTag)
     {
         for (; _First != _Last; _First = (IF_INFO*)((byte*)_First + 168))
         {
-            ecv(_Dest, _First);
+            InterfaceInfoCopyConstruct(_Dest, _First);
             _Dest = (IF_INFO*)((byte*)_Dest + 168);
         }
         return _Dest;
@@ -407,7 +407,7 @@ internal unsafe partial class Module1
         return _Dest;
     }
 
-    internal static unsafe byte* jlp(sbyte* _First, sbyte* _Last, byte* _Dest, std.ByteAllocator* _Al, std._Nonscalar_ptr_iterator_tag iteratorTag)
+    internal static unsafe byte* CharToByteUninitializedCopy(sbyte* _First, sbyte* _Last, byte* _Dest, std.ByteAllocator* _Al, std._Nonscalar_ptr_iterator_tag iteratorTag)
     {
         for (; _First != _Last; _First++)
         {
@@ -419,7 +419,7 @@ internal unsafe partial class Module1
 
     internal static unsafe void DestroyEnumEntries(FEATURE_ENUM_ENTRY_INFORMATION* _First, FEATURE_ENUM_ENTRY_INFORMATION* _Last, std.EnumEntryAllocator* _Al, std._Nonscalar_ptr_iterator_tag category)
     {
-        gab(_First, _Last, _Al, category);
+        EnumEntryDestroyRange(_First, _Last, _Al, category);
     }
 
     #endregion
@@ -428,33 +428,33 @@ internal unsafe partial class Module1
 
     /// <summary>
     /// When size plus _Count passes the capacity, the elements are copied into a buffer of the
-    /// capacity ipx proposes, the old ones are destroyed and their buffer freed, and first, last
+    /// capacity CInterfaceVectorGrowTo proposes, the old ones are destroyed and their buffer freed, and first, last
     /// and end (offsets 0, 4, 8) move to the new buffer. Otherwise nothing changes.
     /// </summary>
-    internal static unsafe void ipf(std.CInterfaceVector* self, uint _Count)
+    internal static unsafe void CInterfaceVectorReserve(std.CInterfaceVector* self, uint _Count)
     {
-        uint size = ioe(self);
-        if (ioz(self) < size + _Count)
+        uint size = CInterfaceVectorSize(self);
+        if (CInterfaceVectorCapacity(self) < size + _Count)
         {
-            uint capacity = ipx(self, size + _Count);
-            boost.InterfaceImplSharedPtr* ptr = ipo((std.CInterfaceAllocator*)((byte*)self + 12), capacity);
+            uint capacity = CInterfaceVectorGrowTo(self, size + _Count);
+            boost.InterfaceImplSharedPtr* ptr = CInterfaceAllocatorAllocate((std.CInterfaceAllocator*)((byte*)self + 12), capacity);
             boost.InterfaceImplSharedPtr* first = (boost.InterfaceImplSharedPtr*)*(int*)self;
             boost.InterfaceImplSharedPtr* last = (boost.InterfaceImplSharedPtr*)*(int*)((byte*)self + 4);
-            iqr(self, first, last, ptr);
+            CInterfaceVectorUninitializedMove(self, first, last, ptr);
             if (first != null)
             {
-                ipd(self, first, last);
-                ipn((std.CInterfaceAllocator*)((byte*)self + 12), first, ioz(self));
+                CInterfaceVectorDestroy(self, first, last);
+                CInterfaceAllocatorDeallocate((std.CInterfaceAllocator*)((byte*)self + 12), first, CInterfaceVectorCapacity(self));
             }
             VectorAdoptStorage(self, ptr, size, capacity, 8u);
         }
     }
 
     /// <summary>
-    /// Same growth as ipf for the 8-byte interface pointers, with the 1.5 times rule capped at
+    /// Same growth as CInterfaceVectorReserve for the 8-byte interface pointers, with the 1.5 times rule capped at
     /// 0x1FFFFFFF elements worked out here.
     /// </summary>
-    internal static unsafe void etm(std.InterfaceVector* self, uint _Count)
+    internal static unsafe void InterfaceVectorReserve(std.InterfaceVector* self, uint _Count)
     {
         boost.InterfaceSharedPtr* first = (boost.InterfaceSharedPtr*)*(int*)self;
         boost.InterfaceSharedPtr* last = (boost.InterfaceSharedPtr*)*(int*)((byte*)self + 4);
@@ -479,82 +479,82 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static unsafe void iwk(std.TLLibPairVector* self, uint _Count)
+    internal static unsafe void TLLibPairVectorReserve(std.TLLibPairVector* self, uint _Count)
     {
-        uint size = ivg(self);
-        if (iwz(self) < size + _Count)
+        uint size = TLLibPairVectorSize(self);
+        if (TLLibPairVectorCapacity(self) < size + _Count)
         {
-            uint capacity = ixb(self, size + _Count);
-            std.TLLibPair* ptr = ixf((std.TLLibPairAllocator*)((byte*)self + 12), capacity);
+            uint capacity = TLLibPairVectorGrowTo(self, size + _Count);
+            std.TLLibPair* ptr = TLLibPairAllocatorAllocate((std.TLLibPairAllocator*)((byte*)self + 12), capacity);
             std.TLLibPair* first = (std.TLLibPair*)*(int*)self;
             std.TLLibPair* last = (std.TLLibPair*)*(int*)((byte*)self + 4);
-            ixr(self, first, last, ptr);
+            TLLibPairVectorUninitializedMove(self, first, last, ptr);
             if (first != null)
             {
-                iwi(self, first, last);
-                ixd((std.TLLibPairAllocator*)((byte*)self + 12), first, iwz(self));
+                TLLibPairVectorDestroy(self, first, last);
+                TLLibPairAllocatorDeallocate((std.TLLibPairAllocator*)((byte*)self + 12), first, TLLibPairVectorCapacity(self));
             }
             VectorAdoptStorage(self, ptr, size, capacity, 16u);
         }
     }
 
-    internal static unsafe void jcy(std.GevInterfaceVector* self, uint _Count)
+    internal static unsafe void GevInterfaceVectorReserve(std.GevInterfaceVector* self, uint _Count)
     {
-        uint size = jco(self);
-        if (jdi(self) < size + _Count)
+        uint size = GevInterfaceVectorSize(self);
+        if (GevInterfaceVectorCapacity(self) < size + _Count)
         {
-            uint capacity = jdl(self, size + _Count);
-            boost.GevInterfaceSharedPtr* ptr = jdo((std.GevInterfaceAllocator*)((byte*)self + 12), capacity);
+            uint capacity = GevInterfaceVectorGrowTo(self, size + _Count);
+            boost.GevInterfaceSharedPtr* ptr = GevInterfaceAllocatorAllocate((std.GevInterfaceAllocator*)((byte*)self + 12), capacity);
             boost.GevInterfaceSharedPtr* first = (boost.GevInterfaceSharedPtr*)*(int*)self;
             boost.GevInterfaceSharedPtr* last = (boost.GevInterfaceSharedPtr*)*(int*)((byte*)self + 4);
-            jea(self, first, last, ptr);
+            GevInterfaceVectorUninitializedMove(self, first, last, ptr);
             if (first != null)
             {
-                jdk(self, first, last);
-                jdn((std.GevInterfaceAllocator*)((byte*)self + 12), first, jdi(self));
+                GevInterfaceVectorDestroy(self, first, last);
+                GevInterfaceAllocatorDeallocate((std.GevInterfaceAllocator*)((byte*)self + 12), first, GevInterfaceVectorCapacity(self));
             }
             VectorAdoptStorage(self, ptr, size, capacity, 8u);
         }
     }
 
-    internal static unsafe void jek(std.UpdaterVector* self, uint _Count)
+    internal static unsafe void UpdaterVectorReserve(std.UpdaterVector* self, uint _Count)
     {
-        uint size = jcf(self);
-        if (jep(self) < size + _Count)
+        uint size = UpdaterVectorSize(self);
+        if (UpdaterVectorCapacity(self) < size + _Count)
         {
-            uint capacity = jev(self, size + _Count);
-            boost.UpdaterSharedPtr* ptr = jfb((std.UpdaterAllocator*)((byte*)self + 12), capacity);
+            uint capacity = UpdaterVectorGrowTo(self, size + _Count);
+            boost.UpdaterSharedPtr* ptr = UpdaterAllocatorAllocate((std.UpdaterAllocator*)((byte*)self + 12), capacity);
             boost.UpdaterSharedPtr* first = (boost.UpdaterSharedPtr*)*(int*)self;
             boost.UpdaterSharedPtr* last = (boost.UpdaterSharedPtr*)*(int*)((byte*)self + 4);
-            jge(self, first, last, ptr);
+            UpdaterVectorUninitializedMove(self, first, last, ptr);
             if (first != null)
             {
-                jdf(self, first, last);
-                jdg((std.UpdaterAllocator*)((byte*)self + 12), first, jep(self));
+                UpdaterVectorDestroy(self, first, last);
+                UpdaterAllocatorDeallocate((std.UpdaterAllocator*)((byte*)self + 12), first, UpdaterVectorCapacity(self));
             }
             VectorAdoptStorage(self, ptr, size, capacity, 8u);
         }
     }
 
     /// <summary>
-    /// Growth for the 8-byte data stream pointers, using hto, htr, htu and hug; the old elements
+    /// Growth for the 8-byte data stream pointers, using DataStreamVectorCapacity, DataStreamVectorGrowTo, DataStreamAllocatorAllocate and DataStreamVectorUninitializedMove; the old elements
     /// are destroyed one by one.
     /// </summary>
-    internal static unsafe void htj(std.DataStreamVector* self, uint _Count)
+    internal static unsafe void DataStreamVectorReserve(std.DataStreamVector* self, uint _Count)
     {
         boost.StreamSharedPtr* first = (boost.StreamSharedPtr*)*(int*)self;
         boost.StreamSharedPtr* last = (boost.StreamSharedPtr*)*(int*)((byte*)self + 4);
         uint size = (uint)(*(int*)((byte*)self + 4) - *(int*)self) >> 3;
-        if (hto(self) < size + _Count)
+        if (DataStreamVectorCapacity(self) < size + _Count)
         {
-            uint capacity = htr(self, size + _Count);
-            boost.StreamSharedPtr* ptr = htu((std.DataStreamAllocator*)((byte*)self + 12), capacity);
-            hug(self, first, last, ptr);
+            uint capacity = DataStreamVectorGrowTo(self, size + _Count);
+            boost.StreamSharedPtr* ptr = DataStreamAllocatorAllocate((std.DataStreamAllocator*)((byte*)self + 12), capacity);
+            DataStreamVectorUninitializedMove(self, first, last, ptr);
             if (first != null)
             {
                 for (boost.StreamSharedPtr* current = first; current != last; current = (boost.StreamSharedPtr*)((byte*)current + 8))
                 {
-                    hqs((boost.InterfaceImplSharedPtr*)current);
+                    InterfaceImplSharedPtrDestruct((boost.InterfaceImplSharedPtr*)current);
                 }
                 delete((void*)first);
             }
@@ -566,7 +566,7 @@ internal unsafe partial class Module1
     /// Growth for the 8-byte device pointers, with the 1.5 times rule capped at 0x1FFFFFFF
     /// elements worked out here.
     /// </summary>
-    internal static unsafe void eqg(std.DeviceVector* self, uint _Count)
+    internal static unsafe void DeviceVectorReserve(std.DeviceVector* self, uint _Count)
     {
         boost.DeviceSharedPtr* first = (boost.DeviceSharedPtr*)*(int*)self;
         boost.DeviceSharedPtr* last = (boost.DeviceSharedPtr*)*(int*)((byte*)self + 4);
@@ -586,7 +586,7 @@ internal unsafe partial class Module1
             {
                 for (boost.DeviceSharedPtr* current = first; current != last; current = (boost.DeviceSharedPtr*)((byte*)current + 8))
                 {
-                    hqs((boost.InterfaceImplSharedPtr*)current);
+                    InterfaceImplSharedPtrDestruct((boost.InterfaceImplSharedPtr*)current);
                 }
                 delete((void*)first);
             }
@@ -595,72 +595,72 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Growth for a vector of 4-byte ints. The values are moved with gsq (memmove) and need no
+    /// Growth for a vector of 4-byte ints. The values are moved with IntVectorUninitializedMove (memmove) and need no
     /// destruction.
     /// </summary>
-    internal static unsafe void gpv(std.IntVector* self, uint _Count)
+    internal static unsafe void IntVectorReserve(std.IntVector* self, uint _Count)
     {
-        uint size = gqu(self);
-        if (gqt(self) < size + _Count)
+        uint size = IntVectorSize(self);
+        if (IntVectorCapacity(self) < size + _Count)
         {
-            uint capacity = gqw(self, size + _Count);
-            int* ptr = grw((std.IntAllocator*)((byte*)self + 12), capacity);
+            uint capacity = IntVectorGrowTo(self, size + _Count);
+            int* ptr = IntAllocatorAllocate((std.IntAllocator*)((byte*)self + 12), capacity);
             int* first = (int*)*(int*)self;
-            gsq(self, first, (int*)*(int*)((byte*)self + 4), ptr);
+            IntVectorUninitializedMove(self, first, (int*)*(int*)((byte*)self + 4), ptr);
             if (first != null)
             {
-                Deallocate((std.IntAllocator*)((byte*)self + 12), first, gqt(self));
+                Deallocate((std.IntAllocator*)((byte*)self + 12), first, IntVectorCapacity(self));
             }
             VectorAdoptStorage(self, ptr, size, capacity, 4u);
         }
     }
 
-    internal static unsafe void gpy(std.StringPtrVector* self, uint _Count)
+    internal static unsafe void StringPtrVectorReserve(std.StringPtrVector* self, uint _Count)
     {
-        uint size = gra(self);
-        if (gqz(self) < size + _Count)
+        uint size = StringPtrVectorSize(self);
+        if (StringPtrVectorCapacity(self) < size + _Count)
         {
-            uint capacity = grd(self, size + _Count);
-            std.String** ptr = gry((std.StringPtrAllocator*)((byte*)self + 12), capacity);
+            uint capacity = StringPtrVectorGrowTo(self, size + _Count);
+            std.String** ptr = StringPtrAllocatorAllocate((std.StringPtrAllocator*)((byte*)self + 12), capacity);
             std.String** first = (std.String**)*(int*)self;
-            gsr(self, first, (std.String**)*(int*)((byte*)self + 4), ptr);
+            StringPtrVectorUninitializedMove(self, first, (std.String**)*(int*)((byte*)self + 4), ptr);
             if (first != null)
             {
-                grf((std.StringPtrAllocator*)((byte*)self + 12), first, gqz(self));
+                StringPtrAllocatorDeallocate((std.StringPtrAllocator*)((byte*)self + 12), first, StringPtrVectorCapacity(self));
             }
             VectorAdoptStorage(self, ptr, size, capacity, 4u);
         }
     }
 
-    internal static unsafe void gqf(std.BoolPtrVector* self, uint _Count)
+    internal static unsafe void BoolPtrVectorReserve(std.BoolPtrVector* self, uint _Count)
     {
-        uint size = gri(self);
-        if (grh(self) < size + _Count)
+        uint size = BoolPtrVectorSize(self);
+        if (BoolPtrVectorCapacity(self) < size + _Count)
         {
-            uint capacity = grl(self, size + _Count);
-            bool** ptr = gsa((std.BoolPtrAllocator*)((byte*)self + 12), capacity);
+            uint capacity = BoolPtrVectorGrowTo(self, size + _Count);
+            bool** ptr = BoolPtrAllocatorAllocate((std.BoolPtrAllocator*)((byte*)self + 12), capacity);
             bool** first = (bool**)*(int*)self;
-            gst(self, first, (bool**)*(int*)((byte*)self + 4), ptr);
+            BoolPtrVectorUninitializedMove(self, first, (bool**)*(int*)((byte*)self + 4), ptr);
             if (first != null)
             {
-                grn((std.BoolPtrAllocator*)((byte*)self + 12), first, grh(self));
+                BoolPtrAllocatorDeallocate((std.BoolPtrAllocator*)((byte*)self + 12), first, BoolPtrVectorCapacity(self));
             }
             VectorAdoptStorage(self, ptr, size, capacity, 4u);
         }
     }
 
-    internal static unsafe void gqm(std.UIntPtrVector* self, uint _Count)
+    internal static unsafe void UIntPtrVectorReserve(std.UIntPtrVector* self, uint _Count)
     {
-        uint size = grq(self);
-        if (grp(self) < size + _Count)
+        uint size = UIntPtrVectorSize(self);
+        if (UIntPtrVectorCapacity(self) < size + _Count)
         {
-            uint capacity = grt(self, size + _Count);
-            uint** ptr = gsc((std.UIntPtrAllocator*)((byte*)self + 12), capacity);
+            uint capacity = UIntPtrVectorGrowTo(self, size + _Count);
+            uint** ptr = UIntPtrAllocatorAllocate((std.UIntPtrAllocator*)((byte*)self + 12), capacity);
             uint** first = (uint**)*(int*)self;
-            gsv(self, first, (uint**)*(int*)((byte*)self + 4), ptr);
+            UIntPtrVectorUninitializedMove(self, first, (uint**)*(int*)((byte*)self + 4), ptr);
             if (first != null)
             {
-                grv((std.UIntPtrAllocator*)((byte*)self + 12), first, grp(self));
+                UIntPtrAllocatorDeallocate((std.UIntPtrAllocator*)((byte*)self + 12), first, UIntPtrVectorCapacity(self));
             }
             VectorAdoptStorage(self, ptr, size, capacity, 4u);
         }
@@ -699,7 +699,7 @@ internal unsafe partial class Module1
             {
                 Deallocate((std.CallbackAllocator*)((byte*)vector + 12), bounds[0], CallbackVectorCapacity(vector));
             }
-            jps((std._Container_base0*)vector);
+            ContainerBaseOrphanAll((std._Container_base0*)vector);
             bounds[2] = ptr + capacity;
             bounds[1] = ptr + size;
             bounds[0] = ptr;
@@ -714,13 +714,13 @@ internal unsafe partial class Module1
         {
             uint capacity = EnumEntryVectorGrowTo(vector, size + _Count);
             FEATURE_ENUM_ENTRY_INFORMATION* ptr = EnumEntryAllocatorAllocate((std.EnumEntryAllocator*)((byte*)vector + 12), capacity);
-            fzz(vector, bounds[0], bounds[1], ptr);
+            EnumEntryVectorUninitializedMove(vector, bounds[0], bounds[1], ptr);
             if (bounds[0] != null)
             {
                 EnumEntryVectorDestroy(vector, bounds[0], bounds[1]);
                 EnumEntryAllocatorDeallocate((std.EnumEntryAllocator*)((byte*)vector + 12), bounds[0], EnumEntryVectorCapacity(vector));
             }
-            jps((std._Container_base0*)vector);
+            ContainerBaseOrphanAll((std._Container_base0*)vector);
             bounds[2] = ptr + capacity;
             bounds[1] = ptr + size;
             bounds[0] = ptr;
@@ -737,7 +737,7 @@ internal unsafe partial class Module1
     /// elements and the suffix are copied into a buffer of the grown capacity and the old buffer
     /// is released; otherwise the new elements are copied past the end and rotated into place.
     /// </summary>
-    internal static unsafe void ird(std.CInterfaceVector* self, std.CInterfaceConstIterator _Where, std.CInterfaceIterator _First, std.CInterfaceIterator _Last, std.forward_iterator_tag iteratorTag)
+    internal static unsafe void CInterfaceVectorInsertRange(std.CInterfaceVector* self, std.CInterfaceConstIterator _Where, std.CInterfaceIterator _First, std.CInterfaceIterator _Last, std.forward_iterator_tag iteratorTag)
     {
         uint count = (uint)(*(int*)&_Last - *(int*)&_First) >> 3;
         if (count == 0u)
@@ -747,25 +747,25 @@ internal unsafe partial class Module1
         boost.InterfaceImplSharedPtr* first = (boost.InterfaceImplSharedPtr*)*(int*)self;
         boost.InterfaceImplSharedPtr* last = (boost.InterfaceImplSharedPtr*)*(int*)((byte*)self + 4);
         boost.InterfaceImplSharedPtr* position = (boost.InterfaceImplSharedPtr*)*(int*)&_Where;
-        uint used = ioe(self);
-        if (ioz(self) < used + count)
+        uint used = CInterfaceVectorSize(self);
+        if (CInterfaceVectorCapacity(self) < used + count)
         {
-            uint capacity = ipx(self, used + count);
-            boost.InterfaceImplSharedPtr* ptr = ipo((std.CInterfaceAllocator*)((byte*)self + 12), capacity);
-            boost.InterfaceImplSharedPtr* next = iqr(self, first, position, ptr);
-            next = isf(self, _First, _Last, next);
-            iqr(self, position, last, next);
+            uint capacity = CInterfaceVectorGrowTo(self, used + count);
+            boost.InterfaceImplSharedPtr* ptr = CInterfaceAllocatorAllocate((std.CInterfaceAllocator*)((byte*)self + 12), capacity);
+            boost.InterfaceImplSharedPtr* next = CInterfaceVectorUninitializedMove(self, first, position, ptr);
+            next = CInterfaceVectorCopyInto(self, _First, _Last, next);
+            CInterfaceVectorUninitializedMove(self, position, last, next);
             if (first != null)
             {
-                ipd(self, first, last);
-                ipn((std.CInterfaceAllocator*)((byte*)self + 12), first, ioz(self));
+                CInterfaceVectorDestroy(self, first, last);
+                CInterfaceAllocatorDeallocate((std.CInterfaceAllocator*)((byte*)self + 12), first, CInterfaceVectorCapacity(self));
             }
             VectorAdoptStorage(self, ptr, used + count, capacity, 8u);
         }
         else
         {
-            isf(self, _First, _Last, last);
-            isg(position, last, (boost.InterfaceImplSharedPtr*)((byte*)last + count * 8u));
+            CInterfaceVectorCopyInto(self, _First, _Last, last);
+            RotateInterfaceImpls(position, last, (boost.InterfaceImplSharedPtr*)((byte*)last + count * 8u));
             *(int*)((byte*)self + 4) = *(int*)((byte*)self + 4) + (int)(count * 8u);
         }
     }
@@ -775,7 +775,7 @@ internal unsafe partial class Module1
     /// fit, the prefix, the new bytes and the suffix go into a buffer of the capacity _Grow_to
     /// proposes; otherwise the suffix is shifted up and the new bytes written in the gap.
     /// </summary>
-    internal static unsafe void jlh(std.ByteVector* self, std.ByteVectorConstIterator _Where, sbyte* _First, sbyte* _Last, std.forward_iterator_tag iteratorTag)
+    internal static unsafe void ByteVectorInsertRange(std.ByteVector* self, std.ByteVectorConstIterator _Where, sbyte* _First, sbyte* _Last, std.forward_iterator_tag iteratorTag)
     {
         uint count = (uint)(_Last - _First);
         if (count == 0u)
@@ -798,7 +798,7 @@ internal unsafe partial class Module1
             {
                 deallocate((std.ByteAllocator*)((byte*)self + 12), first, capacity(self));
             }
-            jps((std._Container_base0*)self);
+            ContainerBaseOrphanAll((std._Container_base0*)self);
             *(int*)((byte*)self + 8) = (int)ptr + (int)newCapacity;
             *(int*)((byte*)self + 4) = (int)ptr + (int)(used + count);
             *(int*)self = (int)ptr;
@@ -813,16 +813,16 @@ internal unsafe partial class Module1
 
     /// <summary>
     /// Builds the byte vector from [_First, _Last): it starts empty and the range is inserted at
-    /// its start through jlf.
+    /// its start through ByteVectorInsertRange.
     /// </summary>
-    internal static unsafe void jla(std.ByteVector* self, sbyte* _First, sbyte* _Last, std.input_iterator_tag iteratorTag)
+    internal static unsafe void ByteVectorConstructFromRange(std.ByteVector* self, sbyte* _First, sbyte* _Last, std.input_iterator_tag iteratorTag)
     {
         *(int*)self = 0;
         *(int*)((byte*)self + 4) = 0;
         *(int*)((byte*)self + 8) = 0;
         std.ByteVectorConstIterator _Where;
         *(int*)&_Where = 0;
-        jlf(self, _Where, _First, _Last);
+        ByteVectorInsertRange(self, _Where, _First, _Last);
     }
 
     #endregion
@@ -831,15 +831,15 @@ internal unsafe partial class Module1
 
     internal static unsafe void StringAssign(std.String* self, std.String* _Right, uint _Roff, uint _Count)
     {
-        drk(self, _Right, _Roff, _Count);
+        StringAssignCore(self, _Right, _Roff, _Count);
     }
 
-    internal static unsafe uint ffs(std.String* self, sbyte* _Ptr, uint _Off, uint _Count)
+    internal static unsafe uint StringFind(std.String* self, sbyte* _Ptr, uint _Off, uint _Count)
     {
         return find(self, _Ptr, _Off, _Count);
     }
 
-    internal static unsafe void jlc(std.String* self, std.ByteVectorIterator _First, std.ByteVectorIterator _Last, std.forward_iterator_tag iteratorTag)
+    internal static unsafe void StringConstructFromByteRange(std.String* self, std.ByteVectorIterator _First, std.ByteVectorIterator _Last, std.forward_iterator_tag iteratorTag)
     {
         _Construct2(self, *(std.ByteVectorConstIterator*)&_First, *(std.ByteVectorConstIterator*)&_Last, iteratorTag);
     }
@@ -871,9 +871,9 @@ internal unsafe partial class Module1
 
     /// <summary>
     /// Copy-constructs a 168-byte interface record: its five strings (offsets 0 to 0x70, 28 bytes
-    /// apart) start empty, then gmi assigns the whole record.
+    /// apart) start empty, then InterfaceInfoAssign assigns the whole record.
     /// </summary>
-    internal static unsafe void ecv(IF_INFO* self, IF_INFO* _Right)
+    internal static unsafe void InterfaceInfoCopyConstruct(IF_INFO* self, IF_INFO* _Right)
     {
         for (int offset = 0; offset <= 0x70; offset += 0x1c)
         {
@@ -881,14 +881,14 @@ internal unsafe partial class Module1
             *(int*)((byte*)self + offset + 16) = 0;
             *((byte*)self + offset) = 0;
         }
-        gmi(self, _Right);
+        InterfaceInfoAssign(self, _Right);
     }
 
     /// <summary>
     /// Destroys an interface record: its five strings, last first, free their heap text (capacity
     /// 16 or more) and are left empty.
     /// </summary>
-    internal static unsafe void gmh(IF_INFO* self)
+    internal static unsafe void InterfaceInfoDestruct(IF_INFO* self)
     {
         for (int offset = 0x70; offset >= 0; offset -= 0x1c)
         {
@@ -905,7 +905,7 @@ internal unsafe partial class Module1
 
     /// <summary>
     /// Copy-constructs a 180-byte device record: the word at offset 0, which assignment leaves
-    /// alone, is taken from _Val; the six strings (offsets 4 to 144) start empty; fsz then assigns
+    /// alone, is taken from _Val; the six strings (offsets 4 to 144) start empty; CommonDeviceInfoAssign then assigns
     /// the strings and the bytes at 172 to 177.
     /// </summary>
     internal static unsafe void CopyConstructDeviceInfo(COMMON_DEVICE_INFO* self, COMMON_DEVICE_INFO* _Val)
@@ -917,42 +917,42 @@ internal unsafe partial class Module1
             *(int*)((byte*)self + offset + 16) = 0;
             *((byte*)self + offset) = 0;
         }
-        fsz(self, _Val);
+        CommonDeviceInfoAssign(self, _Val);
     }
 
-    internal static unsafe DEV_INFO* gjs(DEV_INFO* self, DEV_INFO* _Right)
+    internal static unsafe DEV_INFO* DevInfoCopyAssign(DEV_INFO* self, DEV_INFO* _Right)
     {
         return DevInfoAssign(self, _Right);
     }
 
     internal static unsafe void ConstructEnumEntry(FEATURE_ENUM_ENTRY_INFORMATION* _Ptr, FEATURE_ENUM_ENTRY_INFORMATION* _Val)
     {
-        gax(_Ptr, _Val);
+        EnumEntryConstructInPlace(_Ptr, _Val);
     }
 
     internal static unsafe void EnumEntryAllocatorConstruct(std.EnumEntryAllocator* _Alval, FEATURE_ENUM_ENTRY_INFORMATION* _Pdest, FEATURE_ENUM_ENTRY_INFORMATION* _Src)
     {
-        jzl(_Alval, _Pdest, _Src);
+        EnumEntryCopyConstruct(_Alval, _Pdest, _Src);
     }
 
     internal static unsafe void DeviceInfoVectorTidy(std.CommonDeviceInfoVector* vector)
     {
-        ftk(vector);
+        DeviceInfoVectorTidyCore(vector);
     }
 
     internal static unsafe void ContainerBaseSwap(std._Container_base0* self, std._Container_base0* _Right)
     {
-        jsa(self, _Right);
+        ContainerBaseSwapAll(self, _Right);
     }
 
-    internal static unsafe void ege(std.DataStreamVector* self)
+    internal static unsafe void DataStreamVectorTidy(std.DataStreamVector* self)
     {
         TidyDataStreamVector(self);
     }
 
     internal static unsafe void GxExceptionDestruct(CGxException* self)
     {
-        dvw(self);
+        GxExceptionDestructNative(self);
     }
 
     #endregion
@@ -964,7 +964,7 @@ internal unsafe partial class Module1
     /// offset 112 against the first string of _Right.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool ikb(DeviceInfoIdMatch.COMPARE* self, boost.DeviceSharedPtr* _Left, DEV_INFO* _Right)
+    internal static unsafe bool DeviceInfoIdMatchCompare(DeviceInfoIdMatch.COMPARE* self, boost.DeviceSharedPtr* _Left, DEV_INFO* _Right)
     {
         return StringEquals((std.String*)(*(int*)_Left + 112), (std.String*)_Right);
     }
@@ -973,7 +973,7 @@ internal unsafe partial class Module1
     /// Matches two interfaces by ID: the first strings of their records at offset 108.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool inl(InterfaceIdMatch.COMPARE* self, boost.InterfaceImplSharedPtr* _Left, boost.InterfaceImplSharedPtr* _Right)
+    internal static unsafe bool InterfaceIdMatchCompare(InterfaceIdMatch.COMPARE* self, boost.InterfaceImplSharedPtr* _Left, boost.InterfaceImplSharedPtr* _Right)
     {
         return StringEquals((std.String*)(*(int*)_Left + 108), (std.String*)(*(int*)_Right + 108));
     }
@@ -983,7 +983,7 @@ internal unsafe partial class Module1
     /// record at offset 108 against the first string of _Right.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool inp(InterfaceInfoIdMatch.COMPARE* self, boost.InterfaceImplSharedPtr* _Left, IF_INFO* _Right)
+    internal static unsafe bool InterfaceInfoIdMatchCompare(InterfaceInfoIdMatch.COMPARE* self, boost.InterfaceImplSharedPtr* _Left, IF_INFO* _Right)
     {
         return StringEquals((std.String*)(*(int*)_Left + 108), (std.String*)_Right);
     }
@@ -992,12 +992,12 @@ internal unsafe partial class Module1
 
     #region Device offline event
 
-    internal static unsafe void fkm(CDeviceOfflineEvent* self, void* hRemoteDevicePort)
+    internal static unsafe void DeviceOfflineEventSetHandleDevice(CDeviceOfflineEvent* self, void* hRemoteDevicePort)
     {
         SetHandleDevice(self, hRemoteDevicePort);
     }
 
-    internal static unsafe void fkn(CDeviceOfflineEvent* self)
+    internal static unsafe void DeviceOfflineEventUnregister(CDeviceOfflineEvent* self)
     {
         Unregister(self);
     }
@@ -1007,20 +1007,20 @@ internal unsafe partial class Module1
     #region Native classes of the vendor's runtime
 
     /// <summary>
-    /// Destroys the device offline event that hrx then frees.
+    /// Destroys the device offline event that OfflineEventPtrDestruct then frees.
     /// </summary>
-    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "fki")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern void fki(CDeviceOfflineEvent* self);
+    internal static extern void DeviceOfflineEventDestruct(CDeviceOfflineEvent* self);
 
     /// <summary>
-    /// Hands the offline callback registered as hCallback back to the event (hqz).
+    /// Hands the offline callback registered as hCallback back to the event (DeviceUnregisterOfflineCallback).
     /// </summary>
-    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "fkk")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern void fkk(CDeviceOfflineEvent* self, void* hCallback);
+    internal static extern void DeviceOfflineEventUnregisterCallback(CDeviceOfflineEvent* self, void* hCallback);
 
     [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1029,114 +1029,114 @@ internal unsafe partial class Module1
     internal static extern bool fkq(CDeviceOfflineEvent* self);
 
     /// <summary>
-    /// Flushes the queue of remote device events (hrc).
+    /// Flushes the queue of remote device events (DeviceFlushRemoteEventQueue).
     /// </summary>
-    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "frx")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern void frx(CRemoteDeviceEvent* self);
+    internal static extern void RemoteDeviceEventFlushQueue(CRemoteDeviceEvent* self);
 
     /// <summary>
-    /// Starts the thread that gets the remote device events of hDevice into the node map; frz
+    /// Starts the thread that gets the remote device events of hDevice into the node map; RemoteDeviceEventStopThread
     /// stops it.
     /// </summary>
-    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "fry")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern void fry(CRemoteDeviceEvent* self, void* hDevice, GenApi_3_0.CNodeMapRef* objNodeMapRef);
+    internal static extern void RemoteDeviceEventStartThread(CRemoteDeviceEvent* self, void* hDevice, GenApi_3_0.CNodeMapRef* objNodeMapRef);
 
-    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "frz")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern void frz(CRemoteDeviceEvent* self);
-
-    /// <summary>
-    /// The number of remote device events in the queue (hrb).
-    /// </summary>
-    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern uint fsb(CRemoteDeviceEvent* self);
+    internal static extern void RemoteDeviceEventStopThread(CRemoteDeviceEvent* self);
 
     /// <summary>
-    /// The step that hro guards for the device handle hDevice; hrp undoes it with hwp.
+    /// The number of remote device events in the queue (DeviceGetRemoteEventCount).
     /// </summary>
-    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "fsb")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern void hrd(CDevice* self, void* hDevice);
-
-    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    internal static extern void hwp(CGcObject* self);
+    internal static extern uint RemoteDeviceEventGetQueueCount(CRemoteDeviceEvent* self);
 
     /// <summary>
-    /// The transport-layer manager that imf hands out.
+    /// The step that UpdateDSListAgencyConstruct guards for the device handle hDevice; UpdateDSListAgencyDestruct undoes it with GcObjectClearChildren.
     /// </summary>
-    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "hrd")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern CTLManager* iuj();
+    internal static extern void DeviceUpdateDSList(CDevice* self, void* hDevice);
+
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "hwp")]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern void GcObjectClearChildren(CGcObject* self);
 
     /// <summary>
-    /// Loads the producers named in vecCtiFiles (iuq); iup undoes it.
+    /// The transport-layer manager that GetTLManager hands out.
     /// </summary>
-    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "iuj")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern void ium(CTLManager* self, std.StringVector* vecCtiFiles);
+    internal static extern CTLManager* GetNativeTLManager();
 
-    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    /// <summary>
+    /// Loads the producers named in vecCtiFiles (TLManagerInitAgencyConstruct); TLManagerUninitialize undoes it.
+    /// </summary>
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "ium")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern void iup(CTLManager* self);
+    internal static extern void TLManagerInitialize(CTLManager* self, std.StringVector* vecCtiFiles);
+
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "iup")]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern void TLManagerUninitialize(CTLManager* self);
 
     /// <summary>
     /// Runs the updaters of the list within nTimeOut and sets bOneListChanged when one of them
-    /// changed (jbt, jbz).
+    /// changed (GenericParallelUpdaterUpdate, GevParallelUpdaterUpdate).
     /// </summary>
-    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "jbn")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern void jbn(std.TLVector* self, ulong nTimeOut, bool* bOneListChanged);
+    internal static extern void TLVectorRunUpdaters(std.TLVector* self, ulong nTimeOut, bool* bOneListChanged);
 
     /// <summary>
-    /// The body of the XML analyzer's clean-up; when it throws, jjc runs jje and passes the exception on.
+    /// The body of the XML analyzer's clean-up; when it throws, XmlAnalyzerCleanup runs XmlAnalyzerCleanupUnwind and passes the exception on.
     /// </summary>
-    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "jjd")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern void jjd(CXMLAnalyzer* self);
+    internal static extern void XmlAnalyzerCleanupBody(CXMLAnalyzer* self);
 
-    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "jje")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern void jje(CXMLAnalyzer* self);
+    internal static extern void XmlAnalyzerCleanupUnwind(CXMLAnalyzer* self);
 
     /// <summary>
     /// The buffer information query of the GenTL library object, for hBuffer of hDataStream.
     /// </summary>
-    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "gzx")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern int gzx(int objGenTLLib, int hDataStream, int hBuffer, int nInfoCmd, int* pType, void* pBuffer, uint* pSize);
+    internal static extern int GenTLLibGetBufferInfo(int objGenTLLib, int hDataStream, int hBuffer, int nInfoCmd, int* pType, void* pBuffer, uint* pSize);
 
     /// <summary>
     /// The data stream ID query of the GenTL library object, for stream nIndex of hDevice.
     /// </summary>
-    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "gzj")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern int gzj(int objGenTLLib, int hDevice, uint nIndex, sbyte* pID, uint* pSize);
+    internal static extern int GenTLLibGetDataStreamID(int objGenTLLib, int hDevice, uint nIndex, sbyte* pID, uint* pSize);
 
     /// <summary>
     /// The data stream information query of the GenTL library object.
     /// </summary>
-    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "gzs")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern int gzs(int objGenTLLib, int hDataStream, int nInfoCmd, int* pType, void* pBuffer, uint* pSize);
+    internal static extern int GenTLLibGetDataStreamInfo(int objGenTLLib, int hDataStream, int nInfoCmd, int* pType, void* pBuffer, uint* pSize);
 
     #endregion
 }

@@ -31,12 +31,12 @@ internal unsafe partial class Module1
     /// <summary>
     /// Storage for count 48-byte interface records; nothing is constructed.
     /// </summary>
-    internal static unsafe GEV_IF_INFO* gid(uint count, GEV_IF_INFO* valueType)
+    internal static unsafe GEV_IF_INFO* AllocateIfInfos(uint count, GEV_IF_INFO* valueType)
     {
         return (GEV_IF_INFO*)@new(count * 48u);
     }
 
-    internal static unsafe int** gva(uint count, int valueType)
+    internal static unsafe int** AllocateIntPointers(uint count, int valueType)
     {
         return (int**)@new(count * 4u);
     }
@@ -45,32 +45,32 @@ internal unsafe partial class Module1
     /// Map nodes are 48 bytes: three links, the 28-byte key and its 4-byte value, then the colour
     /// and sentinel bytes at 44 and 45.
     /// </summary>
-    internal static unsafe std.StringBoolMapNodeBase._Node* hcu(uint count, int valueType)
+    internal static unsafe std.StringBoolMapNodeBase._Node* AllocateStringBoolMapNodes(uint count, int valueType)
     {
         return (std.StringBoolMapNodeBase._Node*)@new(count * 48u);
     }
 
-    internal static unsafe CBuffer** hox(uint count, uint valueType)
+    internal static unsafe CBuffer** AllocateBuffers(uint count, uint valueType)
     {
         return (CBuffer**)@new(count * 4u);
     }
 
-    internal static unsafe CNewBufferEvent** hoy(uint count, uint valueType)
+    internal static unsafe CNewBufferEvent** AllocateNewBufferEvents(uint count, uint valueType)
     {
         return (CNewBufferEvent**)@new(count * 4u);
     }
 
-    internal static unsafe boost.GcObjectSharedPtr* hyk(uint count, boost.GcObjectSharedPtr* valueType)
+    internal static unsafe boost.GcObjectSharedPtr* AllocateGcObjectPointers(uint count, boost.GcObjectSharedPtr* valueType)
     {
         return (boost.GcObjectSharedPtr*)@new(count * 8u);
     }
 
-    internal static unsafe SPECIAL_INFO** iey(uint count, SPECIAL_INFO** valueType)
+    internal static unsafe SPECIAL_INFO** AllocateSpecialInfos(uint count, SPECIAL_INFO** valueType)
     {
         return (SPECIAL_INFO**)@new(count * 4u);
     }
 
-    internal static unsafe GevDeviceSharedPtr* igu(uint count, GevDeviceSharedPtr* valueType)
+    internal static unsafe GevDeviceSharedPtr* AllocateGevDevicePointers(uint count, GevDeviceSharedPtr* valueType)
     {
         return (GevDeviceSharedPtr*)@new(count * 8u);
     }
@@ -84,7 +84,7 @@ internal unsafe partial class Module1
     /// a block of the grown capacity allocated; the records move into it, the old block is freed
     /// and the words at 0, 4 and 8 point into the new one.
     /// </summary>
-    internal static unsafe void gge(std.IfInfoVector* vector, uint count)
+    internal static unsafe void IfInfoVectorReserve(std.IfInfoVector* vector, uint count)
     {
         uint size = IfInfoVectorSize(vector);
         if (IfInfoVectorCapacity(vector) < size + count)
@@ -102,9 +102,9 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Same growth as gge, for the 48-byte device records.
+    /// Same growth as IfInfoVectorReserve, for the 48-byte device records.
     /// </summary>
-    internal static unsafe void ggq(std.DevInfoVector* vector, uint count)
+    internal static unsafe void DevInfoVectorReserve(std.DevInfoVector* vector, uint count)
     {
         uint size = GetGevDeviceCount(vector);
         if (DevInfoVectorCapacity(vector) < size + count)
@@ -122,29 +122,29 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Same growth as gge, for the vector of 4-byte int pointers.
+    /// Same growth as IfInfoVectorReserve, for the vector of 4-byte int pointers.
     /// </summary>
-    internal static unsafe void guf(std.IntPtrVector* self, uint count)
+    internal static unsafe void IntPtrVectorReserve(std.IntPtrVector* self, uint count)
     {
-        uint size = gun(self);
-        if (gum(self) < size + count)
+        uint size = IntPtrVectorSize(self);
+        if (IntPtrVectorCapacity(self) < size + count)
         {
-            uint capacity = guq(self, size + count);
+            uint capacity = IntPtrVectorGrowTo(self, size + count);
             std.IntPtrAllocator* allocator = (std.IntPtrAllocator*)((byte*)self + 12);
-            int** storage = gut(allocator, capacity);
-            guy(self, (int**)*(int*)self, (int**)*(int*)((byte*)self + 4), storage);
+            int** storage = IntPtrAllocatorAllocate(allocator, capacity);
+            IntPtrVectorUninitializedMove(self, (int**)*(int*)self, (int**)*(int*)((byte*)self + 4), storage);
             if (*(int*)self != 0)
             {
-                gus(allocator, (int**)*(int*)self, gum(self));
+                IntPtrAllocatorDeallocate(allocator, (int**)*(int*)self, IntPtrVectorCapacity(self));
             }
             VectorAdoptStorage(self, storage, size, capacity, 4u);
         }
     }
 
     /// <summary>
-    /// Same growth as gge, for the vector of buffer pointers.
+    /// Same growth as IfInfoVectorReserve, for the vector of buffer pointers.
     /// </summary>
-    internal static unsafe void hmp(std.BufferVector* vector, uint count)
+    internal static unsafe void BufferVectorReserve(std.BufferVector* vector, uint count)
     {
         uint size = BufferVectorSize(vector);
         if (BufferVectorCapacity(vector) < size + count)
@@ -152,7 +152,7 @@ internal unsafe partial class Module1
             uint capacity = BufferVectorGrowTo(vector, size + count);
             std.BufferAllocator* allocator = (std.BufferAllocator*)((byte*)vector + 12);
             CBuffer** storage = BufferAllocatorAllocate(allocator, capacity);
-            hov(vector, (CBuffer**)*(int*)vector, (CBuffer**)*(int*)((byte*)vector + 4), storage);
+            BufferVectorUninitializedMove(vector, (CBuffer**)*(int*)vector, (CBuffer**)*(int*)((byte*)vector + 4), storage);
             if (*(int*)vector != 0)
             {
                 BufferAllocatorDeallocate(allocator, (CBuffer**)*(int*)vector, BufferVectorCapacity(vector));
@@ -162,16 +162,16 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Same growth as gge, for the vector of new-buffer event pointers.
+    /// Same growth as IfInfoVectorReserve, for the vector of new-buffer event pointers.
     /// </summary>
-    internal static unsafe void hna(std.NewBufferEventVector* vector, uint count)
+    internal static unsafe void NewBufferEventVectorReserve(std.NewBufferEventVector* vector, uint count)
     {
         uint size = NewBufferEventVectorSize(vector);
         if (NewBufferEventVectorCapacity(vector) < size + count)
         {
             uint capacity = NewBufferEventVectorGrowTo(vector, size + count);
             CNewBufferEvent** storage = NewBufferEventAllocatorAllocate((std.NewBufferEventAllocator*)((byte*)vector + 12), capacity);
-            how(vector, (CNewBufferEvent**)*(int*)vector, (CNewBufferEvent**)*(int*)((byte*)vector + 4), storage);
+            NewBufferEventVectorUninitializedMove(vector, (CNewBufferEvent**)*(int*)vector, (CNewBufferEvent**)*(int*)((byte*)vector + 4), storage);
             if (*(int*)vector != 0)
             {
                 delete((void*)*(int*)vector);
@@ -181,10 +181,10 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Same growth as gge, for the 8-byte object pointers; the moved-from elements are destroyed
+    /// Same growth as IfInfoVectorReserve, for the 8-byte object pointers; the moved-from elements are destroyed
     /// before their block is freed.
     /// </summary>
-    internal static unsafe void hxi(std.ObjectVector* vector, uint count)
+    internal static unsafe void ObjectVectorReserve(std.ObjectVector* vector, uint count)
     {
         boost.GcObjectSharedPtr* first = (boost.GcObjectSharedPtr*)*(int*)vector;
         boost.GcObjectSharedPtr* last = (boost.GcObjectSharedPtr*)*(int*)((byte*)vector + 4);
@@ -205,9 +205,9 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Same growth as gge, for the 4-byte special-info pointers.
+    /// Same growth as IfInfoVectorReserve, for the 4-byte special-info pointers.
     /// </summary>
-    internal static unsafe void idb(std.SpecialInfoVector* vector, uint count)
+    internal static unsafe void SpecialInfoVectorReserve(std.SpecialInfoVector* vector, uint count)
     {
         uint size = SpecialInfoVectorSize(vector);
         if (SpecialInfoVectorCapacity(vector) < size + count)
@@ -225,9 +225,9 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Same growth as hxi, for the 8-byte device pointers.
+    /// Same growth as ObjectVectorReserve, for the 8-byte device pointers.
     /// </summary>
-    internal static unsafe void ifh(std.GevDeviceVector* self, uint count)
+    internal static unsafe void DeviceVectorReserve(std.GevDeviceVector* self, uint count)
     {
         GevDeviceSharedPtr* first = (GevDeviceSharedPtr*)*(int*)self;
         GevDeviceSharedPtr* last = (GevDeviceSharedPtr*)*(int*)((byte*)self + 4);
@@ -255,11 +255,11 @@ internal unsafe partial class Module1
     /// Frees the interface records' block (the records need no destructor) and zeroes the words
     /// at 0, 4 and 8, so a second tidy does nothing.
     /// </summary>
-    internal static unsafe void ggf(std.IfInfoVector* vector)
+    internal static unsafe void IfInfoVectorTidy(std.IfInfoVector* vector)
     {
         if (*(int*)vector != 0)
         {
-            jps((std._Container_base0*)vector);
+            ContainerBaseOrphanAll((std._Container_base0*)vector);
             delete((void*)*(int*)vector);
         }
         *(int*)vector = 0;
@@ -268,13 +268,13 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Same tidy as ggf, for the device records.
+    /// Same tidy as IfInfoVectorTidy, for the device records.
     /// </summary>
-    internal static unsafe void ega(std.DevInfoVector* vector)
+    internal static unsafe void DevInfoVectorTidy(std.DevInfoVector* vector)
     {
         if (*(int*)vector != 0)
         {
-            jps((std._Container_base0*)vector);
+            ContainerBaseOrphanAll((std._Container_base0*)vector);
             delete((void*)*(int*)vector);
         }
         *(int*)vector = 0;
@@ -283,16 +283,16 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Each 176-byte DEV_INFO is destroyed with eco before the block is freed.
+    /// Each 176-byte DEV_INFO is destroyed with DeviceInfoDestruct before the block is freed.
     /// </summary>
-    internal static unsafe void gjz(std.DeviceInfoVector* vector)
+    internal static unsafe void DeviceInfoVectorTidy(std.DeviceInfoVector* vector)
     {
         if (*(int*)vector != 0)
         {
-            jps((std._Container_base0*)vector);
+            ContainerBaseOrphanAll((std._Container_base0*)vector);
             for (byte* element = (byte*)*(int*)vector; element != (byte*)*(int*)((byte*)vector + 4); element += 176)
             {
-                eco((DEV_INFO*)element);
+                DeviceInfoDestruct((DEV_INFO*)element);
             }
             delete((void*)*(int*)vector);
         }
@@ -304,11 +304,11 @@ internal unsafe partial class Module1
     /// <summary>
     /// Each 8-byte interface pointer is released before the block is freed.
     /// </summary>
-    internal static unsafe void eqv(std.InterfaceVector* vector)
+    internal static unsafe void InterfaceVectorTidy(std.InterfaceVector* vector)
     {
         if (*(int*)vector != 0)
         {
-            jps((std._Container_base0*)vector);
+            ContainerBaseOrphanAll((std._Container_base0*)vector);
             DestroyRange((boost.InterfaceSharedPtr*)*(int*)vector, (boost.InterfaceSharedPtr*)*(int*)((byte*)vector + 4), (std.InterfaceAllocator*)((byte*)vector + 12), default(std._Nonscalar_ptr_iterator_tag));
             delete((void*)*(int*)vector);
         }
@@ -320,7 +320,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// The entry vector is the device vector of Module1.10.cs, so its tidy is DeviceVectorTidy.
     /// </summary>
-    internal static unsafe void idh(std.GevDeviceVector* vector)
+    internal static unsafe void EntryVectorTidy(std.GevDeviceVector* vector)
     {
         DeviceVectorTidy(vector);
     }
@@ -329,7 +329,7 @@ internal unsafe partial class Module1
     /// Copy construction into a zeroed vector: a block for right's size is taken (none for an
     /// empty right) and right's pointers are copied into it.
     /// </summary>
-    internal static unsafe void icz(std.SpecialInfoVector* vector, std.SpecialInfoVector* right)
+    internal static unsafe void SpecialInfoVectorCopyElements(std.SpecialInfoVector* vector, std.SpecialInfoVector* right)
     {
         uint count = SpecialInfoVectorSize(right);
         if (count != 0u)
@@ -342,16 +342,16 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Copy construction of the 16-byte chunk entries into a zeroed vector: fpx takes the block
-    /// for right's size (and reports false for an empty right), fqq copies the entries.
+    /// Copy construction of the 16-byte chunk entries into a zeroed vector: ChunkVectorBuy takes the block
+    /// for right's size (and reports false for an empty right), ChunkVectorUninitializedCopy copies the entries.
     /// </summary>
-    internal static unsafe void hgo(std.ChunkVector* self, std.ChunkVector* right)
+    internal static unsafe void ChunkVectorCopyElements(std.ChunkVector* self, std.ChunkVector* right)
     {
         GenTL.Client.S_SINGLE_CHUNK_DATA* first = (GenTL.Client.S_SINGLE_CHUNK_DATA*)*(int*)right;
         GenTL.Client.S_SINGLE_CHUNK_DATA* last = (GenTL.Client.S_SINGLE_CHUNK_DATA*)*(int*)((byte*)right + 4);
-        if (fpx(self, (uint)((*(int*)((byte*)right + 4) - *(int*)right) >> 4)))
+        if (ChunkVectorBuy(self, (uint)((*(int*)((byte*)right + 4) - *(int*)right) >> 4)))
         {
-            *(int*)((byte*)self + 4) = (int)fqq(self, first, last, (GenTL.Client.S_SINGLE_CHUNK_DATA*)*(int*)self);
+            *(int*)((byte*)self + 4) = (int)ChunkVectorUninitializedCopy(self, first, last, (GenTL.Client.S_SINGLE_CHUNK_DATA*)*(int*)self);
         }
     }
 
@@ -361,7 +361,7 @@ internal unsafe partial class Module1
     /// elements and the back part, and the old block is released. Otherwise they are copied
     /// after the end and rotated into place.
     /// </summary>
-    internal static unsafe void iac(std.InterfaceVector* vector, std.InterfaceConstIterator where, std.InterfaceIterator first, std.InterfaceIterator last, std.forward_iterator_tag category)
+    internal static unsafe void InterfaceVectorInsertRange(std.InterfaceVector* vector, std.InterfaceConstIterator where, std.InterfaceIterator first, std.InterfaceIterator last, std.forward_iterator_tag category)
     {
         boost.InterfaceSharedPtr* position = (boost.InterfaceSharedPtr*)*(int*)&where;
         uint count = (uint)((*(int*)&last - *(int*)&first) >> 3);
@@ -400,9 +400,9 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Same insertion as iac, for the device pointers.
+    /// Same insertion as InterfaceVectorInsertRange, for the device pointers.
     /// </summary>
-    internal static unsafe void iae(std.DeviceVector* vector, std.DeviceConstIterator where, std.DeviceIterator first, std.DeviceIterator last, std.forward_iterator_tag category)
+    internal static unsafe void DeviceVectorInsertRange(std.DeviceVector* vector, std.DeviceConstIterator where, std.DeviceIterator first, std.DeviceIterator last, std.forward_iterator_tag category)
     {
         boost.DeviceSharedPtr* position = (boost.DeviceSharedPtr*)*(int*)&where;
         uint count = (uint)((*(int*)&last - *(int*)&first) >> 3);
@@ -449,7 +449,7 @@ internal unsafe partial class Module1
     /// Moves the interface records into raw storage one by one and returns the end of the moved
     /// range.
     /// </summary>
-    internal static unsafe GEV_IF_INFO* giz(GEV_IF_INFO* first, GEV_IF_INFO* last, GEV_IF_INFO* destination, std.IfInfoAllocator* allocator, GEV_IF_INFO* valueType, std._Nonscalar_ptr_iterator_tag category)
+    internal static unsafe GEV_IF_INFO* IfInfoUninitializedMove(GEV_IF_INFO* first, GEV_IF_INFO* last, GEV_IF_INFO* destination, std.IfInfoAllocator* allocator, GEV_IF_INFO* valueType, std._Nonscalar_ptr_iterator_tag category)
     {
         for (; first != last; first = (GEV_IF_INFO*)((byte*)first + 48))
         {
@@ -459,7 +459,7 @@ internal unsafe partial class Module1
         return destination;
     }
 
-    internal static unsafe GEV_DEV_INFO* gjb(GEV_DEV_INFO* first, GEV_DEV_INFO* last, GEV_DEV_INFO* destination, std.DevInfoAllocator* allocator, GEV_DEV_INFO* valueType, std._Nonscalar_ptr_iterator_tag category)
+    internal static unsafe GEV_DEV_INFO* DevInfoUninitializedMove(GEV_DEV_INFO* first, GEV_DEV_INFO* last, GEV_DEV_INFO* destination, std.DevInfoAllocator* allocator, GEV_DEV_INFO* valueType, std._Nonscalar_ptr_iterator_tag category)
     {
         for (; first != last; first = (GEV_DEV_INFO*)((byte*)first + 48))
         {
@@ -472,7 +472,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Copies the interface records between the two iterators into raw storage.
     /// </summary>
-    internal static unsafe GEV_IF_INFO* iiy(std.IfInfoConstIterator first, std.IfInfoConstIterator last, GEV_IF_INFO* destination, std.IfInfoAllocator* allocator, std._Nonscalar_ptr_iterator_tag category)
+    internal static unsafe GEV_IF_INFO* InterfaceInfoUninitializedMove(std.IfInfoConstIterator first, std.IfInfoConstIterator last, GEV_IF_INFO* destination, std.IfInfoAllocator* allocator, std._Nonscalar_ptr_iterator_tag category)
     {
         for (byte* source = (byte*)*(int*)&first; source != (byte*)*(int*)&last; source += 48)
         {
@@ -485,7 +485,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Fills count 16-byte chunk entries with copies of *value.
     /// </summary>
-    internal static unsafe void hhl(GenTL.Client.S_SINGLE_CHUNK_DATA* first, uint count, GenTL.Client.S_SINGLE_CHUNK_DATA* value, std.ChunkAllocator* allocator, uint valueType, std._Nonscalar_ptr_iterator_tag category)
+    internal static unsafe void ChunkUninitializedFill(GenTL.Client.S_SINGLE_CHUNK_DATA* first, uint count, GenTL.Client.S_SINGLE_CHUNK_DATA* value, std.ChunkAllocator* allocator, uint valueType, std._Nonscalar_ptr_iterator_tag category)
     {
         for (; count > 0u; count--)
         {
@@ -498,7 +498,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Copies the 16-byte chunk entries [first, last) into raw storage and returns its end.
     /// </summary>
-    internal static unsafe GenTL.Client.S_SINGLE_CHUNK_DATA* hho(GenTL.Client.S_SINGLE_CHUNK_DATA* first, GenTL.Client.S_SINGLE_CHUNK_DATA* last, GenTL.Client.S_SINGLE_CHUNK_DATA* destination, std.ChunkAllocator* allocator, uint valueType, std._Nonscalar_ptr_iterator_tag category)
+    internal static unsafe GenTL.Client.S_SINGLE_CHUNK_DATA* ChunkUninitializedCopy(GenTL.Client.S_SINGLE_CHUNK_DATA* first, GenTL.Client.S_SINGLE_CHUNK_DATA* last, GenTL.Client.S_SINGLE_CHUNK_DATA* destination, std.ChunkAllocator* allocator, uint valueType, std._Nonscalar_ptr_iterator_tag category)
     {
         for (; first != last; first = (GenTL.Client.S_SINGLE_CHUNK_DATA*)((byte*)first + 16))
         {
@@ -513,7 +513,7 @@ internal unsafe partial class Module1
     /// Moves the 8-byte shared pointers into raw storage: each takes the object and counter words
     /// and leaves the source empty, so no count changes.
     /// </summary>
-    internal static unsafe boost.GcObjectSharedPtr* hze(boost.GcObjectSharedPtr* first, boost.GcObjectSharedPtr* last, boost.GcObjectSharedPtr* destination, std.ObjectAllocator* allocator, std._Nonscalar_ptr_iterator_tag category)
+    internal static unsafe boost.GcObjectSharedPtr* UninitializedMoveObjects(boost.GcObjectSharedPtr* first, boost.GcObjectSharedPtr* last, boost.GcObjectSharedPtr* destination, std.ObjectAllocator* allocator, std._Nonscalar_ptr_iterator_tag category)
     {
         for (; first != last; first = (boost.GcObjectSharedPtr*)((byte*)first + 8))
         {
@@ -527,37 +527,37 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Same move as hze: a device pointer is the same two-word shared pointer.
+    /// Same move as UninitializedMoveObjects: a device pointer is the same two-word shared pointer.
     /// </summary>
-    internal static unsafe GevDeviceSharedPtr* ihz(GevDeviceSharedPtr* first, GevDeviceSharedPtr* last, GevDeviceSharedPtr* destination, std.GevDeviceAllocator* allocator, GevDeviceSharedPtr* valueType, std._Nonscalar_ptr_iterator_tag category)
+    internal static unsafe GevDeviceSharedPtr* DeviceUninitializedMove(GevDeviceSharedPtr* first, GevDeviceSharedPtr* last, GevDeviceSharedPtr* destination, std.GevDeviceAllocator* allocator, GevDeviceSharedPtr* valueType, std._Nonscalar_ptr_iterator_tag category)
     {
-        return (GevDeviceSharedPtr*)hze((boost.GcObjectSharedPtr*)first, (boost.GcObjectSharedPtr*)last, (boost.GcObjectSharedPtr*)destination, (std.ObjectAllocator*)allocator, category);
+        return (GevDeviceSharedPtr*)UninitializedMoveObjects((boost.GcObjectSharedPtr*)first, (boost.GcObjectSharedPtr*)last, (boost.GcObjectSharedPtr*)destination, (std.ObjectAllocator*)allocator, category);
     }
 
     /// <summary>
-    /// Same move as hze, for the device pointers of the node vector.
+    /// Same move as UninitializedMoveObjects, for the device pointers of the node vector.
     /// </summary>
-    internal static unsafe boost.DeviceSharedPtr* ilw(boost.DeviceSharedPtr* first, boost.DeviceSharedPtr* last, boost.DeviceSharedPtr* destination, std.DeviceAllocator* allocator, std._Nonscalar_ptr_iterator_tag category)
+    internal static unsafe boost.DeviceSharedPtr* NodeUninitializedMove(boost.DeviceSharedPtr* first, boost.DeviceSharedPtr* last, boost.DeviceSharedPtr* destination, std.DeviceAllocator* allocator, std._Nonscalar_ptr_iterator_tag category)
     {
-        return (boost.DeviceSharedPtr*)hze((boost.GcObjectSharedPtr*)first, (boost.GcObjectSharedPtr*)last, (boost.GcObjectSharedPtr*)destination, (std.ObjectAllocator*)allocator, category);
+        return (boost.DeviceSharedPtr*)UninitializedMoveObjects((boost.GcObjectSharedPtr*)first, (boost.GcObjectSharedPtr*)last, (boost.GcObjectSharedPtr*)destination, (std.ObjectAllocator*)allocator, category);
     }
 
-    internal static unsafe boost.GcObjectSharedPtr* hzi(boost.GcObjectSharedPtr* first, boost.GcObjectSharedPtr* last, boost.GcObjectSharedPtr* destination, std.ObjectAllocator* allocator, int valueType, std._Nonscalar_ptr_iterator_tag category)
+    internal static unsafe boost.GcObjectSharedPtr* UninitializedCopyObjects(boost.GcObjectSharedPtr* first, boost.GcObjectSharedPtr* last, boost.GcObjectSharedPtr* destination, std.ObjectAllocator* allocator, int valueType, std._Nonscalar_ptr_iterator_tag category)
     {
         return ConstructObjects(first, last, destination, category);
     }
 
-    internal static unsafe boost.GcObjectSharedPtr* ilv(std.ObjectConstIterator first, std.ObjectConstIterator last, boost.GcObjectSharedPtr* destination, std.ObjectAllocator* allocator, std._Nonscalar_ptr_iterator_tag category)
+    internal static unsafe boost.GcObjectSharedPtr* ElementUninitializedMove(std.ObjectConstIterator first, std.ObjectConstIterator last, boost.GcObjectSharedPtr* destination, std.ObjectAllocator* allocator, std._Nonscalar_ptr_iterator_tag category)
     {
         return ConstructObjects((boost.GcObjectSharedPtr*)*(int*)&first, (boost.GcObjectSharedPtr*)*(int*)&last, destination, category);
     }
 
-    internal static unsafe boost.InterfaceSharedPtr* ibe(std.InterfaceIterator first, std.InterfaceIterator last, boost.InterfaceSharedPtr* destination, std.InterfaceAllocator* allocator, std._Nonscalar_ptr_iterator_tag category)
+    internal static unsafe boost.InterfaceSharedPtr* UninitializedCopyInterfaces(std.InterfaceIterator first, std.InterfaceIterator last, boost.InterfaceSharedPtr* destination, std.InterfaceAllocator* allocator, std._Nonscalar_ptr_iterator_tag category)
     {
         return UninitializedCopy((boost.InterfaceSharedPtr*)*(int*)&first, (boost.InterfaceSharedPtr*)*(int*)&last, destination);
     }
 
-    internal static unsafe boost.DeviceSharedPtr* ibk(std.DeviceIterator first, std.DeviceIterator last, boost.DeviceSharedPtr* destination, std.DeviceAllocator* allocator, std._Nonscalar_ptr_iterator_tag category)
+    internal static unsafe boost.DeviceSharedPtr* UninitializedCopyDevices(std.DeviceIterator first, std.DeviceIterator last, boost.DeviceSharedPtr* destination, std.DeviceAllocator* allocator, std._Nonscalar_ptr_iterator_tag category)
     {
         return NodeUninitializedCopy((boost.DeviceSharedPtr*)*(int*)&first, (boost.DeviceSharedPtr*)*(int*)&last, destination);
     }
@@ -570,7 +570,7 @@ internal unsafe partial class Module1
     /// Copy construction: the object word at 0 and the counter word at 4 are copied, and the
     /// counter gains a use.
     /// </summary>
-    internal static unsafe boost.GcObjectSharedPtr* hyz(boost.GcObjectSharedPtr* pointer, boost.GcObjectSharedPtr* source)
+    internal static unsafe boost.GcObjectSharedPtr* GcObjectSharedPtrCopyConstruct(boost.GcObjectSharedPtr* pointer, boost.GcObjectSharedPtr* source)
     {
         *(int*)pointer = *(int*)source;
         *(int*)((byte*)pointer + 4) = *(int*)((byte*)source + 4);
@@ -579,71 +579,71 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Same copy as hyz: the device pointer has the same two words.
+    /// Same copy as GcObjectSharedPtrCopyConstruct: the device pointer has the same two words.
     /// </summary>
-    internal static unsafe GevDeviceSharedPtr* ihn(GevDeviceSharedPtr* pointer, GevDeviceSharedPtr* source)
+    internal static unsafe GevDeviceSharedPtr* GevDeviceSharedPtrCopyConstruct(GevDeviceSharedPtr* pointer, GevDeviceSharedPtr* source)
     {
-        return (GevDeviceSharedPtr*)hyz((boost.GcObjectSharedPtr*)pointer, (boost.GcObjectSharedPtr*)source);
+        return (GevDeviceSharedPtr*)GcObjectSharedPtrCopyConstruct((boost.GcObjectSharedPtr*)pointer, (boost.GcObjectSharedPtr*)source);
     }
 
     /// <summary>
-    /// Same copy as hyz, for the device pointers of the node vector.
+    /// Same copy as GcObjectSharedPtrCopyConstruct, for the device pointers of the node vector.
     /// </summary>
-    internal static unsafe boost.DeviceSharedPtr* jyv(boost.DeviceSharedPtr* pointer, boost.DeviceSharedPtr* source)
+    internal static unsafe boost.DeviceSharedPtr* DeviceSharedPtrCopyConstruct(boost.DeviceSharedPtr* pointer, boost.DeviceSharedPtr* source)
     {
-        return (boost.DeviceSharedPtr*)hyz((boost.GcObjectSharedPtr*)pointer, (boost.GcObjectSharedPtr*)source);
+        return (boost.DeviceSharedPtr*)GcObjectSharedPtrCopyConstruct((boost.GcObjectSharedPtr*)pointer, (boost.GcObjectSharedPtr*)source);
     }
 
     /// <summary>
     /// Allocator construction of a copy at destination; a null destination constructs nothing.
     /// </summary>
-    internal static unsafe void hyf(std.ObjectAllocator* allocator, boost.GcObjectSharedPtr* destination, boost.GcObjectSharedPtr* source)
+    internal static unsafe void ObjectAllocatorConstructElement(std.ObjectAllocator* allocator, boost.GcObjectSharedPtr* destination, boost.GcObjectSharedPtr* source)
     {
         if (destination != null)
         {
-            hyz(destination, source);
+            GcObjectSharedPtrCopyConstruct(destination, source);
         }
     }
 
-    internal static unsafe void hyg(std.ObjectAllocator* allocator, boost.GcObjectSharedPtr* destination, boost.GcObjectSharedPtr* source)
+    internal static unsafe void ObjectConsValue(std.ObjectAllocator* allocator, boost.GcObjectSharedPtr* destination, boost.GcObjectSharedPtr* source)
     {
-        hyf(allocator, destination, source);
+        ObjectAllocatorConstructElement(allocator, destination, source);
     }
 
-    internal static unsafe void igq(std.GevDeviceAllocator* allocator, GevDeviceSharedPtr* destination, GevDeviceSharedPtr* source)
+    internal static unsafe void DeviceAllocatorConstructElement(std.GevDeviceAllocator* allocator, GevDeviceSharedPtr* destination, GevDeviceSharedPtr* source)
     {
         if (destination != null)
         {
-            ihn(destination, source);
+            GevDeviceSharedPtrCopyConstruct(destination, source);
         }
     }
 
-    internal static unsafe void igr(std.GevDeviceAllocator* allocator, GevDeviceSharedPtr* destination, GevDeviceSharedPtr* source)
+    internal static unsafe void DeviceConsValue(std.GevDeviceAllocator* allocator, GevDeviceSharedPtr* destination, GevDeviceSharedPtr* source)
     {
-        igq(allocator, destination, source);
+        DeviceAllocatorConstructElement(allocator, destination, source);
     }
 
     /// <summary>
     /// Destruction: the counter at +4, if any, loses a use.
     /// </summary>
-    internal static unsafe void edb(boost.GcObjectSharedPtr* pointer)
+    internal static unsafe void GcObjectSharedPtrDestruct(boost.GcObjectSharedPtr* pointer)
     {
         ReleaseSharedCount(*(int*)((byte*)pointer + 4));
     }
 
     /// <summary>
-    /// Same release as edb: the device pointer has the same two words.
+    /// Same release as GcObjectSharedPtrDestruct: the device pointer has the same two words.
     /// </summary>
-    internal static unsafe void ede(GevDeviceSharedPtr* pointer)
+    internal static unsafe void GevDeviceSharedPtrDestruct(GevDeviceSharedPtr* pointer)
     {
-        edb((boost.GcObjectSharedPtr*)pointer);
+        GcObjectSharedPtrDestruct((boost.GcObjectSharedPtr*)pointer);
     }
 
     /// <summary>
     /// Copy assignment: takes right's object word; when the counters differ, right's gains a use
     /// before the old one is released, so assigning a pointer to itself changes nothing.
     /// </summary>
-    internal static unsafe boost.GcObjectSharedPtr* kac(boost.GcObjectSharedPtr* pointer, boost.GcObjectSharedPtr* right)
+    internal static unsafe boost.GcObjectSharedPtr* GcObjectSharedPtrAssign(boost.GcObjectSharedPtr* pointer, boost.GcObjectSharedPtr* right)
     {
         int counter = *(int*)((byte*)right + 4);
         *(int*)pointer = *(int*)right;
@@ -661,26 +661,26 @@ internal unsafe partial class Module1
     #region Info records
 
     /// <summary>
-    /// Copy construction of an interface record: the same field copy as gfj.
+    /// Copy construction of an interface record: the same field copy as GevIfInfoAssign.
     /// </summary>
-    internal static unsafe GEV_IF_INFO* ecy(GEV_IF_INFO* self, GEV_IF_INFO* source)
+    internal static unsafe GEV_IF_INFO* IfInfoCopyConstruct(GEV_IF_INFO* self, GEV_IF_INFO* source)
     {
-        return gfj(self, source);
+        return GevIfInfoAssign(self, source);
     }
 
     /// <summary>
-    /// Copy construction of a device record: the same field copy as gfm.
+    /// Copy construction of a device record: the same field copy as GevDevInfoAssign.
     /// </summary>
-    internal static unsafe GEV_DEV_INFO* ekx(GEV_DEV_INFO* self, GEV_DEV_INFO* source)
+    internal static unsafe GEV_DEV_INFO* DevInfoCopyConstruct(GEV_DEV_INFO* self, GEV_DEV_INFO* source)
     {
-        return gfm(self, source);
+        return GevDevInfoAssign(self, source);
     }
 
     /// <summary>
     /// Copy construction of a DEV_INFO: its five 28-byte strings start empty (capacity 15, length
     /// 0) and DevInfoAssign then copies every field.
     /// </summary>
-    internal static unsafe DEV_INFO* ebr(DEV_INFO* self, DEV_INFO* source)
+    internal static unsafe DEV_INFO* DeviceInfoCopyConstruct(DEV_INFO* self, DEV_INFO* source)
     {
         for (int offset = 0; offset <= 112; offset += 28)
         {
@@ -694,7 +694,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Destroys the five strings of a DEV_INFO; the rest is plain data.
     /// </summary>
-    internal static unsafe void eco(DEV_INFO* self)
+    internal static unsafe void DeviceInfoDestruct(DEV_INFO* self)
     {
         for (int offset = 112; offset >= 0; offset -= 28)
         {
@@ -706,11 +706,11 @@ internal unsafe partial class Module1
     /// Assigns an IF_INFO: five 28-byte strings, four words at 140 to 152 and nine bytes at 156 to
     /// 164, the same fields the record copy in GxIAPI_DLL.vcxproj.cs writes.
     /// </summary>
-    internal static unsafe IF_INFO* gmi(IF_INFO* self, IF_INFO* source)
+    internal static unsafe IF_INFO* InterfaceInfoAssign(IF_INFO* self, IF_INFO* source)
     {
         for (int offset = 0; offset <= 112; offset += 28)
         {
-            drk((std.String*)((byte*)self + offset), (std.String*)((byte*)source + offset), 0u, uint.MaxValue);
+            StringAssignCore((std.String*)((byte*)self + offset), (std.String*)((byte*)source + offset), 0u, uint.MaxValue);
         }
         for (int offset = 140; offset <= 152; offset += 4)
         {
@@ -726,14 +726,14 @@ internal unsafe partial class Module1
     /// <summary>
     /// The information base holds only its vtable word, so its destructor releases nothing.
     /// </summary>
-    internal static unsafe void gvk(CGxInformation* self)
+    internal static unsafe void GxInformationDestruct(CGxInformation* self)
     {
     }
 
     /// <summary>
     /// The agency's destructor is the release in Module1.9.cs.
     /// </summary>
-    internal static unsafe void hwb(MainModule.CXMLLoadAgency* agency)
+    internal static unsafe void XmlLoadAgencyDestruct(MainModule.CXMLLoadAgency* agency)
     {
         ReleaseXmlLoadAgency(agency);
     }
@@ -746,10 +746,10 @@ internal unsafe partial class Module1
     /// Destroys the map: every node is freed from the root (the head at +4 holds the root at its
     /// +4), the head is reset to an empty tree and the size at +8 to 0, then the head is freed.
     /// </summary>
-    internal static unsafe void hal(std.StringBoolTree* self)
+    internal static unsafe void StringBoolTreeDestruct(std.StringBoolTree* self)
     {
         byte* head = (byte*)*(int*)((byte*)self + 4);
-        hbw(self, (std.StringBoolMapNodeBase._Node*)*(int*)(head + 4));
+        StringBoolTreeEraseSubtree(self, (std.StringBoolMapNodeBase._Node*)*(int*)(head + 4));
         *(int*)(head + 4) = (int)head;
         *(int*)head = (int)head;
         *(int*)(head + 8) = (int)head;
@@ -761,13 +761,13 @@ internal unsafe partial class Module1
     /// Lower bound: the first node whose key (at +12) is not less than key, or the head when
     /// there is none. Left, parent and right links are at 0, 4 and 8; +45 marks the sentinel.
     /// </summary>
-    internal static unsafe std.StringBoolMapNodeBase._Node* hbf(std.StringBoolTree* self, std.String* key)
+    internal static unsafe std.StringBoolMapNodeBase._Node* StringBoolTreeLowerBoundNode(std.StringBoolTree* self, std.String* key)
     {
         byte* where = (byte*)*(int*)((byte*)self + 4);
         byte* node = (byte*)*(int*)(where + 4);
         while (*(node + 45) == 0)
         {
-            if (hay((std.StringLess*)self, (std.String*)(node + 12), key))
+            if (StringLessInvoke((std.StringLess*)self, (std.String*)(node + 12), key))
             {
                 node = (byte*)*(int*)(node + 8);
             }
@@ -784,7 +784,7 @@ internal unsafe partial class Module1
     /// Steps the iterator back: from the head to the rightmost node, else to the largest node of
     /// the left subtree, else up to the first ancestor it lies right of.
     /// </summary>
-    internal static unsafe void hcd(std.StringBoolMapIteratorBase* self)
+    internal static unsafe void StringBoolMapIteratorBaseDecrement(std.StringBoolMapIteratorBase* self)
     {
         byte* node = (byte*)*(int*)self;
         if (*(node + 45) != 0)
@@ -818,7 +818,7 @@ internal unsafe partial class Module1
     /// Steps the iterator on: the head stays put; else to the smallest node of the right subtree,
     /// else up to the first ancestor it lies left of.
     /// </summary>
-    internal static unsafe void hdf(std.StringBoolMapIteratorBase* self)
+    internal static unsafe void StringBoolMapIteratorBaseIncrement(std.StringBoolMapIteratorBase* self)
     {
         byte* node = (byte*)*(int*)self;
         if (*(node + 45) != 0)
@@ -850,9 +850,9 @@ internal unsafe partial class Module1
     /// from the text pointer at +0 of the pair and its flag from the byte at +4, coloured red
     /// (0) and not the sentinel.
     /// </summary>
-    internal static unsafe std.StringBoolMapNodeBase._Node* hdj(std.StringBoolMapVal* self, std.akv* value)
+    internal static unsafe std.StringBoolMapNodeBase._Node* StringBoolMapBuyNode(std.StringBoolMapVal* self, std.akv* value)
     {
-        byte* node = (byte*)hcu(1u, 0);
+        byte* node = (byte*)AllocateStringBoolMapNodes(1u, 0);
         byte* head = (byte*)*(int*)((byte*)self + 4);
         *(int*)node = (int)head;
         *(int*)(node + 4) = (int)head;
@@ -871,21 +871,21 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// The four pairs the map is filled from share one layout, so their nodes are built by hdj.
+    /// The four pairs the map is filled from share one layout, so their nodes are built by StringBoolMapBuyNode.
     /// </summary>
-    internal static unsafe std.StringBoolMapNodeBase._Node* hdn(std.StringBoolMapVal* self, std.akx* value)
+    internal static unsafe std.StringBoolMapNodeBase._Node* StringBoolMapBuyNode(std.StringBoolMapVal* self, std.akx* value)
     {
-        return hdj(self, (std.akv*)value);
+        return StringBoolMapBuyNode(self, (std.akv*)value);
     }
 
-    internal static unsafe std.StringBoolMapNodeBase._Node* hdr(std.StringBoolMapVal* self, std.aky* value)
+    internal static unsafe std.StringBoolMapNodeBase._Node* StringBoolMapBuyNode(std.StringBoolMapVal* self, std.aky* value)
     {
-        return hdj(self, (std.akv*)value);
+        return StringBoolMapBuyNode(self, (std.akv*)value);
     }
 
-    internal static unsafe std.StringBoolMapNodeBase._Node* hdv(std.StringBoolMapVal* self, std.akz* value)
+    internal static unsafe std.StringBoolMapNodeBase._Node* StringBoolMapBuyNode(std.StringBoolMapVal* self, std.akz* value)
     {
-        return hdj(self, (std.akv*)value);
+        return StringBoolMapBuyNode(self, (std.akv*)value);
     }
 
     /// <summary>
@@ -894,7 +894,7 @@ internal unsafe partial class Module1
     /// the existing one. After linking, the size at +8 grows and the red-black rules are
     /// restored by recolouring and rotating up from the new node; the root ends black.
     /// </summary>
-    internal static unsafe std.StringBoolMapInsertResult* hcv(std.StringBoolTree* self, std.StringBoolMapInsertResult* result, std.StringBoolMapNodeBase._Node* newNode, bool leftish)
+    internal static unsafe std.StringBoolMapInsertResult* StringBoolTreeInsertNode(std.StringBoolTree* self, std.StringBoolMapInsertResult* result, std.StringBoolMapNodeBase._Node* newNode, bool leftish)
     {
         byte* head = (byte*)*(int*)((byte*)self + 4);
         byte* node = (byte*)newNode;
@@ -905,7 +905,7 @@ internal unsafe partial class Module1
         while (*(tryNode + 45) == 0)
         {
             whereNode = tryNode;
-            addLeft = leftish ? !hay((std.StringLess*)self, (std.String*)(tryNode + 12), key) : hay((std.StringLess*)self, key, (std.String*)(tryNode + 12));
+            addLeft = leftish ? !StringLessInvoke((std.StringLess*)self, (std.String*)(tryNode + 12), key) : StringLessInvoke((std.StringLess*)self, key, (std.String*)(tryNode + 12));
             tryNode = (byte*)*(int*)(addLeft ? tryNode : tryNode + 8);
         }
         int where = (int)whereNode;
@@ -913,9 +913,9 @@ internal unsafe partial class Module1
         {
             if (addLeft)
             {
-                hcd((std.StringBoolMapIteratorBase*)&where);
+                StringBoolMapIteratorBaseDecrement((std.StringBoolMapIteratorBase*)&where);
             }
-            if (!hay((std.StringLess*)self, (std.String*)((byte*)where + 12), key))
+            if (!StringLessInvoke((std.StringLess*)self, (std.String*)((byte*)where + 12), key))
             {
                 _Tidy(key);
                 delete((void*)node);
@@ -1042,171 +1042,171 @@ internal unsafe partial class Module1
     // declared against the module's native side. The GenTL queries take the library object's
     // address and the handle, then the command and the type/buffer/size triple.
 
-    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "gyd")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern int gyd(int objGenTLLib, int nInfoCmd, int* pType, void* pBuffer, uint* pSize);
+    internal static extern int GenTLLibGetInfo(int objGenTLLib, int nInfoCmd, int* pType, void* pBuffer, uint* pSize);
 
-    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "gyk")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern int gyk(int objGenTLLib, int hPort, int nInfoCmd, int* pType, void* pBuffer, uint* pSize);
+    internal static extern int GenTLLibGetPortInfo(int objGenTLLib, int hPort, int nInfoCmd, int* pType, void* pBuffer, uint* pSize);
 
-    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "gyu")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern int gyu(int objGenTLLib, int hTL, int nInfoCmd, int* pType, void* pBuffer, uint* pSize);
+    internal static extern int GenTLLibGetTLInfo(int objGenTLLib, int hTL, int nInfoCmd, int* pType, void* pBuffer, uint* pSize);
 
-    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "gyw")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern int gyw(int objGenTLLib, int hTL, uint nIndex, sbyte* pID, uint* pSize);
+    internal static extern int GenTLLibGetInterfaceID(int objGenTLLib, int hTL, uint nIndex, sbyte* pID, uint* pSize);
 
-    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "gyx")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern int gyx(int objGenTLLib, int hTL, sbyte* pID, int nInfoCmd, int* pType, void* pBuffer, uint* pSize);
+    internal static extern int GenTLLibGetInterfaceInfoByID(int objGenTLLib, int hTL, sbyte* pID, int nInfoCmd, int* pType, void* pBuffer, uint* pSize);
 
-    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "gzb")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern int gzb(int objGenTLLib, int hInterface, int nInfoCmd, int* pType, void* pBuffer, uint* pSize);
+    internal static extern int GenTLLibGetInterfaceInfo(int objGenTLLib, int hInterface, int nInfoCmd, int* pType, void* pBuffer, uint* pSize);
 
-    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "gzd")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern int gzd(int objGenTLLib, int hInterface, uint nIndex, sbyte* pID, uint* pSize);
+    internal static extern int GenTLLibGetDeviceID(int objGenTLLib, int hInterface, uint nIndex, sbyte* pID, uint* pSize);
 
-    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "gzf")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern int gzf(int objGenTLLib, int hInterface, sbyte* pID, int nInfoCmd, int* pType, void* pBuffer, uint* pSize);
+    internal static extern int GenTLLibGetDeviceInfoByID(int objGenTLLib, int hInterface, sbyte* pID, int nInfoCmd, int* pType, void* pBuffer, uint* pSize);
 
-    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "gzl")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern int gzl(int objGenTLLib, int hDevice, int nInfoCmd, int* pType, void* pBuffer, uint* pSize);
+    internal static extern int GenTLLibGetDeviceInfo(int objGenTLLib, int hDevice, int nInfoCmd, int* pType, void* pBuffer, uint* pSize);
 
     /// <summary>
     /// Releases the callback registered under callbackHandle with the object CInterface keeps at
     /// +4.
     /// </summary>
-    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "gza")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern void gza(int self, uint callbackHandle);
+    internal static extern void UnregisterCallback(int self, uint callbackHandle);
 
     /// <summary>
     /// Fills result with the information on hBuffer of the data stream hDataStream.
     /// </summary>
-    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "gwn")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern BUFFER_INFO* gwn(BUFFER_INFO* result, CGenTLLib* objGenTLLib, void* hDataStream, void* hBuffer);
+    internal static extern BUFFER_INFO* GenTLLibQueryBufferInfo(BUFFER_INFO* result, CGenTLLib* objGenTLLib, void* hDataStream, void* hBuffer);
 
     /// <summary>
     /// Hands the buffer back through the transport layer.
     /// </summary>
-    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "hgc")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern void hgc(CBuffer* self);
+    internal static extern void BufferRevoke(CBuffer* self);
 
     /// <summary>
     /// Points the chunk adapter at the data of a filled buffer.
     /// </summary>
-    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "jtq")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern void jtq(GenApi_3_0.CChunkAdapter* self, byte* pBaseAddress);
+    internal static extern void ChunkAdapterAttachBuffer(GenApi_3_0.CChunkAdapter* self, byte* pBaseAddress);
 
     /// <summary>
     /// Attaches the chunk adapter to a node map.
     /// </summary>
-    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "jtr")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern void jtr(GenApi_3_0.CChunkAdapter* self, GenApi_3_0.INodeMap* objNodeMap);
+    internal static extern void ChunkAdapterAttachNodeMap(GenApi_3_0.CChunkAdapter* self, GenApi_3_0.INodeMap* objNodeMap);
 
     /// <summary>
-    /// Storage for a new-buffer event, which dwf constructs on the GenTL library.
+    /// Storage for a new-buffer event, which NewBufferEventConstruct constructs on the GenTL library.
     /// </summary>
-    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "dwe")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern CNewBufferEvent* dwe();
+    internal static extern CNewBufferEvent* NewBufferEventAllocate();
 
-    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "dwf")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern CNewBufferEvent* dwf(CNewBufferEvent* self, int objGenTLLib);
+    internal static extern CNewBufferEvent* NewBufferEventConstruct(CNewBufferEvent* self, int objGenTLLib);
 
     /// <summary>
     /// Destroys a new-buffer event; the caller frees its memory.
     /// </summary>
-    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "frh")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern void frh(CNewBufferEvent* self);
+    internal static extern void NewBufferEventDestruct(CNewBufferEvent* self);
 
     /// <summary>
-    /// Starts getting new buffers of hDataStream; frj undoes it.
+    /// Starts getting new buffers of hDataStream; NewBufferEventStopGetNewBuffer undoes it.
     /// </summary>
-    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "fri")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern void fri(CNewBufferEvent* self, void* hDataStream, TLClass.IBufferInitInfo* objBufferInitInfo, GenApi_3_0.CChunkAdapterGeneric* objChunkAdapter);
+    internal static extern void NewBufferEventStartGetNewBuffer(CNewBufferEvent* self, void* hDataStream, TLClass.IBufferInitInfo* objBufferInitInfo, GenApi_3_0.CChunkAdapterGeneric* objChunkAdapter);
 
     /// <summary>
     /// Registers, unregisters and reports the capture callback of the event the data stream
     /// keeps at +168.
     /// </summary>
-    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "frl")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern void frl(int self, INewBufferCallback* objNewBufferCallback);
+    internal static extern void NewBufferEventRegisterCaptureCallback(int self, INewBufferCallback* objNewBufferCallback);
 
-    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "frm")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern void frm(int self);
+    internal static extern void NewBufferEventUnregisterCaptureCallback(int self);
 
-    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "frp")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern bool frp(int self);
+    internal static extern bool NewBufferEventHasCaptureCallback(int self);
 
     /// <summary>
     /// Tests the signal of the object the new-buffer event keeps at +28 (and the updaters at
-    /// +40), the one fgp and fgr also work on.
+    /// +40), the one VxThreadGetId and VxThreadCancel also work on.
     /// </summary>
-    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "fgq")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern bool fgq(int self);
+    internal static extern bool IsThreadStarted(int self);
 
     /// <summary>
     /// Constructs a data stream in the 224 bytes at self.
     /// </summary>
-    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "hic")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern CDataStream* hic(CDataStream* self, CGenTLLib* objTLLib, boost.DeviceSharedPtr* objParent, void* hDevice, std.String* stID);
+    internal static extern CDataStream* DataStreamConstruct(CDataStream* self, CGenTLLib* objTLLib, boost.DeviceSharedPtr* objParent, void* hDevice, std.String* stID);
 
     /// <summary>
-    /// Announces the stream's buffers; hiz revokes them.
+    /// Announces the stream's buffers; DataStreamRevokeBuffers revokes them.
     /// </summary>
-    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "hiy")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern void hiy(CDataStream* self);
+    internal static extern void DataStreamAnnounceBuffers(CDataStream* self);
 
-    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "hiz")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern void hiz(int self);
+    internal static extern void DataStreamRevokeBuffers(int self);
 
     [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1216,31 +1216,31 @@ internal unsafe partial class Module1
     /// <summary>
     /// Destroys the agency that keeps the stream's transport-layer parameters locked.
     /// </summary>
-    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "hjh")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern void hjh(CDataStream.CStreamTLParamsLockedAgency* self);
+    internal static extern void StreamParamsLockedAgencyDestruct(CDataStream.CStreamTLParamsLockedAgency* self);
 
     /// <summary>
     /// Destroys the base object shared by the data stream and the interface.
     /// </summary>
-    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "hwi")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern void hwi(CGcObject* self);
+    internal static extern void GcObjectDestruct(CGcObject* self);
 
     /// <summary>
-    /// Loads the analyzer from the port hPort; jiz releases what it loaded.
+    /// Loads the analyzer from the port hPort; XmlAnalyzerRelease releases what it loaded.
     /// </summary>
-    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "jiy")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern void jiy(CXMLAnalyzer* self, void* hPort);
+    internal static extern void XmlAnalyzerLoad(CXMLAnalyzer* self, void* hPort);
 
-    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "jiz")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern void jiz(CXMLAnalyzer* self);
+    internal static extern void XmlAnalyzerRelease(CXMLAnalyzer* self);
 
     #endregion
 }

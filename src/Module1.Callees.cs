@@ -5,7 +5,7 @@
 // DllImports. So are the methods of the native classes (the new-buffer and device-offline events,
 // the agencies, the exception base, the file buffer's converter) whose work depends on state no
 // file here lays out; like the imports of Module1.5.cs they are declared against its native module.
-// The one job that runs here, ToManagedString, goes through dzu, which is managed.
+// The one job that runs here, ToManagedString, goes through ToManagedString, which is managed.
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
@@ -22,7 +22,7 @@ internal unsafe partial class Module1
     /// UTF-8 by the runtime itself rather than through MultiByteToWideChar, so this also works
     /// where no kernel32 exists; the terminator is not part of _count, so a count of 0 gives "".
     /// </summary>
-    internal static unsafe string dzu(sbyte* _from, uint _count)
+    internal static unsafe string ToManagedString(sbyte* _from, uint _count)
     {
         if (_count > 2147483647u)
         {
@@ -40,7 +40,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe void VectorAdoptStorage(void* vector, void* storage, uint size, uint capacity, uint elementSize)
     {
-        jps((std._Container_base0*)vector);
+        ContainerBaseOrphanAll((std._Container_base0*)vector);
         *(int*)((byte*)vector + 8) = (int)storage + (int)(capacity * elementSize);
         *(int*)((byte*)vector + 4) = (int)storage + (int)(size * elementSize);
         *(int*)vector = (int)storage;
@@ -139,18 +139,18 @@ internal unsafe partial class Module1
     internal static extern int fclose(_iobuf* stream);
 
     /// <summary>
-    /// operator new[], which the wide and narrow conversion buffers allocate with; jph is the
+    /// operator new[], which the wide and narrow conversion buffers allocate with; DeleteArray is the
     /// matching operator delete[].
     /// </summary>
     [DllImport("msvcr100.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "??_U@YAPAXI@Z")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern void* jpi(uint size);
+    internal static extern void* NewArray(uint size);
 
     [DllImport("msvcr100.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "??_V@YAXPAX@Z")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern void jph(void* ptr);
+    internal static extern void DeleteArray(void* ptr);
 
     /// <summary>
     /// The placement form of operator delete, which the construct-in-place helpers call when a
@@ -166,12 +166,12 @@ internal unsafe partial class Module1
 
     /// <summary>
     /// facet's destructor, which the C++ runtime exports as it does the _Container_base0 member
-    /// the pieces import as jps.
+    /// the pieces import as ContainerBaseOrphanAll.
     /// </summary>
     [DllImport("msvcp100.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "??1facet@locale@std@@MAE@XZ")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern void jop(std.locale.facet* self);
+    internal static extern void LocaleFacetDestruct(std.locale.facet* self);
 
     /// <summary>
     /// codecvt_base::always_noconv: true when the converter passes characters through unchanged.
@@ -180,7 +180,7 @@ internal unsafe partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern bool jqg(std.codecvt_base* self);
+    internal static extern bool CodecvtAlwaysNoconv(std.codecvt_base* self);
 
     /// <summary>
     /// gcstring's copy assignment, exported by GenICam's base library.
@@ -188,24 +188,24 @@ internal unsafe partial class Module1
     [DllImport("GCBase_MD_VC100_v3_0.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "??4gcstring@GenICam_3_0@@QAEAAV01@ABV01@@Z")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern GenICam_3_0.gcstring* jpz(GenICam_3_0.gcstring* self, GenICam_3_0.gcstring* str);
+    internal static extern GenICam_3_0.gcstring* GcStringAssign(GenICam_3_0.gcstring* self, GenICam_3_0.gcstring* str);
 
     /// <summary>
     /// _Container_base0 keeps no list of iterators, so there is nothing to exchange between the two
     /// containers.
     /// </summary>
-    internal static unsafe void jsa(std._Container_base0* self, std._Container_base0* _Right)
+    internal static unsafe void ContainerBaseSwapAll(std._Container_base0* self, std._Container_base0* _Right)
     {
     }
 
     internal static unsafe void _Swap_aux(std._Container_base0* self, std._Container_base0* _Right)
     {
-        jsa(self, _Right);
+        ContainerBaseSwapAll(self, _Right);
     }
 
     internal static unsafe void _Orphan_all(std._Container_base0* self)
     {
-        jps(self);
+        ContainerBaseOrphanAll(self);
     }
 
     #endregion
@@ -305,7 +305,7 @@ internal unsafe partial class Module1
     /// Assigns _Count characters of _Right from _Roff; fewer are taken when _Right ends first, so
     /// uint.MaxValue copies the whole rest. Assigning from itself keeps just that part.
     /// </summary>
-    internal static unsafe std.String* drk(std.String* _This, std.String* _Right, uint _Roff, uint _Count)
+    internal static unsafe std.String* StringAssignCore(std.String* _This, std.String* _Right, uint _Roff, uint _Count)
     {
         uint _Num = (uint)(*(int*)((byte*)_Right + 16)) - _Roff;
         if (_Count < _Num)
@@ -326,21 +326,21 @@ internal unsafe partial class Module1
         return _This;
     }
 
-    internal static unsafe std.String* drk(std.String* _This, std.String* _Right)
+    internal static unsafe std.String* StringAssignCore(std.String* _This, std.String* _Right)
     {
-        return drk(_This, _Right, 0u, uint.MaxValue);
+        return StringAssignCore(_This, _Right, 0u, uint.MaxValue);
     }
 
     /// <summary>
     /// Assigns _Count characters from _Ptr. A pointer into this string's own text is taken as a
     /// part of it, so the text is not freed before it is read.
     /// </summary>
-    internal static unsafe std.String* drk(std.String* _This, sbyte* _Ptr, uint _Count)
+    internal static unsafe std.String* StringAssignCore(std.String* _This, sbyte* _Ptr, uint _Count)
     {
         sbyte* _Text = _Myptr(_This);
         if (_Ptr != null && _Text <= _Ptr && _Ptr < _Text + *(int*)((byte*)_This + 16))
         {
-            return drk(_This, _This, (uint)(_Ptr - _Text), _Count);
+            return StringAssignCore(_This, _This, (uint)(_Ptr - _Text), _Count);
         }
         if (_Grow(_This, _Count))
         {
@@ -353,7 +353,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Assigns _Count copies of _Ch.
     /// </summary>
-    internal static unsafe std.String* drk(std.String* _This, uint _Count, sbyte _Ch)
+    internal static unsafe std.String* StringAssignCore(std.String* _This, uint _Count, sbyte _Ch)
     {
         if (_Grow(_This, _Count))
         {
@@ -369,13 +369,13 @@ internal unsafe partial class Module1
 
     internal static unsafe std.String* _Char_Assign(std.String* _This, std.String* _Right, uint _Roff, uint _Count)
     {
-        return drk(_This, _Right, _Roff, _Count);
+        return StringAssignCore(_This, _Right, _Roff, _Count);
     }
 
     /// <summary>
     /// Appends _Count copies of _Ch.
     /// </summary>
-    internal static unsafe std.String* due(std.String* _This, uint _Count, sbyte _Ch)
+    internal static unsafe std.String* StringAppend(std.String* _This, uint _Count, sbyte _Ch)
     {
         uint _Size = (uint)(*(int*)((byte*)_This + 16));
         uint _Num = _Size + _Count;
@@ -395,7 +395,7 @@ internal unsafe partial class Module1
     /// Inserts at _Off up to _Count characters of _Right from _Roff. The tail from _Off is moved up
     /// first; when _Right is this string, its source part is read from where that move left it.
     /// </summary>
-    internal static unsafe std.String* fff(std.String* _This, uint _Off, std.String* _Right, uint _Roff, uint _Count)
+    internal static unsafe std.String* StringInsert(std.String* _This, uint _Off, std.String* _Right, uint _Roff, uint _Count)
     {
         uint _Size = (uint)(*(int*)((byte*)_This + 16));
         uint _Num = (uint)(*(int*)((byte*)_Right + 16)) - _Roff;
@@ -424,7 +424,7 @@ internal unsafe partial class Module1
     /// Compares _N0 characters of this string from _Off (fewer when it ends first) with _Count
     /// characters at _Ptr: the first differing byte decides, then the shorter side is less.
     /// </summary>
-    internal static unsafe int eoi(std.String* _This, uint _Off, uint _N0, sbyte* _Ptr, uint _Count)
+    internal static unsafe int StringCompareCore(std.String* _This, uint _Off, uint _N0, sbyte* _Ptr, uint _Count)
     {
         uint _Size = (uint)(*(int*)((byte*)_This + 16));
         if (_Size - _Off < _N0)
@@ -475,7 +475,7 @@ internal unsafe partial class Module1
     /// Position of the first character at or after _Off that is one of the _Count characters at
     /// _Ptr, or uint.MaxValue.
     /// </summary>
-    internal static unsafe uint gcp(std.String* _This, sbyte* _Ptr, uint _Off, uint _Count)
+    internal static unsafe uint StringFindFirstOf(std.String* _This, sbyte* _Ptr, uint _Off, uint _Count)
     {
         uint _Size = (uint)(*(int*)((byte*)_This + 16));
         if (_Count > 0u && _Off < _Size)
@@ -496,7 +496,7 @@ internal unsafe partial class Module1
     /// Position of the last character at or before _Off that is one of the _Count characters at
     /// _Ptr, or uint.MaxValue; an _Off past the end starts from the last character.
     /// </summary>
-    internal static unsafe uint gcq(std.String* _This, sbyte* _Ptr, uint _Off, uint _Count)
+    internal static unsafe uint StringFindLastOf(std.String* _This, sbyte* _Ptr, uint _Off, uint _Count)
     {
         uint _Size = (uint)(*(int*)((byte*)_This + 16));
         if (_Count > 0u && _Size > 0u)
@@ -523,7 +523,7 @@ internal unsafe partial class Module1
     internal static unsafe void _Construct2(std.String* _This, std.ByteVectorConstIterator _First, std.ByteVectorConstIterator _Last, std.forward_iterator_tag _Iter_cat)
     {
         sbyte* _Ptr = (sbyte*)*(int*)&_First;
-        drk(_This, _Ptr, (uint)(*(int*)&_Last - *(int*)&_First));
+        StringAssignCore(_This, _Ptr, (uint)(*(int*)&_Last - *(int*)&_First));
     }
 
     /// <summary>
@@ -583,7 +583,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Assigns _Count wide characters from _Ptr; a pointer into this string keeps that part of it.
     /// </summary>
-    internal static unsafe std.WideString* drp(std.WideString* _This, char* _Ptr, uint _Count)
+    internal static unsafe std.WideString* WideStringAssign(std.WideString* _This, char* _Ptr, uint _Count)
     {
         if (IsInsideWideString(_This, _Ptr))
         {
@@ -609,7 +609,7 @@ internal unsafe partial class Module1
     /// Move construction of each 28-byte string: an inline text is copied with its terminator, a
     /// heap text changes owner, and the source is left empty and inline.
     /// </summary>
-    internal static unsafe std.String* ezc(std.String* _First, std.String* _Last, std.String* _Dest, std.StringAllocator* _Al, std.String* valueType, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe std.String* StringUninitializedMove(std.String* _First, std.String* _Last, std.String* _Dest, std.StringAllocator* _Al, std.String* valueType, std._Nonscalar_ptr_iterator_tag tag)
     {
         for (; _First != _Last; _First += 1, _Dest += 1)
         {
@@ -642,32 +642,32 @@ internal unsafe partial class Module1
     /// device records 48, list nodes 36 (two links and a string), chunk records 16, callback and
     /// node map pointers 4.
     /// </summary>
-    internal static unsafe boost.DeviceSharedPtr* eip(uint _Count, boost.DeviceSharedPtr* valueType)
+    internal static unsafe boost.DeviceSharedPtr* AllocateDevicePointers(uint _Count, boost.DeviceSharedPtr* valueType)
     {
         return (boost.DeviceSharedPtr*)@new(_Count * 8u);
     }
 
-    internal static unsafe GEV_DEV_INFO* eir(uint _Count, GEV_DEV_INFO* valueType)
+    internal static unsafe GEV_DEV_INFO* AllocateDevInfos(uint _Count, GEV_DEV_INFO* valueType)
     {
         return (GEV_DEV_INFO*)@new(_Count * 48u);
     }
 
-    internal static unsafe std.StringListNodeBase._Node* ffe(uint _Count, std.StringListNodeBase._Node* valueType)
+    internal static unsafe std.StringListNodeBase._Node* AllocateStringListNodes(uint _Count, std.StringListNodeBase._Node* valueType)
     {
         return (std.StringListNodeBase._Node*)@new(_Count * 36u);
     }
 
-    internal static unsafe GenTL.Client.S_SINGLE_CHUNK_DATA* fqt(uint _Count, uint valueType)
+    internal static unsafe GenTL.Client.S_SINGLE_CHUNK_DATA* AllocateChunks(uint _Count, uint valueType)
     {
         return (GenTL.Client.S_SINGLE_CHUNK_DATA*)@new(_Count * 16u);
     }
 
-    internal static unsafe IDeviceOfflineCallback** fnd(uint _Count, uint valueType)
+    internal static unsafe IDeviceOfflineCallback** AllocateOfflineCallbacks(uint _Count, uint valueType)
     {
         return (IDeviceOfflineCallback**)@new(_Count * 4u);
     }
 
-    internal static unsafe GenApi_3_0.INodeMap** ger(uint _Count, int valueType)
+    internal static unsafe GenApi_3_0.INodeMap** AllocateNodeMaps(uint _Count, int valueType)
     {
         return (GenApi_3_0.INodeMap**)@new(_Count * 4u);
     }
@@ -711,16 +711,16 @@ internal unsafe partial class Module1
     internal static unsafe void _Reserve(std.OfflineCallbackVector* _This, uint _Count)
     {
         uint _Size = size(_This);
-        if (fmh(_This) < _Size + _Count)
+        if (OfflineCallbackVectorCapacity(_This) < _Size + _Count)
         {
-            uint _Newcapacity = fmj(_This, _Size + _Count);
+            uint _Newcapacity = OfflineCallbackVectorGrowTo(_This, _Size + _Count);
             std.OfflineCallbackAllocator* _Al = (std.OfflineCallbackAllocator*)((byte*)_This + 12);
             IDeviceOfflineCallback** _First = (IDeviceOfflineCallback**)*(int*)_This;
-            IDeviceOfflineCallback** _Ptr = fmo(_Al, _Newcapacity);
-            fnc(_This, _First, (IDeviceOfflineCallback**)*(int*)((byte*)_This + 4), _Ptr);
+            IDeviceOfflineCallback** _Ptr = OfflineCallbackAllocatorAllocate(_Al, _Newcapacity);
+            OfflineCallbackVectorUninitializedMove(_This, _First, (IDeviceOfflineCallback**)*(int*)((byte*)_This + 4), _Ptr);
             if (_First != null)
             {
-                fml(_Al, _First, fmh(_This));
+                OfflineCallbackAllocatorDeallocate(_Al, _First, OfflineCallbackVectorCapacity(_This));
             }
             _Orphan_all((std._Container_base0*)_This);
             *(int*)((byte*)_This + 8) = (int)_Ptr + (int)(_Newcapacity * 4u);
@@ -732,19 +732,19 @@ internal unsafe partial class Module1
     /// <summary>
     /// Same growth for the node map pointers.
     /// </summary>
-    internal static unsafe void gdn(std.NodeMapVector* _This, uint _Count)
+    internal static unsafe void NodeMapVectorReserve(std.NodeMapVector* _This, uint _Count)
     {
-        uint _Size = gdz(_This);
-        if (gdy(_This) < _Size + _Count)
+        uint _Size = NodeMapVectorSize(_This);
+        if (NodeMapVectorCapacity(_This) < _Size + _Count)
         {
-            uint _Newcapacity = gec(_This, _Size + _Count);
+            uint _Newcapacity = NodeMapVectorGrowTo(_This, _Size + _Count);
             std.NodeMapAllocator* _Al = (std.NodeMapAllocator*)((byte*)_This + 12);
             GenApi_3_0.INodeMap** _First = (GenApi_3_0.INodeMap**)*(int*)_This;
-            GenApi_3_0.INodeMap** _Ptr = gei(_Al, _Newcapacity);
-            gep(_This, _First, (GenApi_3_0.INodeMap**)*(int*)((byte*)_This + 4), _Ptr);
+            GenApi_3_0.INodeMap** _Ptr = NodeMapAllocatorAllocate(_Al, _Newcapacity);
+            NodeMapVectorUninitializedMove(_This, _First, (GenApi_3_0.INodeMap**)*(int*)((byte*)_This + 4), _Ptr);
             if (_First != null)
             {
-                gee(_Al, _First, gdy(_This));
+                NodeMapAllocatorDeallocate(_Al, _First, NodeMapVectorCapacity(_This));
             }
             VectorAdoptStorage(_This, _Ptr, _Size, _Newcapacity, 4u);
         }
@@ -836,7 +836,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Empties the chunk vector; the 16-byte records need no destruction and the storage is kept.
     /// </summary>
-    internal static unsafe void fpo(std.ChunkVector* _This)
+    internal static unsafe void ChunkVectorClear(std.ChunkVector* _This)
     {
         *(int*)((byte*)_This + 4) = *(int*)_This;
     }
@@ -846,7 +846,7 @@ internal unsafe partial class Module1
     /// words zero, when no records are asked for.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool fpx(std.ChunkVector* _This, uint _Capacity)
+    internal static unsafe bool ChunkVectorBuy(std.ChunkVector* _This, uint _Capacity)
     {
         *(int*)_This = 0;
         *(int*)((byte*)_This + 4) = 0;
@@ -855,7 +855,7 @@ internal unsafe partial class Module1
         {
             return false;
         }
-        GenTL.Client.S_SINGLE_CHUNK_DATA* _Ptr = fqi((std.ChunkAllocator*)((byte*)_This + 12), _Capacity);
+        GenTL.Client.S_SINGLE_CHUNK_DATA* _Ptr = ChunkAllocatorAllocate((std.ChunkAllocator*)((byte*)_This + 12), _Capacity);
         *(int*)_This = (int)_Ptr;
         *(int*)((byte*)_This + 4) = (int)_Ptr;
         *(int*)((byte*)_This + 8) = (int)_Ptr + (int)(_Capacity * 16u);
@@ -865,7 +865,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Copies the records over constructed ones; they are plain data, so memmove does it.
     /// </summary>
-    internal static unsafe GenTL.Client.S_SINGLE_CHUNK_DATA* fqp(GenTL.Client.S_SINGLE_CHUNK_DATA* _First, GenTL.Client.S_SINGLE_CHUNK_DATA* _Last, GenTL.Client.S_SINGLE_CHUNK_DATA* _Dest)
+    internal static unsafe GenTL.Client.S_SINGLE_CHUNK_DATA* ChunkCopy(GenTL.Client.S_SINGLE_CHUNK_DATA* _First, GenTL.Client.S_SINGLE_CHUNK_DATA* _Last, GenTL.Client.S_SINGLE_CHUNK_DATA* _Dest)
     {
         uint _Count = (uint)((byte*)_Last - (byte*)_First);
         memmove((void*)_Dest, (void*)_First, _Count);
@@ -875,7 +875,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Copies the 16-byte records one by one into raw storage and returns the end of the copy.
     /// </summary>
-    internal static unsafe GenTL.Client.S_SINGLE_CHUNK_DATA* fqw(GenTL.Client.S_SINGLE_CHUNK_DATA* _First, GenTL.Client.S_SINGLE_CHUNK_DATA* _Last, GenTL.Client.S_SINGLE_CHUNK_DATA* _Dest, std.ChunkAllocator* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe GenTL.Client.S_SINGLE_CHUNK_DATA* ChunkUninitializedCopy(GenTL.Client.S_SINGLE_CHUNK_DATA* _First, GenTL.Client.S_SINGLE_CHUNK_DATA* _Last, GenTL.Client.S_SINGLE_CHUNK_DATA* _Dest, std.ChunkAllocator* _Al, std._Nonscalar_ptr_iterator_tag tag)
     {
         for (; _First != _Last; _First = (GenTL.Client.S_SINGLE_CHUNK_DATA*)((byte*)_First + 16), _Dest = (GenTL.Client.S_SINGLE_CHUNK_DATA*)((byte*)_Dest + 16))
         {
@@ -889,11 +889,11 @@ internal unsafe partial class Module1
     /// Tidies the vector of 180-byte device records: each record's six strings (at 4, 32, 60, 88,
     /// 116 and 144) are emptied, the block is freed and all three words are zeroed.
     /// </summary>
-    internal static unsafe void ftk(std.CommonDeviceInfoVector* _This)
+    internal static unsafe void DeviceInfoVectorTidyCore(std.CommonDeviceInfoVector* _This)
     {
         if (*(int*)_This != 0)
         {
-            jps((std._Container_base0*)_This);
+            ContainerBaseOrphanAll((std._Container_base0*)_This);
             byte* _Last = (byte*)*(int*)((byte*)_This + 4);
             for (byte* _Ptr = (byte*)*(int*)_This; _Ptr != _Last; _Ptr += 180)
             {
@@ -915,7 +915,7 @@ internal unsafe partial class Module1
     /// Destroys the string list: the head node at 0 is relinked to itself and the size at +4
     /// zeroed, every other node's string is emptied and the node freed, then the head is freed.
     /// </summary>
-    internal static unsafe void fec(std.StringList* _This)
+    internal static unsafe void StringListTidy(std.StringList* _This)
     {
         std.StringListNodeBase._Node* _Head = (std.StringListNodeBase._Node*)*(int*)_This;
         std.StringListNodeAllocator* _Al = (std.StringListNodeAllocator*)((byte*)_This + 8);
@@ -935,10 +935,10 @@ internal unsafe partial class Module1
 
     /// <summary>
     /// Copy construction of an enum entry at _Pdest: the 8 bytes before the string at +8 and the
-    /// 36 bytes after it are copied as they are, the string itself through drk. A null _Pdest
+    /// 36 bytes after it are copied as they are, the string itself through StringAssignCore. A null _Pdest
     /// constructs nothing.
     /// </summary>
-    internal static unsafe void jzl(std.EnumEntryAllocator* _Alval, FEATURE_ENUM_ENTRY_INFORMATION* _Pdest, FEATURE_ENUM_ENTRY_INFORMATION* _Src)
+    internal static unsafe void EnumEntryCopyConstruct(std.EnumEntryAllocator* _Alval, FEATURE_ENUM_ENTRY_INFORMATION* _Pdest, FEATURE_ENUM_ENTRY_INFORMATION* _Src)
     {
         if (_Pdest != null)
         {
@@ -947,24 +947,24 @@ internal unsafe partial class Module1
             *(int*)((byte*)_Str + 20) = 15;
             *(int*)((byte*)_Str + 16) = 0;
             *(sbyte*)_Str = 0;
-            drk(_Str, (std.String*)((byte*)_Src + 8), 0u, uint.MaxValue);
+            StringAssignCore(_Str, (std.String*)((byte*)_Src + 8), 0u, uint.MaxValue);
             memmove((void*)((byte*)_Pdest + 36), (void*)((byte*)_Src + 36), 36u);
         }
     }
 
-    internal static unsafe void gax(FEATURE_ENUM_ENTRY_INFORMATION* _Ptr, FEATURE_ENUM_ENTRY_INFORMATION* _Val)
+    internal static unsafe void EnumEntryConstructInPlace(FEATURE_ENUM_ENTRY_INFORMATION* _Ptr, FEATURE_ENUM_ENTRY_INFORMATION* _Val)
     {
-        jzl(null, _Ptr, _Val);
+        EnumEntryCopyConstruct(null, _Ptr, _Val);
     }
 
     /// <summary>
     /// Copies the 72-byte enum entries one by one into raw storage and returns the end of the copy.
     /// </summary>
-    internal static unsafe FEATURE_ENUM_ENTRY_INFORMATION* gbk(FEATURE_ENUM_ENTRY_INFORMATION* _First, FEATURE_ENUM_ENTRY_INFORMATION* _Last, FEATURE_ENUM_ENTRY_INFORMATION* _Dest, std.EnumEntryAllocator* _Al, int valueType, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe FEATURE_ENUM_ENTRY_INFORMATION* EnumEntryUninitializedCopy(FEATURE_ENUM_ENTRY_INFORMATION* _First, FEATURE_ENUM_ENTRY_INFORMATION* _Last, FEATURE_ENUM_ENTRY_INFORMATION* _Dest, std.EnumEntryAllocator* _Al, int valueType, std._Nonscalar_ptr_iterator_tag tag)
     {
         for (; _First != _Last; _First += 1, _Dest += 1)
         {
-            jzl(_Al, _Dest, _First);
+            EnumEntryCopyConstruct(_Al, _Dest, _First);
         }
         return _Dest;
     }
@@ -1005,28 +1005,28 @@ internal unsafe partial class Module1
     /// <summary>
     /// Copy construction: both words are copied and the counter gains a use.
     /// </summary>
-    internal static unsafe boost.TLSharedPtr* eyf(boost.TLSharedPtr* _This, boost.TLSharedPtr* _Other)
+    internal static unsafe boost.TLSharedPtr* TLSharedPtrCopyConstruct(boost.TLSharedPtr* _This, boost.TLSharedPtr* _Other)
     {
         *(long*)_This = *(long*)_Other;
         AddRefSharedCount(*(int*)((byte*)_This + 4));
         return _This;
     }
 
-    internal static unsafe boost.GevTLSharedPtr* eyh(boost.GevTLSharedPtr* _This, boost.GevTLSharedPtr* _Other)
+    internal static unsafe boost.GevTLSharedPtr* GevTLSharedPtrCopyConstruct(boost.GevTLSharedPtr* _This, boost.GevTLSharedPtr* _Other)
     {
         *(long*)_This = *(long*)_Other;
         AddRefSharedCount(*(int*)((byte*)_This + 4));
         return _This;
     }
 
-    internal static unsafe boost.InterfaceSharedPtr* eye(boost.InterfaceSharedPtr* _This, boost.InterfaceSharedPtr* _Other)
+    internal static unsafe boost.InterfaceSharedPtr* InterfaceSharedPtrCopyConstruct(boost.InterfaceSharedPtr* _This, boost.InterfaceSharedPtr* _Other)
     {
         *(long*)_This = *(long*)_Other;
         AddRefSharedCount(*(int*)((byte*)_This + 4));
         return _This;
     }
 
-    internal static unsafe boost.DeviceSharedPtr* eok(boost.DeviceSharedPtr* _This, boost.DeviceSharedPtr* _Other)
+    internal static unsafe boost.DeviceSharedPtr* DeviceSharedPtrCopyAddRef(boost.DeviceSharedPtr* _This, boost.DeviceSharedPtr* _Other)
     {
         *(long*)_This = *(long*)_Other;
         AddRefSharedCount(*(int*)((byte*)_This + 4));
@@ -1036,27 +1036,27 @@ internal unsafe partial class Module1
     /// <summary>
     /// Destruction: the counter, if any, loses a use.
     /// </summary>
-    internal static unsafe void eny(boost.TLSharedPtr* _This)
+    internal static unsafe void TLSharedPtrDestruct(boost.TLSharedPtr* _This)
     {
         ReleaseSharedCount(*(int*)((byte*)_This + 4));
     }
 
-    internal static unsafe void eoc(boost.GevTLSharedPtr* _This)
+    internal static unsafe void GevTLSharedPtrDestruct(boost.GevTLSharedPtr* _This)
     {
         ReleaseSharedCount(*(int*)((byte*)_This + 4));
     }
 
-    internal static unsafe void ecn(boost.InterfaceSharedPtr* _This)
+    internal static unsafe void InterfaceSharedPtrDestruct(boost.InterfaceSharedPtr* _This)
     {
         ReleaseSharedCount(*(int*)((byte*)_This + 4));
     }
 
-    internal static unsafe void edd(boost.DeviceSharedPtr* _This)
+    internal static unsafe void DeviceSharedPtrDestruct(boost.DeviceSharedPtr* _This)
     {
         ReleaseSharedCount(*(int*)((byte*)_This + 4));
     }
 
-    internal static unsafe void edg(boost.StreamSharedPtr* _This)
+    internal static unsafe void StreamSharedPtrDestruct(boost.StreamSharedPtr* _This)
     {
         ReleaseSharedCount(*(int*)((byte*)_This + 4));
     }
@@ -1065,7 +1065,7 @@ internal unsafe partial class Module1
     /// Move construction into raw storage: both words change owner and the source is left empty,
     /// so no count changes. Returns the end of the moved range.
     /// </summary>
-    internal static unsafe boost.TLSharedPtr* eyp(boost.TLSharedPtr* _First, boost.TLSharedPtr* _Last, boost.TLSharedPtr* _Dest, std.TLAllocator* _Al, boost.TLSharedPtr* valueType, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe boost.TLSharedPtr* TLSharedPtrUninitializedMove(boost.TLSharedPtr* _First, boost.TLSharedPtr* _Last, boost.TLSharedPtr* _Dest, std.TLAllocator* _Al, boost.TLSharedPtr* valueType, std._Nonscalar_ptr_iterator_tag tag)
     {
         for (; _First != _Last; _First += 1, _Dest += 1)
         {
@@ -1075,7 +1075,7 @@ internal unsafe partial class Module1
         return _Dest;
     }
 
-    internal static unsafe boost.DeviceSharedPtr* eys(boost.DeviceSharedPtr* _First, boost.DeviceSharedPtr* _Last, boost.DeviceSharedPtr* _Dest, std.DeviceAllocator* _Al, boost.DeviceSharedPtr* valueType, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe boost.DeviceSharedPtr* DeviceSharedPtrUninitializedMove(boost.DeviceSharedPtr* _First, boost.DeviceSharedPtr* _Last, boost.DeviceSharedPtr* _Dest, std.DeviceAllocator* _Al, boost.DeviceSharedPtr* valueType, std._Nonscalar_ptr_iterator_tag tag)
     {
         for (; _First != _Last; _First += 1, _Dest += 1)
         {
@@ -1085,7 +1085,7 @@ internal unsafe partial class Module1
         return _Dest;
     }
 
-    internal static unsafe boost.GevTLSharedPtr* eyu(boost.GevTLSharedPtr* _First, boost.GevTLSharedPtr* _Last, boost.GevTLSharedPtr* _Dest, std.GevTLAllocator* _Al, boost.GevTLSharedPtr* valueType, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe boost.GevTLSharedPtr* GevTLSharedPtrUninitializedMove(boost.GevTLSharedPtr* _First, boost.GevTLSharedPtr* _Last, boost.GevTLSharedPtr* _Dest, std.GevTLAllocator* _Al, boost.GevTLSharedPtr* valueType, std._Nonscalar_ptr_iterator_tag tag)
     {
         for (; _First != _Last; _First += 1, _Dest += 1)
         {
@@ -1095,7 +1095,7 @@ internal unsafe partial class Module1
         return _Dest;
     }
 
-    internal static unsafe boost.InterfaceSharedPtr* eze(boost.InterfaceSharedPtr* _First, boost.InterfaceSharedPtr* _Last, boost.InterfaceSharedPtr* _Dest, std.InterfaceAllocator* _Al, boost.InterfaceSharedPtr* valueType, std._Nonscalar_ptr_iterator_tag tag)
+    internal static unsafe boost.InterfaceSharedPtr* InterfaceSharedPtrUninitializedMove(boost.InterfaceSharedPtr* _First, boost.InterfaceSharedPtr* _Last, boost.InterfaceSharedPtr* _Dest, std.InterfaceAllocator* _Al, boost.InterfaceSharedPtr* valueType, std._Nonscalar_ptr_iterator_tag tag)
     {
         for (; _First != _Last; _First += 1, _Dest += 1)
         {
@@ -1117,7 +1117,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Start of the get area.
     /// </summary>
-    internal static unsafe sbyte* jqv(std.StreamBuffer* self)
+    internal static unsafe sbyte* StreamBufferGetAreaBegin(std.StreamBuffer* self)
     {
         return (sbyte*)**(int**)((byte*)self + 16);
     }
@@ -1125,7 +1125,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Next character to read.
     /// </summary>
-    internal static unsafe sbyte* jqw(std.StreamBuffer* self)
+    internal static unsafe sbyte* StreamBufferGetAreaNext(std.StreamBuffer* self)
     {
         return (sbyte*)**(int**)((byte*)self + 32);
     }
@@ -1133,7 +1133,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Next place to write.
     /// </summary>
-    internal static unsafe sbyte* jqy(std.StreamBuffer* self)
+    internal static unsafe sbyte* StreamBufferPutAreaNext(std.StreamBuffer* self)
     {
         return (sbyte*)**(int**)((byte*)self + 36);
     }
@@ -1141,7 +1141,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// End of the get area: the next character plus the count left.
     /// </summary>
-    internal static unsafe sbyte* jqz(std.StreamBuffer* self)
+    internal static unsafe sbyte* StreamBufferGetAreaEnd(std.StreamBuffer* self)
     {
         return (sbyte*)**(int**)((byte*)self + 32) + **(int**)((byte*)self + 48);
     }
@@ -1149,7 +1149,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// End of the put area: the next place plus the room left.
     /// </summary>
-    internal static unsafe sbyte* jrc(std.StreamBuffer* self)
+    internal static unsafe sbyte* StreamBufferPutAreaEnd(std.StreamBuffer* self)
     {
         return (sbyte*)**(int**)((byte*)self + 36) + **(int**)((byte*)self + 52);
     }
@@ -1157,7 +1157,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Moves the next character by _Off; -1 steps back one.
     /// </summary>
-    internal static unsafe void jra(std.StreamBuffer* self, int _Off)
+    internal static unsafe void StreamBufferGetAreaBump(std.StreamBuffer* self, int _Off)
     {
         **(int**)((byte*)self + 48) -= _Off;
         **(int**)((byte*)self + 32) += _Off;
@@ -1166,7 +1166,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Steps the next character back by one and returns it.
     /// </summary>
-    internal static unsafe sbyte* jrd(std.StreamBuffer* self)
+    internal static unsafe sbyte* StreamBufferGetAreaDecrement(std.StreamBuffer* self)
     {
         **(int**)((byte*)self + 48) += 1;
         return (sbyte*)(**(int**)((byte*)self + 32) -= 1);
@@ -1175,7 +1175,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Sets the get area: start _First, next character _Next, count _Last - _Next.
     /// </summary>
-    internal static unsafe void jrb(std.StreamBuffer* self, sbyte* _First, sbyte* _Next, sbyte* _Last)
+    internal static unsafe void StreamBufferSetGetArea(std.StreamBuffer* self, sbyte* _First, sbyte* _Next, sbyte* _Last)
     {
         **(int**)((byte*)self + 16) = (int)_First;
         **(int**)((byte*)self + 32) = (int)_Next;
@@ -1185,7 +1185,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Sets the put area to [_First, _Last), writing from _First.
     /// </summary>
-    internal static unsafe void jrg(std.StreamBuffer* self, sbyte* _First, sbyte* _Last)
+    internal static unsafe void StreamBufferSetPutArea(std.StreamBuffer* self, sbyte* _First, sbyte* _Last)
     {
         **(int**)((byte*)self + 20) = (int)_First;
         **(int**)((byte*)self + 36) = (int)_First;
@@ -1195,7 +1195,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Points the six indirections at the buffer's own words and empties both areas.
     /// </summary>
-    internal static unsafe void jrp(std.StreamBuffer* self)
+    internal static unsafe void StreamBufferInit(std.StreamBuffer* self)
     {
         *(int*)((byte*)self + 16) = (int)((byte*)self + 8);
         *(int*)((byte*)self + 20) = (int)((byte*)self + 12);
@@ -1203,15 +1203,15 @@ internal unsafe partial class Module1
         *(int*)((byte*)self + 36) = (int)((byte*)self + 28);
         *(int*)((byte*)self + 48) = (int)((byte*)self + 40);
         *(int*)((byte*)self + 52) = (int)((byte*)self + 44);
-        jrg(self, null, null);
-        jrb(self, null, null, null);
+        StreamBufferSetPutArea(self, null, null);
+        StreamBufferSetGetArea(self, null, null, null);
     }
 
     /// <summary>
     /// Points the six indirections at outside words, as the file buffer does with the FILE's own
     /// pointer, base and count.
     /// </summary>
-    internal static unsafe void jrp(std.StreamBuffer* self, sbyte** _Gf, sbyte** _Gn, int* _Gc, sbyte** _Pf, sbyte** _Pn, int* _Pc)
+    internal static unsafe void StreamBufferInit(std.StreamBuffer* self, sbyte** _Gf, sbyte** _Gn, int* _Gc, sbyte** _Pf, sbyte** _Pn, int* _Pc)
     {
         *(int*)((byte*)self + 16) = (int)_Gf;
         *(int*)((byte*)self + 20) = (int)_Pf;
@@ -1221,7 +1221,7 @@ internal unsafe partial class Module1
         *(int*)((byte*)self + 52) = (int)_Pc;
     }
 
-    internal static unsafe void efi(std.StringBuffer* self)
+    internal static unsafe void StringBufferClear(std.StringBuffer* self)
     {
         StringBufferTidy(self);
     }
@@ -1233,7 +1233,7 @@ internal unsafe partial class Module1
     /// the get area covers it when reading is allowed, and the put area when writing is, starting
     /// at its end in append or at-end mode (8, 16).
     /// </summary>
-    internal static unsafe void egy(std.StringBuffer* self, sbyte* _Ptr, uint _Count, int _State)
+    internal static unsafe void StringBufferInit(std.StringBuffer* self, sbyte* _Ptr, uint _Count, int _State)
     {
         std.StreamBuffer* _Buf = (std.StreamBuffer*)self;
         *(int*)((byte*)self + 60) = 0;
@@ -1245,19 +1245,19 @@ internal unsafe partial class Module1
             *(int*)((byte*)self + 60) = (int)(_Pnew + _Count);
             if ((_State & 4) == 0)
             {
-                jrb(_Buf, _Pnew, _Pnew, _Pnew + _Count);
+                StreamBufferSetGetArea(_Buf, _Pnew, _Pnew, _Pnew + _Count);
             }
             if ((_State & 2) == 0)
             {
-                jrg(_Buf, _Pnew, _Pnew + _Count);
+                StreamBufferSetPutArea(_Buf, _Pnew, _Pnew + _Count);
                 if ((_State & 24) != 0)
                 {
                     **(int**)((byte*)self + 36) += (int)_Count;
                     **(int**)((byte*)self + 52) -= (int)_Count;
                 }
-                if (jqw(_Buf) == null)
+                if (StreamBufferGetAreaNext(_Buf) == null)
                 {
-                    jrb(_Buf, _Pnew, null, _Pnew);
+                    StreamBufferSetGetArea(_Buf, _Pnew, null, _Pnew);
                 }
             }
             *(int*)((byte*)self + 64) |= 1;
@@ -1268,7 +1268,7 @@ internal unsafe partial class Module1
     /// The string stream's destructor, reached through its basic_ios part at +80 of the object, so
     /// the string buffer (at +4 of the object) lies 76 bytes before self. Its storage is released.
     /// </summary>
-    internal static unsafe void eed(std.OutputStringStream* self)
+    internal static unsafe void OutputStringStreamTidyBuffer(std.OutputStringStream* self)
     {
         StringBufferTidy((std.StringBuffer*)((byte*)self - 76));
     }
@@ -1277,7 +1277,7 @@ internal unsafe partial class Module1
     /// Same for the two-way string stream, whose basic_ios part is at +96 and its string buffer at
     /// +24, 72 bytes before self.
     /// </summary>
-    internal static unsafe void gcw(std.StringStream* self)
+    internal static unsafe void StringStreamTidyBuffer(std.StringStream* self)
     {
         StringBufferTidy((std.StringBuffer*)((byte*)self - 72));
     }
@@ -1285,7 +1285,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// The initial conversion state the file buffer stores at +76; it is zero.
     /// </summary>
-    internal static int brv = 0;
+    internal static int ms_nInitialConversionState = 0;
 
     #endregion
 
@@ -1315,7 +1315,7 @@ internal unsafe partial class Module1
     /// The id of the thread whose object the caller holds as a 4-byte value, as GetThreadId on
     /// CDeviceOfflineEvent reads it.
     /// </summary>
-    internal static unsafe uint fgp(int _This)
+    internal static unsafe uint VxThreadGetId(int _This)
     {
         return GetThreadId((TLClass.CVxThread*)_This);
     }
@@ -1323,7 +1323,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Waits for the thread held as a 4-byte value to end and closes it.
     /// </summary>
-    internal static unsafe void fgr(int _This)
+    internal static unsafe void VxThreadCancel(int _This)
     {
         Cancel((TLClass.CVxThread*)_This);
     }
@@ -1339,69 +1339,69 @@ internal unsafe partial class Module1
     /// <summary>
     /// Wakes the object the new-buffer event keeps at +24 when the event is torn down.
     /// </summary>
-    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "fgz")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern void fgz(int self);
+    internal static extern void NewBufferEventWake(int self);
 
     /// <summary>
     /// The exception base's destructor, which every error type's destructor ends in.
     /// </summary>
-    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "dvw")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern void dvw(CGxException* self);
+    internal static extern void GxExceptionDestructNative(CGxException* self);
 
     /// <summary>
     /// The agencies' destructors: each undoes its action (the locked transport-layer parameters of
     /// the remote device, the started acquisition, the attached node map) while it is armed.
     /// </summary>
-    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "ebg")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern void ebg(CRemoteDeviceTLParamsLockedAgency* self);
+    internal static extern void RemoteDeviceParamsLockedAgencyDestruct(CRemoteDeviceTLParamsLockedAgency* self);
 
-    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "ebi")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern void ebi(CStartDataStreamAcqusitionAgency* self);
+    internal static extern void StartDataStreamAcquisitionAgencyDestruct(CStartDataStreamAcqusitionAgency* self);
 
-    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "fsd")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern void fsd(CRemoteDeviceEvent.CAttachNodeMapAgency* self);
+    internal static extern void RemoteEventAttachNodeMapAgencyDestruct(CRemoteDeviceEvent.CAttachNodeMapAgency* self);
 
     /// <summary>
     /// Copies the buffer description of objBufferInitInfo into the new-buffer event's own.
     /// </summary>
-    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "fou")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern void fou(TLClass.CBufferInitInfo* self, TLClass.IBufferInitInfo* objBufferInitInfo);
+    internal static extern void BufferInitInfoCopyFrom(TLClass.CBufferInitInfo* self, TLClass.IBufferInitInfo* objBufferInitInfo);
 
     /// <summary>
-    /// Registers the native new-buffer event on hDataStream; fpc unregisters it, fpd stops a wait
-    /// in progress, and fpf waits up to nTimeOut for the next buffer.
+    /// Registers the native new-buffer event on hDataStream; NativeNewBufferEventUnregister unregisters it, NativeNewBufferEventCancelWait stops a wait
+    /// in progress, and NativeNewBufferEventGetBuffer waits up to nTimeOut for the next buffer.
     /// </summary>
-    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "fpa")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern void fpa(CNativeNewBufferEvent* self, void* hDataStream);
+    internal static extern void NativeNewBufferEventRegister(CNativeNewBufferEvent* self, void* hDataStream);
 
-    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "fpc")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern void fpc(CNativeNewBufferEvent* self);
+    internal static extern void NativeNewBufferEventUnregister(CNativeNewBufferEvent* self);
 
-    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "fpd")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern void fpd(CNativeNewBufferEvent* self);
+    internal static extern void NativeNewBufferEventCancelWait(CNativeNewBufferEvent* self);
 
-    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "fpf")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern CBuffer* fpf(CNativeNewBufferEvent* self, BUFFER_INFO* stBufferInfo, uint nTimeOut, [MarshalAs(UnmanagedType.U1)] bool bIsThrowError);
+    internal static extern CBuffer* NativeNewBufferEventGetBuffer(CNativeNewBufferEvent* self, BUFFER_INFO* stBufferInfo, uint nTimeOut, [MarshalAs(UnmanagedType.U1)] bool bIsThrowError);
 
     /// <summary>
     /// Registers the native device-offline event on the device port hPortDevice; _Unregister
@@ -1425,20 +1425,20 @@ internal unsafe partial class Module1
     /// <summary>
     /// The codecvt facet of _Loc, looked up in the locale's facet table.
     /// </summary>
-    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.Cdecl, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "eim")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern std.CharCodecvt* eim(std.locale* _Loc);
+    internal static extern std.CharCodecvt* LocaleGetCodecvt(std.locale* _Loc);
 
     /// <summary>
     /// Ends writing through the file buffer's converter, putting any shift sequence; false on
     /// failure.
     /// </summary>
-    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false)]
+    [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "egl")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static extern bool egl(std.FileBuffer* self);
+    internal static extern bool FileBufferEndWrite(std.FileBuffer* self);
 
     #endregion
 }

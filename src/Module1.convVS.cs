@@ -11,7 +11,7 @@ using std;
 #endregion
 internal unsafe partial class Module1
 {
-    internal static CBuffer** hom(CBuffer** _Val)
+    internal static CBuffer** BufferForwardValue(CBuffer** _Val)
     {
         return _Val;
     }
@@ -20,7 +20,7 @@ internal unsafe partial class Module1
     /// Copy-constructs one pointer-sized element in place. A null destination is skipped. The
     /// finally block frees the slot only if the copy did not complete.
     /// </summary>
-    internal static void hon(BufferAllocator* _Alval, CBuffer** _Pdest, CBuffer** _Src)
+    internal static void BufferConsValue(BufferAllocator* _Alval, CBuffer** _Pdest, CBuffer** _Src)
     {
         CBuffer** _Pnext = _Pdest;
 
@@ -38,7 +38,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void hoo(BufferAllocator* _Alval, CBuffer** _Pdest, CBuffer** _Src)
+    internal static void BufferConsValueMoved(BufferAllocator* _Alval, CBuffer** _Pdest, CBuffer** _Src)
     {
         void* place = (void*)_Pdest;
         CBuffer** _Pnext;
@@ -63,7 +63,7 @@ internal unsafe partial class Module1
     /// memmove allows the two ranges to overlap. Example: 3 elements give 12 bytes, and the result
     /// is _Dest + 12.
     /// </summary>
-    internal static CBuffer** hop(CBuffer** _First, CBuffer** _Last, CBuffer** _Dest)
+    internal static CBuffer** BufferCopy(CBuffer** _First, CBuffer** _Last, CBuffer** _Dest)
     {
         uint byteCount;
         byteCount = (uint)(int)(((long)_Last - (long)_First >> 2) * 4);
@@ -72,12 +72,12 @@ internal unsafe partial class Module1
         return (CBuffer**)((int)byteCount + (long)_Dest);
     }
 
-    internal static CNewBufferEvent** hoq(CNewBufferEvent** _Val)
+    internal static CNewBufferEvent** NewBufferEventForwardValue(CNewBufferEvent** _Val)
     {
         return _Val;
     }
 
-    internal static void hor(NewBufferEventAllocator* _Alval, CNewBufferEvent** _Pdest, CNewBufferEvent** _Src)
+    internal static void NewBufferEventConsValue(NewBufferEventAllocator* _Alval, CNewBufferEvent** _Pdest, CNewBufferEvent** _Src)
     {
         CNewBufferEvent** _Pnext = _Pdest;
 
@@ -95,7 +95,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void hos(NewBufferEventAllocator* _Alval, CNewBufferEvent** _Pdest, CNewBufferEvent** _Src)
+    internal static void NewBufferEventConsValueMoved(NewBufferEventAllocator* _Alval, CNewBufferEvent** _Pdest, CNewBufferEvent** _Src)
     {
         void* place = (void*)_Pdest;
         CNewBufferEvent** _Pnext;
@@ -115,7 +115,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static CNewBufferEvent** hot(CNewBufferEvent** _First, CNewBufferEvent** _Last, CNewBufferEvent** _Dest)
+    internal static CNewBufferEvent** NewBufferEventCopy(CNewBufferEvent** _First, CNewBufferEvent** _Last, CNewBufferEvent** _Dest)
     {
         uint byteCount;
         byteCount = (uint)(int)(((long)_Last - (long)_First >> 2) * 4);
@@ -124,15 +124,15 @@ internal unsafe partial class Module1
         return (CNewBufferEvent**)((int)byteCount + (long)_Dest);
     }
 
-    internal static void hou(CBuffer** _First, CBuffer** _Last, BufferAllocator* _Al)
+    internal static void BufferDestroyRange(CBuffer** _First, CBuffer** _Last, BufferAllocator* _Al)
     {
     }
 
     /// <summary>
-    /// Same block copy as hop, but the end is computed from the pointer memmove returns, which is
+    /// Same block copy as BufferCopy, but the end is computed from the pointer memmove returns, which is
     /// _Dest.
     /// </summary>
-    internal static CBuffer** hov(BufferVector* allocator, CBuffer** _First, CBuffer** _Last, CBuffer** _Ptr)
+    internal static CBuffer** BufferVectorUninitializedMove(BufferVector* allocator, CBuffer** _First, CBuffer** _Last, CBuffer** _Ptr)
     {
         uint byteCount;
         byteCount = (uint)(int)(((long)_Last - (long)_First >> 2) * 4);
@@ -141,7 +141,7 @@ internal unsafe partial class Module1
         return (CBuffer**)((long)moved + (int)byteCount);
     }
 
-    internal static CNewBufferEvent** how(NewBufferEventVector* allocator, CNewBufferEvent** _First, CNewBufferEvent** _Last, CNewBufferEvent** _Ptr)
+    internal static CNewBufferEvent** NewBufferEventVectorUninitializedMove(NewBufferEventVector* allocator, CNewBufferEvent** _First, CNewBufferEvent** _Last, CNewBufferEvent** _Ptr)
     {
         uint byteCount;
         byteCount = (uint)(int)(((long)_Last - (long)_First >> 2) * 4);
@@ -150,7 +150,7 @@ internal unsafe partial class Module1
         return (CNewBufferEvent**)((long)moved + (int)byteCount);
     }
 
-    internal static void hoz(BufferAllocator* self, CBuffer** _Ptr, CBuffer** _Val)
+    internal static void BufferAllocatorConstructElementForwarded(BufferAllocator* self, CBuffer** _Ptr, CBuffer** _Val)
     {
         void* place = (void*)_Ptr;
         CBuffer** _Pnext;
@@ -170,7 +170,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void hpa(NewBufferEventAllocator* self, CNewBufferEvent** _Ptr, CNewBufferEvent** _Val)
+    internal static void NewBufferEventAllocatorConstructElementForwarded(NewBufferEventAllocator* self, CNewBufferEvent** _Ptr, CNewBufferEvent** _Val)
     {
         void* place = (void*)_Ptr;
         CNewBufferEvent** _Pnext;
@@ -190,24 +190,24 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static ChunkAdapterPtrRef* hpb(ChunkAdapterPtrRef* self, GenApi_3_0.CChunkAdapterGeneric* _Right)
+    internal static ChunkAdapterPtrRef* ChunkAdapterPtrRefConstruct(ChunkAdapterPtrRef* self, GenApi_3_0.CChunkAdapterGeneric* _Right)
     {
         *(int*)self = (int)_Right;
         return self;
     }
 
-    internal static NewBufferEventPtrRef* hpc(NewBufferEventPtrRef* self, CNewBufferEvent* _Right)
+    internal static NewBufferEventPtrRef* NewBufferEventPtrRefConstruct(NewBufferEventPtrRef* self, CNewBufferEvent* _Right)
     {
         *(int*)((CNewBufferEvent**)self) = (int)_Right;
         return self;
     }
 
-    internal static CBuffer** hpd(CBuffer** _Arg)
+    internal static CBuffer** BufferForward(CBuffer** _Arg)
     {
         return _Arg;
     }
 
-    internal static void hpe(BufferAllocator* self, CBuffer** _Ptr, CBuffer** _Val)
+    internal static void BufferAllocatorConstructElement(BufferAllocator* self, CBuffer** _Ptr, CBuffer** _Val)
     {
         CBuffer** _Pnext = _Ptr;
 
@@ -225,18 +225,18 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static CBuffer** hpf(CBuffer** _Arg)
+    internal static CBuffer** BufferMove(CBuffer** _Arg)
     {
         return _Arg;
     }
 
-    internal static _Scalar_ptr_iterator_tag hpg(CBuffer** first, CBuffer** last)
+    internal static _Scalar_ptr_iterator_tag BufferPtrIteratorCategory(CBuffer** first, CBuffer** last)
     {
         _Scalar_ptr_iterator_tag tag = new _Scalar_ptr_iterator_tag();
         return tag;
     }
 
-    internal static CBuffer** hop(CBuffer** _First, CBuffer** _Last, CBuffer** _Dest, _Scalar_ptr_iterator_tag iteratorTag)
+    internal static CBuffer** BufferCopy(CBuffer** _First, CBuffer** _Last, CBuffer** _Dest, _Scalar_ptr_iterator_tag iteratorTag)
     {
         uint byteCount;
         byteCount = (uint)(int)(((long)_Last - (long)_First >> 2) * 4);
@@ -245,12 +245,12 @@ internal unsafe partial class Module1
         return (CBuffer**)((int)byteCount + (long)_Dest);
     }
 
-    internal static CNewBufferEvent** hph(CNewBufferEvent** _Arg)
+    internal static CNewBufferEvent** NewBufferEventForward(CNewBufferEvent** _Arg)
     {
         return _Arg;
     }
 
-    internal static void hpi(NewBufferEventAllocator* self, CNewBufferEvent** _Ptr, CNewBufferEvent** _Val)
+    internal static void NewBufferEventAllocatorConstructElement(NewBufferEventAllocator* self, CNewBufferEvent** _Ptr, CNewBufferEvent** _Val)
     {
         CNewBufferEvent** _Pnext = _Ptr;
 
@@ -268,12 +268,12 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static CNewBufferEvent** hpj(CNewBufferEvent** _Arg)
+    internal static CNewBufferEvent** NewBufferEventMove(CNewBufferEvent** _Arg)
     {
         return _Arg;
     }
 
-    internal static CNewBufferEvent** hot(CNewBufferEvent** _First, CNewBufferEvent** _Last, CNewBufferEvent** _Dest, _Scalar_ptr_iterator_tag iteratorTag)
+    internal static CNewBufferEvent** NewBufferEventCopy(CNewBufferEvent** _First, CNewBufferEvent** _Last, CNewBufferEvent** _Dest, _Scalar_ptr_iterator_tag iteratorTag)
     {
         uint byteCount;
         byteCount = (uint)(int)(((long)_Last - (long)_First >> 2) * 4);
@@ -282,11 +282,11 @@ internal unsafe partial class Module1
         return (CNewBufferEvent**)((int)byteCount + (long)_Dest);
     }
 
-    internal static void hou(CBuffer** _First, CBuffer** _Last, BufferAllocator* _Al, _Scalar_ptr_iterator_tag iteratorTag)
+    internal static void BufferDestroyRange(CBuffer** _First, CBuffer** _Last, BufferAllocator* _Al, _Scalar_ptr_iterator_tag iteratorTag)
     {
     }
 
-    internal static CBuffer** hpk(CBuffer** _First, CBuffer** _Last, CBuffer** _Dest, BufferAllocator* _Al)
+    internal static CBuffer** BufferUninitializedMove(CBuffer** _First, CBuffer** _Last, CBuffer** _Dest, BufferAllocator* _Al)
     {
         uint byteCount;
         byteCount = (uint)(int)(((long)_Last - (long)_First >> 2) * 4);
@@ -295,7 +295,7 @@ internal unsafe partial class Module1
         return (CBuffer**)((long)moved + (int)byteCount);
     }
 
-    internal static CNewBufferEvent** hpl(CNewBufferEvent** _First, CNewBufferEvent** _Last, CNewBufferEvent** _Dest, NewBufferEventAllocator* _Al)
+    internal static CNewBufferEvent** NewBufferEventUninitializedMove(CNewBufferEvent** _First, CNewBufferEvent** _Last, CNewBufferEvent** _Dest, NewBufferEventAllocator* _Al)
     {
         uint byteCount;
         byteCount = (uint)(int)(((long)_Last - (long)_First >> 2) * 4);
@@ -304,7 +304,7 @@ internal unsafe partial class Module1
         return (CNewBufferEvent**)((long)moved + (int)byteCount);
     }
 
-    internal static void hpm(CBuffer** _Ptr, CBuffer** _Val)
+    internal static void BufferConstructInPlace(CBuffer** _Ptr, CBuffer** _Val)
     {
         void* place = (void*)_Ptr;
         CBuffer** _Pnext;
@@ -324,7 +324,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void hpn(CNewBufferEvent** _Ptr, CNewBufferEvent** _Val)
+    internal static void NewBufferEventConstructInPlace(CNewBufferEvent** _Ptr, CNewBufferEvent** _Val)
     {
         void* place = (void*)_Ptr;
         CNewBufferEvent** _Pnext;
@@ -344,12 +344,12 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static CBuffer** hpo(CBuffer** pointer)
+    internal static CBuffer** BufferNullPointer(CBuffer** pointer)
     {
         return null;
     }
 
-    internal static CBuffer** hpp(CBuffer** _First, CBuffer** _Last, CBuffer** _Dest, BufferAllocator* allocator, CBuffer** valueType, _Scalar_ptr_iterator_tag iteratorTag)
+    internal static CBuffer** BufferUninitializedMove(CBuffer** _First, CBuffer** _Last, CBuffer** _Dest, BufferAllocator* allocator, CBuffer** valueType, _Scalar_ptr_iterator_tag iteratorTag)
     {
         uint byteCount;
         byteCount = (uint)(int)(((long)_Last - (long)_First >> 2) * 4);
@@ -358,12 +358,12 @@ internal unsafe partial class Module1
         return (CBuffer**)((long)moved + (int)byteCount);
     }
 
-    internal static CNewBufferEvent** hpq(CNewBufferEvent** pointer)
+    internal static CNewBufferEvent** NewBufferEventNullPointer(CNewBufferEvent** pointer)
     {
         return null;
     }
 
-    internal static CNewBufferEvent** hpr(CNewBufferEvent** _First, CNewBufferEvent** _Last, CNewBufferEvent** _Dest, NewBufferEventAllocator* allocator, CNewBufferEvent** valueType, _Scalar_ptr_iterator_tag iteratorTag)
+    internal static CNewBufferEvent** NewBufferEventUninitializedMove(CNewBufferEvent** _First, CNewBufferEvent** _Last, CNewBufferEvent** _Dest, NewBufferEventAllocator* allocator, CNewBufferEvent** valueType, _Scalar_ptr_iterator_tag iteratorTag)
     {
         uint byteCount;
         byteCount = (uint)(int)(((long)_Last - (long)_First >> 2) * 4);
@@ -372,30 +372,30 @@ internal unsafe partial class Module1
         return (CNewBufferEvent**)((long)moved + (int)byteCount);
     }
 
-    internal static void hpw(boost.detail.sp_any_pointer first, boost.detail.sp_any_pointer second, boost.detail.sp_any_pointer third)
+    internal static void EnableSharedFromThis(boost.detail.sp_any_pointer first, boost.detail.sp_any_pointer second, boost.detail.sp_any_pointer third)
     {
         return;
     }
 
-    internal static void hpz(IDevice* self)
+    internal static void DeviceDestruct(IDevice* self)
     {
-        hwi((CGcObject*)self);
+        GcObjectDestruct((CGcObject*)self);
         return;
     }
 
-    internal static IFeatureControl* hqd(CDevice* self)
+    internal static IFeatureControl* DeviceGetRemoteFeatureControl(CDevice* self)
     {
         return *(IFeatureControl**)((long)self + 580);
     }
 
-    internal static GenApi_3_0.CNodeMapRef* hqe(CDevice* self)
+    internal static GenApi_3_0.CNodeMapRef* DeviceGetNodeMapRef(CDevice* self)
     {
-        return jjb((CXMLAnalyzer*)((long)self + 8));
+        return XmlAnalyzerGetNodeMapRef((CXMLAnalyzer*)((long)self + 8));
     }
 
-    internal static GenApi_3_0.CNodeMapRef* hqf(CDevice* self)
+    internal static GenApi_3_0.CNodeMapRef* DeviceGetRemoteNodeMapRef(CDevice* self)
     {
-        return jjb((CXMLAnalyzer*)((long)self + 540));
+        return XmlAnalyzerGetNodeMapRef((CXMLAnalyzer*)((long)self + 540));
     }
 
     internal static int hqh(CDevice* self)
@@ -403,17 +403,17 @@ internal unsafe partial class Module1
         return *(int*)((long)self + 472);
     }
 
-    internal static void* hqi(CDevice* self)
+    internal static void* DeviceGetHandle(CDevice* self)
     {
         return *(void**)((long)self + 104);
     }
 
-    internal static void* hqj(CDevice* self)
+    internal static void* DeviceGetRemotePortHandle(CDevice* self)
     {
         return *(void**)((long)self + 108);
     }
 
-    internal static CGenTLLib* hqk(CDevice* self)
+    internal static CGenTLLib* DeviceGetGenTLLib(CDevice* self)
     {
         return *(CGenTLLib**)((long)self + 4);
     }
@@ -421,13 +421,13 @@ internal unsafe partial class Module1
     /// <summary>
     /// The value at offset 476 is treated as a base address, and the event lies 40 bytes past it.
     /// </summary>
-    internal static CNativeDeviceOfflineEvent* hqn(CDevice* self)
+    internal static CNativeDeviceOfflineEvent* DeviceGetNativeOfflineEvent(CDevice* self)
     {
         return (CNativeDeviceOfflineEvent*)(*(int*)((long)self + 476) + 40);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool hqu(CDevice* self)
+    internal static bool DeviceIsOpen(CDevice* self)
     {
         return *(byte*)((long)self + 468) != 0;
     }
@@ -437,114 +437,114 @@ internal unsafe partial class Module1
     /// common info at offset 144 is copied only when it is non-null, otherwise the old copy is
     /// kept.
     /// </summary>
-    internal static void hqv(CDevice* self, DEV_INFO* stDevInfo)
+    internal static void DeviceSetInfo(CDevice* self, DEV_INFO* stDevInfo)
     {
-        gjs((DEV_INFO*)((long)self + 112), stDevInfo);
+        DevInfoCopyAssign((DEV_INFO*)((long)self + 112), stDevInfo);
         *(int*)((long)self + 256) = 0;
         *(int*)((long)self + 260) = 0;
         COMMON_DEVICE_INFO* commonInfo = *(COMMON_DEVICE_INFO**)((long)stDevInfo + 144);
         if (!(null == commonInfo))
         {
-            fsz((COMMON_DEVICE_INFO*)((long)self + 288), commonInfo);
+            CommonDeviceInfoAssign((COMMON_DEVICE_INFO*)((long)self + 288), commonInfo);
         }
         return;
     }
 
-    internal static void hqz(CDevice* self, void* hCallback)
+    internal static void DeviceUnregisterOfflineCallback(CDevice* self, void* hCallback)
     {
-        fkk(*(CDeviceOfflineEvent**)((long)self + 476), hCallback);
+        DeviceOfflineEventUnregisterCallback(*(CDeviceOfflineEvent**)((long)self + 476), hCallback);
         return;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool hra(CDevice* self)
+    internal static bool DeviceIsOffline(CDevice* self)
     {
         return fkq(*(CDeviceOfflineEvent**)((long)self + 476));
     }
 
-    internal static UInt32 hrb(CDevice* self)
+    internal static UInt32 DeviceGetRemoteEventCount(CDevice* self)
     {
-        return fsb((CRemoteDeviceEvent*)((long)self + 480));
+        return RemoteDeviceEventGetQueueCount((CRemoteDeviceEvent*)((long)self + 480));
     }
 
-    internal static void hrc(CDevice* self)
+    internal static void DeviceFlushRemoteEventQueue(CDevice* self)
     {
-        frx((CRemoteDeviceEvent*)((long)self + 480));
+        RemoteDeviceEventFlushQueue((CRemoteDeviceEvent*)((long)self + 480));
         return;
     }
 
-    internal static void hre(CDevice* self)
+    internal static void DeviceClearDataStreamList(CDevice* self)
     {
-        hwp((CGcObject*)self);
+        GcObjectClearChildren((CGcObject*)self);
         return;
     }
 
-    internal static void* hrj(CDevice.CIFOpenDeviceAgency* self)
+    internal static void* IFOpenDeviceAgencyGetHandle(CDevice.CIFOpenDeviceAgency* self)
     {
         return *(void**)((long)self + 8);
     }
 
     /// <summary>
     /// Scope guard. It stores the event and sets the flag byte at offset 0 to 1, then registers the
-    /// event with fkm. The matching cleanup calls fkn only while that flag is nonzero.
+    /// event with DeviceOfflineEventSetHandleDevice. The matching cleanup calls DeviceOfflineEventUnregister only while that flag is nonzero.
     /// </summary>
-    internal static CDevice.CRegisterDeviceOfflineEventAgency* hrk(CDevice.CRegisterDeviceOfflineEventAgency* self, CDeviceOfflineEvent* @pobjDeviceOfflineEvent, void* hRemoteDevicePort)
+    internal static CDevice.CRegisterDeviceOfflineEventAgency* RegisterOfflineEventAgencyConstruct(CDevice.CRegisterDeviceOfflineEventAgency* self, CDeviceOfflineEvent* @pobjDeviceOfflineEvent, void* hRemoteDevicePort)
     {
         *(sbyte*)self = 1;
         *(int*)((long)self + 4) = (int)@pobjDeviceOfflineEvent;
-        fkm(@pobjDeviceOfflineEvent, hRemoteDevicePort);
+        DeviceOfflineEventSetHandleDevice(@pobjDeviceOfflineEvent, hRemoteDevicePort);
         return self;
     }
 
     /// <summary>
     /// Undoes the registration only if the guard is still armed, meaning the flag byte is nonzero.
     /// </summary>
-    internal static void hrl(CDevice.CRegisterDeviceOfflineEventAgency* self)
+    internal static void RegisterOfflineEventAgencyDestruct(CDevice.CRegisterDeviceOfflineEventAgency* self)
     {
         if (*(byte*)self != 0)
         {
-            fkn(*(CDeviceOfflineEvent**)((long)self + 4));
+            DeviceOfflineEventUnregister(*(CDeviceOfflineEvent**)((long)self + 4));
         }
         return;
     }
 
     /// <summary>
-    /// Scope guard for the remote event thread. The flag is set and the event is stored before fry
-    /// runs, so frz can stop the thread in cleanup.
+    /// Scope guard for the remote event thread. The flag is set and the event is stored before RemoteDeviceEventStartThread
+    /// runs, so RemoteDeviceEventStopThread can stop the thread in cleanup.
     /// </summary>
-    internal static CDevice.CStartGetRemoteDeviceEventThreadAgency* hrm(CDevice.CStartGetRemoteDeviceEventThreadAgency* self, CRemoteDeviceEvent* @objRemoteDeviceEvent, void* hDevice, GenApi_3_0.CNodeMapRef* @objNodeMapRef)
+    internal static CDevice.CStartGetRemoteDeviceEventThreadAgency* StartGetRemoteEventThreadAgencyConstruct(CDevice.CStartGetRemoteDeviceEventThreadAgency* self, CRemoteDeviceEvent* @objRemoteDeviceEvent, void* hDevice, GenApi_3_0.CNodeMapRef* @objNodeMapRef)
     {
         *(sbyte*)self = 1;
         *(int*)((long)self + 4) = (int)@objRemoteDeviceEvent;
-        fry(@objRemoteDeviceEvent, hDevice, @objNodeMapRef);
+        RemoteDeviceEventStartThread(@objRemoteDeviceEvent, hDevice, @objNodeMapRef);
         return self;
     }
 
-    internal static void hrn(CDevice.CStartGetRemoteDeviceEventThreadAgency* self)
+    internal static void StartGetRemoteEventThreadAgencyDestruct(CDevice.CStartGetRemoteDeviceEventThreadAgency* self)
     {
         if (*(byte*)self != 0)
         {
-            frz(*(CRemoteDeviceEvent**)((long)self + 4));
+            RemoteDeviceEventStopThread(*(CRemoteDeviceEvent**)((long)self + 4));
         }
         return;
     }
 
     /// <summary>
-    /// Scope guard around hrd. Its cleanup calls hwp on the stored device while the flag is set.
+    /// Scope guard around DeviceUpdateDSList. Its cleanup calls GcObjectClearChildren on the stored device while the flag is set.
     /// </summary>
-    internal static CDevice.CUpdateDSListAgency* hro(CDevice.CUpdateDSListAgency* self, CDevice* @objDevice, void* hDevice)
+    internal static CDevice.CUpdateDSListAgency* UpdateDSListAgencyConstruct(CDevice.CUpdateDSListAgency* self, CDevice* @objDevice, void* hDevice)
     {
         *(sbyte*)self = 1;
         *(int*)((long)self + 4) = (int)@objDevice;
-        hrd((CDevice*)@objDevice, hDevice);
+        DeviceUpdateDSList((CDevice*)@objDevice, hDevice);
         return self;
     }
 
-    internal static void hrp(CDevice.CUpdateDSListAgency* self)
+    internal static void UpdateDSListAgencyDestruct(CDevice.CUpdateDSListAgency* self)
     {
         if (*(byte*)self != 0)
         {
-            hwp((CGcObject*)(*(CDevice**)((long)self + 4)));
+            GcObjectClearChildren((CGcObject*)(*(CDevice**)((long)self + 4)));
         }
         return;
     }
@@ -553,7 +553,7 @@ internal unsafe partial class Module1
     /// Only records the status, the device handle and the GenTL library at offsets 0, 4 and 8.
     /// Nothing is closed here.
     /// </summary>
-    internal static CDevice.CCloseDeviceHandleAfterOpenFailure* hrq(CDevice.CCloseDeviceHandleAfterOpenFailure* self, CGenTLLib* @objGenTLLib, [MarshalAs(UnmanagedType.I4)] int emStatus, void* hDevice)
+    internal static CDevice.CCloseDeviceHandleAfterOpenFailure* CloseDeviceHandleAfterOpenFailureConstruct(CDevice.CCloseDeviceHandleAfterOpenFailure* self, CGenTLLib* @objGenTLLib, [MarshalAs(UnmanagedType.I4)] int emStatus, void* hDevice)
     {
         *(int*)self = (int)emStatus;
         *(int*)((long)self + 4) = (int)hDevice;
@@ -561,39 +561,39 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static IFeatureControl* hrv(FeatureControlPtr* self)
+    internal static IFeatureControl* FeatureControlPtrRaw(FeatureControlPtr* self)
     {
         return *(IFeatureControl**)self;
     }
 
-    internal static OfflineEventPtr* hrw(OfflineEventPtr* self, CDeviceOfflineEvent* _Ptr)
+    internal static OfflineEventPtr* OfflineEventPtrConstruct(OfflineEventPtr* self, CDeviceOfflineEvent* _Ptr)
     {
         *(int*)((CDeviceOfflineEvent***)self) = (int)_Ptr;
         return self;
     }
 
     /// <summary>
-    /// Destroys the owned offline event, if there is one: fki runs first, then the memory is freed.
+    /// Destroys the owned offline event, if there is one: DeviceOfflineEventDestruct runs first, then the memory is freed.
     /// A null slot is a no-op.
     /// </summary>
-    internal static void hrx(OfflineEventPtr* self)
+    internal static void OfflineEventPtrDestruct(OfflineEventPtr* self)
     {
         CDeviceOfflineEvent* offlineEvent = *(CDeviceOfflineEvent**)self;
         if (offlineEvent != null)
         {
-            fki(offlineEvent);
+            DeviceOfflineEventDestruct(offlineEvent);
             Module1.delete((void*)offlineEvent);
         }
 
         return;
     }
 
-    internal static CDeviceOfflineEvent* hry(OfflineEventPtr* self)
+    internal static CDeviceOfflineEvent* OfflineEventPtrGet(OfflineEventPtr* self)
     {
         return *(CDeviceOfflineEvent**)self;
     }
 
-    internal static CDeviceOfflineEvent* hrz(OfflineEventPtr* self)
+    internal static CDeviceOfflineEvent* OfflineEventPtrArrow(OfflineEventPtr* self)
     {
         return *(CDeviceOfflineEvent**)self;
     }
@@ -602,7 +602,7 @@ internal unsafe partial class Module1
     /// Gives up ownership. The pointer is returned and the slot is nulled, and the event is not
     /// destroyed. The caller now owns it.
     /// </summary>
-    internal static CDeviceOfflineEvent* hsa(OfflineEventPtr* self)
+    internal static CDeviceOfflineEvent* OfflineEventPtrRelease(OfflineEventPtr* self)
     {
         CDeviceOfflineEvent* released = *(CDeviceOfflineEvent**)self;
         *(int*)((CDeviceOfflineEvent***)self) = 0;
@@ -610,11 +610,11 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Replaces the owned offline event. The old event is shut down with fki and freed before the
+    /// Replaces the owned offline event. The old event is shut down with DeviceOfflineEventDestruct and freed before the
     /// new pointer is stored. When _Ptr is the one already held, nothing is destroyed, so a
     /// still-used object is never freed.
     /// </summary>
-    internal static void hsb(OfflineEventPtr* self, CDeviceOfflineEvent* _Ptr)
+    internal static void OfflineEventPtrReset(OfflineEventPtr* self, CDeviceOfflineEvent* _Ptr)
     {
         CDeviceOfflineEvent* oldEvent;
 
@@ -625,7 +625,7 @@ internal unsafe partial class Module1
             oldEvent = (CDeviceOfflineEvent*)oldValue;
             if (oldEvent != null)
             {
-                fki(oldEvent);
+                DeviceOfflineEventDestruct(oldEvent);
                 Module1.delete((void*)oldEvent);
             }
         }
@@ -638,14 +638,14 @@ internal unsafe partial class Module1
     /// Destroys the owned agency. Its undo runs only if its flag is still set, and the memory is
     /// always freed when the pointer is non-null.
     /// </summary>
-    internal static void hsc(StartGetRemoteEventThreadAgencyPtr* self)
+    internal static void StartGetRemoteEventThreadAgencyPtrDestruct(StartGetRemoteEventThreadAgencyPtr* self)
     {
         CDevice.CStartGetRemoteDeviceEventThreadAgency* agency = *(CDevice.CStartGetRemoteDeviceEventThreadAgency**)self;
         if (agency != null)
         {
             if (*(byte*)agency != 0)
             {
-                frz(*(CRemoteDeviceEvent**)((long)agency + 4));
+                RemoteDeviceEventStopThread(*(CRemoteDeviceEvent**)((long)agency + 4));
             }
             Module1.delete((void*)agency);
         }
@@ -653,36 +653,36 @@ internal unsafe partial class Module1
         return;
     }
 
-    internal static IFOpenDeviceAgencyPtr* hsd(IFOpenDeviceAgencyPtr* self, CDevice.CIFOpenDeviceAgency* _Ptr)
+    internal static IFOpenDeviceAgencyPtr* IFOpenDeviceAgencyPtrConstruct(IFOpenDeviceAgencyPtr* self, CDevice.CIFOpenDeviceAgency* _Ptr)
     {
         *(int*)((CDevice.CIFOpenDeviceAgency***)self) = (int)_Ptr;
         return self;
     }
 
-    internal static CDevice.CIFOpenDeviceAgency* hsf(IFOpenDeviceAgencyPtr* self)
+    internal static CDevice.CIFOpenDeviceAgency* IFOpenDeviceAgencyPtrGet(IFOpenDeviceAgencyPtr* self)
     {
         return *(CDevice.CIFOpenDeviceAgency**)self;
     }
 
-    internal static CInterface* hsg(boost.InterfaceImplSharedPtr* self)
+    internal static CInterface* InterfaceImplSharedPtrGet(boost.InterfaceImplSharedPtr* self)
     {
         return *(CInterface**)self;
     }
 
-    internal static UpdateDSListAgencyPtr* hsh(UpdateDSListAgencyPtr* self, CDevice.CUpdateDSListAgency* _Ptr)
+    internal static UpdateDSListAgencyPtr* UpdateDSListAgencyPtrConstruct(UpdateDSListAgencyPtr* self, CDevice.CUpdateDSListAgency* _Ptr)
     {
         *(int*)((CDevice.CUpdateDSListAgency***)self) = (int)_Ptr;
         return self;
     }
 
-    internal static void hsi(UpdateDSListAgencyPtr* self)
+    internal static void UpdateDSListAgencyPtrDestruct(UpdateDSListAgencyPtr* self)
     {
         CDevice.CUpdateDSListAgency* agency = *(CDevice.CUpdateDSListAgency**)self;
         if (agency != null)
         {
             if (*(byte*)agency != 0)
             {
-                hwp((CGcObject*)(*(CDevice**)((long)agency + 4)));
+                GcObjectClearChildren((CGcObject*)(*(CDevice**)((long)agency + 4)));
             }
             Module1.delete((void*)agency);
         }
@@ -690,7 +690,7 @@ internal unsafe partial class Module1
         return;
     }
 
-    internal static CDevice.CUpdateDSListAgency* hsj(UpdateDSListAgencyPtr* self)
+    internal static CDevice.CUpdateDSListAgency* UpdateDSListAgencyPtrGet(UpdateDSListAgencyPtr* self)
     {
         return *(CDevice.CUpdateDSListAgency**)self;
     }
@@ -700,7 +700,7 @@ internal unsafe partial class Module1
     /// pointers of _Right. _Right is then nulled so its buffer is not freed twice. Moving an object
     /// into itself leaves it empty.
     /// </summary>
-    internal static DataStreamVector* hsk(DataStreamVector* self, DataStreamVector* _Right)
+    internal static DataStreamVector* DataStreamVectorConstruct(DataStreamVector* self, DataStreamVector* _Right)
     {
         *(int*)((boost.StreamSharedPtr***)self) = 0;
         *(int*)((boost.StreamSharedPtr***)self + 1) = 0;
@@ -709,8 +709,8 @@ internal unsafe partial class Module1
         {
             // The current contents are released before the pointers of _Right are taken over, so
             // they are not leaked.
-            ege((DataStreamVector*)self);
-            jsa((_Container_base0*)self, (_Container_base0*)_Right);
+            DataStreamVectorTidy((DataStreamVector*)self);
+            ContainerBaseSwapAll((_Container_base0*)self, (_Container_base0*)_Right);
             *(int*)((boost.StreamSharedPtr***)self) = *(int*)_Right;
             *(int*)((boost.StreamSharedPtr***)self + 1) = *(int*)((boost.StreamSharedPtr***)_Right + 1);
             *(int*)((boost.StreamSharedPtr***)self + 2) = *(int*)((boost.StreamSharedPtr***)_Right + 2);
@@ -721,20 +721,20 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static RegisterOfflineEventAgencyPtr* hsl(RegisterOfflineEventAgencyPtr* self, CDevice.CRegisterDeviceOfflineEventAgency* _Ptr)
+    internal static RegisterOfflineEventAgencyPtr* RegisterOfflineEventAgencyPtrConstruct(RegisterOfflineEventAgencyPtr* self, CDevice.CRegisterDeviceOfflineEventAgency* _Ptr)
     {
         *(int*)((CDevice.CRegisterDeviceOfflineEventAgency***)self) = (int)_Ptr;
         return self;
     }
 
-    internal static void hsn(RegisterOfflineEventAgencyPtr* self)
+    internal static void RegisterOfflineEventAgencyPtrDestruct(RegisterOfflineEventAgencyPtr* self)
     {
         CDevice.CRegisterDeviceOfflineEventAgency* agency = *(CDevice.CRegisterDeviceOfflineEventAgency**)self;
         if (agency != null)
         {
             if (*(byte*)agency != 0)
             {
-                fkn(*(CDeviceOfflineEvent**)((long)agency + 4));
+                DeviceOfflineEventUnregister(*(CDeviceOfflineEvent**)((long)agency + 4));
             }
             Module1.delete((void*)agency);
         }
@@ -742,12 +742,12 @@ internal unsafe partial class Module1
         return;
     }
 
-    internal static CDevice.CRegisterDeviceOfflineEventAgency* hso(RegisterOfflineEventAgencyPtr* self)
+    internal static CDevice.CRegisterDeviceOfflineEventAgency* RegisterOfflineEventAgencyPtrGet(RegisterOfflineEventAgencyPtr* self)
     {
         return *(CDevice.CRegisterDeviceOfflineEventAgency**)self;
     }
 
-    internal static CDevice.CRegisterDeviceOfflineEventAgency* hsp(RegisterOfflineEventAgencyPtr* self)
+    internal static CDevice.CRegisterDeviceOfflineEventAgency* RegisterOfflineEventAgencyPtrArrow(RegisterOfflineEventAgencyPtr* self)
     {
         return *(CDevice.CRegisterDeviceOfflineEventAgency**)self;
     }
@@ -756,11 +756,11 @@ internal unsafe partial class Module1
     /// Runs the guard's undo, then frees the guard's own memory only when bit 0 of flags is set.
     /// With bit 0 clear, the memory belongs to the caller.
     /// </summary>
-    internal static void* hsq(CDevice.CStartGetRemoteDeviceEventThreadAgency* self, [MarshalAs(UnmanagedType.U4)] uint flags)
+    internal static void* StartGetRemoteEventThreadAgencyScalarDelete(CDevice.CStartGetRemoteDeviceEventThreadAgency* self, [MarshalAs(UnmanagedType.U4)] uint flags)
     {
         if (*(byte*)self != 0)
         {
-            frz(*(CRemoteDeviceEvent**)((long)self + 4));
+            RemoteDeviceEventStopThread(*(CRemoteDeviceEvent**)((long)self + 4));
         }
         if ((flags & 0x1) != 0)
         {
@@ -769,11 +769,11 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static void* hss(CDevice.CUpdateDSListAgency* self, [MarshalAs(UnmanagedType.U4)] uint flags)
+    internal static void* UpdateDSListAgencyScalarDelete(CDevice.CUpdateDSListAgency* self, [MarshalAs(UnmanagedType.U4)] uint flags)
     {
         if (*(byte*)self != 0)
         {
-            hwp((CGcObject*)(*(CDevice**)((long)self + 4)));
+            GcObjectClearChildren((CGcObject*)(*(CDevice**)((long)self + 4)));
         }
         if ((flags & 0x1) != 0)
         {
@@ -782,11 +782,11 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static void* hst(CDevice.CRegisterDeviceOfflineEventAgency* self, [MarshalAs(UnmanagedType.U4)] uint flags)
+    internal static void* RegisterOfflineEventAgencyScalarDelete(CDevice.CRegisterDeviceOfflineEventAgency* self, [MarshalAs(UnmanagedType.U4)] uint flags)
     {
         if (*(byte*)self != 0)
         {
-            fkn(*(CDeviceOfflineEvent**)((long)self + 4));
+            DeviceOfflineEventUnregister(*(CDeviceOfflineEvent**)((long)self + 4));
         }
         if ((flags & 0x1) != 0)
         {
@@ -799,7 +799,7 @@ internal unsafe partial class Module1
     /// Replaces the owned agency. The old agency's pending undo runs and its memory is freed,
     /// unless _Ptr is the same agency.
     /// </summary>
-    internal static void hsu(StartGetRemoteEventThreadAgencyPtr* self, CDevice.CStartGetRemoteDeviceEventThreadAgency* _Ptr)
+    internal static void StartGetRemoteEventThreadAgencyPtrReset(StartGetRemoteEventThreadAgencyPtr* self, CDevice.CStartGetRemoteDeviceEventThreadAgency* _Ptr)
     {
         CDevice.CStartGetRemoteDeviceEventThreadAgency* oldAgency;
 
@@ -812,7 +812,7 @@ internal unsafe partial class Module1
             {
                 if (*(byte*)oldAgency != 0)
                 {
-                    frz(*(CRemoteDeviceEvent**)((long)oldAgency + 4));
+                    RemoteDeviceEventStopThread(*(CRemoteDeviceEvent**)((long)oldAgency + 4));
                 }
                 Module1.delete((void*)oldAgency);
             }
@@ -822,12 +822,12 @@ internal unsafe partial class Module1
         return;
     }
 
-    internal static CDevice.CIFOpenDeviceAgency* hsv(IFOpenDeviceAgencyPtr* self)
+    internal static CDevice.CIFOpenDeviceAgency* IFOpenDeviceAgencyPtrArrow(IFOpenDeviceAgencyPtr* self)
     {
         return *(CDevice.CIFOpenDeviceAgency**)self;
     }
 
-    internal static CDevice.CUpdateDSListAgency* hsw(UpdateDSListAgencyPtr* self)
+    internal static CDevice.CUpdateDSListAgency* UpdateDSListAgencyPtrArrow(UpdateDSListAgencyPtr* self)
     {
         return *(CDevice.CUpdateDSListAgency**)self;
     }
@@ -836,12 +836,12 @@ internal unsafe partial class Module1
     /// Move assignment. It releases the existing contents, takes the three pointers of _Right, and
     /// leaves _Right empty. Self-assignment does nothing.
     /// </summary>
-    internal static void hsx(DataStreamVector* self, DataStreamVector* _Right)
+    internal static void DataStreamVectorMoveAssign(DataStreamVector* self, DataStreamVector* _Right)
     {
         if ((long)self != (long)_Right)
         {
-            ege((DataStreamVector*)self);
-            jsa((_Container_base0*)self, (_Container_base0*)_Right);
+            DataStreamVectorTidy((DataStreamVector*)self);
+            ContainerBaseSwapAll((_Container_base0*)self, (_Container_base0*)_Right);
             *(int*)((boost.StreamSharedPtr***)self) = *(int*)_Right;
             *(int*)((boost.StreamSharedPtr***)self + 1) = *(int*)((boost.StreamSharedPtr***)_Right + 1);
             *(int*)((boost.StreamSharedPtr***)self + 2) = *(int*)((boost.StreamSharedPtr***)_Right + 2);
@@ -855,7 +855,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Starts with an empty list, with all three pointers null. _Al is not read.
     /// </summary>
-    internal static DataStreamVectorVal* hsy(DataStreamVectorVal* self, DataStreamAllocator* _Al)
+    internal static DataStreamVectorVal* DataStreamVectorValConstruct(DataStreamVectorVal* self, DataStreamAllocator* _Al)
     {
         *(int*)((boost.StreamSharedPtr***)self) = 0;
         *(int*)((boost.StreamSharedPtr***)self + 1) = 0;
@@ -864,16 +864,16 @@ internal unsafe partial class Module1
     }
 
     [SpecialName()]
-    internal static DataStreamAllocator* hsz(DataStreamAllocator* self, DataStreamAllocator* other)
+    internal static DataStreamAllocator* DataStreamAllocatorConstruct(DataStreamAllocator* self, DataStreamAllocator* other)
     {
         return self;
     }
 
     /// <summary>
-    /// Replaces the owned registration agency. The old agency is unregistered with fkn if its flag
+    /// Replaces the owned registration agency. The old agency is unregistered with DeviceOfflineEventUnregister if its flag
     /// is set, then freed, unless _Ptr is the same agency.
     /// </summary>
-    internal static void hta(RegisterOfflineEventAgencyPtr* self, CDevice.CRegisterDeviceOfflineEventAgency* _Ptr)
+    internal static void RegisterOfflineEventAgencyPtrReset(RegisterOfflineEventAgencyPtr* self, CDevice.CRegisterDeviceOfflineEventAgency* _Ptr)
     {
         CDevice.CRegisterDeviceOfflineEventAgency* oldAgency;
 
@@ -886,7 +886,7 @@ internal unsafe partial class Module1
             {
                 if (*(byte*)oldAgency != 0)
                 {
-                    fkn(*(CDeviceOfflineEvent**)((long)oldAgency + 4));
+                    DeviceOfflineEventUnregister(*(CDeviceOfflineEvent**)((long)oldAgency + 4));
                 }
                 Module1.delete((void*)oldAgency);
             }
@@ -896,13 +896,13 @@ internal unsafe partial class Module1
         return;
     }
 
-    internal static DataStreamIterator* htc(DataStreamVector* self, DataStreamIterator* result)
+    internal static DataStreamIterator* DataStreamVectorEnd(DataStreamVector* self, DataStreamIterator* result)
     {
         *(boost.StreamSharedPtr**)result = *(boost.StreamSharedPtr**)((boost.StreamSharedPtr***)self + 1);
         return result;
     }
 
-    internal static DataStreamAllocator* htd(DataStreamVector* self, DataStreamAllocator* result)
+    internal static DataStreamAllocator* DataStreamVectorGetAllocator(DataStreamVector* self, DataStreamAllocator* result)
     {
         return result;
     }
@@ -910,14 +910,14 @@ internal unsafe partial class Module1
     /// <summary>
     /// Advances the iterator by one 8-byte element.
     /// </summary>
-    internal static DataStreamIterator* htf(DataStreamIterator* self)
+    internal static DataStreamIterator* DataStreamIteratorIncrement(DataStreamIterator* self)
     {
         *(int*)self = *(int*)self + 8;
         return self;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool htg(DataStreamConstIterator* self, DataStreamConstIterator* _Right)
+    internal static bool DataStreamConstIteratorNotEqual(DataStreamConstIterator* self, DataStreamConstIterator* _Right)
     {
         return !(*(boost.StreamSharedPtr**)self == *(boost.StreamSharedPtr**)_Right);
     }
@@ -926,7 +926,7 @@ internal unsafe partial class Module1
     /// Tests whether _Ptr lies in the half-open used range [first, end).
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool hti(DataStreamVector* self, boost.StreamSharedPtr* _Ptr)
+    internal static bool DataStreamVectorInside(DataStreamVector* self, boost.StreamSharedPtr* _Ptr)
     {
         boost.StreamSharedPtr* last;
         last = *(boost.StreamSharedPtr**)((boost.StreamSharedPtr***)self + 1);
@@ -945,19 +945,19 @@ internal unsafe partial class Module1
         return inside;
     }
 
-    internal static void htk(DataStreamVector* self, boost.StreamSharedPtr* first, boost.StreamSharedPtr* last)
+    internal static void DataStreamVectorOrphanRange(DataStreamVector* self, boost.StreamSharedPtr* first, boost.StreamSharedPtr* last)
     {
         return;
     }
 
-    internal static DataStreamConstIterator* htl(DataStreamConstIterator* self)
+    internal static DataStreamConstIterator* DataStreamConstIteratorIncrement(DataStreamConstIterator* self)
     {
         *(int*)self = *(int*)self + 8;
         return self;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool htm(DataStreamConstIterator* self, DataStreamConstIterator* _Right)
+    internal static bool DataStreamConstIteratorEqual(DataStreamConstIterator* self, DataStreamConstIterator* _Right)
     {
         return *(boost.StreamSharedPtr**)self == *(boost.StreamSharedPtr**)_Right;
     }
@@ -966,7 +966,7 @@ internal unsafe partial class Module1
     /// Returns the capacity in elements, computed as the storage end minus first, shifted right by
     /// 3 because each element is 8 bytes.
     /// </summary>
-    internal static UInt32 hto(DataStreamVector* self)
+    internal static UInt32 DataStreamVectorCapacity(DataStreamVector* self)
     {
         return (uint)(int)(((long)(*(boost.StreamSharedPtr**)((boost.StreamSharedPtr***)self + 2)) - (long)*(boost.StreamSharedPtr**)self) >> 3);
     }
@@ -975,7 +975,7 @@ internal unsafe partial class Module1
     /// The element limit is 0x1FFFFFFF, so a count times the 8-byte element size still fits in 32
     /// bits.
     /// </summary>
-    internal static UInt32 htq(DataStreamVector* self)
+    internal static UInt32 DataStreamVectorMaxSize(DataStreamVector* self)
     {
         return 0x1FFFFFFFu;
     }
@@ -985,7 +985,7 @@ internal unsafe partial class Module1
     /// less than _Count. Example: capacity 10 gives half 5 and grown 15; with _Count 20 the result
     /// is 20.
     /// </summary>
-    internal static UInt32 htr(DataStreamVector* self, [MarshalAs(UnmanagedType.U4)] uint _Count)
+    internal static UInt32 DataStreamVectorGrowTo(DataStreamVector* self, [MarshalAs(UnmanagedType.U4)] uint _Count)
     {
         uint grown;
 
@@ -1016,17 +1016,17 @@ internal unsafe partial class Module1
         return newCapacity;
     }
 
-    internal static void htt(DataStreamConstIterator* self, DataStreamConstIterator* other)
+    internal static void DataStreamConstIteratorCompat(DataStreamConstIterator* self, DataStreamConstIterator* other)
     {
         return;
     }
 
-    internal static boost.StreamSharedPtr* htu(DataStreamAllocator* self, [MarshalAs(UnmanagedType.U4)] uint _Count)
+    internal static boost.StreamSharedPtr* DataStreamAllocatorAllocate(DataStreamAllocator* self, [MarshalAs(UnmanagedType.U4)] uint _Count)
     {
-        return huh(_Count, null);
+        return AllocateDataStreams(_Count, null);
     }
 
-    internal static UInt32 htv(DataStreamAllocator* self)
+    internal static UInt32 DataStreamAllocatorMaxSize(DataStreamAllocator* self)
     {
         return 0x1FFFFFFFu;
     }
@@ -1035,39 +1035,39 @@ internal unsafe partial class Module1
     /// Moves ownership out into result and nulls the slot, so that the destructor of self does
     /// nothing afterwards.
     /// </summary>
-    internal static RegisterOfflineEventAgencyPtrRef* hty(RegisterOfflineEventAgencyPtr* self, RegisterOfflineEventAgencyPtrRef* result)
+    internal static RegisterOfflineEventAgencyPtrRef* RegisterOfflineEventAgencyPtrReleaseToRef(RegisterOfflineEventAgencyPtr* self, RegisterOfflineEventAgencyPtrRef* result)
     {
         *(CDevice.CRegisterDeviceOfflineEventAgency**)result = *(CDevice.CRegisterDeviceOfflineEventAgency**)self;
         *(int*)((CDevice.CRegisterDeviceOfflineEventAgency***)self) = 0;
         return result;
     }
 
-    internal static DataStreamVector* hua(DataStreamVector* _Arg)
+    internal static DataStreamVector* DataStreamVectorMove(DataStreamVector* _Arg)
     {
         return _Arg;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool hub(DataStreamAllocator* _Left, DataStreamAllocator* _Right)
+    internal static bool DataStreamAllocatorNotEqual(DataStreamAllocator* _Left, DataStreamAllocator* _Right)
     {
         return false;
     }
 
-    internal static boost.StreamSharedPtr* huc(boost.StreamSharedPtr* _Arg)
+    internal static boost.StreamSharedPtr* StreamSharedPtrMove(boost.StreamSharedPtr* _Arg)
     {
         return _Arg;
     }
 
-    internal static boost.StreamSharedPtr* hud(boost.StreamSharedPtr* _Val)
+    internal static boost.StreamSharedPtr* StreamSharedPtrForwardArgument(boost.StreamSharedPtr* _Val)
     {
         return _Val;
     }
 
     /// <summary>
-    /// Copy-constructs each 8-byte element with fac, in order, and returns the end of the
+    /// Copy-constructs each 8-byte element with StreamSharedPtrCopyConstruct, in order, and returns the end of the
     /// destination. An empty range copies nothing and returns _Dest.
     /// </summary>
-    internal static boost.StreamSharedPtr* huf(boost.StreamSharedPtr* _First, boost.StreamSharedPtr* _Last, boost.StreamSharedPtr* _Dest)
+    internal static boost.StreamSharedPtr* StreamSharedPtrUninitializedCopy(boost.StreamSharedPtr* _First, boost.StreamSharedPtr* _Last, boost.StreamSharedPtr* _Dest)
     {
         boost.StreamSharedPtr* source;
         boost.StreamSharedPtr* _Next;
@@ -1077,7 +1077,7 @@ internal unsafe partial class Module1
         {
             do
             {
-                fac((boost.StreamSharedPtr*)_Next, (boost.StreamSharedPtr*)source);
+                StreamSharedPtrCopyConstruct((boost.StreamSharedPtr*)_Next, (boost.StreamSharedPtr*)source);
                 _Next = (boost.StreamSharedPtr*)((long)_Next + 8);
                 source = (boost.StreamSharedPtr*)((long)source + 8);
             }
@@ -1090,22 +1090,22 @@ internal unsafe partial class Module1
     /// <summary>
     /// Copies [_First, _Last) to _Ptr through the allocator in slot 3 of the list.
     /// </summary>
-    internal static boost.StreamSharedPtr* hug(DataStreamVector* self, boost.StreamSharedPtr* _First, boost.StreamSharedPtr* _Last, boost.StreamSharedPtr* _Ptr)
+    internal static boost.StreamSharedPtr* DataStreamVectorUninitializedMove(DataStreamVector* self, boost.StreamSharedPtr* _First, boost.StreamSharedPtr* _Last, boost.StreamSharedPtr* _Ptr)
     {
         _Nonscalar_ptr_iterator_tag tag = new _Nonscalar_ptr_iterator_tag();
-        return hvb(_First, _Last, _Ptr, (DataStreamAllocator*)((boost.StreamSharedPtr***)self + 3), null, tag);
+        return DataStreamUninitializedMove(_First, _Last, _Ptr, (DataStreamAllocator*)((boost.StreamSharedPtr***)self + 3), null, tag);
     }
 
     /// <summary>
     /// Returns the element count, computed as the used end minus first, divided by the 8-byte
     /// element size.
     /// </summary>
-    internal static UInt32 hui(ObjectVector* self)
+    internal static UInt32 ObjectVectorSize(ObjectVector* self)
     {
         return (uint)(int)(((long)(*(boost.StreamSharedPtr**)((boost.StreamSharedPtr***)self + 1)) - (long)*(boost.StreamSharedPtr**)self) >> 3);
     }
 
-    internal static DataStreamVector* hsk(DataStreamVector* self)
+    internal static DataStreamVector* DataStreamVectorConstruct(DataStreamVector* self)
     {
         *(int*)((boost.StreamSharedPtr***)self) = 0;
         *(int*)((boost.StreamSharedPtr***)self + 1) = 0;
@@ -1118,7 +1118,7 @@ internal unsafe partial class Module1
     /// the used range, slot 2 is the end of the storage, and slot 3 is the allocator. The value is
     /// checked against the used range first because it may point into this same list.
     /// </summary>
-    internal static void jzw(DataStreamVector* self, boost.StreamSharedPtr* _Val)
+    internal static void DataStreamVectorPushBack(DataStreamVector* self, boost.StreamSharedPtr* _Val)
     {
         uint last = (uint)(*(int*)((boost.StreamSharedPtr***)self + 1));
         bool inside;
@@ -1136,16 +1136,16 @@ internal unsafe partial class Module1
         if (inside)
         {
             uint index;
-            // The position is saved as an index, not as a pointer, because htj may move the
+            // The position is saved as an index, not as a pointer, because DataStreamVectorReserve may move the
             // storage. Example: first = 0x1000 and _Val = 0x1018 gives index (0x18 >> 3) = 3.
             index = (uint)(int)(((long)_Val - *(int*)self) >> 3);
             // The storage grows only when it is full, meaning end equals storage end.
             if ((int)last == *(int*)((boost.StreamSharedPtr***)self + 2))
-                htj((DataStreamVector*)self, 1u);
+                DataStreamVectorReserve((DataStreamVector*)self, 1u);
 
             // The source is re-derived from the index against the possibly new first pointer, so
             // the stored copy never reads through a pointer into freed storage.
-            hus((DataStreamAllocator*)((boost.StreamSharedPtr***)self + 3), *(boost.StreamSharedPtr**)((boost.StreamSharedPtr***)self + 1), (boost.StreamSharedPtr*)((int)(index * 8u) + *(int*)self));
+            DataStreamAllocatorConstructFromElement((DataStreamAllocator*)((boost.StreamSharedPtr***)self + 3), *(boost.StreamSharedPtr**)((boost.StreamSharedPtr***)self + 1), (boost.StreamSharedPtr*)((int)(index * 8u) + *(int*)self));
 
             *(int*)((boost.StreamSharedPtr***)self + 1) = *(int*)((boost.StreamSharedPtr***)self + 1) + 8;
         }
@@ -1154,41 +1154,41 @@ internal unsafe partial class Module1
             // A value from outside the list is not moved by a reallocation, so the original
             // pointer is used as it is.
             if ((int)last == *(int*)((boost.StreamSharedPtr***)self + 2))
-                htj((DataStreamVector*)self, 1u);
-            hut((DataStreamAllocator*)((boost.StreamSharedPtr***)self + 3), *(boost.StreamSharedPtr**)((boost.StreamSharedPtr***)self + 1), _Val);
+                DataStreamVectorReserve((DataStreamVector*)self, 1u);
+            DataStreamAllocatorConstructFromValue((DataStreamAllocator*)((boost.StreamSharedPtr***)self + 3), *(boost.StreamSharedPtr**)((boost.StreamSharedPtr***)self + 1), _Val);
 
             *(int*)((boost.StreamSharedPtr***)self + 1) = *(int*)((boost.StreamSharedPtr***)self + 1) + 8;
         }
         return;
     }
 
-    internal static RegisterOfflineEventAgencyPtrRef* hul(RegisterOfflineEventAgencyPtrRef* self, CDevice.CRegisterDeviceOfflineEventAgency* _Right)
+    internal static RegisterOfflineEventAgencyPtrRef* RegisterOfflineEventAgencyPtrRefConstruct(RegisterOfflineEventAgencyPtrRef* self, CDevice.CRegisterDeviceOfflineEventAgency* _Right)
     {
         *(CDevice.CRegisterDeviceOfflineEventAgency**)self = _Right;
         return self;
     }
 
-    internal static DataStreamAllocator* hsz(DataStreamAllocator* self)
+    internal static DataStreamAllocator* DataStreamAllocatorConstruct(DataStreamAllocator* self)
     {
         return self;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool hup(DataStreamAllocator* self, DataStreamAllocator* other)
+    internal static bool DataStreamAllocatorEqual(DataStreamAllocator* self, DataStreamAllocator* other)
     {
         return true;
     }
 
     /// <summary>
-    /// Element-by-element copy through fac. An empty range returns _Dest unchanged.
+    /// Element-by-element copy through StreamSharedPtrCopyConstruct. An empty range returns _Dest unchanged.
     /// </summary>
-    internal static boost.StreamSharedPtr* huf(boost.StreamSharedPtr* _First, boost.StreamSharedPtr* _Last, boost.StreamSharedPtr* _Dest, _Nonscalar_ptr_iterator_tag iteratorTag)
+    internal static boost.StreamSharedPtr* StreamSharedPtrUninitializedCopy(boost.StreamSharedPtr* _First, boost.StreamSharedPtr* _Last, boost.StreamSharedPtr* _Dest, _Nonscalar_ptr_iterator_tag iteratorTag)
     {
         if ((long)_First != (long)_Last)
         {
             do
             {
-                fac((boost.StreamSharedPtr*)_Dest, (boost.StreamSharedPtr*)_First);
+                StreamSharedPtrCopyConstruct((boost.StreamSharedPtr*)_Dest, (boost.StreamSharedPtr*)_First);
                 _Dest = (boost.StreamSharedPtr*)((long)_Dest + 8);
                 _First = (boost.StreamSharedPtr*)((long)_First + 8);
             }
@@ -1197,60 +1197,60 @@ internal unsafe partial class Module1
         return _Dest;
     }
 
-    internal static boost.StreamSharedPtr* huq(boost.StreamSharedPtr* _First, boost.StreamSharedPtr* _Last, boost.StreamSharedPtr* _Dest, DataStreamAllocator* _Al)
+    internal static boost.StreamSharedPtr* StreamSharedPtrUninitializedMove(boost.StreamSharedPtr* _First, boost.StreamSharedPtr* _Last, boost.StreamSharedPtr* _Dest, DataStreamAllocator* _Al)
     {
         _Nonscalar_ptr_iterator_tag tag = new _Nonscalar_ptr_iterator_tag();
-        return hvb(_First, _Last, _Dest, _Al, null, tag);
+        return DataStreamUninitializedMove(_First, _Last, _Dest, _Al, null, tag);
     }
 
-    internal static boost.StreamSharedPtr* hur(boost.StreamSharedPtr* _Val)
+    internal static boost.StreamSharedPtr* StreamSharedPtrForward(boost.StreamSharedPtr* _Val)
     {
         return _Val;
     }
 
-    internal static boost.InterfaceImplSharedPtr* huu(boost.InterfaceImplSharedPtr* self)
+    internal static boost.InterfaceImplSharedPtr* InterfaceImplSharedPtrConstruct(boost.InterfaceImplSharedPtr* self)
     {
         *(int*)self = 0;
         *(int*)((long)self + 4) = 0;
         return self;
     }
 
-    internal static boost.detail.sp_any_pointer* hux(boost.detail.sp_any_pointer* self, boost.GcObjectSharedPtr* owner)
+    internal static boost.detail.sp_any_pointer* AnyPointerFromShared(boost.detail.sp_any_pointer* self, boost.GcObjectSharedPtr* owner)
     {
         return self;
     }
 
-    internal static boost.detail.sp_any_pointer* huy(boost.detail.sp_any_pointer* self, CDataStream* stream)
+    internal static boost.detail.sp_any_pointer* AnyPointerFromDataStream(boost.detail.sp_any_pointer* self, CDataStream* stream)
     {
         return self;
     }
 
-    internal static boost.StreamSharedPtr* huz(boost.StreamSharedPtr* _Arg)
+    internal static boost.StreamSharedPtr* StreamSharedPtrMoveArgument(boost.StreamSharedPtr* _Arg)
     {
         return _Arg;
     }
 
-    internal static boost.StreamSharedPtr* hva(boost.StreamSharedPtr* self)
+    internal static boost.StreamSharedPtr* StreamSharedPtrNullPointer(boost.StreamSharedPtr* self)
     {
         return null;
     }
 
-    internal static boost.StreamSharedPtr* hvc(boost.StreamSharedPtr* _Arg)
+    internal static boost.StreamSharedPtr* StreamSharedPtrMoveValue(boost.StreamSharedPtr* _Arg)
     {
         return _Arg;
     }
 
-    internal static boost.StreamSharedPtr* hve(boost.StreamSharedPtr* _Arg)
+    internal static boost.StreamSharedPtr* StreamSharedPtrMoveElement(boost.StreamSharedPtr* _Arg)
     {
         return _Arg;
     }
 
-    internal static void* hvi(boost.detail.DataStreamCountedImpl* self, type_info* type)
+    internal static void* DataStreamCounterGetDeleter(boost.detail.DataStreamCountedImpl* self, type_info* type)
     {
         return null;
     }
 
-    internal static void* hvj(boost.detail.DataStreamCountedImpl* self)
+    internal static void* DataStreamCounterGetUntypedDeleter(boost.detail.DataStreamCountedImpl* self)
     {
         return null;
     }
@@ -1258,7 +1258,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Starts with an empty list, with first, end and storage end all null.
     /// </summary>
-    internal static DeviceVector* eds(DeviceVector* self)
+    internal static DeviceVector* DeviceVectorConstruct(DeviceVector* self)
     {
         *(int*)((boost.StreamSharedPtr***)self) = 0;
         *(int*)((boost.StreamSharedPtr***)self + 1) = 0;
@@ -1270,7 +1270,7 @@ internal unsafe partial class Module1
     /// Appends one 8-byte element to the list. If the value points inside the list, its index is
     /// saved before growing so it can be re-read after the storage moves.
     /// </summary>
-    internal static void jyz(DeviceVector* self, boost.DeviceSharedPtr* _Val)
+    internal static void DeviceVectorPushBack(DeviceVector* self, boost.DeviceSharedPtr* _Val)
     {
         uint last = (uint)(*(int*)((boost.StreamSharedPtr***)self + 1));
         bool inside;
@@ -1286,32 +1286,32 @@ internal unsafe partial class Module1
         if (inside)
         {
             uint index;
-            // This index is stable across the growth done by eqg, while _Val may not be.
+            // This index is stable across the growth done by DeviceVectorReserve, while _Val may not be.
             index = (uint)(int)(((long)_Val - *(int*)self) >> 3);
             if ((int)last == *(int*)((boost.StreamSharedPtr***)self + 2))
-                eqg(self, 1u);
+                DeviceVectorReserve(self, 1u);
 
-            hvr((DeviceAllocator*)((boost.StreamSharedPtr***)self + 3), *(boost.DeviceSharedPtr**)((boost.StreamSharedPtr***)self + 1), (boost.DeviceSharedPtr*)((int)(index * 8u) + *(int*)self));
+            DeviceAllocatorConstructFromElement((DeviceAllocator*)((boost.StreamSharedPtr***)self + 3), *(boost.DeviceSharedPtr**)((boost.StreamSharedPtr***)self + 1), (boost.DeviceSharedPtr*)((int)(index * 8u) + *(int*)self));
 
             *(int*)((boost.StreamSharedPtr***)self + 1) = *(int*)((boost.StreamSharedPtr***)self + 1) + 8;
         }
         else
         {
             if ((int)last == *(int*)((boost.StreamSharedPtr***)self + 2))
-                eqg(self, 1u);
-            eik((DeviceAllocator*)((boost.StreamSharedPtr***)self + 3), *(boost.DeviceSharedPtr**)((boost.StreamSharedPtr***)self + 1), _Val);
+                DeviceVectorReserve(self, 1u);
+            DeviceAllocatorConstructFromValue((DeviceAllocator*)((boost.StreamSharedPtr***)self + 3), *(boost.DeviceSharedPtr**)((boost.StreamSharedPtr***)self + 1), _Val);
 
             *(int*)((boost.StreamSharedPtr***)self + 1) = *(int*)((boost.StreamSharedPtr***)self + 1) + 8;
         }
         return;
     }
 
-    internal static DeviceAllocator* eft(DeviceAllocator* self)
+    internal static DeviceAllocator* DeviceAllocatorConstruct(DeviceAllocator* self)
     {
         return self;
     }
 
-    internal static boost.DeviceSharedPtr* hvq(boost.DeviceSharedPtr* _Val)
+    internal static boost.DeviceSharedPtr* DeviceSharedPtrForwardValue(boost.DeviceSharedPtr* _Val)
     {
         return _Val;
     }
@@ -1320,7 +1320,7 @@ internal unsafe partial class Module1
     /// Linear search by the first 4 bytes of each 8-byte element. It returns the first match, or
     /// _Last when there is none or the range is empty.
     /// </summary>
-    internal static boost.DeviceSharedPtr* hvt(boost.DeviceSharedPtr* _First, boost.DeviceSharedPtr* _Last, boost.DeviceSharedPtr* _Val)
+    internal static boost.DeviceSharedPtr* FindDevice(boost.DeviceSharedPtr* _First, boost.DeviceSharedPtr* _Last, boost.DeviceSharedPtr* _Val)
     {
         if ((long)_First != (long)_Last)
         {

@@ -47,7 +47,7 @@ internal partial class Module1
         GenICam_3_0.gcstring* name = (GenICam_3_0.gcstring*)((byte*)self + 8);
         if (name != DeviceName)
         {
-            jpz(name, DeviceName);
+            GcStringAssign(name, DeviceName);
         }
         if (pNodeMap != null && pRefCount != null)
         {
@@ -212,22 +212,22 @@ internal partial class Module1
 
     internal static unsafe void DestroyError(CInvalidAccessError* error)
     {
-        dvw((CGxException*)error);
+        GxExceptionDestructNative((CGxException*)error);
     }
 
     internal static unsafe void DestroyError(CInvalidParameterError* error)
     {
-        dvw((CGxException*)error);
+        GxExceptionDestructNative((CGxException*)error);
     }
 
     internal static unsafe void DestroyError(CNotInitApiError* error)
     {
-        dvw((CGxException*)error);
+        GxExceptionDestructNative((CGxException*)error);
     }
 
     internal static unsafe void DestroyError(COutOfRangeError* error)
     {
-        dvw((CGxException*)error);
+        GxExceptionDestructNative((CGxException*)error);
     }
 
     /// <summary>
@@ -245,13 +245,13 @@ internal partial class Module1
         {
             newSize = uint.MaxValue;
         }
-        *(int*)self = (int)jpi(newSize);
+        *(int*)self = (int)NewArray(newSize);
         return self;
     }
 
     internal static unsafe void FreeWideBuffer(msclr.interop.details.WideCharBuffer* self)
     {
-        jph((void*)*(int*)self);
+        DeleteArray((void*)*(int*)self);
     }
 
     internal static unsafe char* GetWideBuffer(msclr.interop.details.WideCharBuffer* self)
@@ -261,13 +261,13 @@ internal partial class Module1
 
     internal static unsafe msclr.interop.details.NarrowCharBuffer* AllocateNarrowBuffer(msclr.interop.details.NarrowCharBuffer* self, uint _size)
     {
-        *(int*)self = (int)jpi(_size);
+        *(int*)self = (int)NewArray(_size);
         return self;
     }
 
     internal static unsafe void FreeNarrowBuffer(msclr.interop.details.NarrowCharBuffer* self)
     {
-        jph((void*)*(int*)self);
+        DeleteArray((void*)*(int*)self);
     }
 
     internal static unsafe sbyte* GetNarrowBuffer(msclr.interop.details.NarrowCharBuffer* self)
@@ -276,7 +276,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The slot is zeroed so that a later FreeNarrowBuffer on this object passes 0 to jph rather
+    /// The slot is zeroed so that a later FreeNarrowBuffer on this object passes 0 to DeleteArray rather
     /// than the returned buffer; the caller now owns the pointer.
     /// </summary>
     internal static unsafe sbyte* ReleaseNarrowBuffer(msclr.interop.details.NarrowCharBuffer* self)
@@ -310,7 +310,7 @@ internal partial class Module1
                 while (*end != 0);
             }
             int count = (int)(end - _from_object);
-            str = dzu(_from_object, (uint)count);
+            str = ToManagedString(_from_object, (uint)count);
         }
         return str;
     }
@@ -341,17 +341,17 @@ internal partial class Module1
 
     internal static unsafe void DestroyError(CDeviceOfflineError* error)
     {
-        dvw((CGxException*)error);
+        GxExceptionDestructNative((CGxException*)error);
     }
 
     internal static unsafe void DestroyError(CNotImplementedError* error)
     {
-        dvw((CGxException*)error);
+        GxExceptionDestructNative((CGxException*)error);
     }
 
     internal static unsafe void DestroyError(CTimeoutError* error)
     {
-        dvw((CGxException*)error);
+        GxExceptionDestructNative((CGxException*)error);
     }
 
     internal static unsafe void DestroyFunctionAgency(CFunctionAgency* self)
@@ -365,7 +365,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyError(CInvalidCallError* error)
     {
-        dvw((CGxException*)error);
+        GxExceptionDestructNative((CGxException*)error);
     }
 
     internal static unsafe BASE_INFO* ConstructBaseInfo(BASE_INFO* self)
@@ -439,7 +439,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyFacet(std.locale.facet* facet)
     {
-        jop(facet);
+        LocaleFacetDestruct(facet);
     }
 
     internal static unsafe boost.detail.shared_count* ConstructSharedCount(boost.detail.shared_count* self)
@@ -462,16 +462,16 @@ internal partial class Module1
 
     internal static unsafe void DestroyError(CInvalidHandleError* error)
     {
-        dvw((CGxException*)error);
+        GxExceptionDestructNative((CGxException*)error);
     }
 
     /// <summary>
-    /// Bit 0 of flags decides whether the memory itself is freed after edd. The returned pointer
+    /// Bit 0 of flags decides whether the memory itself is freed after DeviceSharedPtrDestruct. The returned pointer
     /// may then refer to freed memory and must not be dereferenced.
     /// </summary>
     internal static unsafe void* DeleteDevicePointer(boost.DeviceSharedPtr* self, uint flags)
     {
-        edd(self);
+        DeviceSharedPtrDestruct(self);
         if ((flags & 1u) != 0u)
         {
             delete((void*)self);
@@ -483,17 +483,17 @@ internal partial class Module1
     {
         std.OutputStringStream* buffer;
         buffer = (std.OutputStringStream*)((byte*)self + 80);
-        eed(buffer);
-        jqm((std.BasicIos*)buffer);
+        OutputStringStreamTidyBuffer(buffer);
+        BasicIosDestruct((std.BasicIos*)buffer);
     }
 
     internal static unsafe std.String* AssignString(std.String* self, std.String* _Right)
     {
-        return drk(self, _Right);
+        return StringAssignCore(self, _Right);
     }
 
     /// <summary>
-    /// The empty inline state (capacity 7, size 0, leading zero character) must be set before drp,
+    /// The empty inline state (capacity 7, size 0, leading zero character) must be set before WideStringAssign,
     /// so that the assignment starts from a valid string rather than from uninitialised fields.
     /// </summary>
     internal static unsafe std.WideString* ConstructWideString(std.WideString* self, char* _Ptr, uint _Count)
@@ -501,7 +501,7 @@ internal partial class Module1
         *(int*)((byte*)self + 20) = 7;
         *(int*)((byte*)self + 16) = 0;
         *(short*)self = 0;
-        drp(self, _Ptr, _Count);
+        WideStringAssign(self, _Ptr, _Count);
         return self;
     }
 
@@ -525,26 +525,26 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Putting back needs at least one character already read (jqw above jqv). A value that differs
+    /// Putting back needs at least one character already read (StreamBufferGetAreaNext above StreamBufferGetAreaBegin). A value that differs
     /// from the previous character is refused while flag 2 is set, which GetStringBufferMode sets
     /// when the open mode lacks bit 2.
     /// </summary>
     internal static unsafe int StringBufferPutBack(std.StringBuffer* self, int _Meta)
     {
-        if (jqw((std.StreamBuffer*)self) != null && jqw((std.StreamBuffer*)self) > jqv((std.StreamBuffer*)self))
+        if (StreamBufferGetAreaNext((std.StreamBuffer*)self) != null && StreamBufferGetAreaNext((std.StreamBuffer*)self) > StreamBufferGetAreaBegin((std.StreamBuffer*)self))
         {
             if (_Meta != -1)
             {
-                sbyte* previous = jqw((std.StreamBuffer*)self) - 1;
+                sbyte* previous = StreamBufferGetAreaNext((std.StreamBuffer*)self) - 1;
                 if ((sbyte)_Meta != *previous && (*(int*)((byte*)self + 64) & 2) != 0)
                 {
                     return -1;
                 }
             }
-            jra((std.StreamBuffer*)self, -1);
+            StreamBufferGetAreaBump((std.StreamBuffer*)self, -1);
             if (_Meta != -1)
             {
-                *jqw((std.StreamBuffer*)self) = (sbyte)_Meta;
+                *StreamBufferGetAreaNext((std.StreamBuffer*)self) = (sbyte)_Meta;
             }
             // A put-back of -1 succeeds with 0 so that success is never reported as -1.
             return (_Meta != -1) ? _Meta : 0;
@@ -553,33 +553,33 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Flag 4, set when the open mode lacks bit 1, blocks reading past jqz. The mark at +60 is
-    /// raised to jqy when lower, so characters written beyond the old end become readable.
+    /// Flag 4, set when the open mode lacks bit 1, blocks reading past StreamBufferGetAreaEnd. The mark at +60 is
+    /// raised to StreamBufferPutAreaNext when lower, so characters written beyond the old end become readable.
     /// </summary>
     internal static unsafe int StringBufferUnderflow(std.StringBuffer* self)
     {
         int result;
-        if (jqw((std.StreamBuffer*)self) == null)
+        if (StreamBufferGetAreaNext((std.StreamBuffer*)self) == null)
         {
             result = -1;
         }
         else
         {
-            if (jqw((std.StreamBuffer*)self) < jqz((std.StreamBuffer*)self))
+            if (StreamBufferGetAreaNext((std.StreamBuffer*)self) < StreamBufferGetAreaEnd((std.StreamBuffer*)self))
             {
                 // The byte cast makes 0xFF return 255 rather than colliding with -1.
-                result = (byte)(*jqw((std.StreamBuffer*)self));
+                result = (byte)(*StreamBufferGetAreaNext((std.StreamBuffer*)self));
             }
             else
             {
-                if ((*(int*)((byte*)self + 64) & 4) == 0 && jqy((std.StreamBuffer*)self) != null && (jqy((std.StreamBuffer*)self) > jqw((std.StreamBuffer*)self) || (sbyte*)*(int*)((byte*)self + 60) > jqw((std.StreamBuffer*)self)))
+                if ((*(int*)((byte*)self + 64) & 4) == 0 && StreamBufferPutAreaNext((std.StreamBuffer*)self) != null && (StreamBufferPutAreaNext((std.StreamBuffer*)self) > StreamBufferGetAreaNext((std.StreamBuffer*)self) || (sbyte*)*(int*)((byte*)self + 60) > StreamBufferGetAreaNext((std.StreamBuffer*)self)))
                 {
-                    if ((sbyte*)*(int*)((byte*)self + 60) < jqy((std.StreamBuffer*)self))
+                    if ((sbyte*)*(int*)((byte*)self + 60) < StreamBufferPutAreaNext((std.StreamBuffer*)self))
                     {
-                        *(int*)((byte*)self + 60) = (int)jqy((std.StreamBuffer*)self);
+                        *(int*)((byte*)self + 60) = (int)StreamBufferPutAreaNext((std.StreamBuffer*)self);
                     }
-                    jrb((std.StreamBuffer*)self, jqv((std.StreamBuffer*)self), jqw((std.StreamBuffer*)self), (sbyte*)*(int*)((byte*)self + 60));
-                    result = (byte)(*jqw((std.StreamBuffer*)self));
+                    StreamBufferSetGetArea((std.StreamBuffer*)self, StreamBufferGetAreaBegin((std.StreamBuffer*)self), StreamBufferGetAreaNext((std.StreamBuffer*)self), (sbyte*)*(int*)((byte*)self + 60));
+                    result = (byte)(*StreamBufferGetAreaNext((std.StreamBuffer*)self));
                 }
                 else
                 {
@@ -646,11 +646,11 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int FileBufferPutBack(std.FileBuffer* self, int _Meta)
     {
-        if (jqw((std.StreamBuffer*)self) != null && jqv((std.StreamBuffer*)self) < jqw((std.StreamBuffer*)self))
+        if (StreamBufferGetAreaNext((std.StreamBuffer*)self) != null && StreamBufferGetAreaBegin((std.StreamBuffer*)self) < StreamBufferGetAreaNext((std.StreamBuffer*)self))
         {
-            if (_Meta == -1 || (byte)(*(jqw((std.StreamBuffer*)self) - 1)) == _Meta)
+            if (_Meta == -1 || (byte)(*(StreamBufferGetAreaNext((std.StreamBuffer*)self) - 1)) == _Meta)
             {
-                jrd((std.StreamBuffer*)self);
+                StreamBufferGetAreaDecrement((std.StreamBuffer*)self);
                 return (_Meta != -1) ? _Meta : 0;
             }
         }
@@ -667,7 +667,7 @@ internal partial class Module1
             sbyte* putBackChar = (sbyte*)((byte*)self + 72);
             // The slot holds one character; if the get area already starts there, a second
             // put-back fails with -1.
-            if (jqw((std.StreamBuffer*)self) != putBackChar)
+            if (StreamBufferGetAreaNext((std.StreamBuffer*)self) != putBackChar)
             {
                 *putBackChar = (sbyte)_Meta;
                 UseFileBufferPutBackChar(self);
@@ -708,19 +708,19 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// When jqg returns true, +68 is set to 0, which FileBufferPutBack reads as no converter.
+    /// When CodecvtAlwaysNoconv returns true, +68 is set to 0, which FileBufferPutBack reads as no converter.
     /// </summary>
     internal static unsafe void FileBufferImbue(std.FileBuffer* self, std.locale* _Loc)
     {
-        std.CharCodecvt* converter = eim(_Loc);
-        if (jqg((std.codecvt_base*)converter))
+        std.CharCodecvt* converter = LocaleGetCodecvt(_Loc);
+        if (CodecvtAlwaysNoconv((std.codecvt_base*)converter))
         {
             *(int*)((byte*)self + 68) = 0;
         }
         else
         {
             *(int*)((byte*)self + 68) = (int)converter;
-            jrp((std.StreamBuffer*)self);
+            StreamBufferInit((std.StreamBuffer*)self);
         }
     }
 
@@ -750,7 +750,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Capacity 15 with size 0 and a leading zero byte is the empty inline state; drk then fills
+    /// Capacity 15 with size 0 and a leading zero byte is the empty inline state; StringAssignCore then fills
     /// it.
     /// </summary>
     internal static unsafe std.String* ConstructString(std.String* self, uint _Count, sbyte _Ch)
@@ -758,7 +758,7 @@ internal partial class Module1
         *(int*)((byte*)self + 20) = 15;
         *(int*)((byte*)self + 16) = 0;
         *(sbyte*)self = 0;
-        drk(self, _Count, _Ch);
+        StringAssignCore(self, _Count, _Ch);
         return self;
     }
 
@@ -820,19 +820,19 @@ internal partial class Module1
     {
         if ((*(int*)((byte*)self + 64) & 1) != 0)
         {
-            if (jqy((std.StreamBuffer*)self) != null)
+            if (StreamBufferPutAreaNext((std.StreamBuffer*)self) != null)
             {
-                jrc((std.StreamBuffer*)self);
+                StreamBufferPutAreaEnd((std.StreamBuffer*)self);
             }
             else
             {
-                jqz((std.StreamBuffer*)self);
+                StreamBufferGetAreaEnd((std.StreamBuffer*)self);
             }
-            jqv((std.StreamBuffer*)self);
-            delete((void*)jqv((std.StreamBuffer*)self));
+            StreamBufferGetAreaBegin((std.StreamBuffer*)self);
+            delete((void*)StreamBufferGetAreaBegin((std.StreamBuffer*)self));
         }
-        jrb((std.StreamBuffer*)self, null, null, null);
-        jrg((std.StreamBuffer*)self, null, null);
+        StreamBufferSetGetArea((std.StreamBuffer*)self, null, null, null);
+        StreamBufferSetPutArea((std.StreamBuffer*)self, null, null);
         *(int*)((byte*)self + 60) = 0;
         *(int*)((byte*)self + 64) = *(int*)((byte*)self + 64) & -2;
     }
@@ -874,7 +874,7 @@ internal partial class Module1
         {
             do
             {
-                edd(current);
+                DeviceSharedPtrDestruct(current);
                 current = (boost.DeviceSharedPtr*)((byte*)current + 8);
             }
             while (current != _Last);
@@ -882,14 +882,14 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Each 8-byte element goes through edd before the storage is freed. All three words are zeroed
+    /// Each 8-byte element goes through DeviceSharedPtrDestruct before the storage is freed. All three words are zeroed
     /// afterwards, so calling this again does nothing.
     /// </summary>
     internal static unsafe void TidyDeviceVector(std.DeviceVector* self)
     {
         if (*(int*)self != 0)
         {
-            jps((std._Container_base0*)self);
+            ContainerBaseOrphanAll((std._Container_base0*)self);
             boost.DeviceSharedPtr* current;
             boost.DeviceSharedPtr* last = (boost.DeviceSharedPtr*)*(int*)((byte*)self + 4);
             current = (boost.DeviceSharedPtr*)*(int*)self;
@@ -897,7 +897,7 @@ internal partial class Module1
             {
                 do
                 {
-                    edd(current);
+                    DeviceSharedPtrDestruct(current);
                     current = (boost.DeviceSharedPtr*)((byte*)current + 8);
                 }
                 while (current != last);
@@ -975,13 +975,13 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Like TidyDeviceVector, but each element goes through edg.
+    /// Like TidyDeviceVector, but each element goes through StreamSharedPtrDestruct.
     /// </summary>
     internal static unsafe void TidyDataStreamVector(std.DataStreamVector* self)
     {
         if (*(int*)self != 0)
         {
-            jps((std._Container_base0*)self);
+            ContainerBaseOrphanAll((std._Container_base0*)self);
             boost.StreamSharedPtr* current;
             boost.StreamSharedPtr* last = (boost.StreamSharedPtr*)*(int*)((byte*)self + 4);
             current = (boost.StreamSharedPtr*)*(int*)self;
@@ -989,7 +989,7 @@ internal partial class Module1
             {
                 do
                 {
-                    edg(current);
+                    StreamSharedPtrDestruct(current);
                     current = (boost.StreamSharedPtr*)((byte*)current + 8);
                 }
                 while (current != last);
@@ -1006,7 +1006,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// fclose is attempted even when egl fails, and either failure makes the result null. The
+    /// fclose is attempted even when FileBufferEndWrite fails, and either failure makes the result null. The
     /// fields are reset in every case so the object can be opened again.
     /// </summary>
     internal static unsafe std.FileBuffer* CloseFileBuffer(std.FileBuffer* self)
@@ -1018,7 +1018,7 @@ internal partial class Module1
         }
         else
         {
-            if (!egl(self))
+            if (!FileBufferEndWrite(self))
             {
                 result = null;
             }
@@ -1029,9 +1029,9 @@ internal partial class Module1
         }
         *(sbyte*)((byte*)self + 80) = 0;
         *(sbyte*)((byte*)self + 73) = 0;
-        jrp((std.StreamBuffer*)self);
+        StreamBufferInit((std.StreamBuffer*)self);
         *(int*)((byte*)self + 84) = 0;
-        *(int*)((byte*)self + 76) = brv;
+        *(int*)((byte*)self + 76) = ms_nInitialConversionState;
         *(int*)((byte*)self + 68) = 0;
         return result;
     }
@@ -1044,28 +1044,28 @@ internal partial class Module1
     {
         *(sbyte*)((byte*)self + 80) = (sbyte)(_Which == std.FileBuffer._Initfl._Openfl ? 1 : 0);
         *(sbyte*)((byte*)self + 73) = 0;
-        jrp((std.StreamBuffer*)self);
+        StreamBufferInit((std.StreamBuffer*)self);
         if (_File != null)
         {
             sbyte** bufferBase = (sbyte**)((byte*)_File + 8);
             int* count = (int*)((byte*)_File + 4);
-            jrp((std.StreamBuffer*)self, bufferBase, (sbyte**)_File, count, bufferBase, (sbyte**)_File, count);
+            StreamBufferInit((std.StreamBuffer*)self, bufferBase, (sbyte**)_File, count, bufferBase, (sbyte**)_File, count);
         }
         *(int*)((byte*)self + 84) = (int)_File;
-        *(int*)((byte*)self + 76) = brv;
+        *(int*)((byte*)self + 76) = ms_nInitialConversionState;
         *(int*)((byte*)self + 68) = 0;
     }
 
     internal static unsafe void FileBufferSetCodecvt(std.FileBuffer* self, std.CharCodecvt* _Newpcvt)
     {
-        if (jqg((std.codecvt_base*)_Newpcvt))
+        if (CodecvtAlwaysNoconv((std.codecvt_base*)_Newpcvt))
         {
             *(int*)((byte*)self + 68) = 0;
         }
         else
         {
             *(int*)((byte*)self + 68) = (int)_Newpcvt;
-            jrp((std.StreamBuffer*)self);
+            StreamBufferInit((std.StreamBuffer*)self);
         }
     }
 
@@ -1075,10 +1075,10 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void RestoreFileBufferGet(std.FileBuffer* self)
     {
-        if (jqv((std.StreamBuffer*)self) == (sbyte*)((byte*)self + 72))
+        if (StreamBufferGetAreaBegin((std.StreamBuffer*)self) == (sbyte*)((byte*)self + 72))
         {
             sbyte* end = (sbyte*)*(int*)((byte*)self + 64);
-            jrb((std.StreamBuffer*)self, (sbyte*)*(int*)((byte*)self + 60), end, end);
+            StreamBufferSetGetArea((std.StreamBuffer*)self, (sbyte*)*(int*)((byte*)self + 60), end, end);
         }
     }
 
@@ -1090,12 +1090,12 @@ internal partial class Module1
     internal static unsafe void UseFileBufferPutBackChar(std.FileBuffer* self)
     {
         sbyte* putBackChar = (sbyte*)((byte*)self + 72);
-        if (jqv((std.StreamBuffer*)self) != putBackChar)
+        if (StreamBufferGetAreaBegin((std.StreamBuffer*)self) != putBackChar)
         {
-            *(int*)((byte*)self + 60) = (int)jqv((std.StreamBuffer*)self);
-            *(int*)((byte*)self + 64) = (int)jqz((std.StreamBuffer*)self);
+            *(int*)((byte*)self + 60) = (int)StreamBufferGetAreaBegin((std.StreamBuffer*)self);
+            *(int*)((byte*)self + 64) = (int)StreamBufferGetAreaEnd((std.StreamBuffer*)self);
         }
-        jrb((std.StreamBuffer*)self, putBackChar, putBackChar, (sbyte*)((byte*)self + 73));
+        StreamBufferSetGetArea((std.StreamBuffer*)self, putBackChar, putBackChar, (sbyte*)((byte*)self + 73));
     }
 
     /// <summary>
@@ -1106,7 +1106,7 @@ internal partial class Module1
     {
         if (*(int*)self != 0)
         {
-            jps((std._Container_base0*)self);
+            ContainerBaseOrphanAll((std._Container_base0*)self);
             std.String* current;
             std.String* last = (std.String*)*(int*)((byte*)self + 4);
             current = (std.String*)*(int*)self;
@@ -1146,7 +1146,7 @@ internal partial class Module1
         *(int*)((byte*)self + 20) = 15;
         *(int*)((byte*)self + 16) = 0;
         *(sbyte*)self = 0;
-        drk(self, _Ptr, _Count);
+        StringAssignCore(self, _Ptr, _Count);
         return self;
     }
 
@@ -1228,7 +1228,7 @@ internal partial class Module1
 
     internal static unsafe boost.DeviceSharedPtr* AllocateDevices(std.DeviceAllocator* allocator, uint _Count)
     {
-        return eip(_Count, null);
+        return AllocateDevicePointers(_Count, null);
     }
 
     internal static unsafe uint MaxSize(std.DevInfoVector* self)
@@ -1244,7 +1244,7 @@ internal partial class Module1
 
     internal static unsafe GEV_DEV_INFO* AllocateGevDevices(std.DevInfoAllocator* allocator, uint _Count)
     {
-        return eir(_Count, null);
+        return AllocateDevInfos(_Count, null);
     }
 
     internal static unsafe void Deallocate(std.StringAllocator* allocator, std.String* _Ptr, uint count)
@@ -1260,7 +1260,7 @@ internal partial class Module1
         {
             do
             {
-                edg(current);
+                StreamSharedPtrDestruct(current);
                 current = (boost.StreamSharedPtr*)((byte*)current + 8);
             }
             while (current != _Last);
