@@ -1,4 +1,4 @@
-// Declarations of the native boost types (namespace boost and boost.detail) that the Module1 pieces
+// Declarations of the native boost types (namespace boost and boost.detail) that the Module1 files
 // use only through pointers, in their plainest compiling form: stand-ins for the native 32-bit
 // layouts, not implementations. A size is given only where typed pointer arithmetic or sizeof needs
 // it, taken from the comments in the code (a shared pointer is 8 bytes: object pointer + count

@@ -1,5 +1,5 @@
 // Declarations of the native types (GenICam, GenTL, transport-layer and SDK-internal classes) that
-// the Module1 pieces use only through pointers, in their plainest compiling form: stand-ins for the
+// the Module1 files use only through pointers, in their plainest compiling form: stand-ins for the
 // native layouts, not implementations. A size is given only where typed pointer arithmetic needs it,
 // taken from the comments in the code. The module-startup exceptions in namespace e are thrown, so
 // they are managed exception classes.

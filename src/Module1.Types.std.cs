@@ -1,4 +1,4 @@
-// Declarations of the native C++ standard-library types (namespace std) that the Module1 pieces
+// Declarations of the native C++ standard-library types (namespace std) that the Module1 files
 // use only through pointers, in their plainest compiling form: stand-ins for the native 32-bit
 // layouts, not implementations. A size is given only where typed pointer arithmetic or sizeof
 // needs it, taken from the comments in the code; nested types sit where the code nests them.
@@ -7,8 +7,8 @@
 // GevDeviceVectorVal, SpecialInfoIterator, GevDeviceAllocator, GevDeviceIterator,
 // OpenInterfaceAgencyPtr, AcquireSpecialInfoPtr, OfflineEventPtr and
 // StartGetRemoteEventThreadAgencyPtr (vector iterators, allocators and values, auto_ptr and
-// auto_ptr_ref) are named unqualified, through the `using std;` of Module1.10.cs and
-// Module1.convVS.cs.
+// auto_ptr_ref) are named unqualified, through the `using std;` of
+// Module1.SpecialInfoVector.cs and Module1.DeviceAndStreamList.cs.
 using System.Runtime.InteropServices;
 
 namespace std
@@ -689,7 +689,7 @@ namespace std
 
     /// <summary>
     /// A native string: 28 bytes (the text or its buffer pointer at 0, the length at 16, the
-    /// capacity at 20), the size the element-by-element copies in Module1.2.cs step by.
+    /// capacity at 20), the size the element-by-element copies in Module1.SharedPtrElements.cs step by.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 28)]
     internal struct String
@@ -881,7 +881,7 @@ namespace std
     }
 
     /// <summary>
-    /// Passes where a forward_iterator_tag is expected (Module1.3.cs assigns one to the other).
+    /// Passes where a forward_iterator_tag is expected (Module1.ThreadsAndByteVector.cs assigns one to the other).
     /// </summary>
     internal struct random_access_iterator_tag
     {

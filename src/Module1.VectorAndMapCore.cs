@@ -1,11 +1,10 @@
-// The functions that Module1.6.cs to Module1.10.cs call and no file held, written from their
-// callers and the comments beside them on the same 32-bit layouts (a pointer is an int at the
-// offset the comments give): vector growth, tidy and range copies, the map's node and iterator
-// steps, boost shared pointer copies and releases, and the copies of the info records. Windows
-// and CRT calls are DllImports. So are the methods of the native classes (the GenTL library, the
-// data stream and its new-buffer event, the XML analyzer, the GenApi chunk adapter) whose work
-// depends on state no file here lays out; they are declared against the native module that
-// Module1.5.cs imports from.
+// Vector growth, tidy and range copies, the map's node and iterator steps, boost shared pointer
+// copies and releases, and the copies of the info records, on the same 32-bit layouts as the
+// other Module1 files (a pointer is an int at the offset the comments give). Windows and CRT
+// calls are DllImports. So are the methods of the native classes (the GenTL library, the data
+// stream and its new-buffer event, the XML analyzer, the GenApi chunk adapter) whose work depends
+// on state no file here lays out; they are declared against the native module that
+// Module1.FeatureControlVectors.cs imports from.
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Security;
@@ -318,7 +317,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// The entry vector is the device vector of Module1.10.cs, so its tidy is DeviceVectorTidy.
+    /// The entry vector is the device vector of Module1.SpecialInfoVector.cs, so its tidy is DeviceVectorTidy.
     /// </summary>
     internal static unsafe void EntryVectorTidy(std.GevDeviceVector* vector)
     {
@@ -704,7 +703,7 @@ internal unsafe partial class Module1
 
     /// <summary>
     /// Assigns an IF_INFO: five 28-byte strings, four words at 140 to 152 and nine bytes at 156 to
-    /// 164, the same fields the record copy in GxIAPI_DLL.vcxproj.cs writes.
+    /// 164, the same fields the record copy in Module1.PointerVectors.cs writes.
     /// </summary>
     internal static unsafe IF_INFO* InterfaceInfoAssign(IF_INFO* self, IF_INFO* source)
     {
@@ -731,7 +730,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// The agency's destructor is the release in Module1.9.cs.
+    /// The agency's destructor is the release in Module1.GcObjectVector.cs.
     /// </summary>
     internal static unsafe void XmlLoadAgencyDestruct(MainModule.CXMLLoadAgency* agency)
     {
@@ -1038,8 +1037,8 @@ internal unsafe partial class Module1
     #region Native methods
 
     // The methods below belong to native classes whose state no file here lays out, so their
-    // bodies cannot be worked out from the pieces; like the imports of Module1.5.cs they are
-    // declared against the module's native side. The GenTL queries take the library object's
+    // bodies cannot be worked out from their callers; like the imports of
+    // Module1.FeatureControlVectors.cs they are declared against the module's native side. The GenTL queries take the library object's
     // address and the handle, then the command and the type/buffer/size triple.
 
     [DllImport("GXCore/bld/TL/Gev/CFeatureControl.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "gyd")]

@@ -1,12 +1,10 @@
-// The functions that Module1.11.cs, Module1.12.cs, Module1.13.cs, Module1.convVS.cs,
-// GxIAPINET.dll.cs and GxIAPI_DLL.vcxproj.cs call and no file held, written from their callers on
-// the same 32-bit layouts (a pointer is an int at the offset the comments give): vector growth,
-// range copies and insertion, allocation, the interface and device records, the search
-// predicates. Where a call names an operation another file already holds under another name
-// (shared pointer copies and releases, string assignment and search, record assignment), the
-// function here forwards to it. Windows calls are DllImports; so are the methods of the vendor's
-// native classes whose work depends on state no file here lays out, declared against the native
-// module that Module1.5.cs imports from.
+// Module start-up state, vector reserves, range copies and insertion, allocation, the interface
+// and device records and the search predicates, on the same 32-bit layouts as the other Module1
+// files (a pointer is an int at the offset the comments give). Where an operation has its body in
+// another file (shared pointer copies and releases, string assignment and search, record
+// assignment), the function here forwards to it. Windows calls are DllImports; so are the methods
+// of the vendor's native classes whose work depends on state no file here lays out, declared
+// against the native module that Module1.FeatureControlVectors.cs imports from.
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Security;

@@ -1,11 +1,12 @@
-// The functions that Module1.cs to Module1.5.cs call and no file held, written from their callers
-// and the comments beside them on the same 32-bit layouts (a pointer is an int at the offset the
-// comments give; a std.String string is 28 bytes: text inline at 0 or on the heap, length at +16,
-// capacity at +20). Windows and CRT calls, and the members the C++ runtime and GenICam export, are
-// DllImports. So are the methods of the native classes (the new-buffer and device-offline events,
-// the agencies, the exception base, the file buffer's converter) whose work depends on state no
-// file here lays out; like the imports of Module1.5.cs they are declared against its native module.
-// The one job that runs here, ToManagedString, goes through ToManagedString, which is managed.
+// The native strings and the string core (assign, grow, find, compare), vector reserves, shared
+// counts, stream buffers, threads and events that the other Module1 files build on, on the same
+// 32-bit layouts (a pointer is an int at the offset the comments give; a std.String is 28 bytes:
+// text inline at 0 or on the heap, length at +16, capacity at +20). Windows and CRT calls, and the
+// members the C++ runtime and GenICam export, are DllImports. So are the methods of the native
+// classes (the new-buffer and device-offline events, the agencies, the exception base, the file
+// buffer's converter) whose work depends on state no file here lays out; like the imports of
+// Module1.FeatureControlVectors.cs they are declared against its native module. ToManagedString,
+// which the managed layer calls, is managed code.
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
@@ -166,7 +167,7 @@ internal unsafe partial class Module1
 
     /// <summary>
     /// facet's destructor, which the C++ runtime exports as it does the _Container_base0 member
-    /// the pieces import as ContainerBaseOrphanAll.
+    /// the other Module1 files import as ContainerBaseOrphanAll.
     /// </summary>
     [DllImport("msvcp100.dll", SetLastError = true, CallingConvention = global::System.Runtime.InteropServices.CallingConvention.ThisCall, CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, ExactSpelling = false, EntryPoint = "??1facet@locale@std@@MAE@XZ")]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1333,8 +1334,8 @@ internal unsafe partial class Module1
     #region Native methods
 
     // The methods below belong to native classes whose state no file here lays out, so their
-    // bodies cannot be worked out from the pieces; like the imports of Module1.5.cs they are
-    // declared against the module's native side.
+    // bodies cannot be worked out from their callers; like the imports of
+    // Module1.FeatureControlVectors.cs they are declared against the module's native side.
 
     /// <summary>
     /// Wakes the object the new-buffer event keeps at +24 when the event is torn down.
