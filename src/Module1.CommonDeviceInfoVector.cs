@@ -36,7 +36,7 @@ internal unsafe partial class Module1
         finally
         {
           if (!constructed)
-            Module1.delete((void*) slot, (void*) slot);
+            Module1.delete(slot, slot);
         }
         // The size grows only after the copy succeeds, so a failed copy never leaves a half-built
         // record counted as live.
@@ -58,7 +58,7 @@ internal unsafe partial class Module1
         finally
         {
           if (!constructed)
-            Module1.delete((void*) slot, (void*) slot);
+            Module1.delete(slot, slot);
         }
         bounds[1] = bounds[1] + 1;
       }
@@ -153,7 +153,7 @@ internal unsafe partial class Module1
         finally
         {
           if (!constructed)
-            Module1.delete((void*) slot, (void*) slot);
+            Module1.delete(slot, slot);
         }
         bounds[1] = bounds[1] + 1;
       }
@@ -172,7 +172,7 @@ internal unsafe partial class Module1
         finally
         {
           if (!constructed)
-            Module1.delete((void*) slot, (void*) slot);
+            Module1.delete(slot, slot);
         }
         bounds[1] = bounds[1] + 1;
       }
@@ -246,7 +246,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe void DeviceInfoAllocatorDeallocate(std.CommonDeviceInfoAllocator* allocator, COMMON_DEVICE_INFO* _Ptr, uint count)
     {
-      Module1.delete((void*) _Ptr);
+      Module1.delete(_Ptr);
     }
 
     internal static unsafe COMMON_DEVICE_INFO* DeviceInfoIteratorDereference(std.CommonDeviceInfoIterator* iterator)
@@ -331,7 +331,7 @@ internal unsafe partial class Module1
       finally
       {
         if (!constructed)
-          Module1.delete((void*) _Pdest, (void*) _Pdest);
+          Module1.delete(_Pdest, _Pdest);
       }
     }
 
@@ -347,7 +347,7 @@ internal unsafe partial class Module1
       finally
       {
         if (!constructed)
-          Module1.delete((void*) _Pdest, (void*) _Pdest);
+          Module1.delete(_Pdest, _Pdest);
       }
     }
 
@@ -378,7 +378,7 @@ internal unsafe partial class Module1
       finally
       {
         if (!constructed)
-          Module1.delete((void*) _Pdest, (void*) _Pdest);
+          Module1.delete(_Pdest, _Pdest);
       }
     }
 
@@ -407,7 +407,7 @@ internal unsafe partial class Module1
       finally
       {
         if (!constructed)
-          Module1.delete((void*) _Ptr, (void*) _Ptr);
+          Module1.delete(_Ptr, _Ptr);
       }
     }
 
@@ -423,7 +423,7 @@ internal unsafe partial class Module1
       finally
       {
         if (!constructed)
-          Module1.delete((void*) _Ptr, (void*) _Ptr);
+          Module1.delete(_Ptr, _Ptr);
       }
     }
 
@@ -444,7 +444,7 @@ internal unsafe partial class Module1
       finally
       {
         if (!constructed)
-          Module1.delete((void*) _Ptr, (void*) _Ptr);
+          Module1.delete(_Ptr, _Ptr);
       }
     }
 
@@ -504,7 +504,7 @@ internal unsafe partial class Module1
       finally
       {
         if (!constructed)
-          Module1.delete((void*) _Ptr, (void*) _Ptr);
+          Module1.delete(_Ptr, _Ptr);
       }
     }
 
@@ -572,7 +572,7 @@ internal unsafe partial class Module1
         Module1.delete(*(void**) description);
       sizes[1] = 15U;
       sizes[0] = 0U;
-      *(sbyte*) description = (sbyte) 0;
+      *(sbyte*) description = 0;
     }
 
     internal static unsafe void FeatureEnumEntryInformationDestruct(FEATURE_ENUM_ENTRY_INFORMATION* information)
@@ -583,7 +583,7 @@ internal unsafe partial class Module1
         Module1.delete(*(void**) symbolic);
       sizes[1] = 15U;
       sizes[0] = 0U;
-      *(sbyte*) symbolic = (sbyte) 0;
+      *(sbyte*) symbolic = 0;
     }
 
     /// <summary>
@@ -645,7 +645,7 @@ internal unsafe partial class Module1
         finally
         {
           if (!constructed)
-            Module1.delete((void*) slot, (void*) slot);
+            Module1.delete(slot, slot);
         }
         bounds[1] = bounds[1] + 1;
       }
@@ -664,7 +664,7 @@ internal unsafe partial class Module1
         finally
         {
           if (!constructed)
-            Module1.delete((void*) slot, (void*) slot);
+            Module1.delete(slot, slot);
         }
         bounds[1] = bounds[1] + 1;
       }
@@ -857,7 +857,7 @@ internal unsafe partial class Module1
 
     internal static unsafe void EnumEntryAllocatorDeallocate(std.EnumEntryAllocator* allocator, FEATURE_ENUM_ENTRY_INFORMATION* _Ptr, uint count)
     {
-      Module1.delete((void*) _Ptr);
+      Module1.delete(_Ptr);
     }
 
     internal static unsafe FEATURE_ENUM_ENTRY_INFORMATION* EnumEntryAllocatorAllocate(std.EnumEntryAllocator* allocator, uint _Count)
@@ -916,7 +916,7 @@ internal unsafe partial class Module1
       finally
       {
         if (!constructed)
-          Module1.delete((void*) _Pdest, (void*) _Pdest);
+          Module1.delete(_Pdest, _Pdest);
       }
     }
 
@@ -932,7 +932,7 @@ internal unsafe partial class Module1
       finally
       {
         if (!constructed)
-          Module1.delete((void*) _Pdest, (void*) _Pdest);
+          Module1.delete(_Pdest, _Pdest);
       }
     }
 
@@ -944,7 +944,7 @@ internal unsafe partial class Module1
     {
       long count = _Last - _First;
       // The byte count is the element count times the pointer size, narrowed to uint for memmove.
-      Module1.memmove((void*) _Dest, (void*) _First, (uint) (count * sizeof(CFeatureControl.IFeatureCallbackHandle*)));
+      Module1.memmove(_Dest, _First, (uint) (count * sizeof(CFeatureControl.IFeatureCallbackHandle*)));
       return _Dest + count;
     }
 

@@ -58,7 +58,7 @@ unsafe internal partial class Module1
     internal static uint ChunkVectorGrowTo(std.ChunkVector* self, uint _Count)
     {
         uint grownCapacity;
-        uint capacity = (uint)((*(int*)((nint)self + 8) - (int)(*(int*)self)) >> 4);
+        uint capacity = (uint)((*(int*)((nint)self + 8) - *(int*)self) >> 4);
         uint half = capacity >> 1;
         // 268435455 is the largest count of 16 byte entries in a 32-bit address range. Past it the
         // 1.5× step falls to 0, so _Count alone decides.
@@ -245,7 +245,7 @@ unsafe internal partial class Module1
                 if (previousEvent != null)
                 {
                     NewBufferEventDestruct(previousEvent);
-                    delete((void*)previousEvent);
+                    delete(previousEvent);
                 }
             }
             *(int*)((nint)dataStream + 168) = (int)newBufferEvent;
@@ -283,9 +283,9 @@ unsafe internal partial class Module1
         BufferDestruct(buffer);
         if ((flags & 1U) != 0U)
         {
-            delete((void*)buffer);
+            delete(buffer);
         }
-        return (void*)buffer;
+        return buffer;
     }
 
     /// <summary>
@@ -434,9 +434,9 @@ unsafe internal partial class Module1
         NewBufferEventDestruct(newBufferEvent);
         if ((flags & 1U) != 0U)
         {
-            delete((void*)newBufferEvent);
+            delete(newBufferEvent);
         }
-        return (void*)newBufferEvent;
+        return newBufferEvent;
     }
 
     internal static std.FeatureControlPtr* FeatureControlPtrConstruct(std.FeatureControlPtr* pointer, IFeatureControl* _Ptr)
@@ -489,13 +489,13 @@ unsafe internal partial class Module1
     /// </summary>
     internal static uint BufferVectorSize(std.BufferVector* vector)
     {
-        return (uint)((*(int*)((nint)vector + 4) - (int)(*(int*)(vector))) >> 2);
+        return (uint)((*(int*)((nint)vector + 4) - *(int*)(vector)) >> 2);
     }
 
     internal static bool BufferVectorEmpty(std.BufferVector* vector)
     {
         // An empty vector has first equal to last, including when both are zero.
-        return (int)(*(int*)(vector)) == *(int*)((nint)vector + 4);
+        return *(int*)(vector) == *(int*)((nint)vector + 4);
     }
 
     /// <summary>
@@ -549,7 +549,7 @@ unsafe internal partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)slot, (void*)slot);
+                delete(slot, slot);
             }
         }
         *(int*)((nint)vector + 4) = *(int*)((nint)vector + 4) + 4;
@@ -570,7 +570,7 @@ unsafe internal partial class Module1
         if (newBufferEvent != null)
         {
             NewBufferEventDestruct(newBufferEvent);
-            delete((void*)newBufferEvent);
+            delete(newBufferEvent);
         }
     }
 
@@ -607,7 +607,7 @@ unsafe internal partial class Module1
             if (current != null)
             {
                 NewBufferEventDestruct(current);
-                delete((void*)current);
+                delete(current);
             }
         }
         *(int*)(pointer) = (int)_Ptr;
@@ -689,7 +689,7 @@ unsafe internal partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)slot, (void*)slot);
+                delete(slot, slot);
             }
         }
         *(int*)((nint)vector + 4) = *(int*)((nint)vector + 4) + 4;
@@ -718,7 +718,7 @@ unsafe internal partial class Module1
         if (agency != null)
         {
             XmlLoadAgencyDestruct(agency);
-            delete((void*)agency);
+            delete(agency);
         }
     }
 
@@ -745,7 +745,7 @@ unsafe internal partial class Module1
             {
                 NewBufferEventUnregisterEvent((CNewBufferEvent*)*(int*)((nint)agency + 4));
             }
-            delete((void*)agency);
+            delete(agency);
         }
     }
 
@@ -766,7 +766,7 @@ unsafe internal partial class Module1
         if (agency != null)
         {
             StreamParamsLockedAgencyDestruct(agency);
-            delete((void*)agency);
+            delete(agency);
         }
     }
 
@@ -793,7 +793,7 @@ unsafe internal partial class Module1
             {
                 NewBufferEventStopGetNewBuffer((CNewBufferEvent*)*(int*)((nint)agency + 4), true);
             }
-            delete((void*)agency);
+            delete(agency);
         }
     }
 
@@ -820,7 +820,7 @@ unsafe internal partial class Module1
             {
                 DataStreamRevokeBuffers(*(int*)((nint)agency + 4));
             }
-            delete((void*)agency);
+            delete(agency);
         }
     }
 
@@ -874,7 +874,7 @@ unsafe internal partial class Module1
     {
         int equal;
         int notEqual;
-        if ((int)(*(int*)(iterator)) == *(int*)(_Right))
+        if (*(int*)(iterator) == *(int*)(_Right))
         {
             equal = 1;
         }
@@ -898,9 +898,9 @@ unsafe internal partial class Module1
         XmlLoadAgencyDestruct(agency);
         if ((flags & 1U) != 0U)
         {
-            delete((void*)agency);
+            delete(agency);
         }
-        return (void*)agency;
+        return agency;
     }
 
     /// <summary>
@@ -915,9 +915,9 @@ unsafe internal partial class Module1
         }
         if ((flags & 1U) != 0U)
         {
-            delete((void*)agency);
+            delete(agency);
         }
-        return (void*)agency;
+        return agency;
     }
 
     internal static void* StreamParamsLockedAgencyScalarDelete(CDataStream.CStreamTLParamsLockedAgency* agency, uint flags)
@@ -925,9 +925,9 @@ unsafe internal partial class Module1
         StreamParamsLockedAgencyDestruct(agency);
         if ((flags & 1U) != 0U)
         {
-            delete((void*)agency);
+            delete(agency);
         }
-        return (void*)agency;
+        return agency;
     }
 
     internal static void* StartGetNewBufferAgencyScalarDelete(CDataStream.CStartGetNewBufferAgency* agency, uint flags)
@@ -938,9 +938,9 @@ unsafe internal partial class Module1
         }
         if ((flags & 1U) != 0U)
         {
-            delete((void*)agency);
+            delete(agency);
         }
-        return (void*)agency;
+        return agency;
     }
 
     internal static void* AnnounceBuffersAgencyScalarDelete(CDataStream.CAnnouceBuffersAgency* agency, uint flags)
@@ -951,9 +951,9 @@ unsafe internal partial class Module1
         }
         if ((flags & 1U) != 0U)
         {
-            delete((void*)agency);
+            delete(agency);
         }
-        return (void*)agency;
+        return agency;
     }
 
     /// <summary>
@@ -1128,12 +1128,12 @@ unsafe internal partial class Module1
 
     internal static bool NewBufferEventConstIteratorEqual(std.NewBufferEventConstIterator* iterator, std.NewBufferEventConstIterator* _Right)
     {
-        return (int)(*(int*)(iterator)) == *(int*)(_Right);
+        return *(int*)(iterator) == *(int*)(_Right);
     }
 
     internal static uint BufferVectorCapacity(std.BufferVector* vector)
     {
-        return (uint)((*(int*)((nint)vector + 8) - (int)(*(int*)(vector))) >> 2);
+        return (uint)((*(int*)((nint)vector + 8) - *(int*)(vector)) >> 2);
     }
 
     internal static uint BufferVectorMaxSize(std.BufferVector* vector)
@@ -1148,7 +1148,7 @@ unsafe internal partial class Module1
     internal static uint BufferVectorGrowTo(std.BufferVector* vector, uint _Count)
     {
         uint grownCapacity;
-        uint capacity = (uint)((*(int*)((nint)vector + 8) - (int)(*(int*)(vector))) >> 2);
+        uint capacity = (uint)((*(int*)((nint)vector + 8) - *(int*)(vector)) >> 2);
         uint half = capacity >> 1;
         if (1073741823U - half < capacity)
         {
@@ -1171,17 +1171,17 @@ unsafe internal partial class Module1
     /// </summary>
     internal static void BufferAllocatorDeallocate(std.BufferAllocator* allocator, CBuffer** _Ptr, uint count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal static uint NewBufferEventVectorCapacity(std.NewBufferEventVector* vector)
     {
-        return (uint)((*(int*)((nint)vector + 8) - (int)(*(int*)(vector))) >> 2);
+        return (uint)((*(int*)((nint)vector + 8) - *(int*)(vector)) >> 2);
     }
 
     internal static uint NewBufferEventVectorSize(std.NewBufferEventVector* vector)
     {
-        return (uint)((*(int*)((nint)vector + 4) - (int)(*(int*)(vector))) >> 2);
+        return (uint)((*(int*)((nint)vector + 4) - *(int*)(vector)) >> 2);
     }
 
     internal static uint NewBufferEventVectorMaxSize(std.NewBufferEventVector* vector)
@@ -1195,7 +1195,7 @@ unsafe internal partial class Module1
     internal static uint NewBufferEventVectorGrowTo(std.NewBufferEventVector* vector, uint _Count)
     {
         uint grownCapacity;
-        uint capacity = (uint)((*(int*)((nint)vector + 8) - (int)(*(int*)(vector))) >> 2);
+        uint capacity = (uint)((*(int*)((nint)vector + 8) - *(int*)(vector)) >> 2);
         uint half = capacity >> 1;
         if (1073741823U - half < capacity)
         {

@@ -34,13 +34,13 @@ internal unsafe partial class Module1
         finally
         {
             if (constructed == false)
-                Module1.delete((void*)_Pnext, (void*)_Pdest);
+                Module1.delete(_Pnext, _Pdest);
         }
     }
 
     internal static void BufferConsValueMoved(BufferAllocator* _Alval, CBuffer** _Pdest, CBuffer** _Src)
     {
-        void* place = (void*)_Pdest;
+        void* place = _Pdest;
         CBuffer** _Pnext;
 
         _Pnext = _Pdest;
@@ -54,7 +54,7 @@ internal unsafe partial class Module1
         finally
         {
             if (constructed == false)
-                Module1.delete((void*)_Pnext, place);
+                Module1.delete(_Pnext, place);
         }
     }
 
@@ -68,7 +68,7 @@ internal unsafe partial class Module1
         uint byteCount;
         byteCount = (uint)(int)(((long)_Last - (long)_First >> 2) * 4);
 
-        Module1.memmove((void*)_Dest, (void*)_First, byteCount);
+        Module1.memmove(_Dest, _First, byteCount);
         return (CBuffer**)((int)byteCount + (long)_Dest);
     }
 
@@ -91,13 +91,13 @@ internal unsafe partial class Module1
         finally
         {
             if (constructed == false)
-                Module1.delete((void*)_Pnext, (void*)_Pdest);
+                Module1.delete(_Pnext, _Pdest);
         }
     }
 
     internal static void NewBufferEventConsValueMoved(NewBufferEventAllocator* _Alval, CNewBufferEvent** _Pdest, CNewBufferEvent** _Src)
     {
-        void* place = (void*)_Pdest;
+        void* place = _Pdest;
         CNewBufferEvent** _Pnext;
 
         _Pnext = _Pdest;
@@ -111,7 +111,7 @@ internal unsafe partial class Module1
         finally
         {
             if (constructed == false)
-                Module1.delete((void*)_Pnext, place);
+                Module1.delete(_Pnext, place);
         }
     }
 
@@ -120,7 +120,7 @@ internal unsafe partial class Module1
         uint byteCount;
         byteCount = (uint)(int)(((long)_Last - (long)_First >> 2) * 4);
 
-        Module1.memmove((void*)_Dest, (void*)_First, byteCount);
+        Module1.memmove(_Dest, _First, byteCount);
         return (CNewBufferEvent**)((int)byteCount + (long)_Dest);
     }
 
@@ -137,7 +137,7 @@ internal unsafe partial class Module1
         uint byteCount;
         byteCount = (uint)(int)(((long)_Last - (long)_First >> 2) * 4);
 
-        void* moved = memmove((void*)_Ptr, (void*)_First, byteCount);
+        void* moved = memmove(_Ptr, _First, byteCount);
         return (CBuffer**)((long)moved + (int)byteCount);
     }
 
@@ -146,13 +146,13 @@ internal unsafe partial class Module1
         uint byteCount;
         byteCount = (uint)(int)(((long)_Last - (long)_First >> 2) * 4);
 
-        void* moved = memmove((void*)_Ptr, (void*)_First, byteCount);
+        void* moved = memmove(_Ptr, _First, byteCount);
         return (CNewBufferEvent**)((long)moved + (int)byteCount);
     }
 
     internal static void BufferAllocatorConstructElementForwarded(BufferAllocator* self, CBuffer** _Ptr, CBuffer** _Val)
     {
-        void* place = (void*)_Ptr;
+        void* place = _Ptr;
         CBuffer** _Pnext;
 
         _Pnext = _Ptr;
@@ -166,13 +166,13 @@ internal unsafe partial class Module1
         finally
         {
             if (constructed == false)
-                Module1.delete((void*)_Pnext, place);
+                Module1.delete(_Pnext, place);
         }
     }
 
     internal static void NewBufferEventAllocatorConstructElementForwarded(NewBufferEventAllocator* self, CNewBufferEvent** _Ptr, CNewBufferEvent** _Val)
     {
-        void* place = (void*)_Ptr;
+        void* place = _Ptr;
         CNewBufferEvent** _Pnext;
 
         _Pnext = _Ptr;
@@ -186,7 +186,7 @@ internal unsafe partial class Module1
         finally
         {
             if (constructed == false)
-                Module1.delete((void*)_Pnext, place);
+                Module1.delete(_Pnext, place);
         }
     }
 
@@ -221,7 +221,7 @@ internal unsafe partial class Module1
         finally
         {
             if (constructed == false)
-                Module1.delete((void*)_Pnext, (void*)_Ptr);
+                Module1.delete(_Pnext, _Ptr);
         }
     }
 
@@ -241,7 +241,7 @@ internal unsafe partial class Module1
         uint byteCount;
         byteCount = (uint)(int)(((long)_Last - (long)_First >> 2) * 4);
 
-        Module1.memmove((void*)_Dest, (void*)_First, byteCount);
+        Module1.memmove(_Dest, _First, byteCount);
         return (CBuffer**)((int)byteCount + (long)_Dest);
     }
 
@@ -264,7 +264,7 @@ internal unsafe partial class Module1
         finally
         {
             if (constructed == false)
-                Module1.delete((void*)_Pnext, (void*)_Ptr);
+                Module1.delete(_Pnext, _Ptr);
         }
     }
 
@@ -278,7 +278,7 @@ internal unsafe partial class Module1
         uint byteCount;
         byteCount = (uint)(int)(((long)_Last - (long)_First >> 2) * 4);
 
-        Module1.memmove((void*)_Dest, (void*)_First, byteCount);
+        Module1.memmove(_Dest, _First, byteCount);
         return (CNewBufferEvent**)((int)byteCount + (long)_Dest);
     }
 
@@ -291,7 +291,7 @@ internal unsafe partial class Module1
         uint byteCount;
         byteCount = (uint)(int)(((long)_Last - (long)_First >> 2) * 4);
 
-        void* moved = memmove((void*)_Dest, (void*)_First, byteCount);
+        void* moved = memmove(_Dest, _First, byteCount);
         return (CBuffer**)((long)moved + (int)byteCount);
     }
 
@@ -300,13 +300,13 @@ internal unsafe partial class Module1
         uint byteCount;
         byteCount = (uint)(int)(((long)_Last - (long)_First >> 2) * 4);
 
-        void* moved = memmove((void*)_Dest, (void*)_First, byteCount);
+        void* moved = memmove(_Dest, _First, byteCount);
         return (CNewBufferEvent**)((long)moved + (int)byteCount);
     }
 
     internal static void BufferConstructInPlace(CBuffer** _Ptr, CBuffer** _Val)
     {
-        void* place = (void*)_Ptr;
+        void* place = _Ptr;
         CBuffer** _Pnext;
 
         _Pnext = _Ptr;
@@ -320,13 +320,13 @@ internal unsafe partial class Module1
         finally
         {
             if (constructed == false)
-                Module1.delete((void*)_Pnext, place);
+                Module1.delete(_Pnext, place);
         }
     }
 
     internal static void NewBufferEventConstructInPlace(CNewBufferEvent** _Ptr, CNewBufferEvent** _Val)
     {
-        void* place = (void*)_Ptr;
+        void* place = _Ptr;
         CNewBufferEvent** _Pnext;
 
         _Pnext = _Ptr;
@@ -340,7 +340,7 @@ internal unsafe partial class Module1
         finally
         {
             if (constructed == false)
-                Module1.delete((void*)_Pnext, place);
+                Module1.delete(_Pnext, place);
         }
     }
 
@@ -354,7 +354,7 @@ internal unsafe partial class Module1
         uint byteCount;
         byteCount = (uint)(int)(((long)_Last - (long)_First >> 2) * 4);
 
-        void* moved = memmove((void*)_Dest, (void*)_First, byteCount);
+        void* moved = memmove(_Dest, _First, byteCount);
         return (CBuffer**)((long)moved + (int)byteCount);
     }
 
@@ -368,7 +368,7 @@ internal unsafe partial class Module1
         uint byteCount;
         byteCount = (uint)(int)(((long)_Last - (long)_First >> 2) * 4);
 
-        void* moved = memmove((void*)_Dest, (void*)_First, byteCount);
+        void* moved = memmove(_Dest, _First, byteCount);
         return (CNewBufferEvent**)((long)moved + (int)byteCount);
     }
 
@@ -536,7 +536,7 @@ internal unsafe partial class Module1
     {
         *(sbyte*)self = 1;
         *(int*)((long)self + 4) = (int)@objDevice;
-        DeviceUpdateDSList((CDevice*)@objDevice, hDevice);
+        DeviceUpdateDSList(@objDevice, hDevice);
         return self;
     }
 
@@ -555,7 +555,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static CDevice.CCloseDeviceHandleAfterOpenFailure* CloseDeviceHandleAfterOpenFailureConstruct(CDevice.CCloseDeviceHandleAfterOpenFailure* self, CGenTLLib* @objGenTLLib, [MarshalAs(UnmanagedType.I4)] int emStatus, void* hDevice)
     {
-        *(int*)self = (int)emStatus;
+        *(int*)self = emStatus;
         *(int*)((long)self + 4) = (int)hDevice;
         *(int*)((long)self + 8) = (int)@objGenTLLib;
         return self;
@@ -582,7 +582,7 @@ internal unsafe partial class Module1
         if (offlineEvent != null)
         {
             DeviceOfflineEventDestruct(offlineEvent);
-            Module1.delete((void*)offlineEvent);
+            Module1.delete(offlineEvent);
         }
 
         return;
@@ -626,7 +626,7 @@ internal unsafe partial class Module1
             if (oldEvent != null)
             {
                 DeviceOfflineEventDestruct(oldEvent);
-                Module1.delete((void*)oldEvent);
+                Module1.delete(oldEvent);
             }
         }
 
@@ -647,7 +647,7 @@ internal unsafe partial class Module1
             {
                 RemoteDeviceEventStopThread(*(CRemoteDeviceEvent**)((long)agency + 4));
             }
-            Module1.delete((void*)agency);
+            Module1.delete(agency);
         }
 
         return;
@@ -684,7 +684,7 @@ internal unsafe partial class Module1
             {
                 GcObjectClearChildren((CGcObject*)(*(CDevice**)((long)agency + 4)));
             }
-            Module1.delete((void*)agency);
+            Module1.delete(agency);
         }
 
         return;
@@ -709,7 +709,7 @@ internal unsafe partial class Module1
         {
             // The current contents are released before the pointers of _Right are taken over, so
             // they are not leaked.
-            DataStreamVectorTidy((DataStreamVector*)self);
+            DataStreamVectorTidy(self);
             ContainerBaseSwapAll((_Container_base0*)self, (_Container_base0*)_Right);
             *(int*)((boost.StreamSharedPtr***)self) = *(int*)_Right;
             *(int*)((boost.StreamSharedPtr***)self + 1) = *(int*)((boost.StreamSharedPtr***)_Right + 1);
@@ -736,7 +736,7 @@ internal unsafe partial class Module1
             {
                 DeviceOfflineEventUnregister(*(CDeviceOfflineEvent**)((long)agency + 4));
             }
-            Module1.delete((void*)agency);
+            Module1.delete(agency);
         }
 
         return;
@@ -764,7 +764,7 @@ internal unsafe partial class Module1
         }
         if ((flags & 0x1) != 0)
         {
-            Module1.delete((void*)self);
+            Module1.delete(self);
         }
         return self;
     }
@@ -777,7 +777,7 @@ internal unsafe partial class Module1
         }
         if ((flags & 0x1) != 0)
         {
-            Module1.delete((void*)self);
+            Module1.delete(self);
         }
         return self;
     }
@@ -790,7 +790,7 @@ internal unsafe partial class Module1
         }
         if ((flags & 0x1) != 0)
         {
-            Module1.delete((void*)self);
+            Module1.delete(self);
         }
         return self;
     }
@@ -814,7 +814,7 @@ internal unsafe partial class Module1
                 {
                     RemoteDeviceEventStopThread(*(CRemoteDeviceEvent**)((long)oldAgency + 4));
                 }
-                Module1.delete((void*)oldAgency);
+                Module1.delete(oldAgency);
             }
         }
 
@@ -840,7 +840,7 @@ internal unsafe partial class Module1
     {
         if ((long)self != (long)_Right)
         {
-            DataStreamVectorTidy((DataStreamVector*)self);
+            DataStreamVectorTidy(self);
             ContainerBaseSwapAll((_Container_base0*)self, (_Container_base0*)_Right);
             *(int*)((boost.StreamSharedPtr***)self) = *(int*)_Right;
             *(int*)((boost.StreamSharedPtr***)self + 1) = *(int*)((boost.StreamSharedPtr***)_Right + 1);
@@ -888,7 +888,7 @@ internal unsafe partial class Module1
                 {
                     DeviceOfflineEventUnregister(*(CDeviceOfflineEvent**)((long)oldAgency + 4));
                 }
-                Module1.delete((void*)oldAgency);
+                Module1.delete(oldAgency);
             }
         }
 
@@ -1077,7 +1077,7 @@ internal unsafe partial class Module1
         {
             do
             {
-                StreamSharedPtrCopyConstruct((boost.StreamSharedPtr*)_Next, (boost.StreamSharedPtr*)source);
+                StreamSharedPtrCopyConstruct(_Next, source);
                 _Next = (boost.StreamSharedPtr*)((long)_Next + 8);
                 source = (boost.StreamSharedPtr*)((long)source + 8);
             }
@@ -1141,7 +1141,7 @@ internal unsafe partial class Module1
             index = (uint)(int)(((long)_Val - *(int*)self) >> 3);
             // The storage grows only when it is full, meaning end equals storage end.
             if ((int)last == *(int*)((boost.StreamSharedPtr***)self + 2))
-                DataStreamVectorReserve((DataStreamVector*)self, 1u);
+                DataStreamVectorReserve(self, 1u);
 
             // The source is re-derived from the index against the possibly new first pointer, so
             // the stored copy never reads through a pointer into freed storage.
@@ -1154,7 +1154,7 @@ internal unsafe partial class Module1
             // A value from outside the list is not moved by a reallocation, so the original
             // pointer is used as it is.
             if ((int)last == *(int*)((boost.StreamSharedPtr***)self + 2))
-                DataStreamVectorReserve((DataStreamVector*)self, 1u);
+                DataStreamVectorReserve(self, 1u);
             DataStreamAllocatorConstructFromValue((DataStreamAllocator*)((boost.StreamSharedPtr***)self + 3), *(boost.StreamSharedPtr**)((boost.StreamSharedPtr***)self + 1), _Val);
 
             *(int*)((boost.StreamSharedPtr***)self + 1) = *(int*)((boost.StreamSharedPtr***)self + 1) + 8;
@@ -1188,7 +1188,7 @@ internal unsafe partial class Module1
         {
             do
             {
-                StreamSharedPtrCopyConstruct((boost.StreamSharedPtr*)_Dest, (boost.StreamSharedPtr*)_First);
+                StreamSharedPtrCopyConstruct(_Dest, _First);
                 _Dest = (boost.StreamSharedPtr*)((long)_Dest + 8);
                 _First = (boost.StreamSharedPtr*)((long)_First + 8);
             }

@@ -8,7 +8,7 @@ internal partial class Module1
         std.OfflineCallbackConstIterator* a,
         std.OfflineCallbackConstIterator* _Right)
     {
-        return *(int*)a == (int)(*(int*)_Right) ? true : false;
+        return *(int*)a == *(int*)_Right ? true : false;
     }
 
     internal static unsafe uint OfflineCallbackVectorCapacity(
@@ -16,7 +16,7 @@ internal partial class Module1
     {
         // Capacity counts 4-byte slots between the storage start at +0 and the capacity end at +8.
         // The shift by 2 divides the byte span by 4.
-        return (uint)(*(int*)((IntPtr)a + 8) - (int)(*(int*)(IntPtr)a) >> 2);
+        return (uint)(*(int*)((IntPtr)a + 8) - *(int*)(IntPtr)a >> 2);
     }
 
     internal static unsafe uint OfflineCallbackVectorMaxSize(
@@ -30,14 +30,14 @@ internal partial class Module1
         uint _Count)
     {
         uint num;
-        uint num2 = (uint)(*(int*)((IntPtr)a + 8) - (int)(*(int*)(IntPtr)a) >> 2);
-        uint num3 = (uint)(num2) >> (int)(1);
+        uint num2 = (uint)(*(int*)((IntPtr)a + 8) - *(int*)(IntPtr)a >> 2);
+        uint num3 = num2 >> 1;
         // Growth adds half the current capacity. If the sum would pass 0x3FFFFFFF, the candidate
         // drops to 0, so the result falls back to _Count. For example, a capacity of 8 gives 12,
         // and a request for 20 gives 20.
-        if (0x3FFFFFFFu - num3 < (uint)num2)
+        if (0x3FFFFFFFu - num3 < num2)
         {
-            num = (uint)(0);
+            num = 0;
         }
         else
         {
@@ -47,7 +47,7 @@ internal partial class Module1
         uint num4 = num;
         if (num < _Count)
         {
-            num4 = (uint)(_Count);
+            num4 = _Count;
         }
 
         return num4;
@@ -58,7 +58,7 @@ internal partial class Module1
         IDeviceOfflineCallback** _Ptr,
         uint __unnamed001)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     /// <summary>
@@ -68,7 +68,7 @@ internal partial class Module1
         std.OfflineCallbackIterator* a,
         int _Off)
     {
-        *(int*)(IntPtr)a = (int)(*(int*)(IntPtr)a) + _Off * -4;
+        *(int*)(IntPtr)a = *(int*)(IntPtr)a + _Off * -4;
         return a;
     }
 
@@ -91,7 +91,7 @@ internal partial class Module1
         std.OfflineCallbackAllocator* a,
         uint _Count)
     {
-        return AllocateOfflineCallbacks(_Count, (uint)(0));
+        return AllocateOfflineCallbacks(_Count, 0);
     }
 
     internal static unsafe uint OfflineCallbackAllocatorMaxSize(
@@ -104,7 +104,7 @@ internal partial class Module1
         std.OfflineCallbackIterator* a,
         int _Off)
     {
-        *(int*)(IntPtr)a = (int)(*(int*)(IntPtr)a) + (_Off << 2);
+        *(int*)(IntPtr)a = *(int*)(IntPtr)a + (_Off << 2);
         return a;
     }
 
@@ -112,7 +112,7 @@ internal partial class Module1
         std.OfflineCallbackConstIterator* a,
         int _Off)
     {
-        *(int*)(IntPtr)a = (int)(*(int*)(IntPtr)a) + (_Off << 2);
+        *(int*)(IntPtr)a = *(int*)(IntPtr)a + (_Off << 2);
         return a;
     }
 
@@ -179,7 +179,7 @@ internal partial class Module1
         IDeviceOfflineCallback** _Pdest,
         IDeviceOfflineCallback** _Src)
     {
-        void* target = (void*)_Pdest;
+        void* target = _Pdest;
         IDeviceOfflineCallback** ptr = _Pdest;
         bool flag = false;
         try
@@ -211,7 +211,7 @@ internal partial class Module1
         // The byte count is rounded down to whole 4-byte pointers. The return value points just
         // past the last copied slot in _Dest.
         int num = ((int)(_Last) - (int)(_First) >> 2) * 4;
-        memmove((void*)_Dest, (void*)_First, (uint)num);
+        memmove(_Dest, _First, (uint)num);
         return (IDeviceOfflineCallback**)((IntPtr)(void*)_Dest + num);
     }
 
@@ -231,7 +231,7 @@ internal partial class Module1
         // memmove returns _Ptr, so the result is _Ptr plus the bytes copied. Ranges that overlap
         // are handled.
         int num = ((int)(_Last) - (int)(_First) >> 2) * 4;
-        return (IDeviceOfflineCallback**)((IntPtr)(memmove((void*)_Ptr, (void*)_First, (uint)num)) + (int)num);
+        return (IDeviceOfflineCallback**)((IntPtr)(memmove(_Ptr, _First, (uint)num)) + num);
     }
 
     internal static unsafe void OfflineCallbackAllocatorConstructElement(
@@ -239,7 +239,7 @@ internal partial class Module1
         IDeviceOfflineCallback** _Ptr,
         IDeviceOfflineCallback** _Val)
     {
-        void* target = (void*)_Ptr;
+        void* target = _Ptr;
         IDeviceOfflineCallback** ptr = _Ptr;
         bool flag = false;
         try
@@ -421,7 +421,7 @@ internal partial class Module1
         std._Scalar_ptr_iterator_tag __unnamed003)
     {
         int num = ((int)(_Last) - (int)(_First) >> 2) * 4;
-        memmove((void*)_Dest, (void*)_First, (uint)num);
+        memmove(_Dest, _First, (uint)num);
         return (IDeviceOfflineCallback**)((IntPtr)(void*)_Dest + num);
     }
 
@@ -440,14 +440,14 @@ internal partial class Module1
         std.OfflineCallbackAllocator* _Al)
     {
         int num = ((int)(_Last) - (int)(_First) >> 2) * 4;
-        return (IDeviceOfflineCallback**)((IntPtr)(void*)((IntPtr)(memmove((void*)_Dest, (void*)_First, (uint)num))) + (int)num);
+        return (IDeviceOfflineCallback**)((IntPtr)(void*)((IntPtr)(memmove(_Dest, _First, (uint)num))) + num);
     }
 
     internal static unsafe void OfflineCallbackConstructInPlace(
         IDeviceOfflineCallback** _Ptr,
         IDeviceOfflineCallback** _Val)
     {
-        void* target = (void*)_Ptr;
+        void* target = _Ptr;
         IDeviceOfflineCallback** ptr = _Ptr;
         bool flag = false;
         try
@@ -527,7 +527,7 @@ internal partial class Module1
         std._Scalar_ptr_iterator_tag __unnamed005)
     {
         int num = ((int)(_Last) - (int)(_First) >> 2) * 4;
-        return (IDeviceOfflineCallback**)((IntPtr)(void*)((IntPtr)(memmove((void*)_Dest, (void*)_First, (uint)num))) + (int)num);
+        return (IDeviceOfflineCallback**)((IntPtr)(void*)((IntPtr)(memmove(_Dest, _First, (uint)num))) + num);
     }
 
     /// <summary>
@@ -625,8 +625,8 @@ internal partial class Module1
             *(int*)((IntPtr)a + 16 + 12) = (int)(IntPtr)(0);
             *(int*)((IntPtr)a + 16 + 16) = (int)(IntPtr)(0);
             *(int*)((IntPtr)a + 16 + 20) = (int)(IntPtr)(0);
-            *(long*)((IntPtr)a + 16 + 24) = (long)(0);
-            *(sbyte*)((IntPtr)a + 16 + 32) = (sbyte)(0);
+            *(long*)((IntPtr)a + 16 + 24) = 0;
+            *(sbyte*)((IntPtr)a + 16 + 32) = 0;
             *(sbyte*)((IntPtr)a + 12) = 0;
         }
     }
@@ -828,7 +828,7 @@ internal partial class Module1
         GenTL.Client.S_SINGLE_CHUNK_DATA* _Ptr,
         uint __unnamed001)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal static unsafe CNativeNewBufferEvent.CGCRegisterEventAgency* NativeNewBufferRegisterEventAgencyPtrRaw(
@@ -847,7 +847,7 @@ internal partial class Module1
         std.ChunkAllocator* a,
         uint _Count)
     {
-        return AllocateChunks(_Count, (uint)(0));
+        return AllocateChunks(_Count, 0);
     }
 
     internal static unsafe std.ChunkIterator* ChunkIteratorConstruct(
@@ -864,7 +864,7 @@ internal partial class Module1
         std.ChunkConstIterator* a,
         std.ChunkConstIterator* _Right)
     {
-        return !(*(int*)a == (int)(*(int*)_Right)) ? true : false;
+        return !(*(int*)a == *(int*)_Right) ? true : false;
     }
 
     internal static unsafe uint ChunkAllocatorMaxSize(
@@ -887,7 +887,7 @@ internal partial class Module1
         std.ChunkConstIterator* a,
         std.ChunkConstIterator* _Right)
     {
-        return *(int*)a == (int)(*(int*)_Right) ? true : false;
+        return *(int*)a == *(int*)_Right ? true : false;
     }
 
     internal static unsafe void ChunkConstIteratorCompat(
@@ -1064,7 +1064,7 @@ internal partial class Module1
         {
             // RemoteEventAttachNodeMapAgencyDestruct runs before the block is freed. A null pointer is skipped.
             RemoteEventAttachNodeMapAgencyDestruct(ptr);
-            delete((void*)ptr);
+            delete(ptr);
         }
     }
 
@@ -1097,10 +1097,10 @@ internal partial class Module1
         // returned.
         if ((b & 1) != 0)
         {
-            delete((void*)a);
+            delete(a);
         }
 
-        return (void*)a;
+        return a;
     }
 
     internal static unsafe CRemoteDeviceEvent.CAttachNodeMapAgency* RemoteEventAttachNodeMapAgencyPtrRaw(
@@ -1147,9 +1147,9 @@ internal partial class Module1
         // Each StringAssignCore call assigns the whole string at that offset, from position 0 with count
         // uint.MaxValue, so no part of the source is cut off. The three single strings sit at
         // offsets 4, 32 and 60, which are 28 bytes apart.
-        StringAssignCore((std.String*)((IntPtr)a + 4), (std.String*)((IntPtr)b + 4), (uint)(0), uint.MaxValue);
-        StringAssignCore((std.String*)((IntPtr)a + 32), (std.String*)((IntPtr)b + 32), (uint)(0), uint.MaxValue);
-        StringAssignCore((std.String*)((IntPtr)a + 60), (std.String*)((IntPtr)b + 60), (uint)(0), uint.MaxValue);
+        StringAssignCore((std.String*)((IntPtr)a + 4), (std.String*)((IntPtr)b + 4), 0, uint.MaxValue);
+        StringAssignCore((std.String*)((IntPtr)a + 32), (std.String*)((IntPtr)b + 32), 0, uint.MaxValue);
+        StringAssignCore((std.String*)((IntPtr)a + 60), (std.String*)((IntPtr)b + 60), 0, uint.MaxValue);
         COMMON_DEVICE_INFO* ptr = (COMMON_DEVICE_INFO*)((IntPtr)a + 88);
         // The loop walks a but reads through b at the same relative offset, so a and b must be the
         // same record type with the same layout. The offset may be negative when b lies below a.
@@ -1160,7 +1160,7 @@ internal partial class Module1
         do
         {
             StringAssignCore((std.String*)ptr, (std.String*)((byte*)ptr + offset),
-                (uint)(0), uint.MaxValue);
+                0, uint.MaxValue);
             ptr = (COMMON_DEVICE_INFO*)((IntPtr)(void*)ptr + 28);
             num--;
         }
@@ -1185,7 +1185,7 @@ internal partial class Module1
         COMMON_INTERFACE_INFO* a,
         COMMON_INTERFACE_INFO* b)
     {
-        StringAssignCore((std.String*)((IntPtr)a + 4), (std.String*)((IntPtr)b + 4), (uint)(0), uint.MaxValue);
+        StringAssignCore((std.String*)((IntPtr)a + 4), (std.String*)((IntPtr)b + 4), 0, uint.MaxValue);
         COMMON_INTERFACE_INFO* ptr = (COMMON_INTERFACE_INFO*)((IntPtr)a + 32);
         // The same paired-offset walk as in the device-info copy. Only one string sits at offset 4
         // here. The three slots from offset 32 end at 32 + 3 * 28 = 116, where four single bytes
@@ -1195,7 +1195,7 @@ internal partial class Module1
         do
         {
             StringAssignCore((std.String*)ptr, (std.String*)((byte*)ptr + offset),
-                (uint)(0), uint.MaxValue);
+                0, uint.MaxValue);
             ptr = (COMMON_INTERFACE_INFO*)((IntPtr)(void*)ptr + 28);
             num--;
         }

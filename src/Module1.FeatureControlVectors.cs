@@ -37,7 +37,7 @@ unsafe internal partial class Module1
         _Count = (uint)((int)((((long)_Last - (long)_First) >> 2) * 4));
         // memmove copes with overlapping source and destination, so this can also shift elements
         // within the same buffer. The return value points one past the last element written.
-        return (global::CFeatureControl.IFeatureCallbackHandle**)((IntPtr)Module1.memmove((void*)_Ptr, (void*)_First, _Count) + (int)_Count);
+        return (global::CFeatureControl.IFeatureCallbackHandle**)((IntPtr)Module1.memmove(_Ptr, _First, _Count) + (int)_Count);
     }
 
     internal static global::FEATURE_ENUM_ENTRY_INFORMATION* EnumEntryVectorUninitializedMove(global::std.EnumEntryVector* self, global::FEATURE_ENUM_ENTRY_INFORMATION* _First, global::FEATURE_ENUM_ENTRY_INFORMATION* _Last, global::FEATURE_ENUM_ENTRY_INFORMATION* _Ptr)
@@ -67,7 +67,7 @@ unsafe internal partial class Module1
     internal static void CallbackAllocatorConstructElement(global::std.CallbackAllocator* self, global::CFeatureControl.IFeatureCallbackHandle** _Ptr, global::CFeatureControl.IFeatureCallbackHandle** _Val)
     {
         global::CFeatureControl.IFeatureCallbackHandle** target;
-        void* memory = (void*)_Ptr;
+        void* memory = _Ptr;
         target = _Ptr;
         bool constructed = false;
         try
@@ -82,7 +82,7 @@ unsafe internal partial class Module1
         {
             if (!constructed)
             {
-                Module1.delete((void*)target, memory);
+                Module1.delete(target, memory);
             }
         }
     }
@@ -194,7 +194,7 @@ unsafe internal partial class Module1
         {
             if (!constructed)
             {
-                Module1.delete((void*)target, (void*)_Ptr);
+                Module1.delete(target, _Ptr);
             }
         }
     }
@@ -208,7 +208,7 @@ unsafe internal partial class Module1
     {
         uint _Count;
         _Count = (uint)((int)((((long)_Last - (long)_First) >> 2) * 4));
-        Module1.memmove((void*)_Dest, (void*)_First, _Count);
+        Module1.memmove(_Dest, _First, _Count);
         return (global::CFeatureControl.IFeatureCallbackHandle**)((IntPtr)_Dest + (int)_Count);
     }
 
@@ -226,7 +226,7 @@ unsafe internal partial class Module1
     {
         uint _Count;
         _Count = (uint)((int)((((long)_Last - (long)_First) >> 2) * 4));
-        return (global::CFeatureControl.IFeatureCallbackHandle**)((IntPtr)Module1.memmove((void*)_Dest, (void*)_First, _Count) + (int)_Count);
+        return (global::CFeatureControl.IFeatureCallbackHandle**)((IntPtr)Module1.memmove(_Dest, _First, _Count) + (int)_Count);
     }
 
     internal static global::FEATURE_ENUM_ENTRY_INFORMATION* EnumEntryUninitializedMove(global::FEATURE_ENUM_ENTRY_INFORMATION* _First, global::FEATURE_ENUM_ENTRY_INFORMATION* _Last, global::FEATURE_ENUM_ENTRY_INFORMATION* _Dest, global::std.EnumEntryAllocator* _Al)
@@ -273,7 +273,7 @@ unsafe internal partial class Module1
     internal static void CallbackHandleConstructInPlace(global::CFeatureControl.IFeatureCallbackHandle** _Ptr, global::CFeatureControl.IFeatureCallbackHandle** _Val)
     {
         global::CFeatureControl.IFeatureCallbackHandle** target;
-        void* memory = (void*)_Ptr;
+        void* memory = _Ptr;
         target = _Ptr;
         bool constructed = false;
         try
@@ -288,7 +288,7 @@ unsafe internal partial class Module1
         {
             if (!constructed)
             {
-                Module1.delete((void*)target, memory);
+                Module1.delete(target, memory);
             }
         }
     }
@@ -336,7 +336,7 @@ unsafe internal partial class Module1
     {
         uint _Count;
         _Count = (uint)((int)((((long)_Last - (long)_First) >> 2) * 4));
-        return (global::CFeatureControl.IFeatureCallbackHandle**)((IntPtr)Module1.memmove((void*)_Dest, (void*)_First, _Count) + (int)_Count);
+        return (global::CFeatureControl.IFeatureCallbackHandle**)((IntPtr)Module1.memmove(_Dest, _First, _Count) + (int)_Count);
     }
 
     internal static global::FEATURE_ENUM_ENTRY_INFORMATION* EnumEntryNullPointer(global::FEATURE_ENUM_ENTRY_INFORMATION* value)
@@ -410,9 +410,9 @@ unsafe internal partial class Module1
         *(sbyte*)_Pval = 0;
         if ((flags & 1u) != 0)
         {
-            Module1.delete((void*)self);
+            Module1.delete(self);
         }
-        return (void*)self;
+        return self;
     }
 
     internal static global::FEATURE_ENUM_ENTRY_INFORMATION* EnumEntryAddressOf(global::FEATURE_ENUM_ENTRY_INFORMATION* _Arg)
@@ -572,7 +572,7 @@ unsafe internal partial class Module1
             {
                 if (!constructed)
                 {
-                    Module1.delete((void*)_Tmp0, (void*)_Dest);
+                    Module1.delete(_Tmp0, _Dest);
                 }
             }
             *(int*)((IntPtr)self + 4) = *(int*)((IntPtr)self + 4) + 4;
@@ -599,7 +599,7 @@ unsafe internal partial class Module1
             {
                 if (!constructed)
                 {
-                    Module1.delete((void*)_Target, _Tmp);
+                    Module1.delete(_Target, _Tmp);
                 }
             }
             *(int*)((IntPtr)self + 4) = *(int*)((IntPtr)self + 4) + 4;
@@ -758,7 +758,7 @@ unsafe internal partial class Module1
 
     internal static global::std.uy* StringVectorIteratorAddAssign(global::std.uy* self, int _Off)
     {
-        *(int*)self = (int)(*(int*)self) + _Off * 28;
+        *(int*)self = *(int*)self + _Off * 28;
         return self;
     }
 
@@ -816,7 +816,7 @@ unsafe internal partial class Module1
 
     internal static void NodeMapAllocatorDeallocate(global::std.NodeMapAllocator* self, global::GenApi_3_0.INodeMap** _Ptr, uint count)
     {
-        Module1.delete((void*)_Ptr);
+        Module1.delete(_Ptr);
     }
 
     internal static global::std.NodeMapConstIterator* NodeMapConstIteratorConstruct(global::std.NodeMapConstIterator* self, global::GenApi_3_0.INodeMap** _Parg, global::std._Container_base0* _Pvector)
@@ -840,7 +840,7 @@ unsafe internal partial class Module1
     /// </summary>
     internal static global::std.sr* StringVectorConstIteratorAddAssign(global::std.sr* self, int _Off)
     {
-        *(int*)self = (int)(*(int*)self) + _Off * 28;
+        *(int*)self = *(int*)self + _Off * 28;
         return self;
     }
 
@@ -901,7 +901,7 @@ unsafe internal partial class Module1
         {
             if (!constructed)
             {
-                Module1.delete((void*)target, (void*)_Pdest);
+                Module1.delete(target, _Pdest);
             }
         }
     }
@@ -909,7 +909,7 @@ unsafe internal partial class Module1
     internal static void NodeMapConsValueMoved(global::std.NodeMapAllocator* _Alval, global::GenApi_3_0.INodeMap** _Pdest, global::GenApi_3_0.INodeMap** _Src)
     {
         global::GenApi_3_0.INodeMap** target;
-        void* memory = (void*)_Pdest;
+        void* memory = _Pdest;
         target = _Pdest;
         bool constructed = false;
         try
@@ -924,7 +924,7 @@ unsafe internal partial class Module1
         {
             if (!constructed)
             {
-                Module1.delete((void*)target, memory);
+                Module1.delete(target, memory);
             }
         }
     }
@@ -937,7 +937,7 @@ unsafe internal partial class Module1
     {
         uint _Count;
         _Count = (uint)((int)((((long)_Last - (long)_First) >> 2) * 4));
-        return (global::GenApi_3_0.INodeMap**)((IntPtr)Module1.memmove((void*)_Ptr, (void*)_First, _Count) + (int)_Count);
+        return (global::GenApi_3_0.INodeMap**)((IntPtr)Module1.memmove(_Ptr, _First, _Count) + (int)_Count);
     }
 
     internal static void NodeMapDestroyRange(global::GenApi_3_0.INodeMap** _First, global::GenApi_3_0.INodeMap** _Last, global::std.NodeMapAllocator* _Al)
@@ -947,7 +947,7 @@ unsafe internal partial class Module1
     internal static void NodeMapAllocatorConstructElement(global::std.NodeMapAllocator* self, global::GenApi_3_0.INodeMap** _Ptr, global::GenApi_3_0.INodeMap** _Val)
     {
         global::GenApi_3_0.INodeMap** target;
-        void* memory = (void*)_Ptr;
+        void* memory = _Ptr;
         target = _Ptr;
         bool constructed = false;
         try
@@ -962,7 +962,7 @@ unsafe internal partial class Module1
         {
             if (!constructed)
             {
-                Module1.delete((void*)target, memory);
+                Module1.delete(target, memory);
             }
         }
     }
@@ -993,7 +993,7 @@ unsafe internal partial class Module1
         {
             if (!constructed)
             {
-                Module1.delete((void*)target, (void*)_Ptr);
+                Module1.delete(target, _Ptr);
             }
         }
     }
@@ -1007,7 +1007,7 @@ unsafe internal partial class Module1
     {
         uint _Count;
         _Count = (uint)((int)((((long)_Last - (long)_First) >> 2) * 4));
-        return (global::GenApi_3_0.INodeMap**)((IntPtr)Module1.memmove((void*)_Dest, (void*)_First, _Count) + (int)_Count);
+        return (global::GenApi_3_0.INodeMap**)((IntPtr)Module1.memmove(_Dest, _First, _Count) + (int)_Count);
     }
 
     internal static global::std._Scalar_ptr_iterator_tag NodeMapPtrIteratorCategory(global::GenApi_3_0.INodeMap** first, global::GenApi_3_0.INodeMap** last)
@@ -1022,7 +1022,7 @@ unsafe internal partial class Module1
     internal static void NodeMapConstructInPlace(global::GenApi_3_0.INodeMap** _Ptr, global::GenApi_3_0.INodeMap** _Val)
     {
         global::GenApi_3_0.INodeMap** target;
-        void* memory = (void*)_Ptr;
+        void* memory = _Ptr;
         target = _Ptr;
         bool constructed = false;
         try
@@ -1037,7 +1037,7 @@ unsafe internal partial class Module1
         {
             if (!constructed)
             {
-                Module1.delete((void*)target, memory);
+                Module1.delete(target, memory);
             }
         }
     }
@@ -1051,7 +1051,7 @@ unsafe internal partial class Module1
     {
         uint _Count;
         _Count = (uint)((int)((((long)_Last - (long)_First) >> 2) * 4));
-        return (global::GenApi_3_0.INodeMap**)((IntPtr)Module1.memmove((void*)_Dest, (void*)_First, _Count) + (int)_Count);
+        return (global::GenApi_3_0.INodeMap**)((IntPtr)Module1.memmove(_Dest, _First, _Count) + (int)_Count);
     }
 
     /// <summary>

@@ -77,7 +77,7 @@ internal partial class Module1
             // Reached only when DataStreamConstruct threw, so the raw 224-byte block would otherwise leak.
             if (!constructed)
             {
-                delete((void*)stream);
+                delete(stream);
             }
         }
         return result;
@@ -250,7 +250,7 @@ internal partial class Module1
 
     internal static unsafe void DeallocateObjects(std.ObjectAllocator* allocator, boost.GcObjectSharedPtr* pointer, uint count)
     {
-        delete((void*)pointer);
+        delete(pointer);
     }
 
     internal static unsafe std.ObjectIterator* InitObjectIterator(std.ObjectIterator* iterator, boost.GcObjectSharedPtr* target, std._Container_base0* container)
@@ -592,9 +592,9 @@ internal partial class Module1
         GcObjectSharedPtrDestruct(pointer);
         if ((flags & 1u) != 0u)
         {
-            delete((void*)pointer);
+            delete(pointer);
         }
-        return (void*)pointer;
+        return pointer;
     }
 
     internal static unsafe boost.GcObjectSharedPtr* MoveObjectValue(boost.GcObjectSharedPtr* value)
@@ -1047,7 +1047,7 @@ internal partial class Module1
                 {
                     // Only reached if storing the element failed; the end pointer is then left
                     // unadvanced.
-                    delete((void*)slot, (void*)slot);
+                    delete(slot, slot);
                 }
             }
             *(byte**)((byte*)vector + 4) += 4;
@@ -1072,7 +1072,7 @@ internal partial class Module1
             {
                 if (!stored)
                 {
-                    delete((void*)slot, (void*)slot);
+                    delete(slot, slot);
                 }
             }
             *(byte**)((byte*)vector + 4) += 4;

@@ -139,15 +139,15 @@ internal partial class Module1
             field = (TL_INFO*)((sbyte*)field + 28);
             --remaining;
         } while (remaining > 0u);
-        *(sbyte*)((sbyte*)_dst + 252u) = *(sbyte*)((sbyte*)_src + 252u);
-        *(sbyte*)((sbyte*)_dst + 253u) = *(sbyte*)((sbyte*)_src + 253u);
-        *(sbyte*)((sbyte*)_dst + 254u) = *(sbyte*)((sbyte*)_src + 254u);
-        *(sbyte*)((sbyte*)_dst + 255u) = *(sbyte*)((sbyte*)_src + 255u);
-        *(sbyte*)((sbyte*)_dst + 256u) = *(sbyte*)((sbyte*)_src + 256u);
-        *(sbyte*)((sbyte*)_dst + 257u) = *(sbyte*)((sbyte*)_src + 257u);
-        *(sbyte*)((sbyte*)_dst + 258u) = *(sbyte*)((sbyte*)_src + 258u);
-        *(sbyte*)((sbyte*)_dst + 259u) = *(sbyte*)((sbyte*)_src + 259u);
-        *(sbyte*)((sbyte*)_dst + 260u) = *(sbyte*)((sbyte*)_src + 260u);
+        *((sbyte*)_dst + 252u) = *((sbyte*)_src + 252u);
+        *((sbyte*)_dst + 253u) = *((sbyte*)_src + 253u);
+        *((sbyte*)_dst + 254u) = *((sbyte*)_src + 254u);
+        *((sbyte*)_dst + 255u) = *((sbyte*)_src + 255u);
+        *((sbyte*)_dst + 256u) = *((sbyte*)_src + 256u);
+        *((sbyte*)_dst + 257u) = *((sbyte*)_src + 257u);
+        *((sbyte*)_dst + 258u) = *((sbyte*)_src + 258u);
+        *((sbyte*)_dst + 259u) = *((sbyte*)_src + 259u);
+        *((sbyte*)_dst + 260u) = *((sbyte*)_src + 260u);
         return _dst;
     }
 
@@ -352,11 +352,11 @@ internal partial class Module1
         byte inside;
         if (!((uint)_Ptr >= *(uint*)((sbyte*)self + 4u)) && !(*(uint*)self > (uint)_Ptr))
         {
-            inside = (byte)1;
+            inside = 1;
         }
         else
         {
-            inside = (byte)0;
+            inside = 0;
         }
         return inside != 0;
     }
@@ -412,7 +412,7 @@ internal partial class Module1
 
     unsafe internal static void CInterfaceAllocatorDeallocate(std.CInterfaceAllocator* self, boost.InterfaceImplSharedPtr* _Ptr, uint count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     unsafe internal static boost.InterfaceImplSharedPtr* CInterfaceAllocatorAllocate(std.CInterfaceAllocator* self, uint _Count)
@@ -815,10 +815,10 @@ internal partial class Module1
     unsafe internal static void SwapPointers(CInterface** _Left, CInterface** _Right)
     {
         CInterface* leftValue = default(CInterface*), rightValue;
-        leftValue = *(CInterface**)_Left;
-        rightValue = *(CInterface**)_Right;
-        *(CInterface**)_Left = rightValue;
-        *(CInterface**)_Right = leftValue;
+        leftValue = *_Left;
+        rightValue = *_Right;
+        *_Left = rightValue;
+        *_Right = leftValue;
     }
 
     unsafe internal static void CInterfaceAllocatorDestroy(std.CInterfaceAllocator* self, boost.InterfaceImplSharedPtr* _Ptr)
@@ -883,9 +883,9 @@ internal partial class Module1
         InterfaceImplSharedPtrDestruct(self);
         if ((flags & 1u) != 0u)
         {
-            delete((void*)self);
+            delete(self);
         }
-        return (void*)self;
+        return self;
     }
 
     unsafe internal static int CInterfaceIteratorDifference(std.CInterfaceIterator* self, std.CInterfaceConstIterator* _Right)

@@ -276,9 +276,9 @@ internal partial class Module1
         Module1.UpdaterSharedPtrDestruct(self);
         if ((uintFlags & 1) != 0)
         {
-            Module1.delete((void*)self);
+            Module1.delete(self);
         }
-        return (void*)self;
+        return self;
     }
 
     internal unsafe static void* GevInterfaceSharedPointerScalarDelete(boost.GevInterfaceSharedPtr* self, uint uintFlags)
@@ -286,9 +286,9 @@ internal partial class Module1
         Module1.GevInterfaceSharedPtrDestruct(self);
         if ((uintFlags & 1) != 0)
         {
-            Module1.delete((void*)self);
+            Module1.delete(self);
         }
-        return (void*)self;
+        return self;
     }
 
     internal unsafe static void* UpdaterCounterGetDeleter(boost.detail.aur* self, type_info* typeInfo)
@@ -678,23 +678,23 @@ internal partial class Module1
         // is E. The class letter is held as its character code.
         if ((dwIP & 2147483648) == 0)
         {
-            CLASS = unchecked((sbyte)65);
+            CLASS = unchecked(65);
         }
         else if ((dwIP & 3221225472) == 2147483648)
         {
-            CLASS = unchecked((sbyte)66);
+            CLASS = unchecked(66);
         }
         else if ((dwIP & 3758096384) == 3221225472)
         {
-            CLASS = unchecked((sbyte)67);
+            CLASS = unchecked(67);
         }
         else if ((dwIP & 4026531840) == 3758096384)
         {
-            CLASS = unchecked((sbyte)68);
+            CLASS = unchecked(68);
         }
         else
         {
-            CLASS = unchecked((sbyte)69);
+            CLASS = unchecked(69);
         }
         sbyte cclass = CLASS;
         switch (cclass)
@@ -738,23 +738,23 @@ internal partial class Module1
         sbyte CLASS;
         if ((dwIP & 2147483648) == 0)
         {
-            CLASS = unchecked((sbyte)65);
+            CLASS = unchecked(65);
         }
         else if ((dwIP & 3221225472) == 2147483648)
         {
-            CLASS = unchecked((sbyte)66);
+            CLASS = unchecked(66);
         }
         else if ((dwIP & 3758096384) == 3221225472)
         {
-            CLASS = unchecked((sbyte)67);
+            CLASS = unchecked(67);
         }
         else if ((dwIP & 4026531840) == 3758096384)
         {
-            CLASS = unchecked((sbyte)68);
+            CLASS = unchecked(68);
         }
         else
         {
-            CLASS = unchecked((sbyte)69);
+            CLASS = unchecked(69);
         }
         sbyte cclass = CLASS;
         // The character code maps to the class prefix: 'A' (65) gives 8, 'B' gives 16, 'C' gives
@@ -771,21 +771,21 @@ internal partial class Module1
     {
         if ((dwIP & 2147483648) == 0)
         {
-            return unchecked((sbyte)65);
+            return unchecked(65);
         }
         if ((dwIP & 3221225472) == 2147483648)
         {
-            return unchecked((sbyte)66);
+            return unchecked(66);
         }
         if ((dwIP & 3758096384) == 3221225472)
         {
-            return unchecked((sbyte)67);
+            return unchecked(67);
         }
         if ((dwIP & 4026531840) == 3758096384)
         {
-            return unchecked((sbyte)68);
+            return unchecked(68);
         }
-        return unchecked((sbyte)69);
+        return unchecked(69);
     }
 
     /// <summary>
@@ -906,9 +906,9 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void AddressToOctets(Cipcalc* self, uint dwIP, int* nField)
     {
-        *nField = (int)((uint)dwIP >> 24);
-        *(int*)((byte*)nField + 4) = (int)((uint)((uint)dwIP >> 16 & 255));
-        *(int*)((byte*)nField + 8) = (int)((uint)((uint)dwIP >> 8 & 255));
+        *nField = (int)(dwIP >> 24);
+        *(int*)((byte*)nField + 4) = (int)(dwIP >> 16 & 255);
+        *(int*)((byte*)nField + 8) = (int)(dwIP >> 8 & 255);
         *(int*)((byte*)nField + 12) = ((int)dwIP & 255);
     }
 
@@ -1170,7 +1170,7 @@ internal partial class Module1
     {
         // True when the first test holds and ms_bPerProcessInitialized is clear, or when the second
         // test holds, ms_bNativeInitialized is clear and native startup state is 0.
-        return HasPerProcessInitializers() && !Module1.ms_bPerProcessInitialized || HasNativeInitializers() && !Module1.ms_bNativeInitialized && (int)__native_startup_state == 0;
+        return HasPerProcessInitializers() && !Module1.ms_bPerProcessInitialized || HasNativeInitializers() && !Module1.ms_bNativeInitialized && __native_startup_state == 0;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]

@@ -17,7 +17,7 @@ internal partial class Module1
             _Ptr_iter_cat = default(std._Nonscalar_ptr_iterator_tag);
             // The allocator field sits 12 bytes into a. This offset must match the native layout
             // of std.InterfaceInfoVector.
-            return InterfaceInfoUninitializedMove(_First, _Last, _Ptr, (std.InterfaceInfoAllocator*)((int)a + 12), (int)0, _Ptr_iter_cat);
+            return InterfaceInfoUninitializedMove(_First, _Last, _Ptr, (std.InterfaceInfoAllocator*)((int)a + 12), 0, _Ptr_iter_cat);
         }
 
         /// <summary>
@@ -29,7 +29,7 @@ internal partial class Module1
             IF_INFO* _Last,
             std.InterfaceInfoAllocator* _Al)
         {
-            IF_INFO* _UFirst1 = (IF_INFO*)_First;
+            IF_INFO* _UFirst1 = _First;
             if (_UFirst1 != _Last)
             {
                 do
@@ -67,7 +67,7 @@ internal partial class Module1
         {
             IF_INFO* _Ptrv5;
             void* _Ptrv6;
-            _Ptrv6 = (void*)_Ptr;
+            _Ptrv6 = _Ptr;
             _Ptrv5 = _Ptr;
             bool _Cpp_init_aware_objects_cctor = false;
             try
@@ -91,7 +91,7 @@ internal partial class Module1
             IF_INFO* _Ptr,
             IF_INFO* _Val)
         {
-            IF_INFO* _Ptrv1 = (IF_INFO*)_Ptr;
+            IF_INFO* _Ptrv1 = _Ptr;
             bool _Cpp_init_aware_objects_cctor = false;
             try
             {
@@ -120,7 +120,7 @@ internal partial class Module1
             IF_INFO* _Ptr,
             IF_INFO* _Val)
         {
-            IF_INFO* _Ptrv1 = (IF_INFO*)_Ptr;
+            IF_INFO* _Ptrv1 = _Ptr;
             bool _Cpp_init_aware_objects_cctor = false;
             try
             {
@@ -164,7 +164,7 @@ internal partial class Module1
         {
             std._Nonscalar_ptr_iterator_tag _UP_f;
             _UP_f = default(std._Nonscalar_ptr_iterator_tag);
-            return InterfaceInfoUninitializedMove(_First, _Last, _Dest, _Al, (int)0, _UP_f);
+            return InterfaceInfoUninitializedMove(_First, _Last, _Dest, _Al, 0, _UP_f);
         }
 
         internal static unsafe std._Nonscalar_ptr_iterator_tag InterfaceInfoIteratorCategory(
@@ -208,7 +208,7 @@ internal partial class Module1
             IF_INFO* _Dest,
             std._Nonscalar_ptr_iterator_tag _UChar_cat)
         {
-            IF_INFO* _UDest1 = (IF_INFO*)_Dest;
+            IF_INFO* _UDest1 = _Dest;
             if (_First != _Last)
             {
                 // Example: for a source record at 0x1000, _UFirst1 is 0x1038, and the loop stops
@@ -219,18 +219,18 @@ internal partial class Module1
                         // Each record holds five 0x1c-byte members at offsets 0, 0x1c, 0x38, 0x54
                         // and 0x70. Each is assigned with StringAssignCore, position 0, count 0xffffffff,
                         // meaning the whole member.
-                        StringAssignCore((std.String*)_UDest1, (std.String*)((uint)((int)_UFirst1 - 0x38)), (uint)0, (uint)0xffffffff);
-                        StringAssignCore((std.String*)((int)_UDest1 + 0x1c), (std.String*)((uint)((int)_UFirst1 - 0x1c)), (uint)0, (uint)0xffffffff);
-                        StringAssignCore((std.String*)((int)_UDest1 + 0x38), (std.String*)_UFirst1, (uint)0, (uint)0xffffffff);
+                        StringAssignCore((std.String*)_UDest1, (std.String*)((uint)((int)_UFirst1 - 0x38)), 0, 0xffffffff);
+                        StringAssignCore((std.String*)((int)_UDest1 + 0x1c), (std.String*)((uint)((int)_UFirst1 - 0x1c)), 0, 0xffffffff);
+                        StringAssignCore((std.String*)((int)_UDest1 + 0x38), (std.String*)_UFirst1, 0, 0xffffffff);
                         uint _Ix;
                         IF_INFO* _UDest3 = (IF_INFO*)((int)_UDest1 + 0x54);
                         // _L2 is the distance from destination record to source record. Adding it
                         // to a destination member address gives the matching source member.
                         int _L2 = ((int)_UFirst1 - 0x38) - (int)_UDest1;
                         // Copies the last two members, at 0x54 and 0x70.
-                        for (_Ix = (uint)0x2; _Ix > (uint)0x0; --_Ix)
+                        for (_Ix = 0x2; _Ix > 0x0; --_Ix)
                         {
-                                StringAssignCore((std.String*)_UDest3, (std.String*)((int)_UDest3 + _L2), (uint)0, (uint)0xffffffff);
+                                StringAssignCore((std.String*)_UDest3, (std.String*)((int)_UDest3 + _L2), 0, 0xffffffff);
                                 _UDest3 = (IF_INFO*)((int)_UDest3 + 0x1c);
                         }
                         *((uint*)((int)_UDest1 + 0x8c)) = *((uint*)((int)_UFirst1 + 0x54));
@@ -263,7 +263,7 @@ internal partial class Module1
         {
             IF_INFO* _Ptrv2;
             void* _Ptrv3;
-            _Ptrv3 = (void*)_Ptr;
+            _Ptrv3 = _Ptr;
             _Ptrv2 = _Ptr;
             bool _Cpp_init_aware_objects_cctor = false;
             try
@@ -326,7 +326,7 @@ internal partial class Module1
             uint b)
         {
             InterfaceInfoDestruct(a);
-            if (((uint)b & (uint)0x1) != (uint)0)
+            if ((b & 0x1) != 0)
             {
                     delete(a);
             }
@@ -402,11 +402,11 @@ internal partial class Module1
             _V = (DS_INFO*)((int)a + 0x14);
             // Capacity 16 or more means the text lives on the heap, so that buffer is freed first.
             // Smaller capacities use the inline buffer and nothing is freed.
-            if ((uint)0x10 <= (uint)(*((int*)_V)))
+            if (0x10 <= (uint)(*((int*)_V)))
                 delete((void*)(*((int*)a)));
-            *((int*)_V) = (int)0xf;
-            *((int*)((int)a + 0x10)) = (int)0;
-            *((sbyte*)a) = (sbyte)0;
+            *((int*)_V) = 0xf;
+            *((int*)((int)a + 0x10)) = 0;
+            *((sbyte*)a) = 0;
         }
 
         /// <summary>
@@ -424,9 +424,9 @@ internal partial class Module1
             // outside.
             if (((uint)_Val >= _Cap_vec)
                 || ((uint)(*((int*)a)) > (uint)_Val))
-                _Inside = (int)0;
+                _Inside = 0;
             else
-                _Inside = (int)1;
+                _Inside = 1;
             if (_Inside != 0)
             {
                 // The element index is saved before any growth, so the source can be found again
@@ -435,11 +435,11 @@ internal partial class Module1
                 // Last equals end of storage, so the vector is full and must grow by at least one
                 // before writing.
                 if ((int)_Cap_vec == *((int*)((int)a + 0x8)))
-                    IntVectorReserve(a, (uint)0x1);
+                    IntVectorReserve(a, 0x1);
                 // Source is rebuilt from the current base after growth, not from the old _Val.
                 int* _Src = (int*)(_Idx * 4 + *((int*)a));
                 int* _Ptrv9 = (int*)(*((int*)((int)a + 0x4)));
-                void* _Ptrv10 = (void*)_Ptrv9;
+                void* _Ptrv10 = _Ptrv9;
                 bool _Cpp_init_aware_objects_cctor = false;
                 try
                 {
@@ -450,18 +450,18 @@ internal partial class Module1
                 finally
                 {
                     if (!_Cpp_init_aware_objects_cctor)
-                        delete((void*)_Ptrv9, _Ptrv10);
+                        delete(_Ptrv9, _Ptrv10);
                 }
-                *((int*)((int)a + 0x4)) = *((int*)((int)a + (int)4)) + (int)0x4;
+                *((int*)((int)a + 0x4)) = *((int*)((int)a + 4)) + 0x4;
             }
             else
             {
                 // Here _Val is outside the vector, so it stays valid across growth and can be read
                 // directly.
                 if ((int)_Cap_vec == *((int*)((int)a + 0x8)))
-                    IntVectorReserve(a, (uint)0x1);
+                    IntVectorReserve(a, 0x1);
                 int* _Ptrv9 = (int*)(*((int*)((int)a + 0x4)));
-                void* _Ptrv10 = (void*)_Ptrv9;
+                void* _Ptrv10 = _Ptrv9;
                 bool _Cpp_init_aware_objects_cctor = false;
                 try
                 {
@@ -472,9 +472,9 @@ internal partial class Module1
                 finally
                 {
                     if (!_Cpp_init_aware_objects_cctor)
-                        delete((void*)_Ptrv9, _Ptrv10);
+                        delete(_Ptrv9, _Ptrv10);
                 }
-                *((int*)((int)a + 0x4)) = *((int*)((int)a + (int)4)) + (int)0x4;
+                *((int*)((int)a + 0x4)) = *((int*)((int)a + 4)) + 0x4;
             }
         }
 
@@ -484,9 +484,9 @@ internal partial class Module1
         internal static unsafe std.StringPtrVector* StringPtrVectorConstruct(
             std.StringPtrVector* a)
         {
-            *((int*)a) = (int)0;
-            *((int*)((int)a + 0x4)) = (int)0;
-            *((int*)((int)a + 0x8)) = (int)0;
+            *((int*)a) = 0;
+            *((int*)((int)a + 0x4)) = 0;
+            *((int*)((int)a + 0x8)) = 0;
             return a;
         }
 
@@ -503,17 +503,17 @@ internal partial class Module1
             int _Inside;
             if (((uint)_Val >= _Cap_vec)
                 || ((uint)(*((int*)a)) > (uint)_Val))
-                _Inside = (int)0;
+                _Inside = 0;
             else
-                _Inside = (int)1;
+                _Inside = 1;
             if (_Inside != 0)
             {
                 int _Idx = ((int)_Val - *((int*)a)) >> 2;
                 if ((int)_Cap_vec == *((int*)((int)a + 0x8)))
-                    StringPtrVectorReserve(a, (uint)0x1);
+                    StringPtrVectorReserve(a, 0x1);
                 std.String** _Src = (std.String**)(_Idx * 4 + *((int*)a));
                 std.String** _Ptrv9 = (std.String**)(*((int*)((int)a + 0x4)));
-                void* _Ptrv10 = (void*)_Ptrv9;
+                void* _Ptrv10 = _Ptrv9;
                 bool _Cpp_init_aware_objects_cctor = false;
                 try
                 {
@@ -524,16 +524,16 @@ internal partial class Module1
                 finally
                 {
                     if (!_Cpp_init_aware_objects_cctor)
-                        delete((void*)_Ptrv9, _Ptrv10);
+                        delete(_Ptrv9, _Ptrv10);
                 }
-                *((int*)((int)a + 0x4)) = *((int*)((int)a + (int)4)) + (int)0x4;
+                *((int*)((int)a + 0x4)) = *((int*)((int)a + 4)) + 0x4;
             }
             else
             {
                 if ((int)_Cap_vec == *((int*)((int)a + 0x8)))
-                    StringPtrVectorReserve(a, (uint)0x1);
+                    StringPtrVectorReserve(a, 0x1);
                 std.String** _Ptrv9 = (std.String**)(*((int*)((int)a + 0x4)));
-                void* _Ptrv10 = (void*)_Ptrv9;
+                void* _Ptrv10 = _Ptrv9;
                 bool _Cpp_init_aware_objects_cctor = false;
                 try
                 {
@@ -544,9 +544,9 @@ internal partial class Module1
                 finally
                 {
                     if (!_Cpp_init_aware_objects_cctor)
-                        delete((void*)_Ptrv9, _Ptrv10);
+                        delete(_Ptrv9, _Ptrv10);
                 }
-                *((int*)((int)a + 0x4)) = *((int*)((int)a + (int)4)) + (int)0x4;
+                *((int*)((int)a + 0x4)) = *((int*)((int)a + 4)) + 0x4;
             }
         }
 
@@ -560,15 +560,15 @@ internal partial class Module1
         {
             int _Ptrv43;
             _Ptrv43 = *((int*)a);
-            if (_Ptrv43 != (int)0)
+            if (_Ptrv43 != 0)
             {
                     // ContainerBaseOrphanAll runs before the buffer is freed.
                     ContainerBaseOrphanAll((std._Container_base0*)a);
                     delete((void*)(*((int*)a)));
             }
-            *((int*)a) = (int)0;
-            *((int*)((int)a + 0x4)) = (int)0;
-            *((int*)((int)a + 0x8)) = (int)0;
+            *((int*)a) = 0;
+            *((int*)((int)a + 0x4)) = 0;
+            *((int*)((int)a + 0x8)) = 0;
         }
 
         /// <summary>
@@ -577,9 +577,9 @@ internal partial class Module1
         internal static unsafe std.BoolPtrVector* BoolPtrVectorConstruct(
             std.BoolPtrVector* a)
         {
-            *((int*)a) = (int)0;
-            *((int*)((int)a + 0x4)) = (int)0;
-            *((int*)((int)a + 0x8)) = (int)0;
+            *((int*)a) = 0;
+            *((int*)((int)a + 0x4)) = 0;
+            *((int*)((int)a + 0x8)) = 0;
             return a;
         }
 
@@ -595,17 +595,17 @@ internal partial class Module1
             int _Inside;
             if (((uint)_Val >= _Cap_vec)
                 || ((uint)(*((int*)a)) > (uint)_Val))
-                _Inside = (int)0;
+                _Inside = 0;
             else
-                _Inside = (int)1;
+                _Inside = 1;
             if (_Inside != 0)
             {
                 int _Idx = ((int)_Val - *((int*)a)) >> 2;
                 if ((int)_Cap_vec == *((int*)((int)a + 0x8)))
-                    BoolPtrVectorReserve(a, (uint)0x1);
+                    BoolPtrVectorReserve(a, 0x1);
                 bool** _Src = (bool**)(_Idx * 4 + *((int*)a));
                 bool** _Ptrv9 = (bool**)(*((int*)((int)a + 0x4)));
-                void* _Ptrv10 = (void*)_Ptrv9;
+                void* _Ptrv10 = _Ptrv9;
                 bool _Cpp_init_aware_objects_cctor = false;
                 try
                 {
@@ -616,16 +616,16 @@ internal partial class Module1
                 finally
                 {
                     if (!_Cpp_init_aware_objects_cctor)
-                        delete((void*)_Ptrv9, _Ptrv10);
+                        delete(_Ptrv9, _Ptrv10);
                 }
-                *((int*)((int)a + 0x4)) = *((int*)((int)a + (int)4)) + (int)0x4;
+                *((int*)((int)a + 0x4)) = *((int*)((int)a + 4)) + 0x4;
             }
             else
             {
                 if ((int)_Cap_vec == *((int*)((int)a + 0x8)))
-                    BoolPtrVectorReserve(a, (uint)0x1);
+                    BoolPtrVectorReserve(a, 0x1);
                 bool** _Ptrv9 = (bool**)(*((int*)((int)a + 0x4)));
-                void* _Ptrv10 = (void*)_Ptrv9;
+                void* _Ptrv10 = _Ptrv9;
                 bool _Cpp_init_aware_objects_cctor = false;
                 try
                 {
@@ -636,9 +636,9 @@ internal partial class Module1
                 finally
                 {
                     if (!_Cpp_init_aware_objects_cctor)
-                        delete((void*)_Ptrv9, _Ptrv10);
+                        delete(_Ptrv9, _Ptrv10);
                 }
-                *((int*)((int)a + 0x4)) = *((int*)((int)a + (int)4)) + (int)0x4;
+                *((int*)((int)a + 0x4)) = *((int*)((int)a + 4)) + 0x4;
             }
         }
 
@@ -650,14 +650,14 @@ internal partial class Module1
         {
             int _Ptrv44;
             _Ptrv44 = *((int*)a);
-            if (_Ptrv44 != (int)0)
+            if (_Ptrv44 != 0)
             {
                     ContainerBaseOrphanAll((std._Container_base0*)a);
                     delete((void*)(*((int*)a)));
             }
-            *((int*)a) = (int)0;
-            *((int*)((int)a + 0x4)) = (int)0;
-            *((int*)((int)a + 0x8)) = (int)0;
+            *((int*)a) = 0;
+            *((int*)((int)a + 0x4)) = 0;
+            *((int*)((int)a + 0x8)) = 0;
         }
 
         /// <summary>
@@ -666,9 +666,9 @@ internal partial class Module1
         internal static unsafe std.UIntPtrVector* UIntPtrVectorConstruct(
             std.UIntPtrVector* a)
         {
-            *((int*)a) = (int)0;
-            *((int*)((int)a + 0x4)) = (int)0;
-            *((int*)((int)a + 0x8)) = (int)0;
+            *((int*)a) = 0;
+            *((int*)((int)a + 0x4)) = 0;
+            *((int*)((int)a + 0x8)) = 0;
             return a;
         }
 
@@ -684,17 +684,17 @@ internal partial class Module1
             int _Inside;
             if (((uint)_Val >= _Cap_vec)
                 || ((uint)(*((int*)a)) > (uint)_Val))
-                _Inside = (int)0;
+                _Inside = 0;
             else
-                _Inside = (int)1;
+                _Inside = 1;
             if (_Inside != 0)
             {
                 int _Idx = ((int)_Val - *((int*)a)) >> 2;
                 if ((int)_Cap_vec == *((int*)((int)a + 0x8)))
-                    UIntPtrVectorReserve(a, (uint)0x1);
+                    UIntPtrVectorReserve(a, 0x1);
                 uint** _Src = (uint**)(_Idx * 4 + *((int*)a));
                 uint** _Ptrv9 = (uint**)(*((int*)((int)a + 0x4)));
-                void* _Ptrv10 = (void*)_Ptrv9;
+                void* _Ptrv10 = _Ptrv9;
                 bool _Cpp_init_aware_objects_cctor = false;
                 try
                 {
@@ -705,16 +705,16 @@ internal partial class Module1
                 finally
                 {
                     if (!_Cpp_init_aware_objects_cctor)
-                        delete((void*)_Ptrv9, _Ptrv10);
+                        delete(_Ptrv9, _Ptrv10);
                 }
-                *((int*)((int)a + 0x4)) = *((int*)((int)a + (int)4)) + (int)0x4;
+                *((int*)((int)a + 0x4)) = *((int*)((int)a + 4)) + 0x4;
             }
             else
             {
                 if ((int)_Cap_vec == *((int*)((int)a + 0x8)))
-                    UIntPtrVectorReserve(a, (uint)0x1);
+                    UIntPtrVectorReserve(a, 0x1);
                 uint** _Ptrv9 = (uint**)(*((int*)((int)a + 0x4)));
-                void* _Ptrv10 = (void*)_Ptrv9;
+                void* _Ptrv10 = _Ptrv9;
                 bool _Cpp_init_aware_objects_cctor = false;
                 try
                 {
@@ -725,9 +725,9 @@ internal partial class Module1
                 finally
                 {
                     if (!_Cpp_init_aware_objects_cctor)
-                        delete((void*)_Ptrv9, _Ptrv10);
+                        delete(_Ptrv9, _Ptrv10);
                 }
-                *((int*)((int)a + 0x4)) = *((int*)((int)a + (int)4)) + (int)0x4;
+                *((int*)((int)a + 0x4)) = *((int*)((int)a + 4)) + 0x4;
             }
         }
 
@@ -739,14 +739,14 @@ internal partial class Module1
         {
             int _Ptrv45;
             _Ptrv45 = *((int*)a);
-            if (_Ptrv45 != (int)0)
+            if (_Ptrv45 != 0)
             {
                     ContainerBaseOrphanAll((std._Container_base0*)a);
                     delete((void*)(*((int*)a)));
             }
-            *((int*)a) = (int)0;
-            *((int*)((int)a + 0x4)) = (int)0;
-            *((int*)((int)a + 0x8)) = (int)0;
+            *((int*)a) = 0;
+            *((int*)((int)a + 0x4)) = 0;
+            *((int*)((int)a + 0x8)) = 0;
         }
 
         /// <summary>
@@ -760,9 +760,9 @@ internal partial class Module1
             int _T3;
             if (((uint)_Ptr >= (uint)(*((int*)((int)a + 0x4))))
                 || ((uint)(*((int*)a)) > (uint)_Ptr))
-                _T3 = (int)0;
+                _T3 = 0;
             else
-                _T3 = (int)1;
+                _T3 = 1;
             return _T3 != 0;
         }
 
@@ -781,9 +781,9 @@ internal partial class Module1
             int _T4;
             if (((uint)_Ptr >= (uint)(*((int*)((int)a + 0x4))))
                 || ((uint)(*((int*)a)) > (uint)_Ptr))
-                _T4 = (int)0;
+                _T4 = 0;
             else
-                _T4 = (int)1;
+                _T4 = 1;
             return _T4 != 0;
         }
 
@@ -795,14 +795,14 @@ internal partial class Module1
         {
             int _Ptrv46;
             _Ptrv46 = *((int*)a);
-            if (_Ptrv46 != (int)0)
+            if (_Ptrv46 != 0)
             {
                     ContainerBaseOrphanAll((std._Container_base0*)a);
                     delete((void*)(*((int*)a)));
             }
-            *((int*)a) = (int)0;
-            *((int*)((int)a + 0x4)) = (int)0;
-            *((int*)((int)a + 0x8)) = (int)0;
+            *((int*)a) = 0;
+            *((int*)((int)a + 0x4)) = 0;
+            *((int*)((int)a + 0x8)) = 0;
         }
 
         internal static unsafe void StringPtrVectorOrphanRange(
@@ -819,9 +819,9 @@ internal partial class Module1
             std.StringPtrVectorVal* a,
             std.StringPtrAllocator* _Al)
         {
-            *((int*)a) = (int)0;
-            *((int*)((int)a + 0x4)) = (int)0;
-            *((int*)((int)a + 0x8)) = (int)0;
+            *((int*)a) = 0;
+            *((int*)((int)a + 0x4)) = 0;
+            *((int*)((int)a + 0x8)) = 0;
             return a;
         }
 
@@ -855,9 +855,9 @@ internal partial class Module1
             int _T5;
             if (((uint)_Ptr >= (uint)(*((int*)((int)a + 0x4))))
                 || ((uint)(*((int*)a)) > (uint)_Ptr))
-                _T5 = (int)0;
+                _T5 = 0;
             else
-                _T5 = (int)1;
+                _T5 = 1;
             return _T5 != 0;
         }
 
@@ -869,14 +869,14 @@ internal partial class Module1
         {
             int _Ptrv47;
             _Ptrv47 = *((int*)a);
-            if (_Ptrv47 != (int)0)
+            if (_Ptrv47 != 0)
             {
                     ContainerBaseOrphanAll((std._Container_base0*)a);
                     delete((void*)(*((int*)a)));
             }
-            *((int*)a) = (int)0;
-            *((int*)((int)a + 0x4)) = (int)0;
-            *((int*)((int)a + 0x8)) = (int)0;
+            *((int*)a) = 0;
+            *((int*)((int)a + 0x4)) = 0;
+            *((int*)((int)a + 0x8)) = 0;
         }
 
         internal static unsafe void BoolPtrVectorOrphanRange(
@@ -893,9 +893,9 @@ internal partial class Module1
             std.BoolPtrVectorVal* a,
             std.BoolPtrAllocator* _Al)
         {
-            *((int*)a) = (int)0;
-            *((int*)((int)a + 0x4)) = (int)0;
-            *((int*)((int)a + 0x8)) = (int)0;
+            *((int*)a) = 0;
+            *((int*)((int)a + 0x4)) = 0;
+            *((int*)((int)a + 0x8)) = 0;
             return a;
         }
 
@@ -929,9 +929,9 @@ internal partial class Module1
             int _T6;
             if (((uint)_Ptr >= (uint)(*((int*)((int)a + 0x4))))
                 || ((uint)(*((int*)a)) > (uint)_Ptr))
-                _T6 = (int)0;
+                _T6 = 0;
             else
-                _T6 = (int)1;
+                _T6 = 1;
             return _T6 != 0;
         }
 
@@ -943,14 +943,14 @@ internal partial class Module1
         {
             int _Ptrv48;
             _Ptrv48 = *((int*)a);
-            if (_Ptrv48 != (int)0)
+            if (_Ptrv48 != 0)
             {
                     ContainerBaseOrphanAll((std._Container_base0*)a);
                     delete((void*)(*((int*)a)));
             }
-            *((int*)a) = (int)0;
-            *((int*)((int)a + 0x4)) = (int)0;
-            *((int*)((int)a + 0x8)) = (int)0;
+            *((int*)a) = 0;
+            *((int*)((int)a + 0x4)) = 0;
+            *((int*)((int)a + 0x8)) = 0;
         }
 
         internal static unsafe void UIntPtrVectorOrphanRange(
@@ -967,9 +967,9 @@ internal partial class Module1
             std.UIntPtrVectorVal* a,
             std.UIntPtrAllocator* _Al)
         {
-            *((int*)a) = (int)0;
-            *((int*)((int)a + 0x4)) = (int)0;
-            *((int*)((int)a + 0x8)) = (int)0;
+            *((int*)a) = 0;
+            *((int*)((int)a + 0x4)) = 0;
+            *((int*)((int)a + 0x8)) = 0;
             return a;
         }
 
@@ -998,7 +998,7 @@ internal partial class Module1
         internal static unsafe uint IntVectorCapacity(
             std.IntVector* a)
         {
-            return (uint)(((int)(*((int*)((int)a + 0x8))) - (int)(*((int*)a))) / (int)0x4);
+            return (uint)((*((int*)((int)a + 0x8)) - *((int*)a)) / 0x4);
         }
 
         /// <summary>
@@ -1007,7 +1007,7 @@ internal partial class Module1
         internal static unsafe uint IntVectorSize(
             std.IntVector* a)
         {
-            return (uint)(((int)(*((int*)((int)a + 0x4))) - (int)(*((int*)a))) / (int)0x4);
+            return (uint)((*((int*)((int)a + 0x4)) - *((int*)a)) / 0x4);
         }
 
         /// <summary>
@@ -1016,7 +1016,7 @@ internal partial class Module1
         internal static unsafe uint IntVectorMaxSize(
             std.IntVector* a)
         {
-            return (uint)0x3fffffff;
+            return 0x3fffffff;
         }
 
         /// <summary>
@@ -1031,19 +1031,19 @@ internal partial class Module1
             uint _T7;
             uint _Max_node;
             uint _Size;
-            _Max_node = (uint)(((int)(*((int*)((int)a + 0x8))) - (int)(*((int*)a))) / (int)0x4);
-            _Size = (uint)((int)_Max_node / (int)0x2);
-            if ((uint)0x3fffffff - (uint)_Size < (uint)_Max_node)
-                _T7 = (uint)0;
+            _Max_node = (uint)((*((int*)((int)a + 0x8)) - *((int*)a)) / 0x4);
+            _Size = (uint)((int)_Max_node / 0x2);
+            if (0x3fffffff - _Size < _Max_node)
+                _T7 = 0;
             else
                 _T7 = (uint)((int)_Size + (int)_Max_node);
             uint _Ans_vec;
-            _Ans_vec = (uint)_T7;
+            _Ans_vec = _T7;
             uint _T8;
-            if ((uint)_Ans_vec < (uint)_Count)
-                _T8 = (uint)_Count;
+            if (_Ans_vec < _Count)
+                _T8 = _Count;
             else
-                _T8 = (uint)_Ans_vec;
+                _T8 = _Ans_vec;
             return _T8;
         }
 
@@ -1053,7 +1053,7 @@ internal partial class Module1
         internal static unsafe uint StringPtrVectorCapacity(
             std.StringPtrVector* a)
         {
-            return (uint)(((int)(*((int*)((int)a + 0x8))) - (int)(*((int*)a))) / (int)0x4);
+            return (uint)((*((int*)((int)a + 0x8)) - *((int*)a)) / 0x4);
         }
 
         /// <summary>
@@ -1062,13 +1062,13 @@ internal partial class Module1
         internal static unsafe uint StringPtrVectorSize(
             std.StringPtrVector* a)
         {
-            return (uint)(((int)(*((int*)((int)a + 0x4))) - (int)(*((int*)a))) / (int)0x4);
+            return (uint)((*((int*)((int)a + 0x4)) - *((int*)a)) / 0x4);
         }
 
         internal static unsafe uint StringPtrVectorMaxSize(
             std.StringPtrVector* a)
         {
-            return (uint)0x3fffffff;
+            return 0x3fffffff;
         }
 
         internal static unsafe void StringPtrVectorDestroyRange(
@@ -1088,19 +1088,19 @@ internal partial class Module1
             uint _T9;
             uint _Max_node;
             uint _Size;
-            _Max_node = (uint)(((int)(*((int*)((int)a + 0x8))) - (int)(*((int*)a))) / (int)0x4);
-            _Size = (uint)((int)_Max_node / (int)0x2);
-            if ((uint)0x3fffffff - (uint)_Size < (uint)_Max_node)
-                _T9 = (uint)0;
+            _Max_node = (uint)((*((int*)((int)a + 0x8)) - *((int*)a)) / 0x4);
+            _Size = (uint)((int)_Max_node / 0x2);
+            if (0x3fffffff - _Size < _Max_node)
+                _T9 = 0;
             else
                 _T9 = (uint)((int)_Size + (int)_Max_node);
             uint _Ans_vec;
-            _Ans_vec = (uint)_T9;
+            _Ans_vec = _T9;
             uint _T10;
-            if ((uint)_Ans_vec < (uint)_Count)
-                _T10 = (uint)_Count;
+            if (_Ans_vec < _Count)
+                _T10 = _Count;
             else
-                _T10 = (uint)_Ans_vec;
+                _T10 = _Ans_vec;
             return _T10;
         }
 
@@ -1121,7 +1121,7 @@ internal partial class Module1
         internal static unsafe uint BoolPtrVectorCapacity(
             std.BoolPtrVector* a)
         {
-            return (uint)(((int)(*((int*)((int)a + 0x8))) - (int)(*((int*)a))) / (int)0x4);
+            return (uint)((*((int*)((int)a + 0x8)) - *((int*)a)) / 0x4);
         }
 
         /// <summary>
@@ -1130,13 +1130,13 @@ internal partial class Module1
         internal static unsafe uint BoolPtrVectorSize(
             std.BoolPtrVector* a)
         {
-            return (uint)(((int)(*((int*)((int)a + 0x4))) - (int)(*((int*)a))) / (int)0x4);
+            return (uint)((*((int*)((int)a + 0x4)) - *((int*)a)) / 0x4);
         }
 
         internal static unsafe uint BoolPtrVectorMaxSize(
             std.BoolPtrVector* a)
         {
-            return (uint)0x3fffffff;
+            return 0x3fffffff;
         }
 
         internal static unsafe void BoolPtrVectorDestroyRange(
@@ -1156,19 +1156,19 @@ internal partial class Module1
             uint _T11;
             uint _Max_node;
             uint _Size;
-            _Max_node = (uint)(((int)(*((int*)((int)a + 0x8))) - (int)(*((int*)a))) / (int)0x4);
-            _Size = (uint)((int)_Max_node / (int)0x2);
-            if ((uint)0x3fffffff - (uint)_Size < (uint)_Max_node)
-                _T11 = (uint)0;
+            _Max_node = (uint)((*((int*)((int)a + 0x8)) - *((int*)a)) / 0x4);
+            _Size = (uint)((int)_Max_node / 0x2);
+            if (0x3fffffff - _Size < _Max_node)
+                _T11 = 0;
             else
                 _T11 = (uint)((int)_Size + (int)_Max_node);
             uint _Ans_vec;
-            _Ans_vec = (uint)_T11;
+            _Ans_vec = _T11;
             uint _T12;
-            if ((uint)_Ans_vec < (uint)_Count)
-                _T12 = (uint)_Count;
+            if (_Ans_vec < _Count)
+                _T12 = _Count;
             else
-                _T12 = (uint)_Ans_vec;
+                _T12 = _Ans_vec;
             return _T12;
         }
 
@@ -1189,7 +1189,7 @@ internal partial class Module1
         internal static unsafe uint UIntPtrVectorCapacity(
             std.UIntPtrVector* a)
         {
-            return (uint)(((int)(*((int*)((int)a + 0x8))) - (int)(*((int*)a))) / (int)0x4);
+            return (uint)((*((int*)((int)a + 0x8)) - *((int*)a)) / 0x4);
         }
 
         /// <summary>
@@ -1198,13 +1198,13 @@ internal partial class Module1
         internal static unsafe uint UIntPtrVectorSize(
             std.UIntPtrVector* a)
         {
-            return (uint)(((int)(*((int*)((int)a + 0x4))) - (int)(*((int*)a))) / (int)0x4);
+            return (uint)((*((int*)((int)a + 0x4)) - *((int*)a)) / 0x4);
         }
 
         internal static unsafe uint UIntPtrVectorMaxSize(
             std.UIntPtrVector* a)
         {
-            return (uint)0x3fffffff;
+            return 0x3fffffff;
         }
 
         internal static unsafe void UIntPtrVectorDestroyRange(
@@ -1224,19 +1224,19 @@ internal partial class Module1
             uint _T13;
             uint _Max_node;
             uint _Size;
-            _Max_node = (uint)(((int)(*((int*)((int)a + 0x8))) - (int)(*((int*)a))) / (int)0x4);
-            _Size = (uint)((int)_Max_node / (int)0x2);
-            if ((uint)0x3fffffff - (uint)_Size < (uint)_Max_node)
-                _T13 = (uint)0;
+            _Max_node = (uint)((*((int*)((int)a + 0x8)) - *((int*)a)) / 0x4);
+            _Size = (uint)((int)_Max_node / 0x2);
+            if (0x3fffffff - _Size < _Max_node)
+                _T13 = 0;
             else
                 _T13 = (uint)((int)_Size + (int)_Max_node);
             uint _Ans_vec;
-            _Ans_vec = (uint)_T13;
+            _Ans_vec = _T13;
             uint _T14;
-            if ((uint)_Ans_vec < (uint)_Count)
-                _T14 = (uint)_Count;
+            if (_Ans_vec < _Count)
+                _T14 = _Count;
             else
-                _T14 = (uint)_Ans_vec;
+                _T14 = _Ans_vec;
             return _T14;
         }
 
@@ -1258,52 +1258,52 @@ internal partial class Module1
             std.IntAllocator* a,
             uint _Count)
         {
-            return AllocateInts(_Count, (int)0);
+            return AllocateInts(_Count, 0);
         }
 
         internal static unsafe uint IntAllocatorMaxSize(
             std.IntAllocator* a)
         {
-            return (uint)0x3fffffff;
+            return 0x3fffffff;
         }
 
         internal static unsafe std.String** StringPtrAllocatorAllocate(
             std.StringPtrAllocator* a,
             uint _Count)
         {
-            return AllocateStringPointers(_Count, (int)0);
+            return AllocateStringPointers(_Count, 0);
         }
 
         internal static unsafe uint StringPtrAllocatorMaxSize(
             std.StringPtrAllocator* a)
         {
-            return (uint)0x3fffffff;
+            return 0x3fffffff;
         }
 
         internal static unsafe bool** BoolPtrAllocatorAllocate(
             std.BoolPtrAllocator* a,
             uint _Count)
         {
-            return AllocateBoolPointers(_Count, (int)0);
+            return AllocateBoolPointers(_Count, 0);
         }
 
         internal static unsafe uint BoolPtrAllocatorMaxSize(
             std.BoolPtrAllocator* a)
         {
-            return (uint)0x3fffffff;
+            return 0x3fffffff;
         }
 
         internal static unsafe uint** UIntPtrAllocatorAllocate(
             std.UIntPtrAllocator* a,
             uint _Count)
         {
-            return AllocateUIntPointers(_Count, (int)0);
+            return AllocateUIntPointers(_Count, 0);
         }
 
         internal static unsafe uint UIntPtrAllocatorMaxSize(
             std.UIntPtrAllocator* a)
         {
-            return (uint)0x3fffffff;
+            return 0x3fffffff;
         }
 
         internal static unsafe int* IntForward(
@@ -1333,7 +1333,7 @@ internal partial class Module1
             try
             {
                 if (_Pdest != null)
-                    *((int*)_Pdest) = *((int*)_Src);
+                    *_Pdest = *_Src;
                 _Cpp_init_aware_objects_cctor = true;
             }
             finally
@@ -1455,7 +1455,7 @@ internal partial class Module1
         {
             uint _Count;
             // Example: a 12-byte range gives 3 elements, so 12 bytes are moved.
-            _Count = (uint)((((int)_Last - (int)_First) / (int)0x4) * (int)0x4);
+            _Count = (uint)((((int)_Last - (int)_First) / 0x4) * 0x4);
             return (int*)((int)memmove(_Ptr, _First, _Count) + (int)_Count);
         }
 
@@ -1469,7 +1469,7 @@ internal partial class Module1
             std.String** _Ptr)
         {
             uint _Count;
-            _Count = (uint)((((int)_Last - (int)_First) / (int)0x4) * (int)0x4);
+            _Count = (uint)((((int)_Last - (int)_First) / 0x4) * 0x4);
             return (std.String**)((int)memmove(_Ptr, _First, _Count) + (int)_Count);
         }
 
@@ -1493,7 +1493,7 @@ internal partial class Module1
             bool** _Ptr)
         {
             uint _Count;
-            _Count = (uint)((((int)_Last - (int)_First) / (int)0x4) * (int)0x4);
+            _Count = (uint)((((int)_Last - (int)_First) / 0x4) * 0x4);
             return (bool**)((int)memmove(_Ptr, _First, _Count) + (int)_Count);
         }
 
@@ -1514,7 +1514,7 @@ internal partial class Module1
             uint** _Ptr)
         {
             uint _Count;
-            _Count = (uint)((((int)_Last - (int)_First) / (int)0x4) * (int)0x4);
+            _Count = (uint)((((int)_Last - (int)_First) / 0x4) * 0x4);
             return (uint**)((int)memmove(_Ptr, _First, _Count) + (int)_Count);
         }
 
@@ -1622,7 +1622,7 @@ internal partial class Module1
             std.IntAllocator* _Al)
         {
             uint _Count;
-            _Count = (uint)((((int)_Last - (int)_First) / (int)0x4) * (int)0x4);
+            _Count = (uint)((((int)_Last - (int)_First) / 0x4) * 0x4);
             return (int*)((int)memmove(_Dest, _First, _Count) + (int)_Count);
         }
 
@@ -1636,7 +1636,7 @@ internal partial class Module1
             std.StringPtrAllocator* _Al)
         {
             uint _Count;
-            _Count = (uint)((((int)_Last - (int)_First) / (int)0x4) * (int)0x4);
+            _Count = (uint)((((int)_Last - (int)_First) / 0x4) * 0x4);
             return (std.String**)((int)memmove(_Dest, _First, _Count) + (int)_Count);
         }
 

@@ -53,7 +53,7 @@ internal partial class Module1
 		{
 			inside = 0;
 		}
-		return (byte)(int)inside != 0;
+		return (byte)inside != 0;
 	}
 	/// <summary>
 	/// Releases the buffer and leaves the vector empty with all three words zero, the same state a
@@ -186,7 +186,7 @@ internal partial class Module1
 	}
 	internal unsafe static void SpecialInfoAllocatorDeallocate(SpecialInfoAllocator* self, SPECIAL_INFO** _Ptr, uint _Unnamed_Parameter1)
 	{
-		delete((void*)_Ptr);
+		delete(_Ptr);
 	}
 	internal unsafe static void DeviceVectorDestroy(GevDeviceVector* self, GevDeviceSharedPtr* _First, GevDeviceSharedPtr* _Last)
 	{
@@ -197,7 +197,7 @@ internal partial class Module1
 	}
 	internal unsafe static void DeviceAllocatorDeallocate(GevDeviceAllocator* self, GevDeviceSharedPtr* _Ptr, uint _Unnamed_Parameter1)
 	{
-		delete((void*)_Ptr);
+		delete(_Ptr);
 	}
 	internal unsafe static SPECIAL_INFO** SpecialInfoIteratorDereference(SpecialInfoIterator* self)
 	{
@@ -280,7 +280,7 @@ internal partial class Module1
 		{
 			if (!constructed)
 			{
-				delete((void*)target, (void*)_Pdest);
+				delete(target, _Pdest);
 			}
 		}
 	}
@@ -296,8 +296,8 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static SPECIAL_INFO** SpecialInfoVectorUninitializedMove(SpecialInfoVector* self, SPECIAL_INFO** _First, SPECIAL_INFO** _Last, SPECIAL_INFO** _Ptr)
 	{
-		uint byteCount = (uint)(int)(int)(((int)_Last - (int)_First >> 2) * 4);
-		return (SPECIAL_INFO**)(int)((int)memmove((void*)_Ptr, (void*)_First, byteCount) + (int)byteCount);
+		uint byteCount = (uint)(((int)_Last - (int)_First >> 2) * 4);
+		return (SPECIAL_INFO**)((int)memmove(_Ptr, _First, byteCount) + (int)byteCount);
 	}
 	internal unsafe static void SpecialInfoDestroyRange(SPECIAL_INFO** _First, SPECIAL_INFO** _Last, SpecialInfoAllocator* _Al)
 	{
@@ -311,9 +311,9 @@ internal partial class Module1
 	}
 	internal unsafe static SPECIAL_INFO** SpecialInfoUninitializedCopy(SPECIAL_INFO** _First, SPECIAL_INFO** _Last, SPECIAL_INFO** _Dest)
 	{
-		uint byteCount = (uint)(int)(int)(((int)_Last - (int)_First >> 2) * 4);
-		memmove((void*)_Dest, (void*)_First, byteCount);
-		return (SPECIAL_INFO**)(int)((int)byteCount + (int)_Dest);
+		uint byteCount = (uint)(((int)_Last - (int)_First >> 2) * 4);
+		memmove(_Dest, _First, byteCount);
+		return (SPECIAL_INFO**)((int)byteCount + (int)_Dest);
 	}
 	internal unsafe static void SpecialInfoAllocatorConstructElement(SpecialInfoAllocator* self, SPECIAL_INFO** _Ptr, SPECIAL_INFO** _Val)
 	{
@@ -331,7 +331,7 @@ internal partial class Module1
 		{
 			if (!constructed)
 			{
-				delete((void*)target, (void*)_Ptr);
+				delete(target, _Ptr);
 			}
 		}
 	}
@@ -384,7 +384,7 @@ internal partial class Module1
 		if ((byte)inside != 0)
 		{
 			// Index = byte offset / 8; for example, an offset of 24 is element 3.
-			uint index = (uint)(int)(int)(((int)_Val - *(int*)(int)self) >> 3);
+			uint index = (uint)(((int)_Val - *(int*)(int)self) >> 3);
 			// Storage is grown only when end has reached capacity end; otherwise the element is
 			// built in place at end, and end then moves forward by 8.
 			if ((int)end == *(int*)((int)self + 8))
@@ -444,7 +444,7 @@ internal partial class Module1
 		{
 			inside = 0;
 		}
-		return (byte)(int)inside != 0;
+		return (byte)inside != 0;
 	}
 	internal unsafe static void DeviceVectorOrphanRange(GevDeviceVector* self, GevDeviceSharedPtr* first, GevDeviceSharedPtr* last)
 	{
@@ -559,8 +559,8 @@ internal partial class Module1
 	}
 	internal unsafe static SPECIAL_INFO** SpecialInfoUninitializedMoveWithAllocator(SPECIAL_INFO** _First, SPECIAL_INFO** _Last, SPECIAL_INFO** _Dest, SpecialInfoAllocator* _Al)
 	{
-		uint byteCount = (uint)(int)(int)(((int)_Last - (int)_First >> 2) * 4);
-		return (SPECIAL_INFO**)(int)((int)memmove((void*)_Dest, (void*)_First, byteCount) + (int)byteCount);
+		uint byteCount = (uint)(((int)_Last - (int)_First >> 2) * 4);
+		return (SPECIAL_INFO**)((int)memmove(_Dest, _First, byteCount) + (int)byteCount);
 	}
 	internal unsafe static _Scalar_ptr_iterator_tag SpecialInfoPointerCategory(SPECIAL_INFO** first, SPECIAL_INFO** last)
 	{
@@ -593,9 +593,9 @@ internal partial class Module1
 	}
 	internal unsafe static SPECIAL_INFO** SpecialInfoUninitializedCopy(SPECIAL_INFO** _First, SPECIAL_INFO** _Last, SPECIAL_INFO** _Dest, _Scalar_ptr_iterator_tag _Unnamed_Parameter3)
 	{
-		uint byteCount = (uint)(int)(int)(((int)_Last - (int)_First >> 2) * 4);
-		memmove((void*)_Dest, (void*)_First, byteCount);
-		return (SPECIAL_INFO**)(int)((int)byteCount + (int)_Dest);
+		uint byteCount = (uint)(((int)_Last - (int)_First >> 2) * 4);
+		memmove(_Dest, _First, byteCount);
+		return (SPECIAL_INFO**)((int)byteCount + (int)_Dest);
 	}
 	internal unsafe static GevDeviceVector* DeviceVectorMove(GevDeviceVector* _Arg)
 	{
@@ -653,8 +653,8 @@ internal partial class Module1
 	}
 	internal unsafe static SPECIAL_INFO** SpecialInfoUninitializedMoveScalar(SPECIAL_INFO** _First, SPECIAL_INFO** _Last, SPECIAL_INFO** _Dest, SpecialInfoAllocator* _Unnamed_Parameter4, SPECIAL_INFO** _Unnamed_Parameter5, _Scalar_ptr_iterator_tag _Unnamed_Parameter6)
 	{
-		uint byteCount = (uint)(int)(int)(((int)_Last - (int)_First >> 2) * 4);
-		return (SPECIAL_INFO**)(int)((int)memmove((void*)_Dest, (void*)_First, byteCount) + (int)byteCount);
+		uint byteCount = (uint)(((int)_Last - (int)_First >> 2) * 4);
+		return (SPECIAL_INFO**)((int)memmove(_Dest, _First, byteCount) + (int)byteCount);
 	}
 	internal unsafe static void DeviceDestroyValue(GevDeviceAllocator* _Alval, GevDeviceSharedPtr* _Pdest)
 	{
@@ -744,7 +744,7 @@ internal partial class Module1
 		GevDeviceSharedPtrDestruct(self);
 		if ((flags & 1u) != 0)
 		{
-			delete((void*)self);
+			delete(self);
 		}
 		return self;
 	}
@@ -949,7 +949,7 @@ internal partial class Module1
 			*(int*)(int)cursor = *(int*)(int)_Pval;
 			cursor = (SPECIAL_INFO**)((int)cursor + 4);
 		}
-		return (SPECIAL_INFO**)(int)((int)(_Count * 4u) + (int)_Ptr);
+		return (SPECIAL_INFO**)((int)(_Count * 4u) + (int)_Ptr);
 	}
 	internal unsafe static GcObjectSharedPtr* ElementVectorUninitializedMove(ObjectVector* self, ObjectConstIterator _First, ObjectConstIterator _Last, GcObjectSharedPtr* _Ptr)
 	{

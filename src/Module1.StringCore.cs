@@ -270,7 +270,7 @@ internal unsafe partial class Module1
             sbyte* _Ptr = (sbyte*)@new(_Newres + 1u);
             if (_Oldlen > 0u)
             {
-                memmove((void*)_Ptr, (void*)_Myptr(_This), _Oldlen);
+                memmove(_Ptr, _Myptr(_This), _Oldlen);
             }
             if (16u <= _Oldres)
             {
@@ -316,12 +316,12 @@ internal unsafe partial class Module1
         if (_This == _Right)
         {
             sbyte* _Ptr = _Myptr(_This);
-            memmove((void*)_Ptr, (void*)(_Ptr + _Roff), _Num);
+            memmove(_Ptr, _Ptr + _Roff, _Num);
             _Eos(_This, _Num);
         }
         else if (_Grow(_This, _Num))
         {
-            memmove((void*)_Myptr(_This), (void*)(_Myptr(_Right) + _Roff), _Num);
+            memmove(_Myptr(_This), _Myptr(_Right) + _Roff, _Num);
             _Eos(_This, _Num);
         }
         return _This;
@@ -345,7 +345,7 @@ internal unsafe partial class Module1
         }
         if (_Grow(_This, _Count))
         {
-            memmove((void*)_Myptr(_This), (void*)_Ptr, _Count);
+            memmove(_Myptr(_This), _Ptr, _Count);
             _Eos(_This, _Count);
         }
         return _This;
@@ -407,14 +407,14 @@ internal unsafe partial class Module1
         if (_Num > 0u && _Grow(_This, _Size + _Num))
         {
             sbyte* _Ptr = _Myptr(_This);
-            memmove((void*)(_Ptr + _Off + _Num), (void*)(_Ptr + _Off), _Size - _Off);
+            memmove(_Ptr + _Off + _Num, _Ptr + _Off, _Size - _Off);
             if (_This == _Right)
             {
-                memmove((void*)(_Ptr + _Off), (void*)(_Ptr + (_Off < _Roff ? _Roff + _Num : _Roff)), _Num);
+                memmove(_Ptr + _Off, _Ptr + (_Off < _Roff ? _Roff + _Num : _Roff), _Num);
             }
             else
             {
-                memmove((void*)(_Ptr + _Off), (void*)(_Myptr(_Right) + _Roff), _Num);
+                memmove(_Ptr + _Off, _Myptr(_Right) + _Roff, _Num);
             }
             _Eos(_This, _Size + _Num);
         }
@@ -564,7 +564,7 @@ internal unsafe partial class Module1
             char* _Ptr = (char*)@new((_Newres + 1u) * 2u);
             if (_Oldlen > 0u)
             {
-                memmove((void*)_Ptr, (void*)_Myptr(_This), _Oldlen * 2u);
+                memmove(_Ptr, _Myptr(_This), _Oldlen * 2u);
             }
             if (8u <= _Oldres)
             {
@@ -595,12 +595,12 @@ internal unsafe partial class Module1
             {
                 _Num = _Count;
             }
-            memmove((void*)_Text, (void*)_Ptr, _Num * 2u);
+            memmove(_Text, _Ptr, _Num * 2u);
             _Eos(_This, _Num);
         }
         else if (_Grow(_This, _Count))
         {
-            memmove((void*)_Myptr(_This), (void*)_Ptr, _Count * 2u);
+            memmove(_Myptr(_This), _Ptr, _Count * 2u);
             _Eos(_This, _Count);
         }
         return _This;
@@ -618,7 +618,7 @@ internal unsafe partial class Module1
             uint _Res = (uint)(*(int*)((byte*)_First + 20));
             if (_Res < 16u)
             {
-                memmove((void*)_Dest, (void*)_First, _Size + 1u);
+                memmove(_Dest, _First, _Size + 1u);
             }
             else
             {
@@ -869,7 +869,7 @@ internal unsafe partial class Module1
     internal static unsafe GenTL.Client.S_SINGLE_CHUNK_DATA* ChunkCopy(GenTL.Client.S_SINGLE_CHUNK_DATA* _First, GenTL.Client.S_SINGLE_CHUNK_DATA* _Last, GenTL.Client.S_SINGLE_CHUNK_DATA* _Dest)
     {
         uint _Count = (uint)((byte*)_Last - (byte*)_First);
-        memmove((void*)_Dest, (void*)_First, _Count);
+        memmove(_Dest, _First, _Count);
         return (GenTL.Client.S_SINGLE_CHUNK_DATA*)((byte*)_Dest + _Count);
     }
 
@@ -949,7 +949,7 @@ internal unsafe partial class Module1
             *(int*)((byte*)_Str + 16) = 0;
             *(sbyte*)_Str = 0;
             StringAssignCore(_Str, (std.String*)((byte*)_Src + 8), 0u, uint.MaxValue);
-            memmove((void*)((byte*)_Pdest + 36), (void*)((byte*)_Src + 36), 36u);
+            memmove((byte*)_Pdest + 36, (byte*)_Src + 36, 36u);
         }
     }
 
@@ -1242,7 +1242,7 @@ internal unsafe partial class Module1
         if (_Count != 0u && (_State & 6) != 6)
         {
             sbyte* _Pnew = (sbyte*)@new(_Count);
-            memmove((void*)_Pnew, (void*)_Ptr, _Count);
+            memmove(_Pnew, _Ptr, _Count);
             *(int*)((byte*)self + 60) = (int)(_Pnew + _Count);
             if ((_State & 4) == 0)
             {

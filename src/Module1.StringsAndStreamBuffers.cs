@@ -11,7 +11,7 @@ internal partial class Module1
     internal static unsafe void ConstructOfflineEvent(std.OfflineEventAllocator* allocator, CDeviceOfflineEvent** _Ptr, CDeviceOfflineEvent** _Val)
     {
         CDeviceOfflineEvent** target;
-        void* place = (void*)_Ptr;
+        void* place = _Ptr;
         target = _Ptr;
         bool constructed = false;
         try
@@ -26,7 +26,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)target, place);
+                delete(target, place);
             }
         }
     }
@@ -78,7 +78,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)target, (void*)_Ptr);
+                delete(target, _Ptr);
             }
         }
     }
@@ -103,7 +103,7 @@ internal partial class Module1
     {
         uint byteCount;
         byteCount = (uint)(int)((((byte*)_Last - (byte*)_First) >> 2) * 4);
-        memmove((void*)_Dest, (void*)_First, byteCount);
+        memmove(_Dest, _First, byteCount);
         return (CDeviceOfflineEvent**)((byte*)_Dest + (int)byteCount);
     }
 
@@ -127,13 +127,13 @@ internal partial class Module1
     internal static unsafe CDeviceOfflineEvent** MoveOfflineEvents(CDeviceOfflineEvent** _First, CDeviceOfflineEvent** _Last, CDeviceOfflineEvent** _Dest, std.OfflineEventAllocator* _Al)
     {
         uint byteCount = (uint)(int)((((byte*)_Last - (byte*)_First) >> 2) * 4);
-        return (CDeviceOfflineEvent**)((byte*)memmove((void*)_Dest, (void*)_First, byteCount) + (int)byteCount);
+        return (CDeviceOfflineEvent**)((byte*)memmove(_Dest, _First, byteCount) + (int)byteCount);
     }
 
     internal static unsafe void ConstructOfflineEventInPlace(CDeviceOfflineEvent** _Ptr, CDeviceOfflineEvent** _Val)
     {
         CDeviceOfflineEvent** target;
-        void* place = (void*)_Ptr;
+        void* place = _Ptr;
         target = _Ptr;
         bool constructed = false;
         try
@@ -148,7 +148,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)target, place);
+                delete(target, place);
             }
         }
     }
@@ -161,7 +161,7 @@ internal partial class Module1
     internal static unsafe CDeviceOfflineEvent** UncheckedCopyOfflineEvents(CDeviceOfflineEvent** _First, CDeviceOfflineEvent** _Last, CDeviceOfflineEvent** _Dest, std.OfflineEventAllocator* _Al, CDeviceOfflineEvent** valueType, std._Scalar_ptr_iterator_tag tag)
     {
         uint byteCount = (uint)(int)((((byte*)_Last - (byte*)_First) >> 2) * 4);
-        return (CDeviceOfflineEvent**)((byte*)memmove((void*)_Dest, (void*)_First, byteCount) + (int)byteCount);
+        return (CDeviceOfflineEvent**)((byte*)memmove(_Dest, _First, byteCount) + (int)byteCount);
     }
 
     /// <summary>
@@ -474,9 +474,9 @@ internal partial class Module1
         DeviceSharedPtrDestruct(self);
         if ((flags & 1u) != 0u)
         {
-            delete((void*)self);
+            delete(self);
         }
-        return (void*)self;
+        return self;
     }
 
     internal static unsafe void DestroyFileStreamBuffer(std.OutputStringStream* self)
@@ -797,7 +797,7 @@ internal partial class Module1
             {
                 // Inline contents are copied including the terminator: size 3 copies 3 * 2 + 2 = 8
                 // bytes.
-                memmove((void*)self, (void*)_Right, (uint)(*(int*)((byte*)_Right + 16) * 2 + 2));
+                memmove(self, _Right, (uint)(*(int*)((byte*)_Right + 16) * 2 + 2));
             }
             else
             {
@@ -829,7 +829,7 @@ internal partial class Module1
                 StreamBufferGetAreaEnd((std.StreamBuffer*)self);
             }
             StreamBufferGetAreaBegin((std.StreamBuffer*)self);
-            delete((void*)StreamBufferGetAreaBegin((std.StreamBuffer*)self));
+            delete(StreamBufferGetAreaBegin((std.StreamBuffer*)self));
         }
         StreamBufferSetGetArea((std.StreamBuffer*)self, null, null, null);
         StreamBufferSetPutArea((std.StreamBuffer*)self, null, null);
@@ -929,7 +929,7 @@ internal partial class Module1
 
     internal static unsafe void Deallocate(std.DeviceAllocator* allocator, boost.DeviceSharedPtr* _Ptr, uint count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     [SpecialName]
@@ -1239,7 +1239,7 @@ internal partial class Module1
 
     internal static unsafe void Deallocate(std.DevInfoAllocator* allocator, GEV_DEV_INFO* _Ptr, uint count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal static unsafe GEV_DEV_INFO* AllocateGevDevices(std.DevInfoAllocator* allocator, uint _Count)
@@ -1249,7 +1249,7 @@ internal partial class Module1
 
     internal static unsafe void Deallocate(std.StringAllocator* allocator, std.String* _Ptr, uint count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal static unsafe void DestroyRange(std.DataStreamVector* self, boost.StreamSharedPtr* _First, boost.StreamSharedPtr* _Last)
@@ -1269,7 +1269,7 @@ internal partial class Module1
 
     internal static unsafe void Deallocate(std.DataStreamAllocator* allocator, boost.StreamSharedPtr* _Ptr, uint count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     /// <summary>

@@ -33,7 +33,7 @@ internal partial class Module1 {
           _Constructed_2 = true;
         } finally {
           if (!_Constructed_2) {
-            delete((void*)_Ptr_3, (void*)_Ptr_2);
+            delete(_Ptr_3, _Ptr_2);
           }
         }
         *((int*)((byte*)self + 4)) = *((int*)((byte*)self + 4)) + 16;
@@ -53,7 +53,7 @@ internal partial class Module1 {
           _Constructed_4 = true;
         } finally {
           if (!_Constructed_4) {
-            delete((void*)_Ptr, (void*)_Ptr_4);
+            delete(_Ptr, _Ptr_4);
           }
         }
         *((int*)((byte*)self + 4)) = *((int*)((byte*)self + 4)) + 16;
@@ -145,7 +145,7 @@ internal partial class Module1 {
         if (*((byte*)_Ptr) != 0) {
           TLManagerUninitialize((CTLManager*)*((int*)((byte*)_Ptr + 4)));
         }
-        delete((void*)_Ptr);
+        delete(_Ptr);
       }
     }
   }
@@ -212,9 +212,9 @@ internal partial class Module1 {
       // Bit 0 of b decides whether the memory is freed too. With that bit clear only the release
       // runs and the object stays allocated. The pointer is returned in both cases.
       if ((b & 1) != 0) {
-        delete((void*)self);
+        delete(self);
       }
-      return (void*)self;
+      return self;
     }
   }
   internal static unsafe void TLLibPairVectorDestroy(std.TLLibPairVector* self, std.TLLibPair* _First, std.TLLibPair* _Last) {
@@ -355,7 +355,7 @@ internal partial class Module1 {
   }
   internal static unsafe void TLLibPairAllocatorDeallocate(std.TLLibPairAllocator* __unnamed001, std.TLLibPair* _Ptr, uint __unnamed003) {
     unsafe {
-      delete((void*)_Ptr);
+      delete(_Ptr);
     }
   }
   internal static unsafe void TLLibPairConstIteratorCompat(std.TLLibPairConstIterator* self, std.TLLibPairConstIterator* __unnamed001) {
@@ -397,7 +397,7 @@ internal partial class Module1 {
         _Constructed = true;
       } finally {
         if (!_Constructed) {
-          delete((void*)_Ptr, (void*)_Pdest);
+          delete(_Ptr, _Pdest);
         }
       }
     }
@@ -431,7 +431,7 @@ internal partial class Module1 {
         _Constructed = true;
       } finally {
         if (!_Constructed) {
-          delete((void*)_P, (void*)_Ptr);
+          delete(_P, _Ptr);
         }
       }
     }
@@ -829,7 +829,7 @@ internal partial class Module1 {
   }
   internal static unsafe void UpdaterAllocatorDeallocate(std.UpdaterAllocator* __unnamed001, boost.UpdaterSharedPtr* _Ptr, uint __unnamed003) {
     unsafe {
-      delete((void*)_Ptr);
+      delete(_Ptr);
     }
   }
   internal static unsafe uint GevInterfaceVectorCapacity(std.GevInterfaceVector* self) {
@@ -872,7 +872,7 @@ internal partial class Module1 {
   }
   internal static unsafe void GevInterfaceAllocatorDeallocate(std.GevInterfaceAllocator* __unnamed001, boost.GevInterfaceSharedPtr* _Ptr, uint __unnamed003) {
     unsafe {
-      delete((void*)_Ptr);
+      delete(_Ptr);
     }
   }
   internal static unsafe boost.GevInterfaceSharedPtr* GevInterfaceAllocatorAllocate(std.GevInterfaceAllocator* self, uint _Count) {
@@ -889,7 +889,7 @@ internal partial class Module1 {
   internal static unsafe bool UpdaterSharedPtrNotEqualsNull(boost.UpdaterSharedPtr* p, void* __unnamed002) {
     unsafe {
       // True when the stored pointer at offset 0 is non-null. The count block is not consulted.
-      return (byte)(((int)(*((int*)p)) == 0) ? 0 : 1) != 0;
+      return (byte)((*((int*)p) == 0) ? 0 : 1) != 0;
     }
   }
   internal static unsafe boost.TLSharedPtr* TLVectorCopyInto(std.TLVector* self, std.TLConstIterator _First, std.TLConstIterator _Last, boost.TLSharedPtr* _Ptr) {

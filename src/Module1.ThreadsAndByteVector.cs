@@ -61,7 +61,7 @@ unsafe partial class Module1
 
     internal static sbyte* char_traitsLctype_find_1(sbyte* _First, uint _Count, sbyte* _Ch)
     {
-        return (sbyte*)memchr((void*)_First, *(sbyte*)_Ch, (uint)_Count);
+        return (sbyte*)memchr(_First, *_Ch, _Count);
     }
 
     /// <summary>
@@ -81,7 +81,7 @@ unsafe partial class Module1
         {
             _Ptr = (sbyte*)_This;
         }
-        *(void**)_Result = (void*)_Ptr;
+        *(void**)_Result = _Ptr;
         return _Result;
     }
 
@@ -107,7 +107,7 @@ unsafe partial class Module1
         {
             _Right0 = (sbyte*)_Right;
         }
-        return find(_This, _Right0, _Off, (uint)_Num1);
+        return find(_This, _Right0, _Off, _Num1);
     }
 
     /// <summary>
@@ -163,7 +163,7 @@ unsafe partial class Module1
             nint _Idx = ((nint)_Val - *(int*)_This) / 28;
             // The end pointer equal to the capacity pointer means the array is full, so room is
             // made before the new slot is written.
-            if ((int)(uint)_Oldsize == *(int*)((nint)_This + 8))
+            if ((int)_Oldsize == *(int*)((nint)_This + 8))
             {
                 _Reserve(_This, 1);
             }
@@ -201,7 +201,7 @@ unsafe partial class Module1
         {
             // _Val lies outside this array, so reallocation cannot invalidate it and it is used
             // directly.
-            if ((int)(uint)_Oldsize == *(int*)((nint)_This + 8))
+            if ((int)_Oldsize == *(int*)((nint)_This + 8))
             {
                 _Reserve(_This, 1);
             }
@@ -463,7 +463,7 @@ unsafe partial class Module1
 
     internal static void ThreadSleep(uint nMilliseconds)
     {
-        Sleep((uint)nMilliseconds);
+        Sleep(nMilliseconds);
     }
 
     internal static uint CurrentThreadId()
@@ -499,7 +499,7 @@ unsafe partial class Module1
             return false;
         }
         ResetCounter(_This);
-        return (byte)(0 == WaitForSingleObject((void*)*(void**)_This, (uint)nMilliseconds) ? 1 : 0) != 0;
+        return (byte)(0 == WaitForSingleObject(*(void**)_This, nMilliseconds) ? 1 : 0) != 0;
     }
 
     /// <summary>
@@ -519,12 +519,12 @@ unsafe partial class Module1
             {
                 do
                 {
-                    WaitForSingleObject((void*)*(void**)_This, 1);
+                    WaitForSingleObject(*(void**)_This, 1);
                     *(int*)((nint)_This + 4) = *(int*)((nint)_This + 4) + -1;
                 }
                 while ((uint)*(int*)((nint)_This + 4) > 0);
             }
-            SetEvent((void*)*(void**)_This);
+            SetEvent(*(void**)_This);
             LeaveCriticalSection((_RTL_CRITICAL_SECTION*)_LThis);
         }
     }
@@ -537,8 +537,8 @@ unsafe partial class Module1
     internal static bool Create(TLClass.CVxEvent* _This)
     {
         void* _obj;
-        _obj = CreateEventA((void*)0, (int)0, (int)0, (sbyte*)0);
-        *(void**)_This = (void*)_obj;
+        _obj = CreateEventA((void*)0, 0, 0, (sbyte*)0);
+        *(void**)_This = _obj;
         int _Result;
         if (!(0 != (nint)_obj))
         {
@@ -568,7 +568,7 @@ unsafe partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool TimedWait(TLClass.CVxEvent* _This, uint nMilliseconds)
     {
-        return (byte)(0 == WaitForSingleObject((void*)*(void**)_This, (uint)nMilliseconds) ? 1 : 0) != 0;
+        return (byte)(0 == WaitForSingleObject(*(void**)_This, nMilliseconds) ? 1 : 0) != 0;
     }
 
     internal static std.ByteVectorConstIterator* begin(std.ByteVector* _This, std.ByteVectorConstIterator* _Result)
@@ -605,7 +605,7 @@ unsafe partial class Module1
 
     internal static std.ByteVectorConstIterator* _Unchecked(std.ByteVectorConstIterator* _Iter, byte* _Arg, std._Container_base0* _Container)
     {
-        *(void**)_Iter = (void*)_Arg;
+        *(void**)_Iter = _Arg;
         return _Iter;
     }
 
@@ -639,7 +639,7 @@ unsafe partial class Module1
         }
         else
         {
-            _Capacity = (uint)_Grow_by + (uint)_Old_capacity;
+            _Capacity = _Grow_by + _Old_capacity;
         }
         uint _Size = _Capacity;
         if (_Capacity < _Count)
@@ -657,7 +657,7 @@ unsafe partial class Module1
 
     internal static std.ByteVectorIterator* _Unchecked(std.ByteVectorIterator* _Iter, byte* _Arg, std._Container_base0* _Container)
     {
-        *(void**)_Iter = (void*)_Arg;
+        *(void**)_Iter = _Arg;
         return _Iter;
     }
 
@@ -723,14 +723,14 @@ unsafe partial class Module1
     internal static byte* _Uninit_copy(byte* _First, byte* _Last, byte* _Dest)
     {
         int _Count = (int)((nint)_Last - (nint)_First);
-        memmove((void*)_Dest, (void*)_First, (uint)(uint)_Count);
+        memmove(_Dest, _First, (uint)_Count);
         return (byte*)(_Count + (nint)_Dest);
     }
 
     internal static byte* _Uninit_move(std.ByteVector* _This, byte* _First, byte* _Last, byte* _Dest)
     {
         uint _Count0 = (uint)(int)((nint)_Last - (nint)_First);
-        return (byte*)((nint)memmove(_Dest, _First, (uint)_Count0) + (int)_Count0);
+        return (byte*)((nint)memmove(_Dest, _First, _Count0) + (int)_Count0);
     }
 
     internal static void _Destroy_range(byte* _First, byte* _Last, std.ByteAllocator* _Al)
@@ -761,14 +761,14 @@ unsafe partial class Module1
     internal static byte* _Uninit_copy(byte* _First, byte* _Last, byte* _Dest, std._Scalar_ptr_iterator_tag _Scalar_ptr_iterator_tag___unnamed003)
     {
         int _Count = (int)((nint)_Last - (nint)_First);
-        memmove((void*)_Dest, (void*)_First, (uint)(uint)_Count);
+        memmove(_Dest, _First, (uint)_Count);
         return (byte*)(_Count + (nint)_Dest);
     }
 
     internal static byte* _Uninit_copy(byte* _First, byte* _Last, byte* _Dest, std.ByteAllocator* _Al)
     {
         uint _Count1 = (uint)(int)((nint)_Last - (nint)_First);
-        return (byte*)((nint)memmove(_Dest, _First, (uint)_Count1) + (int)_Count1);
+        return (byte*)((nint)memmove(_Dest, _First, _Count1) + (int)_Count1);
     }
 
     internal static void _Destroy_range(byte* _First, byte* _Last, std.ByteAllocator* _Al, std._Scalar_ptr_iterator_tag _Scalar_ptr_iterator_tag___unnamed003)
@@ -804,7 +804,7 @@ unsafe partial class Module1
             do
             {
                 *(sbyte*)_Dest = *(sbyte*)_Val;
-                _Count = (uint)((uint)_Count - 1);
+                _Count = _Count - 1;
                 _Dest = (byte*)((nint)_Dest + 1);
             }
             while (_Count > 0);
@@ -814,7 +814,7 @@ unsafe partial class Module1
     internal static byte* _Copy_impl(byte* _First, byte* _Last, byte* _Dest, std.ByteAllocator* _Param1, byte* _Param2, std._Scalar_ptr_iterator_tag __unnamed005)
     {
         uint _Count = (uint)(int)((nint)_Last - (nint)_First);
-        return (byte*)((nint)memmove(_Dest, _First, (uint)_Count) + (int)_Count);
+        return (byte*)((nint)memmove(_Dest, _First, _Count) + (int)_Count);
     }
 
     internal static void _Move_backward_memmove(std.ByteVector* _This, byte* b, byte* c)
@@ -879,7 +879,7 @@ unsafe partial class Module1
 
     internal static void _Advance(byte** _Where, int _Off)
     {
-        *(byte**)_Where = *(byte**)_Where + _Off;
+        *_Where = *_Where + _Off;
     }
 
     internal static std._Nonscalar_ptr_iterator_tag _Ptr_cat(std.StringConstIterator* _Param, byte** _Iter)
@@ -895,12 +895,12 @@ unsafe partial class Module1
 
     internal static void _Iter_diff(byte* _First, byte* _Last, int* _Off, std.random_access_iterator_tag _Random_access_iterator_tag___unnamed003)
     {
-        *(int*)_Off = (int)(*(int*)_Off + ((nint)_Last - (nint)_First));
+        *_Off = (int)(*_Off + ((nint)_Last - (nint)_First));
     }
 
     internal static void _Advance(byte** _Where, int _Off, std.random_access_iterator_tag __unnamed002)
     {
-        *(byte**)_Where = *(byte**)_Where + _Off;
+        *_Where = *_Where + _Off;
     }
 
     internal static void construct(std.ByteAllocator* _Alval, byte* _Pdest, sbyte* _Src)
@@ -911,7 +911,7 @@ unsafe partial class Module1
             bool _Cleanup0 = false;
             try
             {
-                *(sbyte*)_Pdest = *(sbyte*)_Src;
+                *(sbyte*)_Pdest = *_Src;
                 _Cleanup0 = true;
             }
             finally
@@ -952,7 +952,7 @@ unsafe partial class Module1
             bool _Cleanup1 = false;
             try
             {
-                *(sbyte*)_Ptr = *(sbyte*)_Val;
+                *(sbyte*)_Ptr = *_Val;
                 _Cleanup1 = true;
             }
             finally
@@ -1067,7 +1067,7 @@ unsafe partial class Module1
     /// </summary>
     internal static uint size(std.OfflineCallbackVector* _This)
     {
-        return (uint)((uint)((*(int*)((nint)_This + 4) - *(int*)_This) >> 2));
+        return (uint)((*(int*)((nint)_This + 4) - *(int*)_This) >> 2);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -1100,7 +1100,7 @@ unsafe partial class Module1
         {
             // The index survives a reallocation, whereas the raw address would not.
             nint _Idx = ((nint)_Val - *(int*)_This) / 4;
-            if ((int)(uint)_Oldsize == *(int*)((nint)_This + 8))
+            if ((int)_Oldsize == *(int*)((nint)_This + 8))
             {
                 _Reserve(_This, 1);
             }
@@ -1127,7 +1127,7 @@ unsafe partial class Module1
         }
         else
         {
-            if ((int)(uint)_Oldsize == *(int*)((nint)_This + 8))
+            if ((int)_Oldsize == *(int*)((nint)_This + 8))
             {
                 _Reserve(_This, 1);
             }
@@ -1328,7 +1328,7 @@ unsafe partial class Module1
 
     internal static std.OfflineCallbackIterator* _Unchecked(std.OfflineCallbackIterator* _Iter, IDeviceOfflineCallback** _Arg, std._Container_base0* _Container)
     {
-        *(void**)_Iter = (void*)_Arg;
+        *(void**)_Iter = _Arg;
         return _Iter;
     }
 

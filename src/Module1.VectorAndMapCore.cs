@@ -386,7 +386,7 @@ internal unsafe partial class Module1
             if (begin != null)
             {
                 DestroyRange(begin, end, (std.InterfaceAllocator*)((byte*)vector + 12), default(std._Nonscalar_ptr_iterator_tag));
-                delete((void*)begin);
+                delete(begin);
             }
             VectorAdoptStorage(vector, storage, size + count, newCapacity, 8u);
         }
@@ -753,7 +753,7 @@ internal unsafe partial class Module1
         *(int*)head = (int)head;
         *(int*)(head + 8) = (int)head;
         *(int*)((byte*)self + 8) = 0;
-        delete((void*)head);
+        delete(head);
     }
 
     /// <summary>
@@ -917,7 +917,7 @@ internal unsafe partial class Module1
             if (!StringLessInvoke((std.StringLess*)self, (std.String*)((byte*)where + 12), key))
             {
                 _Tidy(key);
-                delete((void*)node);
+                delete(node);
                 *(int*)result = where;
                 *((byte*)result + 4) = 0;
                 return result;

@@ -471,7 +471,7 @@ internal unsafe partial class Module1
             if (first != null)
             {
                 DestroyRange(first, last, (std.InterfaceAllocator*)((byte*)self + 12), default(std._Nonscalar_ptr_iterator_tag));
-                delete((void*)first);
+                delete(first);
             }
             VectorAdoptStorage(self, ptr, size, capacity, 8u);
         }
@@ -554,7 +554,7 @@ internal unsafe partial class Module1
                 {
                     InterfaceImplSharedPtrDestruct((boost.InterfaceImplSharedPtr*)current);
                 }
-                delete((void*)first);
+                delete(first);
             }
             VectorAdoptStorage(self, ptr, size, capacity, 8u);
         }
@@ -586,7 +586,7 @@ internal unsafe partial class Module1
                 {
                     InterfaceImplSharedPtrDestruct((boost.InterfaceImplSharedPtr*)current);
                 }
-                delete((void*)first);
+                delete(first);
             }
             VectorAdoptStorage(self, ptr, size, capacity, 8u);
         }
