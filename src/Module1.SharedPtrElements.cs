@@ -540,13 +540,13 @@ internal partial class Module1
 		}
 
 		/// <summary>
-		/// True only for _EAMRO and _EAMRW. Every other access mode gives false.
+		/// True only for RO and RW. Every other access mode gives false.
 		/// </summary>
 		[return: MarshalAs(UnmanagedType.U1)]
 		internal static bool IsReadable(GenApi_3_0._EAccessMode AccessMode)
 		{
 			bool result;
-			if (GenApi_3_0._EAccessMode._EAMRO != AccessMode && GenApi_3_0._EAccessMode._EAMRW != AccessMode)
+			if (GenApi_3_0._EAccessMode.RO != AccessMode && GenApi_3_0._EAccessMode.RW != AccessMode)
 			{
 				result = false;
 			}
@@ -561,7 +561,7 @@ internal partial class Module1
 		internal static bool IsWritable(GenApi_3_0._EAccessMode AccessMode)
 		{
 			bool result;
-			if (GenApi_3_0._EAccessMode._EAMWO != AccessMode && GenApi_3_0._EAccessMode._EAMRW != AccessMode)
+			if (GenApi_3_0._EAccessMode.WO != AccessMode && GenApi_3_0._EAccessMode.RW != AccessMode)
 			{
 				result = false;
 			}

@@ -538,8 +538,7 @@ internal struct type_info
 namespace GenApi_3_0
 {
     /// <summary>
-    /// A node's access mode, in GenICam order. The _EAM names are the same values under their
-    /// other spelling.
+    /// A node's access mode, in GenICam order
     /// </summary>
     internal enum _EAccessMode
     {
@@ -548,9 +547,6 @@ namespace GenApi_3_0
         WO = 2,
         RO = 3,
         RW = 4,
-        _EAMWO = WO,
-        _EAMRO = RO,
-        _EAMRW = RW
     }
 
     internal struct CChunkAdapter
