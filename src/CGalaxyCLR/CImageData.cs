@@ -641,7 +641,7 @@ namespace CGalaxyCLR
         }
 
         /// <summary>
-        /// Rebuilds the colour-correction array (pStartAddrCC, 3x3 Int16) from the correction parameter
+        /// Rebuilds the colour-correction array (m_parrCC, 3x3 Int16) from the correction parameter
         /// (0 while correction is off) and the saturation.
         /// </summary>
         private void __CalcCCParamProcess(IImageProcessConfig objCfg)

@@ -452,7 +452,7 @@ namespace GxIAPINET
 
         /// <summary>
         /// Fills the color processing struct after bringing the lookup table and the
-        /// color-correction matrix up to date, since pStartAddrCC and m_pProLut are passed in by
+        /// color-correction matrix up to date, since m_parrCC and m_pProLut are passed in by
         /// pointer.
         /// </summary>
         unsafe private void __GetColorImgProcess(IImageProcessConfig objCfg, COLOR_IMG_PROCESS* stColorImgProcess)
@@ -725,7 +725,7 @@ namespace GxIAPINET
         }
 
         /// <summary>
-        /// 由彩色校正参数(关闭时为0)和饱和度重新计算彩色校正数组(pStartAddrCC, 3x3 Int16)
+        /// 由彩色校正参数(关闭时为0)和饱和度重新计算彩色校正数组(m_parrCC, 3x3 Int16)
         /// </summary>
         unsafe private void __CalcCCParamProcess(IImageProcessConfig objCfg)
         {
